@@ -1,0 +1,49 @@
+using BehaviorDesigner.Runtime;
+using BehaviorDesigner.Runtime.Tasks;
+using Mechanicus.Dungeon.Config.Search;
+using Mechanicus.Dungeon.Data.Libraries;
+using Mechanicus.Dungeon.Entities;
+using Mechanicus.Dungeon.Helpers;
+using Mechanicus.Dungeon.Performing.Actions.Ai;
+using BehaviorDesigner.Runtime.Tasks.Mechanicus.Utils;
+
+namespace BehaviorDesigner.Runtime.Mechanicus
+{
+    /// <summary>
+    /// Collects only the Necron lords among the player's AI units that can play; fails if there are
+    /// none.
+    /// </summary>
+    [TaskCategory("Mechanicus/Character")]
+    public class GetActiveNecronLords : ConditionalPlayer
+    {
+        public SharedGameObjectList sharedActiveNodeControllables = new SharedGameObjectList();
+
+        public override void OnStart()
+        {
+            base.OnStart();
+            sharedActiveNodeControllables.Value.Clear();
+        }
+
+        public override TaskStatus OnUpdate()
+        {
+            var targets = SearchINodeControllableFactory.GetAllAiCanPlay(player);
+            foreach (var target in targets)
+            {
+                if (!(target is NodeNecronLord))
+                {
+                    continue;
+                }
+                sharedActiveNodeControllables.Value.Add(target.Get()
+                    .gameObject);
+            }
+
+            if (sharedActiveNodeControllables.Value == null ||
+                sharedActiveNodeControllables.Value.Count == 0)
+            {
+                return TaskStatus.Failure;
+            }
+
+            return TaskStatus.Success;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using Sirenix.OdinInspector;
+using UnityEngine;
+
+/// <summary>
+/// Marker attribute with no data of its own.
+/// </summary>
+public class FmodOdinEventRefAttribute : PropertyAttribute
+{
+    
+}

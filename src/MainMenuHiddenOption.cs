@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class MainMenuHiddenOption : MonoBehaviour 
+{
+
+    
+	void Start ()
+    {
+        
+	}
+	
+	void Update ()
+    {
+        
+	}
+}

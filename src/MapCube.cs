@@ -1,0 +1,18 @@
+using UnityEngine;
+using Mechanicus;
+using Mechanicus.Dungeon.Entities;
+
+public class MapCube : MonoBehaviour 
+{
+
+
+	void Start () 
+    {
+        
+	}
+	
+	void Update () 
+    {
+        
+	}
+}

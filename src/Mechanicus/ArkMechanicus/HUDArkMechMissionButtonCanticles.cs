@@ -1,0 +1,70 @@
+using UnityEngine;
+using Mechanicus.Data.Missions;
+using Mechanicus.Data.Triggers;
+using Mechanicus.Saves;
+using Mechanicus.Services;
+using System;
+using Mechanicus.Data.Libraries;
+using Mechanicus.Utility.UI.Dialogues.Basics;
+using Mechanicus.Utility.UI.Dialogues;
+using Mechanicus.Utility.UI.Dialogues.Parts;
+using Mechanicus.Config;
+using I2.Loc;
+using Mechanicus.ArkMechanicus.Libraries;
+using Mechanicus.Tutorials;
+using Mechanicus.ArkMechanicus.UI;
+
+using ZenveVik.AssetLibrary;
+using DG.Tweening;
+using XftWeave.Extensions;
+
+namespace Mechanicus.ArkMechanicus
+{
+    /// <summary>
+    /// Collider needed for Unity's OnMouse callbacks. Clicks go out through a static event, so
+    /// listeners must unsubscribe or they stay attached.
+    /// </summary>
+    [RequireComponent(typeof(Collider))]
+    public class HUDArkMechMissionButtonCanticles : MonoBehaviour
+    {
+        #region VARIABLES
+
+        public static event Action OnBtnCanticleClick;
+        #endregion
+
+        #region METHODS
+        private void Start()
+        {
+
+        }
+
+        private void OnMouseEnter()
+        {
+            if(UIArkMechanicus.IsLocked)
+                return;
+
+        }
+
+        private void OnMouseExit()
+        {
+            if(UIArkMechanicus.IsLocked)
+                return;
+
+        }
+
+        private void OnMouseUpAsButton()
+        {
+            // Clicks are ignored while the hub UI is locked.
+            if(UIArkMechanicus.IsLocked)
+                return;
+
+            
+            if(OnBtnCanticleClick != null)
+            {
+                OnBtnCanticleClick();
+
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,28 @@
+using InspectorAttributes;
+using Mechanicus.Assets;
+using Mechanicus.Dungeon.Data.Level;
+using Sirenix.OdinInspector;
+using UnityEngine;
+
+namespace Mechanicus.Data.Entities
+{
+    /// <summary>
+    /// Adds a cognition deployment cost on top of the shared controllable data.
+    /// </summary>
+    [CreateAssetMenu(menuName = "Entities/KastelanRobot/Base")]
+    public class KastelanRobotDataBase : EntityControllableDataBase
+    {
+        [NodeStyleGroup("Behaviours")]
+        public int cognitionPointCostDeployment;
+
+        public override TYPE GetEntityType()
+        {
+            return TYPE.KASTELAN_ROBOT;
+        }
+
+        public override bool IsTroop()
+        {
+            return true;
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using UnityEngine;
+using Mechanicus.Dungeon.Entities;
+
+namespace Mechanicus.Data.Entities
+{
+    /// <summary>
+    /// Enemy controller for the tesla immortal, using the same node link and naming as the others.
+    /// </summary>
+    public class NecronImmortalTesla : EntityControllable<NecronImmortalTeslaDataBase, NodeNecronImmortalTesla>, IEntityNecron
+    {
+        protected override void SetupData()
+        {
+            // Registers this controller with its node data.
+            Node.data.Setup(this);
+        }
+
+        public override void RefreshData()
+        {
+            Node.RefreshSearch();
+        }
+
+        public override string GetName()
+        {
+            return baseData.unitName;
+        }
+    }
+
+    /// <summary>
+    /// Data asset that gives the unit a type separate from the gauss variant and marks it as not a
+    /// troop.
+    /// </summary>
+    [CreateAssetMenu(menuName = "Entities/NecronImmortalTesla/Base")]
+    public class NecronImmortalTeslaDataBase : EntityControllableDataBase
+    {
+        public override EntityDataBase.TYPE GetEntityType()
+        {
+            return EntityDataBase.TYPE.NECRON_IMMORTAL_TESLA;
+        }
+        public override bool IsTroop()
+        {
+            return false;
+        }
+    }
+
+    public class NecronImmortalTeslaDataMb : EntityDataMb<NodeNecronImmortalTesla, NecronImmortalTesla>
+    {
+    }
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+using Mechanicus.Dungeon.Entities;
+using Mechanicus.Data.Constants;
+using Mechanicus.Dungeon.Menu;
+using Sirenix.OdinInspector;
+using UnityEngine.AI;
+using Mechanicus.Dungeon.Blackbox.Tasks;
+using ZenveVik.AssetLibrary;
+using Mechanicus.Data.Entities;
+
+using ZenveVik.Utils.YieldInstruction;
+
+namespace Mechanicus.Data.Entities
+{
+    public class TechpriestDataMb : EntityDataMb<NodeTechpriest, Techpriest>
+    {
+    }
+}

@@ -1,0 +1,39 @@
+using Mechanicus.Data.Entities;
+using Mechanicus.Dungeon.Blackbox.GameEffects;
+using Mechanicus.Dungeon.Entities;
+using Mechanicus.Dungeon.Timelines;
+
+namespace Mechanicus.Dungeon.Blackbox.Actions
+{
+    public class ActionINodeDestroyableArmorEnergeticMaxRemove : ActionINodeDestroyable
+    {
+        private int armorEnergetic;
+
+        public ActionINodeDestroyableArmorEnergeticMaxRemove(INodeDestroyable nodeDestroyable, int armorEnergetic) 
+            : base(nodeDestroyable)
+        {
+            this.armorEnergetic = armorEnergetic;
+        }
+        
+        public override void ManageGameEffects()
+        {
+            // Only the maximum is lowered, with no heal or damage applied here. For example, max 8
+            // minus 3 gives max 5.
+            Apply(new GameEffectEntityLifeSetMax(item.GetLife(), EntityLife.TYPE.ARMOR_ENERGETIC, item.GetLife().GetMax(EntityLife.TYPE.ARMOR_ENERGETIC) - armorEnergetic));
+        }
+        
+        public override void ManageSteps()
+        {
+            // The health display reads the values after the maximum has changed.
+            AppendStep(new StepHUDINodeDestroyableHealthSet(item, 
+                item.GetLife().Get(EntityLife.TYPE.HEALTH), item.GetLife().GetMax(EntityLife.TYPE.HEALTH),
+                item.GetLife().Get(EntityLife.TYPE.ARMOR_PHYSICAL), item.GetLife().GetMax(EntityLife.TYPE.ARMOR_PHYSICAL), 
+                item.GetLife().Get(EntityLife.TYPE.ARMOR_ENERGETIC), item.GetLife().GetMax(EntityLife.TYPE.ARMOR_ENERGETIC)));            
+            // Only the Mechanicus side gets a character panel refresh.
+            if (item.GetPlayer().Faction.type == Faction.TYPE.MECHANICUS)
+            {
+                AppendStep(new StepUICharactersRefresh(item as INodePlayable));
+            }
+        }
+    }
+}

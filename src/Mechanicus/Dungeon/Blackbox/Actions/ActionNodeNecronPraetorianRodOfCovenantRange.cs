@@ -1,0 +1,48 @@
+namespace Mechanicus.Dungeon.Blackbox.Actions
+{
+    using ZenveVik.AssetLibrary;
+    using Mechanicus.Dungeon.Config;
+    using Mechanicus.Dungeon.Data.Enums;
+    using Mechanicus.Dungeon.Data.Level;
+    using Mechanicus.Dungeon.Data.Libraries;
+    using Mechanicus.Dungeon.Gameplay;
+    using Mechanicus.Dungeon.Helpers;
+    using Mechanicus.Dungeon.Nodes;
+    using Mechanicus.Dungeon.Timelines;
+    using Mechanicus.Dungeon.Vfxs;
+    using FMODUnity;
+    using UnityEngine;
+    using UnityEngine.Assertions;
+
+
+
+
+    /// <summary>
+    /// Ranged Rod of Covenant attack, delegated to SingleShot with this unit's trigger, events,
+    /// effect and spawn point.
+    /// </summary>
+    public class ActionNodeNecronPraetorianRodOfCovenantRange : ActionINodeAttack
+    {
+        public ActionNodeNecronPraetorianRodOfCovenantRange()
+        {
+
+        }
+
+        public override void BeginAttack()
+        {
+
+        }
+
+        public override void Attack(TargetDestroyableInfo targetDestroyableInfo, Vector3? destination, IHitInfo hitInfo)
+        {
+            // The spawn point name must match a point on the unit's model. Attack_Range_End ends
+            // the ranged animation.
+            this.SingleShot<VFXRodOfCovenantContainer>(targetDestroyableInfo, destination, NodeConfig.TRIGGER.Attack_Range, NodeConfig.EVENT.VFX_Attack_Range, AssetLibrary.Get<VFXLibrary>().rodOfCovenantRangeAttack, NodeConfig.EVENT.Attack_Hit, NodeConfig.EVENT.Attack_Hit_End, "POINT_VFX_PRAETORIAN_ROC", NodeConfig.TRIGGER.Attack_Range_End);
+        }
+
+        public override void EndAttack()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using DG.Tweening;
+using Mechanicus.Dungeon.Entities;
+using Mechanicus.Dungeon.Timelines;
+using UnityEngine;
+
+namespace Mechanicus.Dungeon.Blackbox.GameEffects
+{
+    /// <summary>
+    /// Hides the archive model on the timeline; other collectable types get no step.
+    /// </summary>
+    public class ActionINodeTacticalPointCollectableDisable : ActionINodeTacticalPointCollectableItem
+    {
+        public ActionINodeTacticalPointCollectableDisable(INodeTacticalPointCollectable node) : base(node)
+        {
+        }
+
+        public override void ManageGameEffects()
+        {
+        }
+
+        protected override void ManageSteps(NodeTacticalPointNecronArchive node)
+        {
+            AppendStep(new StepCallMethod(node.Model.Disable));
+        }
+    }
+}

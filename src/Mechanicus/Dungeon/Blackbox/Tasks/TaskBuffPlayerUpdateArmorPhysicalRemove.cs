@@ -1,0 +1,26 @@
+using System.Collections;
+using Mechanicus.Dungeon.Blackbox.Actions;
+using Mechanicus.Dungeon.Data.Buffs;
+using Mechanicus.Dungeon.Entities;
+
+namespace Mechanicus.Dungeon.Blackbox.Tasks
+{
+    /// <summary>
+    /// Lowers the maximum physical armour by the same armorPhysical value the Add task applied.
+    /// </summary>
+    public class TaskBuffPlayerUpdateArmorPhysicalRemove : TaskBuff<BuffPlayerUpdateArmorPhysicalMax>
+    {
+        public override IEnumerator Execute ()
+        {
+            // A node that is not destroyable never got the bonus, so there is nothing to take
+            // back.
+            INodeDestroyable nodeDestroyable = nodeBuffable as INodeDestroyable;
+            if (nodeDestroyable == null)
+            {
+                yield break;
+            }
+
+            AddAction (new ActionINodeDestroyableArmorPhysicalMaxRemove (nodeDestroyable, buff.armorPhysical));
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using System.Collections;
+using ZenveVik.PathFinding;
+using UnityEngine;
+using ZenveVik.Utils.YieldInstruction;
+using Pathfinding;
+using ZenveVik.Utils;
+using Mechanicus.Data;
+using Mechanicus.Data.Config;
+using Mechanicus.Data.Levels;
+using Mechanicus.Dungeon.Blackbox.Actions;
+using Mechanicus.Dungeon.Config;
+using Mechanicus.Dungeon.Data.Level;
+using Mechanicus.Dungeon.Data.HUD;
+using Mechanicus.Dungeon.Data.Libraries;
+using Mechanicus.Dungeon.Data.Mission;
+using Mechanicus.Dungeon.Data.UI.Popin;
+using Mechanicus.Dungeon.Entities;
+using Mechanicus.Dungeon.Timelines;
+using Mechanicus.Dungeon.Vfxs;
+using Mechanicus.Dungeon.Helpers;
+using Mechanicus.Dungeon.Data.Grid;
+using ZenveVik.Unity.UI;
+namespace Mechanicus.Dungeon.Blackbox.Tasks
+{
+	/// <summary>
+	/// Queues the platform's init action and finishes at once, without waiting for it to complete.
+	/// </summary>
+	public class TaskFlyingPlatformInit : TaskItem<FlyingPlatform>
+	{
+		public TaskFlyingPlatformInit(FlyingPlatform platform) : base(platform)
+		{
+		}
+
+		public override IEnumerator Execute()
+		{
+			//INIT
+			AddAction(new ActionFlyingPlatformInit(item));
+			yield break;
+		}
+	}
+}

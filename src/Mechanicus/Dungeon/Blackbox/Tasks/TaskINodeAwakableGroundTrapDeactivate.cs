@@ -1,0 +1,25 @@
+using System.Collections;
+using Mechanicus.Dungeon.Helpers;
+using Mechanicus.Dungeon.Entities;
+using Mechanicus.Dungeon.Blackbox.Actions;
+using Mechanicus.Dungeon.Timelines;
+
+namespace Mechanicus.Dungeon.Blackbox.Tasks
+{
+	/// <summary>
+	/// Appends the step that switches the ground trap off; nodeAwakable is null if the node given
+	/// was not an AreaTriggerGroundTrap.
+	/// </summary>
+	public class TaskINodeAwakableGroundTrapDeactivate : TaskINodeAwakable< AreaTriggerGroundTrap >
+	{
+		#region Methods
+
+		public override IEnumerator Execute()
+		{
+			AppendStep( new StepAreaTriggerGroundTrapDeactivate( nodeAwakable ) );
+			yield break;
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,37 @@
+using UnityEngine;
+using Mechanicus.Dungeon.Config;
+using Mechanicus.Dungeon.Entities;
+using Mechanicus.Dungeon.Data.Skills;
+using Mechanicus.Dungeon.Data.Level;
+using Mechanicus.Dungeon.Data.Grid;
+using ZenveVik.PathFinding;
+using ZenveVik.AssetLibrary;
+using Mechanicus.Dungeon.Data.Libraries;
+using DG.Tweening;
+using Mechanicus.Dungeon.Timelines;
+using Mechanicus.Dungeon.Helpers;
+using Mechanicus.Dungeon.Vfxs;
+
+namespace Mechanicus.Dungeon.Blackbox.Tasks
+{
+	/// <summary>
+	/// The ranged skill uses the same single-target base as melee; any difference must come from
+	/// the skill data.
+	/// </summary>
+	public class TaskSkillAcanthriteRangePrepare : TaskSkillAttackSingleTargetPrepare
+	{
+		public TaskSkillAcanthriteRangePrepare() : base() { }
+
+		public TaskSkillAcanthriteRangePrepare(INodeSkillable nodeSkillable, ISkill skill) : base(nodeSkillable, skill) { }
+	}
+
+	/// <summary>
+	/// The execute half of the ranged skill; it adds nothing to the single-target attack base.
+	/// </summary>
+	public class TaskSkillAcanthriteRangeExecute : TaskSkillAttackSingleTargetExecute
+	{
+		public TaskSkillAcanthriteRangeExecute() : base() { }
+
+		public TaskSkillAcanthriteRangeExecute(INodeSkillable nodeSkillable, ISkill skill) : base(nodeSkillable, skill) { }
+	}
+}

@@ -1,0 +1,24 @@
+using ZenveVik.AssetLibrary;
+using Mechanicus.Dungeon.Config;
+using Mechanicus.Dungeon.Data.Libraries;
+using Mechanicus.Dungeon.Data.Skills;
+using Mechanicus.Dungeon.Entities;
+using Mechanicus.Dungeon.Helpers;
+using Mechanicus.Dungeon.Timelines;
+using Mechanicus.Dungeon.Vfxs;
+using UnityEngine;
+
+namespace Mechanicus.Dungeon.Blackbox.Tasks {
+    /// <summary>
+    /// Single-target attack with no changes to the base sequence.
+    /// </summary>
+    public class TaskSkillArmViceExecute : TaskSkillAttackSingleTargetExecute {
+
+
+        public TaskSkillArmViceExecute() : base() { }
+
+        public TaskSkillArmViceExecute(INodeSkillable nodeSkillable, ISkill skill)
+            : base(nodeSkillable, skill) {
+        }
+    }
+}

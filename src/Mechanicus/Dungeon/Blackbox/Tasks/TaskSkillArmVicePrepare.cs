@@ -1,0 +1,23 @@
+using Common.Pooling;
+using Mechanicus.Dungeon.Blackbox.Tasks;
+using Mechanicus.Dungeon.Config;
+using Mechanicus.Dungeon.Data.Skills;
+using Mechanicus.Dungeon.Datas;
+using Mechanicus.Dungeon.Entities;
+using Mechanicus.Dungeon.Grids;
+using Mechanicus.Dungeon.Helpers;
+using Mechanicus.Dungeon.Timelines;
+using Mechanicus.Dungeon.Vfxs;
+using UnityEngine;
+
+namespace Mechanicus.Dungeon.Blackbox.Tasks {
+    /// <summary>
+    /// Targeting from the single-target base, unchanged.
+    /// </summary>
+    public class TaskSkillArmVicePrepare : TaskSkillAttackSingleTargetPrepare {
+        public TaskSkillArmVicePrepare() : base() { }
+
+        public TaskSkillArmVicePrepare(INodeSkillable nodeSkillable, ISkill skill) : base(nodeSkillable, skill) {
+        }
+    }
+}

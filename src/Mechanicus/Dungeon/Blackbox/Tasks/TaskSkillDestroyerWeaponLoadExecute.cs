@@ -1,0 +1,48 @@
+using System.Collections;
+using ZenveVik.AssetLibrary;
+using I2.Loc;
+using Mechanicus.Dungeon.Blackbox.Actions;
+using Mechanicus.Dungeon.Config;
+using Mechanicus.Dungeon.Data.Libraries;
+using Mechanicus.Dungeon.Data.Level;
+using Mechanicus.Dungeon.Data.Skills;
+using Mechanicus.Dungeon.Entities;
+using Mechanicus.Dungeon.Timelines;
+using UnityEngine;
+
+namespace Mechanicus.Dungeon.Blackbox.Tasks
+{
+    /// <summary>
+    /// Loads the weapon: plays camera, sound snapshot, animation and text, with the state change
+    /// queued between them.
+    /// </summary>
+    public class TaskSkillDestroyerWeaponLoadExecute : TaskINodeSkillableSkillExecute
+    {
+        public TaskSkillDestroyerWeaponLoadExecute()
+        { }
+
+        public TaskSkillDestroyerWeaponLoadExecute(INodeSkillable nodeSkillable, ISkill skill) : base(nodeSkillable, skill)
+        { }
+
+        public override IEnumerator Execute()
+        {
+            yield return base.Execute();
+            
+            AppendStep(new StepCameraCenter(BattleManager.engine3D.containerCamera, item.GetCenterPosition(), 2));
+            // Started and stopped with the same snapshot here, so both steps must stay paired.
+            AppendStep(new StepFmodEventInstanceStart(AssetLibrary.Get<SoundLibrary>().noosphereSnapshot, 2));
+            AppendStep(new StepINodeAnimateStateFactory(item, NodeConfig.TRIGGER.Loading_Weapon));
+            AppendStep(new StepWait(0.2f));
+            AppendStep(new StepHUDINodeTextInfoShow(item, 1.5f).SetLine1(I2LocalizationManager.Format(ScriptLocalization.HUD.LoadingWeapon), Color.white));
+
+            // Queued after the text step, so the loaded state follows the on-screen message.
+            AddAction(new ActionNodeNecronDestroyerWeaponLoad(item as NodeNecronDestroyer));
+            
+            // Holds the loading pose for a second before the end animation.
+            AppendStep(new StepWait(1f));
+            AppendStep(new StepINodeAnimateStateFactory(item, NodeConfig.TRIGGER.Loading_Weapon_End));
+            AppendStep(new StepFmodEventInstanceStop(AssetLibrary.Get<SoundLibrary>().noosphereSnapshot, 2));
+            AppendStep(new StepWait(0.5f));
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using UnityEngine;
+using FluentBehaviorTree;
+using Mechanicus.Dungeon.Blackbox.Vfx;
+using Mechanicus.Dungeon.Config;
+using Mechanicus.Dungeon.Data.Libraries;
+using Mechanicus.Dungeon.Data.Skills;
+using Mechanicus.Dungeon.Data.Weapons;
+using Mechanicus.Dungeon.Entities;
+using Mechanicus.Dungeon.Entities.Skills;
+using Mechanicus.Dungeon.Helpers;
+using Mechanicus.Dungeon.Timelines;
+using Mechanicus.Dungeon.Vfxs;
+using ZenveVik.AssetLibrary;
+
+namespace Mechanicus.Dungeon.Blackbox.Tasks
+{
+	/// <summary>
+	/// Prepare task for the Eradication Ray; the only change is a fixed line width.
+	/// </summary>
+	public class TaskSkillEradicationRayPrepare : TaskSkillAttackLineThroughtTargetsPrepare
+	{
+		public TaskSkillEradicationRayPrepare()
+		{
+		}
+
+		public TaskSkillEradicationRayPrepare(
+			INodeSkillable nodeSkillable,
+			ISkill skill) : base(
+			nodeSkillable,
+			skill)
+		{
+		}
+
+        /// <summary>
+        /// A width of 0.2 matches the other beam weapons, so changing it here changes only this
+        /// weapon.
+        /// </summary>
+        protected override float GetLineWidth()
+        {
+	        return 0.2f;
+        }
+	}
+}

@@ -1,0 +1,18 @@
+using Mechanicus.Dungeon.Data.Skills;
+using Mechanicus.Dungeon.Entities;
+
+namespace Mechanicus.Dungeon.Blackbox.Tasks
+{
+    /// <summary>
+    /// Plain single-target attack with the base hit.
+    /// </summary>
+    public class TaskSkillFlayedOneClawsExecute : TaskSkillAttackSingleTargetExecute
+    {
+        public TaskSkillFlayedOneClawsExecute()
+        { }
+
+        public TaskSkillFlayedOneClawsExecute(INodeSkillable nodeSkillable, ISkill skill) : base(
+            nodeSkillable, skill)
+        { }
+    }
+}

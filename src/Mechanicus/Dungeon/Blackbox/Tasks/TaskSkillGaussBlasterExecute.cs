@@ -1,0 +1,17 @@
+using Mechanicus.Dungeon.Data.Skills;
+using Mechanicus.Dungeon.Entities;
+
+namespace Mechanicus.Dungeon.Blackbox.Tasks
+{
+    /// <summary>
+    /// Plain single-target attack with the base hit.
+    /// </summary>
+    public class TaskSkillGaussBlasterExecute : TaskSkillAttackSingleTargetExecute
+    {
+        public TaskSkillGaussBlasterExecute()
+        { }
+
+        public TaskSkillGaussBlasterExecute(INodeSkillable nodeSkillable, ISkill skill) : base(nodeSkillable, skill)
+        { }
+    }
+}

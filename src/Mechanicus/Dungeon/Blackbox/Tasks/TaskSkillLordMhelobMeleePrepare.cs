@@ -1,0 +1,19 @@
+using Mechanicus.Dungeon.Entities;
+namespace Mechanicus.Dungeon.Blackbox.Tasks
+{
+	/// <summary>
+	/// The boss melee aims like the standard single-target attack.
+	/// </summary>
+	public class TaskSkillLordMhelobMeleePrepare : TaskSkillAttackSingleTargetPrepare
+	{
+		public TaskSkillLordMhelobMeleePrepare()
+				: base()
+		{
+		}
+
+		public TaskSkillLordMhelobMeleePrepare(INodeSkillable nodeSkillable, Data.Skills.ISkill skill)
+				: base(nodeSkillable, skill)
+		{
+		}
+	}
+}

@@ -1,0 +1,16 @@
+using Mechanicus.Dungeon.Data.Skills;
+using Mechanicus.Dungeon.Helpers;
+using Mechanicus.Dungeon.Tools;
+using UnityEngine;
+
+namespace Mechanicus.Dungeon.Blackbox.Tasks
+{
+    /// <summary>
+    /// Uses the base single-target attack execute unchanged.
+    /// </summary>
+    public class TaskSkillParticleCasterMeleeExecute : TaskSkillAttackSingleTargetExecute
+    {
+        public TaskSkillParticleCasterMeleeExecute(){}
+        public TaskSkillParticleCasterMeleeExecute(INodeSkillable nodeSkillable, ISkill skill) : base(nodeSkillable, skill){}
+    }
+}

@@ -1,0 +1,16 @@
+using Mechanicus.Dungeon.Data.Skills;
+using Mechanicus.Dungeon.Entities;
+using Mechanicus.Dungeon.Helpers;
+using Mechanicus.Dungeon.Tools;
+
+namespace Mechanicus.Dungeon.Blackbox.Tasks
+{
+    /// <summary>
+    /// Uses the base single-target attack prepare unchanged.
+    /// </summary>
+    public class TaskSkillParticleCasterMeleePrepare : TaskSkillAttackSingleTargetPrepare
+    {
+        public TaskSkillParticleCasterMeleePrepare(){}
+        public TaskSkillParticleCasterMeleePrepare(INodeSkillable nodeSkillable, ISkill skill) : base(nodeSkillable, skill){}
+    }
+}

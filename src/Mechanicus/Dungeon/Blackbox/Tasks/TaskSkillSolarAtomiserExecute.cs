@@ -1,0 +1,36 @@
+using UnityEngine;
+using FluentBehaviorTree;
+using Mechanicus.Dungeon.Blackbox.Vfx;
+using Mechanicus.Dungeon.Config;
+using Mechanicus.Dungeon.Data.Libraries;
+using Mechanicus.Dungeon.Data.Skills;
+using Mechanicus.Dungeon.Data.Weapons;
+using Mechanicus.Dungeon.Entities;
+using Mechanicus.Dungeon.Entities.Skills;
+using Mechanicus.Dungeon.Entities.Weapons;
+using Mechanicus.Dungeon.Helpers;
+using Mechanicus.Dungeon.Timelines;
+using Mechanicus.Dungeon.Vfxs;
+using ZenveVik.AssetLibrary;
+
+namespace Mechanicus.Dungeon.Blackbox.Tasks
+{
+	/// <summary>
+	/// Execute task for the Solar Atomiser; it uses the base line-through-targets behaviour
+	/// unchanged.
+	/// </summary>
+	public class TaskSkillSolarAtomiserExecute : TaskSkillAttackLineThroughtTargetsExecute
+	{
+		public TaskSkillSolarAtomiserExecute()
+		{
+		}
+
+		public TaskSkillSolarAtomiserExecute(
+			INodeSkillable nodeSkillable,
+			ISkill skill) : base(
+			nodeSkillable,
+			skill)
+		{
+		}
+	}
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using Mechanicus.Dungeon.Data.Attributes;
+
+namespace Mechanicus.Dungeon.Data.Attributes
+{
+    [Serializable]
+    public class AttributeConstraintPlasmaPowerCell : IAttributeConstraint
+    {
+        /// <summary>
+        /// The set is static and shared by every instance, so changing it affects them all.
+        /// </summary>
+        private static HashSet<Type> availableTypes = new HashSet<Type> {
+            typeof(AttributeConstraintPlasmaPowerCell)
+        };
+
+        HashSet<Type> IAttributeConstraint.GetAvailableTypes()
+        {
+            return availableTypes;
+        }
+    }
+}

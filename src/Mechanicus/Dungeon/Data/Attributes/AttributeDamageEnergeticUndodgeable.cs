@@ -1,0 +1,12 @@
+using System;
+
+namespace Mechanicus.Dungeon.Data.Attributes
+{
+    /// <summary>
+    /// Marker subtype; the container keys it by its type.
+    /// </summary>
+    [Serializable]
+    public class AttributeDamageEnergeticUndodgeable : Attribute
+    {
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace Mechanicus.Dungeon.Data.Attributes
+{
+    [Serializable]
+    public class AttributeDodge : Attribute
+    {
+        public AttributeDodge()
+        {
+        }
+        public AttributeDodge(float value) : base(value)
+        {
+            SetType(TYPE.SET);
+            // Clamped to the range 0 to 100. The parameterless constructor sets no clamp.
+            SetClamp(0f, 100f);
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace Mechanicus.Dungeon.Data.Attributes
+{
+    [Serializable]
+    public class AttributeInitiative : Attribute
+    {
+        public AttributeInitiative()
+        {
+        }
+        public AttributeInitiative(float value) : base(value)
+        {
+            // The value-taking constructor sets the type to SET. The parameterless one leaves the
+            // defaults.
+            SetType(TYPE.SET);
+        }
+    }
+}

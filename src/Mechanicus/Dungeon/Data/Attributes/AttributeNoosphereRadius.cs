@@ -1,0 +1,19 @@
+using System;
+
+namespace Mechanicus.Dungeon.Data.Attributes
+{
+
+    [Serializable]
+    public class AttributeNoosphereRadius : Attribute
+    {
+        public AttributeNoosphereRadius()
+        {
+        }
+        public AttributeNoosphereRadius(float value) : base(value)
+        {
+            // The value-taking constructor sets the type to SET. The parameterless one leaves the
+            // defaults.
+            SetType(TYPE.SET);
+        }
+    }
+}

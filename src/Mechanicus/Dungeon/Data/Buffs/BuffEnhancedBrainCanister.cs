@@ -1,0 +1,20 @@
+using Mechanicus.Saves;
+using UnityEngine;
+
+namespace Mechanicus.Dungeon.Data.Buffs
+{
+	/// <summary>
+	/// Singleton buff holding a cooldown reduction, 1 by default, which is copied on clone.
+	/// </summary>
+	public class BuffEnhancedBrainCanister : Buff, IBuffSingleton, IBuff
+	{
+		public int cooldownReduction = 1;
+
+		public override object Clone()
+		{
+			BuffEnhancedBrainCanister buffEnhancedBrainCanister = (BuffEnhancedBrainCanister)base.Clone();
+			buffEnhancedBrainCanister.cooldownReduction = cooldownReduction;
+			return buffEnhancedBrainCanister;
+		}
+	}
+}

@@ -1,0 +1,15 @@
+using Mechanicus.Dungeon.Blackbox.Tasks;
+using Mechanicus.Dungeon.Entities;
+using Mechanicus.Dungeon.Helpers;
+using Mechanicus.Saves;
+using UnityEngine;
+
+namespace Mechanicus.Dungeon.Data.Buffs
+{
+	/// <summary>
+	/// Singleton marker buff with no fields of its own.
+	/// </summary>
+	public class BuffFlayedOneMovement : Buff, IBuffSingleton, IBuff
+	{
+	}
+}

@@ -1,0 +1,17 @@
+using ZenveVik.I2Localization;
+using JetBrains.Annotations;
+
+namespace Mechanicus.Dungeon.Data.Buffs
+{
+	/// <summary>
+	/// Shows the Kastelan defense protocol's armorEner field and also uses it as the plural value.
+	/// </summary>
+	public class BuffI2LocBuffKastelanDefenseProtocolEner : BuffI2LocBuff<BuffKastelanDefenseProtocol>
+	{
+		protected override void SetData(BuffKastelanDefenseProtocol buff, ref I2LocParamValue data, ref string valueUsedForPlural)
+		{
+			data.Value = buff.armorEner.ToString();
+			valueUsedForPlural = data.Value;
+		}
+	}
+}

@@ -1,0 +1,32 @@
+using Mechanicus.Dungeon.Data.Equipments;
+using Mechanicus.Dungeon.Entities;
+
+namespace Mechanicus.Dungeon.Data.Buffs {
+    /// <summary>
+    /// Applies only to a techpriest carrying no ranged weapon.
+    /// </summary>
+    public class BuffTraveller : Buff, IBuffConditionnal {
+        public BuffTraveller() {
+            
+        }
+
+        public bool ShouldApply(INodeBuffable nodeBuffable) {
+            var node = nodeBuffable as NodeTechpriest;
+            // Anything that is not a techpriest never gets this buff.
+            if (node == null) return false;
+
+            var equipments = node.data.equipments.Gets();
+            foreach (IEquipment equipment in equipments) {
+                var behaviourCustomizeTechpriest = equipment.Get<EquipmentBehaviourModelCustomizeTechpriest>();
+                if (behaviourCustomizeTechpriest != null) {
+                    // One ranged weapon among the equipment is enough to block it.
+                    if (behaviourCustomizeTechpriest.IsRangeWeapon()) {
+                        return false;
+                    }
+                }
+            }
+            // An empty equipment list also applies the buff.
+            return true;
+        }
+    }
+}

@@ -1,0 +1,21 @@
+namespace Mechanicus.Dungeon.Data.Skills
+{
+   using System.Linq;
+   using ZenveVik.I2Localization;
+   using JetBrains.Annotations;
+   using Attributes;
+   using Buffs;
+
+   public class SkillI2LocOwnerBuffableInitializeDominusMovementRangeMax : SkillI2LocOwnerBuffableInitialize<BuffDominusBuff>
+   {
+      protected override void SetData([NotNull] BuffDominusBuff buff, ref I2LocParamValue data, ref string valueUsedForPlural)
+      {
+         // First throws if no max movement range modifier exists; the value is truncated to an
+         // int.
+         var attribut = buff.GetModifiers().OfType<AttributeMovementRangeMax>().First();
+         
+         data.Value = ((int)attribut.GetValue()).ToString();
+         valueUsedForPlural = data.Value;
+      }
+   }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace Mechanicus.Dungeon.Entities
+{
+    /// <summary>
+    /// Marker component that identifies tile prefabs.
+    /// </summary>
+    public sealed class GridTile : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,273 @@
+using ZenveVik.Utils;
+using ZenveVik.Utils.Fmod;
+using Dungeon.Pathfinder;
+using I2.Loc;
+using Mechanicus.Data.Entities;
+using Mechanicus.Dungeon.Blackbox.Actions;
+using Mechanicus.Dungeon.Blackbox.Tasks;
+using Mechanicus.Dungeon.Config.Search;
+using Mechanicus.Dungeon.Data.Buffs;
+using Mechanicus.Dungeon.Data.Skills;
+using Mechanicus.Dungeon.Helpers;
+using Mechanicus.Dungeon.Managers;
+using Mechanicus.Settings.Options;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+
+namespace Mechanicus.Dungeon.Entities
+{
+    /// <summary>
+    /// Enemy that can be hit and buffed, and acts as a hacker that can always collect with fixed
+    /// values.
+    /// </summary>
+    public sealed class NodeNecronCanoptekAcanthrite : NodeControllable<NodeNecronCanoptekAcanthriteData, NecronCanoptekAcanthrite, NecronCanoptekAcanthriteDataBase, NodeNecronCanoptekAcanthrite>, INodeDestroyable, INodeBuffable, INodeHacker, IFmodAttachable
+    {
+        //Fmod events
+        public FmodEventInstance sfxMoveEvent;
+
+        //Fmod functionnality
+        private Action<float> OnUpdate;
+
+        /// <summary>
+        /// Passes frame time to attached FMOD events.
+        /// </summary>
+        private void Update()
+        {
+            OnUpdate?.Invoke(Time.deltaTime);
+        }
+
+        //======================\\
+        //GENERIC SECTION
+        //======================\\
+        public override void RefreshSearch()
+        {
+            // Re-registers the unit as a buff and damage target after the base refresh.
+            base.RefreshSearch();
+            INodeBuffables.Add(this);
+            INodeDestroyables.Add(this);
+        }
+
+        protected override void Prepare()
+        {
+            sfxMoveEvent = new FmodEventInstance("event:/ANIMATIONS_PERSONNAGES/ACANTHRITE/M_Anim_ACANTHRITE_Pas", this);
+        }
+
+        protected override void Initialize()
+        {
+            data.Initialize(this);
+        }
+
+        protected override bool CanUseTacticalPoint()
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// Clears the registrations made in RefreshSearch.
+        /// </summary>
+        protected override void Despawn()
+        {
+            INodeBuffables.Remove(this);
+            INodeDestroyables.Remove(this);
+        }
+
+        /// <summary>
+        /// Fades the move sound out over 0.3 seconds on destroy.
+        /// </summary>
+        protected override void OnDestroy()
+        {
+            base.OnDestroy();
+            sfxMoveEvent?.Stop(0.3f);
+        }
+
+        //======================\\
+        //INodeDestroyable SECTION
+        //======================\\
+        string INodeDestroyable.GetName()
+        {
+            return data.GetName();
+        }
+
+        EntityLife INodeDestroyable.GetLife()
+        {
+            return data.life;
+        }
+
+        int INodeDestroyable.GetRandomHpDamageWhenInit()
+        {
+            return data.entity.baseData.randomHpDamage;
+        }
+
+        int INodeDestroyable.GetArmorWhenInit()
+        {
+            return data.GetArmor();
+        }
+
+        EntityControllableDataBase.ARMOR_TYPE INodeDestroyable.GetArmorTypeWhenInit()
+        {
+            return data.GetArmorType();
+        }
+
+        bool INodeDestroyable.IsDestroyable()
+        {
+            return data.isActive;
+        }
+
+        /// <summary>
+        /// Allows at most one revive, and only if isRevivable.
+        /// </summary>
+        bool INodeDestroyable.IsReviveable()
+        {
+            if (data.revivedTimes > 0)
+            {
+                return false;
+            }
+
+            return data.isRevivable;
+        }
+
+        bool INodeDestroyable.IsMetalic()
+        {
+            return data.isMetalic;
+        }
+
+        bool INodeDestroyable.HasBlood()
+        {
+            return data.hasBlood;
+        }
+
+        void INodeDestroyable.Revive()
+        {
+            data.revivedTimes++;
+        }
+
+        void INodeDestroyable.Die()
+        {
+        }
+
+        bool INodeDestroyable.CanDespawn()
+        {
+            return true;
+        }
+
+        int INodeDestroyable.GetRevivedTimes()
+        {
+            return data.revivedTimes;
+        }
+
+        int INodeDestroyable.ReviveCountdown
+        {
+            get
+            {
+                return data.reviveCountdown;
+            }
+            set
+            {
+                data.reviveCountdown = value;
+            }
+        }
+
+        /// <summary>
+        /// Yields renderer markers named "_HIT_".
+        /// </summary>
+        IEnumerable<Transform> INodeDestroyable.GetHitPoints()
+        {
+            foreach (Transform point in Node.nodeRenderer.GetPoints("_HIT_"))
+            {
+                yield return point;
+            }
+        }
+
+        /// <summary>
+        /// Uses the first "_HIT_" marker; First throws if the model has none.
+        /// </summary>
+        Transform INodeDestroyable.GetDefaultHitPoint()
+        {
+            return ((INodeDestroyable)this).GetHitPoints().First();
+        }
+
+        ITaskINodeDestroyable INodeDestroyable.GetTaskDisintegrated()
+        {
+            return null;
+        }
+
+        ActionINodeDestroyableKilled INodeDestroyable.GetActionKill()
+        {
+            return new ActionINodeDestroyableKilledDefault(this);
+        }
+
+        ActionINodeDestroyableDisintegrate INodeDestroyable.GetActionDisintegrate()
+        {
+            return new ActionINodeDestroyableDisintegrateDefault(this);
+        }
+
+        //=========================\\
+        //NodeIBuffableCall INTERFACE
+        //=========================\\
+        BuffContainer INodeBuffable.GetBuffs()
+        {
+            return data.buffs;
+        }
+
+        //=========================\\
+        //NodeIHackerCall INTERFACE
+        //=========================\\
+        public ITargetResearcher GetTargetResearcher()
+        {
+            return new TargetResearcherCircle();
+        }
+
+        public float GetRadiusMax()
+        {
+            return 1;
+        }
+
+        public INodeControllable GetINodeControllable()
+        {
+            return this;
+        }
+
+        public bool CanCollect()
+        {
+            return true;
+        }
+
+        public void Collect(int nb)
+        {
+        }
+
+        public int GetNbCollect()
+        {
+            return 1000;
+        }
+
+        public void ResetCollect()
+        {
+        }
+
+        public int GetMaxCollectPerTurn()
+        {
+            return 10000;
+        }
+
+        event Action<float> IFmodAttachable.OnUpdate
+        {
+            add
+            {
+                OnUpdate += value;
+            }
+            remove
+            {
+                OnUpdate -= value;
+            }
+        }
+
+        Vector3 IFmodAttachable.GetPosition()
+        {
+            return transform.position;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace Mechanicus.Dungeon.Entities
+{
+	public sealed class NodeNecronCtanMoveNodePosition : MonoBehaviour
+	{
+	}
+}

@@ -1,0 +1,25 @@
+using Mechanicus.Common.Extensions;
+using Mechanicus.Dungeon.Data.Equipments;
+using Mechanicus.Dungeon.Data.Level;
+using Mechanicus.Dungeon.Data.Patterns;
+using Mechanicus.Dungeon.Data.Skills;
+using Mechanicus.Dungeon.Helpers;
+using Mechanicus.Dungeon.Systems;
+using Mechanicus.Editor.Model.Mechanicus;
+using Mechanicus.Saves;
+
+using UnityEngine;
+
+namespace Mechanicus.Dungeon.Entities
+{
+    public static class NodeTechpriestExtensions
+    {
+        /// <summary>
+        /// Reads the animator's Stance float; a value of 3 is treated as having mechalegs.
+        /// </summary>
+        public static bool HasMechalegs(this NodeTechpriest nodeTechpriest)
+        {
+            return Mathf.Approximately(nodeTechpriest.model.Animator.GetFloat("Stance"), 3);
+        }
+    }
+}

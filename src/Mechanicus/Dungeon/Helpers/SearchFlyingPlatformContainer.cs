@@ -1,0 +1,11 @@
+using Mechanicus.Dungeon.Entities;
+
+namespace Mechanicus.Dungeon.Helpers
+{
+    /// <summary>
+    /// Typed container for flying platforms.
+    /// </summary>
+    public class SearchFlyingPlatformContainer : SearchContainer<FlyingPlatform>
+    {
+    }
+}

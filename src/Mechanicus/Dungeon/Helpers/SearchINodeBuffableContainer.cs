@@ -1,0 +1,11 @@
+using Mechanicus.Dungeon.Entities;
+
+namespace Mechanicus.Dungeon.Helpers
+{
+    /// <summary>
+    /// Typed container for buffable nodes.
+    /// </summary>
+    public class SearchINodeBuffableContainer : SearchContainer<INodeBuffable>
+    {
+    }
+}

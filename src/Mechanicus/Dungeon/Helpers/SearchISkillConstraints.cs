@@ -1,0 +1,17 @@
+using Mechanicus.Dungeon.Data.Skills;
+
+namespace Mechanicus.Dungeon.Helpers
+{
+	public static class SearchISkillConstraints
+	{
+		/// <summary>
+		/// Passive skills are never usable; others need CanUse to report EMPTY_INFO.
+		/// </summary>
+		public static bool Usable(ISkill skill)
+		{
+			if (skill.GetBehaviourType().Is(SkillBehaviourType.TYPE.PASSIVE)) return false;
+			if (skill.GetInfo().CanUse() != Info.CategoryInfo.EMPTY_INFO) return false;
+			return true;
+		}
+	}
+}

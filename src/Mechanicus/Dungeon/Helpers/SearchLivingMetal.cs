@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using Mechanicus.Dungeon.Config.Search;
+using Mechanicus.Dungeon.Entities;
+using Mechanicus.Dungeon.Room;
+
+namespace Mechanicus.Dungeon.Helpers
+{
+	/// <summary>
+	/// Check accepts everything; constraints do the filtering.
+	/// </summary>
+	public class SearchLivingMetal : Search<LivingMetal>
+	{
+		protected override IEnumerable<LivingMetal> GetObjects()
+		{
+			return LivingMetals.GetAll();
+		}
+
+		protected override bool Check(LivingMetal obj)
+		{
+			return true;
+		}
+	}
+}

@@ -1,0 +1,32 @@
+using UnityEngine;
+
+namespace Mechanicus.Dungeon.Timelines
+{
+    /// <summary>
+    /// Disables every renderer of type T on the object and its children, including inactive ones.
+    /// </summary>
+    public class StepGameObjectRendererDisable<T> : StepGameObject where T : Renderer
+    {
+        public StepGameObjectRendererDisable(GameObject gameObject) : base(gameObject)
+        {
+        }
+
+        public override void Start()
+        {
+            T[] renderers = gameObject.GetComponentsInChildren<T>(true);
+            foreach (T renderer in renderers)
+        	{
+        	    renderer.enabled = false;
+        	}
+        }
+
+        public override bool Update(float deltaTime)
+        {
+            return true;
+        }
+
+        public override void End()
+        {
+        }
+    }
+}

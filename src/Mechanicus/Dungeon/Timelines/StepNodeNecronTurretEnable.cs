@@ -1,0 +1,21 @@
+using Mechanicus.Dungeon.Entities;
+using Mechanicus.Dungeon.Timelines;
+
+namespace Mechanicus.Dungeon.Timelines{
+    /// <summary>
+    /// Instant step: the turret model is enabled in Start and nothing is waited on.
+    /// </summary>
+    public class StepNodeNecronTurretEnable : StepItem<NodeNecronTurret>{
+        public StepNodeNecronTurretEnable(NodeNecronTurret node) : base(node){ }
+
+        public override void Start(){
+            item.Model.Enable();
+        }
+
+        public override bool Update(float deltaTime){
+            return true;
+        }
+
+        public override void End(){ }
+    }
+}

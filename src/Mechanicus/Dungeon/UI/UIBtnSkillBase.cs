@@ -1,0 +1,9 @@
+namespace Mechanicus.Dungeon.UI
+{
+    /// <summary>
+    /// Uses the base behaviour unchanged.
+    /// </summary>
+    public class UIBtnSkillBase : UIBtnSkill
+    {
+    }
+}

@@ -1,0 +1,31 @@
+using ZenveVik.Inputs;
+using Fabric;
+using DG.Tweening;
+using ZenveVik.TimeManager;
+
+namespace Mechanicus.Dungeon.UI
+{
+    using Mechanicus.ArkMechanicus.UI;
+    using Mechanicus.Dungeon.Blackbox.Resources;
+    using Mechanicus.Dungeon.Data.Tutorial;
+    using Mechanicus.Dungeon.HUD;
+    using Mechanicus.Dungeon.Resources;
+    using Mechanicus.UI.Window;
+
+    using UnityEngine;
+    using UnityEngine.UI;
+
+    public class UIResourceItem : MonoBehaviour
+    {
+        [SerializeField]
+        private Text txtNumber;
+
+        public void SetNumber(float number, bool substract = false)
+        {
+            // Both the sign and the spacing come from the flag; the number itself is printed
+            // exactly as it is given.
+            this.txtNumber.text = (!substract ? "+ " : "- ") + number;
+        }
+
+    }
+}

@@ -1,0 +1,8 @@
+using Mechanicus.Dungeon.Vfxs;
+
+namespace Mechanicus.Dungeon.Vfxs
+{
+    public class VFXCognisFlammerHitExplosion : VFX
+    {
+    }
+}

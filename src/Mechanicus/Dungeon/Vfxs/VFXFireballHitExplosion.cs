@@ -1,0 +1,8 @@
+namespace Mechanicus.Dungeon.Vfxs
+{
+    
+    public class VFXFireballHitExplosion : VFX
+    {
+        
+    }
+}

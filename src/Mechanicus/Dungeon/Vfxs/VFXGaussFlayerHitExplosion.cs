@@ -1,0 +1,12 @@
+using ZenveVik.Utils.Fmod;
+using UnityEngine;
+
+namespace Mechanicus.Dungeon.Vfxs
+{
+    /// <summary>
+    /// Impact effect with no behaviour beyond the base VFX.
+    /// </summary>
+    public class VFXGaussFlayerHitExplosion : VFX
+    {
+    }
+}

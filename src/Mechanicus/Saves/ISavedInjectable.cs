@@ -1,0 +1,12 @@
+namespace Mechanicus.Saves
+{
+    /// <summary>
+    /// Receives both the object being replaced and its replacement.
+    /// </summary>
+    public interface ISavedInjectable
+    {
+        // =============== METHODS ================
+
+        void Inject(ISavedInjectable oldObj, ISavedInjectable newObj);
+    }
+}

@@ -1,0 +1,49 @@
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
+using Sirenix.OdinInspector;
+using Sirenix.Serialization;
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+using Mechanicus.Data;
+using Mechanicus.Data.Figurines;
+using Mechanicus.Data.Weapons;
+using Mechanicus.Data.Wargear;
+using Mechanicus.Task;
+using Mechanicus.Data.Cyberklades;
+using Mechanicus.Data.Cyberklades.Core;
+using Mechanicus.Data.Cyberklades.Fabrica;
+using Mechanicus.Dungeon;
+
+namespace Mechanicus.Saves
+{
+  public class SaveDataArkMechanicusResources : SaveData
+  {
+    /// <summary>
+    /// Stored resource counter. It is a plain int with no bounds enforced in this class.
+    /// </summary>
+    public int data;
+
+    [OnSerializing]
+    internal void OnSerializingMethod(StreamingContext context)
+    {
+    }
+
+    [OnDeserialized]
+    internal void OnDeserializedMethod(StreamingContext context)
+    {
+    }
+
+    /// <summary>
+    /// A fresh save starts the counter at zero.
+    /// </summary>
+    public override void SetDefaultValues()
+    {
+      this.data = 0;
+    }
+
+    public override void DataLoaded()
+    {
+    }
+  }
+}

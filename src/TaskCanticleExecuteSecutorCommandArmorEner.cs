@@ -1,0 +1,53 @@
+using Mechanicus.Data.Constants;
+using Mechanicus.Dungeon.Blackbox;
+using Mechanicus.Dungeon.Config;
+using Mechanicus.Dungeon.Data.Buffs;
+using Mechanicus.Dungeon.Data.Level;
+using Mechanicus.Dungeon.Entities;
+using Mechanicus.Dungeon.Helpers;
+using Mechanicus.Dungeon.Timelines;
+using System.Collections;
+using System.Linq;
+
+/// <summary>
+/// Shows both energetic and physical armour gains, reading each from its own buff type.
+/// </summary>
+public class TaskCanticleExecuteSecutorCommandArmorEner : TaskCanticleExecute
+{
+
+    public override IEnumerator Execute()
+    {
+        int nbValueEner = 0;
+        int nbValuePhys = 0;
+        // Both buff types are checked on every entry; the last match of each kind sets the value.
+        foreach( BuffPlayer buff in canticle.GetBuffs( Faction.TYPE.MECHANICUS ) )
+        {
+            BuffPlayerUpdateArmorEnergeticMax buffEner = buff as BuffPlayerUpdateArmorEnergeticMax;
+            if( buffEner != null ) nbValueEner = buffEner.armorEnergical;
+
+            BuffPlayerUpdateArmorPhysicalMax buffPhys = buff as BuffPlayerUpdateArmorPhysicalMax;
+            if( buffPhys != null ) nbValuePhys = buffPhys.armorPhysical;
+        }
+
+        var controllables = SearchINodeControllableFactory.GetAllActiveAlive( DungeonManager.GetMechanicus().GetPlayer() );
+        foreach( var controllable in controllables )
+        {
+            var hadEffect = canticle.IsValid( controllable );
+            // A single two-line label goes only on units the canticle accepts.
+            if( hadEffect )
+                AppendStep( new StepHUDINodeTextInfoShow( controllable, 1.5f )
+                .SetLine1( I2LocalizationManager.Format( I2.Loc.ScriptLocalization.Effects.HUD_Gain_Armor_Energ, nbValueEner ), ColorConstant.armorEnergetic )
+                .SetLine2( I2LocalizationManager.Format( I2.Loc.ScriptLocalization.Effects.HUD_Gain_Armor_Physic, nbValuePhys ), ColorConstant.armorPhysical ) );
+        }
+        AppendStep( new StepWait( 1.5f ) );
+        yield return WaitUntilTimelineEmpty.Default;
+    }
+
+    public override ActionErrorConfig.ERROR CanExecute()
+    {
+        // Valid when any Mechanicus target exists.
+        if( GetMechanicusControllableTargets().Any() == false ) return ActionErrorConfig.ERROR.NO_TARGET_AVAILABLE;
+
+        return ActionErrorConfig.ERROR.NONE;
+    }
+}
