@@ -1,0 +1,48 @@
+// Stand-in for Unity's UnityEngine.Resources (not the engine): Load/LoadAll answer the assets the host registered (UnityEngine.StandIn.Host.RegisterResource).
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class ResourceRequest : AsyncOperation { internal Object m_Asset; public Object asset => m_Asset; }
+
+    public static class Resources
+    {
+        static readonly List<KeyValuePair<string, Object>> s_Assets = new List<KeyValuePair<string, Object>>();
+        static string Norm(string p) { p = (p ?? "").Replace('\\', '/').Trim('/'); var dot = p.LastIndexOf('.'); return dot > p.LastIndexOf('/') ? p.Substring(0, dot) : p; }
+        internal static void Register(string path, Object asset) => s_Assets.Add(new KeyValuePair<string, Object>(Norm(path), asset));
+        internal static void Reset() => s_Assets.Clear();
+
+        public static Object Load(string path) => Load(path, typeof(Object));
+        public static T Load<T>(string path) where T : Object => (T)Load(path, typeof(T));
+        public static Object Load(string path, Type systemTypeInstance)
+        {
+            var p = Norm(path);
+            foreach (var kv in s_Assets) if (kv.Key == p && kv.Value && systemTypeInstance.IsInstanceOfType(Pick(kv.Value, systemTypeInstance))) return Pick(kv.Value, systemTypeInstance);
+            return null;
+        }
+        static Object Pick(Object o, Type t) => !t.IsInstanceOfType(o) && o is GameObject g && typeof(Component).IsAssignableFrom(t) ? g.GetComponent(t) : o;
+        public static ResourceRequest LoadAsync(string path) => LoadAsync(path, typeof(Object));
+        public static ResourceRequest LoadAsync<T>(string path) where T : Object => LoadAsync(path, typeof(T));
+        public static ResourceRequest LoadAsync(string path, Type type) { var r = new ResourceRequest { m_Asset = Load(path, type) }; r.Complete(); return r; }
+        public static Object[] LoadAll(string path) => LoadAll(path, typeof(Object));
+        public static T[] LoadAll<T>(string path) where T : Object { var l = new List<T>(); foreach (var o in LoadAll(path, typeof(T))) l.Add((T)o); return l.ToArray(); }
+        public static Object[] LoadAll(string path, Type systemTypeInstance)
+        {
+            var p = Norm(path);
+            var l = new List<Object>();
+            foreach (var kv in s_Assets)
+            {
+                if (!kv.Value || !(p.Length == 0 || kv.Key == p || kv.Key.StartsWith(p + "/"))) continue;
+                var o = Pick(kv.Value, systemTypeInstance);
+                if (o != null && systemTypeInstance.IsInstanceOfType(o)) l.Add(o);
+            }
+            return l.ToArray();
+        }
+        public static T GetBuiltinResource<T>(string path) where T : Object => Load<T>(path);
+        public static Object[] FindObjectsOfTypeAll(Type type) => StandIn.Runtime.FindObjectsOfType(type, true);
+        public static T[] FindObjectsOfTypeAll<T>() where T : Object => StandIn.Runtime.FindObjectsOfType<T>(true);
+        public static void UnloadAsset(Object assetToUnload) { }
+        public static AsyncOperation UnloadUnusedAssets() { var op = new AsyncOperation(); op.Complete(); return op; }
+    }
+}

@@ -1,0 +1,57 @@
+// Stand-in host API (not part of Unity): what the host program and the tests call to play the engine's part.
+using System;
+using System.Collections.Generic;
+using UnityEngine.SceneManagement;
+
+namespace UnityEngine.StandIn
+{
+    public static class Host
+    {
+        /// <summary>Steps one frame: Time advances; pending Starts; FixedUpdate; Update; Frame; Invoke; coroutines; LateUpdate; scene loads; end-of-frame coroutines; destroy queue.</summary>
+        public static void Step(float deltaTime = 1f / 60f) => Runtime.Step(deltaTime);
+
+        /// <summary>Raised once a frame right after Update (tween engines hook here).</summary>
+        public static event Action Frame { add => Runtime.FrameHook += value; remove => Runtime.FrameHook -= value; }
+
+        /// <summary>SceneManager calls the builder when the scene of that name loads; objects created during it belong to that scene and wake (Awake/OnEnable) after it returns.</summary>
+        public static void RegisterScene(string name, Action builder)
+        {
+            Scenes.s_Builders[name] = builder;
+            if (!Scenes.s_BuildOrder.Contains(name)) Scenes.s_BuildOrder.Add(name);
+        }
+
+        /// <summary>Makes an inactive template root (like a prefab asset): never awakes, never found, not in any scene; Instantiate gives live clones.</summary>
+        public static GameObject Prefab(string name, params Type[] components)
+        {
+            var go = new GameObject(name);
+            go.m_IsPrefab = true;
+            foreach (var t in components) go.AddComponent(t);
+            return go;
+        }
+
+        /// <summary>Resources.Load/LoadAll answer what is registered here (path without extension; LoadAll by folder prefix).</summary>
+        public static void RegisterResource(string path, Object asset) => Resources.Register(path, asset);
+
+        public static void SetKey(KeyCode key, bool down) => Input.SetKey(key, down);
+        public static void SetMouseButton(int button, bool down) => Input.SetKey(KeyCode.Mouse0 + button, down);
+        public static void SetMousePosition(Vector3 position) => Input.mousePosition = position;
+        public static void SetAxis(string axis, float value) => Input.SetAxis(axis, value);
+
+        /// <summary>True once Application.Quit was called.</summary>
+        public static bool QuitRequested => Application.s_QuitRequested;
+
+        /// <summary>Forgets all objects, scenes, registrations, input and clocks (for tests).</summary>
+        public static void Reset()
+        {
+            Runtime.Reset();
+            Coroutines.Reset();
+            Scenes.Reset();
+            SceneManager.ResetEvents();
+            Resources.Reset();
+            Input.Reset();
+            Shader.ResetGlobals();
+            Time.Reset();
+            Application.s_QuitRequested = false;
+        }
+    }
+}
