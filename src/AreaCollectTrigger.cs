@@ -1,14 +1,9 @@
 using System.Collections.Generic;
 using ZenveVik.PathFinding;
 using Mechanicus.Dungeon.Blackbox.Tasks;
-using Mechanicus.Dungeon.Building.Flowchart.Nodes.Tasks;
 using Mechanicus.Dungeon.Data.Grid;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Entities.Npc;
-using Mechanicus.Dungeon.Events.Collectables;
-using Mechanicus.Dungeon.Events.SaiLLa;
-using Mechanicus.Dungeon.Events.Tutorialization;
 using Mechanicus.Dungeon.Helpers;
 using Sirenix.Serialization;
 using UnityEngine;

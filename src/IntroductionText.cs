@@ -1,5 +1,4 @@
 using System.Collections;
-using ZenveVik.Utils.TextAnimation;
 using UnityEngine;
 
 /// <summary>

@@ -5,7 +5,6 @@ using ZenveVik.Utils.Fmod;
 using DG.Tweening;
 using FMODUnity;
 using Mechanicus.Config;
-using Mechanicus.Data.Fragments;
 using Mechanicus.Data.Libraries;
 using Mechanicus.Dungeon.UI;
 using Mechanicus.Game;

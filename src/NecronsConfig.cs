@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Mechanicus.Data.Characters;
 using Mechanicus.Data.Entities;
 using Sirenix.OdinInspector;
 using UnityEngine;

@@ -1,4 +1,4 @@
-using Mechanicus.Dungeon.Data.Level.Room;
+using Mechanicus.Dungeon.Data.Level;
 using Sirenix.OdinInspector;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using Mechanicus.Dungeon.Blackbox;
-using Mechanicus.Dungeon.Blackbox.fsm.FighterFSM.enumerators;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;

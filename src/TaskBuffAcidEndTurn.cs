@@ -10,7 +10,6 @@ using ZenveVik.AssetLibrary;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Config;
 using UnityEngine;
-using Mechanicus.Dungeon.FMODUtility;
 
 /// <summary>
 /// End-of-turn acid tick. It frames the unit, shows the acid label, plays the effect and sound,

@@ -10,7 +10,6 @@ using ZenveVik.AssetLibrary;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Config;
 using UnityEngine;
-using Mechanicus.Dungeon.FMODUtility;
 
 /// <summary>
 /// End-of-turn burn tick. It has the same flow as the acid tick, but with fire visuals, burn text

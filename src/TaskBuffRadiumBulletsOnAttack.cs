@@ -5,7 +5,6 @@ using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Data.Buffs;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
-using Mechanicus.Accessors;
 using UnityEngine;
 using Mechanicus.Dungeon.Vfxs;
 using Mechanicus.Dungeon.Blackbox.Tasks;

@@ -5,23 +5,18 @@ using System.Linq;
 using DG.Tweening;
 using ZenveVik.PathFinding;
 using ZenveVik.AssetLibrary;
-using ZenveVik.Unity.Helpers;
 using Mechanicus.Dungeon;
 using Mechanicus.Dungeon.Blackbox;
 using Mechanicus.Dungeon.Blackbox.Tasks;
 using Mechanicus.Dungeon.Data;
-using Mechanicus.Dungeon.Data.AI.Decision;
-using Mechanicus.Dungeon.Data.Inventory;
 using Mechanicus.Dungeon.Data.Grid;
 using Mechanicus.Dungeon.Data.Skills;
-using Mechanicus.Dungeon.Data.Tactic;
-using Mechanicus.Dungeon.Data.Equipment;
+using Mechanicus.Dungeon.Data.Equipments;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Data.Skills.Behaviour;
 
 /// <summary>
 /// Fired by an area trigger when a unit steps into the death mark's watch zone. It shoots the

@@ -1,8 +1,5 @@
 using UnityEngine;
 using System;
-using Mechanicus.Dungeon.Ui.Drag;
-using Mechanicus.Dungeon.Logs;
-using Mechanicus.Ui;
 using Mechanicus.Data.Constants;
 
 /// <summary>

@@ -9,7 +9,6 @@ using TMPro;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using Mechanicus.Data.Miscellaneous;
 
 /// <summary>
 /// Counter for one troop type; quantity changes only through Add, Remove or a click, each guarded

@@ -1,11 +1,8 @@
 using Mechanicus.Data.Customizations;
 using Mechanicus.Config;
-using Mechanicus.Deploy;
 using Mechanicus.Dungeon.UI;
-using Mechanicus.Factories;
 using Mechanicus.Saves;
 using ZenveVik.AssetLibrary;
-using ZenveVik.Extensions;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,13 +1,9 @@
-using Mechanicus.Chapters;
 using Mechanicus.Data.Customizations;
 using Mechanicus.Config;
-using Mechanicus.Deploy;
 using Mechanicus.Dungeon.UI;
-using Mechanicus.Factories;
 using Mechanicus.Saves;
 using Mechanicus.UI;
 using ZenveVik.AssetLibrary;
-using ZenveVik.Extensions;
 using System.Collections.Generic;
 using UnityEngine;
 

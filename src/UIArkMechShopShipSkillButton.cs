@@ -1,7 +1,5 @@
-using Mechanicus.Chapters;
 using Mechanicus.Saves;
 using ZenveVik.AssetLibrary;
-using ZenveVik.Extensions;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,8 +1,5 @@
-using Mechanicus.Deploy;
-using Mechanicus.Factories;
 using Mechanicus.Saves;
 using ZenveVik.AssetLibrary;
-using ZenveVik.Extensions;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;

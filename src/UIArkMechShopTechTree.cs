@@ -1,9 +1,6 @@
 using Mechanicus.Data.Customizations;
-using Mechanicus.Deploy;
-using Mechanicus.Factories;
 using Mechanicus.Saves;
 using ZenveVik.AssetLibrary;
-using ZenveVik.Extensions;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,6 +1,5 @@
 using Mechanicus.Data.Customizations;
 using Mechanicus.Data.Entities;
-using Mechanicus.Factories;
 using Mechanicus.Saves;
 using System;
 using UnityEngine;

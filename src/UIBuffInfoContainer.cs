@@ -4,7 +4,6 @@ using Mechanicus.Dungeon.UI;
 using Sirenix.Utilities;
 using System.Linq;
 using Mechanicus.Dungeon.Data.Buffs;
-using Mechanicus.Dungeon.Data.Buffs.Masks;
 using Mechanicus.Dungeon.Data.Skills;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
-using ZenveVik.Stark.Event;
 
 
 public class UIEndingDialog : MonoBehaviour

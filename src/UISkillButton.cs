@@ -1,6 +1,5 @@
 using I2.Loc;
 using DG.Tweening;
-using Mechanicus.ArkMechanicus.Configurations;
 using Mechanicus.Dungeon.Data;
 using Mechanicus.Dungeon.Data.Skills;
 using UnityEngine;

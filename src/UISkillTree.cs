@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Mechanicus.Data.Customizations;
-using Mechanicus.Dungeon.Data.Entity.Human.Class;
 using Mechanicus.Dungeon.Data.Skills;
 using TMPro;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using ZenveVik.Prototyping.Animations;
 using Mechanicus.Dungeon.Data.Libraries;
 using System.Collections;
 using System.Collections.Generic;

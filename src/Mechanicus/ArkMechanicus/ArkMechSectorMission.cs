@@ -11,7 +11,6 @@ using Mechanicus.Data.Missions;
 using Mechanicus.Dungeon.UI;
 using Mechanicus.Dungeon.Vfxs;
 using Mechanicus.Saves;
-using Mechanicus.Utility.Datas;
 
 using Sirenix.OdinInspector;
 using UnityEngine;

@@ -1,17 +1,11 @@
 using UnityEngine;
 using Mechanicus.Data.Missions;
-using Mechanicus.Data.Triggers;
 using Mechanicus.Saves;
-using Mechanicus.Services;
 using System;
 using Mechanicus.Data.Libraries;
-using Mechanicus.Utility.UI.Dialogues.Basics;
-using Mechanicus.Utility.UI.Dialogues;
-using Mechanicus.Utility.UI.Dialogues.Parts;
 using Mechanicus.Config;
 using I2.Loc;
 using Mechanicus.ArkMechanicus.Libraries;
-using Mechanicus.Tutorials;
 using Mechanicus.ArkMechanicus.UI;
 
 using ZenveVik.AssetLibrary;

@@ -1,16 +1,13 @@
 using Mechanicus.ArkMechanicus;
 using UnityEngine;
 using DG.Tweening;
-using ZenveVik.Animation;
 using ZenveVik.Engine3D;
-using ZenveVik.Audio;
 using Mechanicus.Dungeon.UI;
 using Mechanicus.Dungeon.Data;
 using Mechanicus.Saves;
 using ZenveVik.AssetLibrary;
 using Mechanicus.Data.Canticles;
 using Mechanicus.Data.Libraries;
-using Mechanicus.Dungeon.Environment;
 
 namespace Mechanicus.ArkMechanicus
 {

@@ -8,14 +8,9 @@ using Mechanicus.Dungeon.Blackbox;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Blackbox.Tasks;
 using Mechanicus.Dungeon.Data.Level;
-using Mechanicus.Dungeon.Data.Level.BattleBehaviorData;
-using Mechanicus.Dungeon.Data.Level.SkillData;
-using Mechanicus.Dungeon.Debug;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Enums;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
-using Mechanicus.Test;
 using UnityEngine;
 
 namespace Mechanicus.Dungeon

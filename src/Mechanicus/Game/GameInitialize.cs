@@ -4,7 +4,6 @@ using ZenveVik.TimeManager;
 using I2.Loc;
 using Mechanicus.Config;
 using Mechanicus.Dungeon.Data.Level;
-using Mechanicus.Dungeon.Enuns;
 using Mechanicus.Dungeon.UI;
 using Mechanicus.Saves;
 using Sirenix.OdinInspector;

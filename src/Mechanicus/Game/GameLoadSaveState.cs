@@ -1,8 +1,6 @@
 using ZenveVik.TimeManager;
 using DG.Tweening;
 using Mechanicus.Dungeon.Data.Level;
-using Mechanicus.HexGrid.HexGrid;
-using Mechanicus.HexGrid.HexLine;
 using Mechanicus.Saves;
 using UnityEngine;
 

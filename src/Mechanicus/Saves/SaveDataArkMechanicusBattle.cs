@@ -11,7 +11,6 @@ using DG.Tweening;
 using Mechanicus.Data;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data;
-using Mechanicus.Task;
 
 namespace Mechanicus.Saves
 {

@@ -8,12 +8,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 using Mechanicus.Data.Canticles;
-using Mechanicus.Data.Weapons;
-using Mechanicus.Data.Wargear;
 using Mechanicus.Data;
-using Mechanicus.Data.Figurines;
-using Mechanicus.Minigames.Pulsar;
-using Mechanicus.Task;
 
 namespace Mechanicus.Saves
 {

@@ -6,13 +6,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 using Mechanicus.Data;
-using Mechanicus.Data.Figurines;
-using Mechanicus.Data.Weapons;
-using Mechanicus.Data.Wargear;
-using Mechanicus.Task;
-using Mechanicus.Data.Cyberklades;
-using Mechanicus.Data.Cyberklades.Core;
-using Mechanicus.Data.Cyberklades.Fabrica;
 using Mechanicus.Dungeon;
 
 namespace Mechanicus.Saves

@@ -1,6 +1,4 @@
-using ZenveVik.Json.Linq;
 using Mechanicus.Config;
-using Mechanicus.Data.Device;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Data.Customizations;
 using Mechanicus.Data.DungeonEvents;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Fov;
 using UnityEngine;
 using Object = UnityEngine.Object;
 

@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 using Mechanicus.Config;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.GridUtils.Tilemaps;
 using UnityEngine;
 
 namespace Mechanicus.Saves

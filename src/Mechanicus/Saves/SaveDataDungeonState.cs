@@ -1,11 +1,8 @@
 using System.Collections.Generic;
 using Mechanicus.Data.DungeonEvents;
-using Mechanicus.Data.Level.Awakening;
 using Mechanicus.Data.Missions;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Fov;
-using Mechanicus.Dungeon.Grid;
 using Sirenix.OdinInspector;
 using UnityEngine;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ZenveVik.Cores;
 using ZenveVik.Utils.BFS;
 using UnityEngine;
 

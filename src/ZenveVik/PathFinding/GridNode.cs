@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Mechanicus.Dungeon.Data.Grid;
 using UnityEngine;
 using Pathfinding;
-using ZenveVik.Core.Geometry;
 using ZenveVik.Engine3D;
 using ZenveVik.Utils.BFS;
 using ZenveVik.FOV;

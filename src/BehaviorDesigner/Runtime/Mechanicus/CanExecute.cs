@@ -1,11 +1,9 @@
 using System.Collections.Generic;
-using BehaviorDesigner.Runtime.Tasks.Mechanicus.Utils;
 using Mechanicus.Dungeon.Config.Search;
 using Mechanicus.Dungeon.Data;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Performing.Actions.Ai;
 using BehaviorDesigner.Runtime;
 using BehaviorDesigner.Runtime.Tasks;
 

@@ -4,8 +4,6 @@ using Mechanicus.Dungeon.Config.Search;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Performing.Actions.Ai;
-using BehaviorDesigner.Runtime.Tasks.Mechanicus.Utils;
 
 namespace BehaviorDesigner.Runtime.Mechanicus
 {

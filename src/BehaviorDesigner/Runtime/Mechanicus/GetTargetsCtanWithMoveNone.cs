@@ -8,7 +8,6 @@ using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Models.Data.Skills;
 using UnityEngine;
 
 namespace BehaviorDesigner.Runtime.Mechanicus

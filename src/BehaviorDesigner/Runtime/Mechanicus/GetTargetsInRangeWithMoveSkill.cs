@@ -4,7 +4,6 @@ using ZenveVik.Utils.BFS;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Models.Data.Skills;
 using UnityEngine;
 
 namespace BehaviorDesigner.Runtime.Mechanicus

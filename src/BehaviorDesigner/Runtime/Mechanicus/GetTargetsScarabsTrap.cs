@@ -1,9 +1,7 @@
 using System.Collections.Generic;
-using BehaviorDesigner.Runtime.Tasks.Mechanicus.Utils;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Performing.Actions.Ai;
 using BehaviorDesigner.Runtime;
 using BehaviorDesigner.Runtime.Tasks;
 

@@ -1,12 +1,10 @@
 using System.Collections.Generic;
-using BehaviorDesigner.Runtime.Tasks.Mechanicus.Utils;
 using Mechanicus.Dungeon.Config.Search;
 using Mechanicus.Dungeon.Data.Attributes;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Performing.Actions.Ai;
 using BehaviorDesigner.Runtime;
 using UnityEngine;
 using BehaviorDesigner.Runtime.Tasks;

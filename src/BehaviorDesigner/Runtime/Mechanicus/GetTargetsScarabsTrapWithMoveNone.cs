@@ -1,9 +1,7 @@
-using BehaviorDesigner.Runtime.Tasks.Mechanicus.Utils;
 using Mechanicus.Dungeon.Config.Search;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Performing.Actions.Ai;
 using BehaviorDesigner.Runtime;
 using BehaviorDesigner.Runtime.Tasks;
 using ZenveVik.PathFinding;

@@ -3,10 +3,8 @@ using BehaviorDesigner.Runtime.Tasks;
 using ZenveVik.PathFinding;
 using ZenveVik.Utils.BFS;
 using Mechanicus.Dungeon.Data.Skills;
-using Mechanicus.Dungeon.Data.Systems;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Models.Data.Skills;
 using UnityEngine;
 
 namespace BehaviorDesigner.Runtime.Mechanicus

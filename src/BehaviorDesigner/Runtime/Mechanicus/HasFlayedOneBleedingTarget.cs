@@ -4,8 +4,6 @@ using Mechanicus.Dungeon.Data.Buffs;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Performing.Actions.Ai;
-using BehaviorDesigner.Runtime.Tasks.Mechanicus.Utils;
 using UnityEngine;
 
 namespace BehaviorDesigner.Runtime.Mechanicus

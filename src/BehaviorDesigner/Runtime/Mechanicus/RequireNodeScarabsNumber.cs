@@ -3,8 +3,6 @@ using BehaviorDesigner.Runtime.Tasks;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Performing.Actions.Ai;
-using BehaviorDesigner.Runtime.Tasks.Mechanicus.Utils;
 
 namespace BehaviorDesigner.Runtime.Mechanicus
 {

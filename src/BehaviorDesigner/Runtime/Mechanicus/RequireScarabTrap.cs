@@ -5,8 +5,6 @@ using Mechanicus.Dungeon.Config.Search;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Performing.Actions.Ai;
-using BehaviorDesigner.Runtime.Tasks.Mechanicus.Utils;
 
 namespace BehaviorDesigner.Runtime.Mechanicus
 {

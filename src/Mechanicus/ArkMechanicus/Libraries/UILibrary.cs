@@ -1,10 +1,7 @@
 using ZenveVik.AssetLibrary;
-using ZenveVik.Attribute;
-using Mechanicus.ArkMechanicus.Configurations;
 using Mechanicus.ArkMechanicus.UI;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.HUD;
-using Mechanicus.Dungeon.NmlPatchHelper;
 using Sirenix.Utilities;
 using UnityEngine;
 

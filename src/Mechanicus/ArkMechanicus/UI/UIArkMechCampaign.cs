@@ -1,5 +1,5 @@
 using Mechanicus.Data.Libraries;
-using Mechanicus.Dungeon.Data.Level.Room;
+using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.UI;
 using Mechanicus.Saves;
 using ZenveVik.AssetLibrary;

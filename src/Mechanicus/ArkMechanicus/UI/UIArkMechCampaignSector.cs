@@ -3,7 +3,7 @@ using I2.Loc;
 using Mechanicus.Data.Entities;
 using Mechanicus.Data.Libraries;
 using Mechanicus.Data.Missions;
-using Mechanicus.Dungeon.Data.Level.Room;
+using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Saves;
 using TMPro;
 using UnityEngine;

@@ -4,7 +4,7 @@ using Language.Lua;
 using Mechanicus.Data.Customizations;
 using Mechanicus.Data.Libraries;
 using Mechanicus.Data.Missions;
-using Mechanicus.Dungeon.Data.Level.Room;
+using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.UI;
 using Mechanicus.Saves;
 using TMPro;

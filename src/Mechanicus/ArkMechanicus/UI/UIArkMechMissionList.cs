@@ -1,16 +1,10 @@
 using Mechanicus.Config;
-using Mechanicus.Config.Data;
 using Mechanicus.Data.Missions;
 using UnityEngine;
 using DG.Tweening;
 using Mechanicus.ArkMechanicus.UI;
 using Mechanicus.Data.Customizations;
-using Mechanicus.Data.Factories;
-using Mechanicus.Data.Player;
-using Mechanicus.Data.Squad;
-using Mechanicus.Managers;
 using Mechanicus.Saves;
-using Mechanicus.Story;
 
 namespace Mechanicus.ArkMechanicus.UI
 {

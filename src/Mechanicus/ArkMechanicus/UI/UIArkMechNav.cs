@@ -1,6 +1,5 @@
 using System;
 using ZenveVik.Interfaces.Triggers;
-using Mechanicus.ArkMechanicus.Data;
 using Mechanicus.Saves;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,7 +1,5 @@
 using System.Collections;
 using Mechanicus.ArkMechanicus.Entities;
-using Mechanicus.ArkMechanicus.Pools;
-using Mechanicus.Data.Attributes;
 using Mechanicus.Dungeon.Data.Attributes;
 using Mechanicus.Dungeon.HUD;
 using UnityEngine;

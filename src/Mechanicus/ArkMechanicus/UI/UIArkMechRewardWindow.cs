@@ -5,7 +5,6 @@ using ZenveVik.AssetLibrary;
 using I2.Loc;
 using Mechanicus.ArkMechanicus.Config;
 using Mechanicus.ArkMechanicus.Entities;
-using Mechanicus.Common.UI;
 using Mechanicus.Data.Customizations;
 using Mechanicus.Data.Entities;
 using Mechanicus.Data.Libraries;

@@ -1,9 +1,6 @@
-using Mechanicus.Chapters;
 using Mechanicus.Data.Customizations;
 using Mechanicus.Config;
-using Mechanicus.Deploy;
 using Mechanicus.Dungeon.UI;
-using Mechanicus.Factories;
 using Mechanicus.Saves;
 using ZenveVik.AssetLibrary;
 using ZenveVik.I2Localization;
@@ -11,7 +8,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using ZenveVik.Unity.ScriptableObjects;
 using Mechanicus.ArkMechanicus.Config;
 using Mechanicus.ArkMechanicus.Libraries;
 

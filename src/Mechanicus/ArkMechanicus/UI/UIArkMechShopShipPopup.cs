@@ -1,8 +1,5 @@
-using Mechanicus.Chapters;
-using Mechanicus.Chapters.Banners;
 using Mechanicus.Data.Customizations;
 using Mechanicus.Dungeon.UI;
-using Mechanicus.Factories;
 using Mechanicus.Saves;
 using ZenveVik.AssetLibrary;
 using System.Collections;

@@ -1,10 +1,7 @@
-using Mechanicus.Chapters;
 using Mechanicus.Data.Customizations;
 using Mechanicus.Config;
 using Mechanicus.Data.Entities;
-using Mechanicus.Deploy;
 using Mechanicus.Dungeon.UI;
-using Mechanicus.Factories;
 using Mechanicus.Saves;
 using ZenveVik.AssetLibrary;
 using ZenveVik.I2Localization;
@@ -13,7 +10,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using ZenveVik.Unity.ScriptableObjects;
 using Mechanicus.ArkMechanicus.Entities;
 
 namespace Mechanicus.ArkMechanicus.UI

@@ -1,16 +1,11 @@
 using ZenveVik.AssetLibrary;
-using ZenveVik.GamePlayUI;
 using ZenveVik.Platform;
 using Mechanicus.ArkMechanicus.Config;
 using Mechanicus.ArkMechanicus.Entities;
 using Mechanicus.ArkMechanicus.Libraries;
 using Mechanicus.Config;
-using Mechanicus.Data.Characters;
 using Mechanicus.Data.Customizations;
-using Mechanicus.Data.Equipments;
 using Mechanicus.Data.Libraries;
-using Mechanicus.Data.Reflection;
-using Mechanicus.Data.Skills;
 using Mechanicus.Dungeon.Data.Equipments;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Saves;

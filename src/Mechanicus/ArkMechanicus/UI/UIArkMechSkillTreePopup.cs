@@ -2,7 +2,6 @@ using ZenveVik.AssetLibrary;
 using Mechanicus.ArkMechanicus.Entities;
 using Mechanicus.ArkMechanicus.Libraries;
 using Mechanicus.Data.Customizations;
-using Mechanicus.Data.Equipments;
 using Mechanicus.Dungeon.Data.Equipments;
 using Mechanicus.Saves;
 using TMPro;

@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using ZenveVik.AssetLibrary;
-using ZenveVik.AssetLibrary.Audio;
 using I2.Loc;
 using JetBrains.Annotations;
 using Mechanicus.ArkMechanicus.Entities;

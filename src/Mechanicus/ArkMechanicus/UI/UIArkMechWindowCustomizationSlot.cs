@@ -1,12 +1,10 @@
 #region
 
 using ZenveVik.AssetLibrary;
-using ZenveVik.AssetLibrary.Audio;
 using I2.Loc;
 using Mechanicus.ArkMechanicus;
 using Mechanicus.ArkMechanicus.Entities;
 using Mechanicus.ArkMechanicus.Libraries;
-using Mechanicus.ArkMechanicus.Tools;
 using Mechanicus.Data;
 using Mechanicus.Data.Customizations;
 using Mechanicus.Data.Libraries;

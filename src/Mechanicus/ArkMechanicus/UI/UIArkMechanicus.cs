@@ -1,4 +1,3 @@
-using Mechanicus.ArkMechanicus.Cinematic;
 using Mechanicus.Saves;
 using DG.Tweening;
 using System;

@@ -1,9 +1,7 @@
 using Mechanicus.ArkMechanicus;
-using Mechanicus.ArkMechanicus.Cinematic;
 using UnityEngine;
 using ZenveVik.AssetLibrary;
 using Mechanicus.Data.Canticles;
-using ZenveVik.Stats;
 using Mechanicus.Saves;
 using Mechanicus.Dungeon.UI;
 using Mechanicus.Dungeon.Data.Level;

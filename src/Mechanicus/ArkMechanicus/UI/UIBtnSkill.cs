@@ -7,7 +7,7 @@ using Mechanicus.Dungeon.Data.Equipments;
 using I2.Loc;
 using TMPro;
 
-using Mechanicus.Dungeon.Data.Level.Room;
+using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.UI;
 
 namespace Mechanicus.ArkMechanicus.UI

@@ -2,8 +2,6 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
-using Mechanicus.Dungeon.Machines;
-using Mechanicus.Dungeon.Management;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Data.Equipments;
 using System;

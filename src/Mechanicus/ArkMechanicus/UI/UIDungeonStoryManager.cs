@@ -1,9 +1,6 @@
 using System.Collections.Generic;
-using Mechanicus.Dungeon.Entity;
 using Mechanicus.Dungeon.Input;
-using Mechanicus.Dungeon.Map;
 using Mechanicus.Dungeon.UI;
-using Mechanicus.FMODUtils.Ram;
 using Sirenix.OdinInspector;
 using UnityEngine;
 

@@ -1,5 +1,3 @@
-using Mechanicus.Assets;
-using Mechanicus.Data.LineOfSight;
 using Mechanicus.Dungeon.Data.Grid;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;

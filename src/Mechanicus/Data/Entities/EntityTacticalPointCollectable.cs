@@ -1,6 +1,5 @@
 using DG.Tweening;
 using DG.Tweening.Plugins.Options;
-using Mechanicus.Dungeon.EntityAI;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Utils;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using InspectorAttributes;
-using Mechanicus.Assets;
 using Mechanicus.Dungeon.Data.Level;
 using Sirenix.OdinInspector;
 using UnityEngine;

@@ -1,7 +1,5 @@
 using FMODUnity;
 using InspectorAttributes;
-using Mechanicus.Assets;
-using Mechanicus.Data.LineOfSight;
 using Mechanicus.Dungeon.Data.Grid;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;

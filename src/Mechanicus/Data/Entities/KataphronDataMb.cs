@@ -1,4 +1,3 @@
-using Mechanicus.Assets;
 using Mechanicus.Dungeon.Entities;
 using UnityEngine;
 

@@ -8,7 +8,6 @@ using Mechanicus.Dungeon.Entities;
 using Sirenix.OdinInspector;
 using UnityEngine;
 using System.Collections.Generic;
-using Mechanicus.Dungeon.Data.Skills.Impacts;
 
 namespace Mechanicus.Data.Entities {
 	/// <summary>

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Data.Constants;
-using Mechanicus.Dungeon.Menu;
 using Sirenix.OdinInspector;
 using UnityEngine.AI;
 using Mechanicus.Dungeon.Blackbox.Tasks;

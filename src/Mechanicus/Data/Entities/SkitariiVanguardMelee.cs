@@ -2,8 +2,6 @@ using ZenveVik.Utils.YieldInstruction;
 using Mechanicus.Dungeon.Entities;
 using UnityEngine;
 using InspectorAttributes;
-using Mechanicus.ArkMechanicus.Data;
-using Mechanicus.ArkMechanicus.Dungeon;
 using Mechanicus.ArkMechanicus.Entities;
 using Mechanicus.Data.Constants;
 using Mechanicus.Dungeon.Blackbox.Tasks;
@@ -21,7 +19,6 @@ using Mechanicus.Data.Customizations;
 using ZenveVik.AssetLibrary;
 using Mechanicus.Data.Libraries;
 using Mechanicus.Saves;
-using Mechanicus.Dungeon.Logs;
 
 
 namespace Mechanicus.Data.Entities

@@ -7,7 +7,6 @@ using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
 using Sirenix.OdinInspector;
 using UnityEngine;
-using Mechanicus.Dungeon.Data.Skills.Impacts;
 
 namespace Mechanicus.Data.Entities {
 	/// <summary>

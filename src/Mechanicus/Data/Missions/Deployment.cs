@@ -6,7 +6,6 @@ using Mechanicus.Data.Canticles;
 using Mechanicus.Data.Libraries;
 using Mechanicus.Dungeon.Data.Level;
 using UnityEngine;
-using ZenveVik.Utils.Controllers;
 using ZenveVik.AssetLibrary;
 
 namespace Mechanicus.Data.Missions

@@ -1,11 +1,9 @@
-using ZenveVik.Utils.Controllers;
 using ZenveVik.AssetLibrary;
 using ZenveVik.Utils.I2Localization;
 using InspectorAttributes;
 using JetBrains.Annotations;
 using Mechanicus.ArkMechanicus.Entities;
 using Mechanicus.ArkMechanicus.UI;
-using Mechanicus.ArkMechanicus.World;
 using Mechanicus.Data.Customizations;
 using Mechanicus.Data.DungeonEvents;
 using Mechanicus.Data.Entities;

@@ -6,7 +6,7 @@ using Sirenix.OdinInspector;
 using ZenveVik.AssetLibrary;
 using Mechanicus.Data.Libraries;
 using Mechanicus.Saves;
-using Mechanicus.Dungeon.Data.Level.Room;
+using Mechanicus.Dungeon.Data.Level;
 using System.Linq;
 using ZenveVik.Utils;
 

@@ -1,14 +1,10 @@
 using System;
 using System.Collections.Generic;
 using Mechanicus.Dungeon.Blackbox.Actions;
-using Mechanicus.Dungeon.Blackbox.Factories;
 using Mechanicus.Dungeon.Blackbox.Tasks;
 using Mechanicus.Dungeon.Data.Level.BattleManager;
-using Mechanicus.Dungeon.Data.Level.ExploManager;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.GameplayData;
-using Mechanicus.ScriptableObjects.Gameplay.Missions;
 using Sirenix.OdinInspector;
 using Sirenix.Serialization;
 using UnityEngine;

@@ -1,6 +1,5 @@
 using System;
 using Mechanicus.Dungeon.Blackbox.Tasks;
-using Mechanicus.Dungeon.Data.Level.ExploManager;
 using System.Collections.Generic;
 using Sirenix.OdinInspector;
 using Mechanicus.Data.DungeonEvents;

@@ -1,12 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
-using ZenveVik.Utils.Timers;
 using I2.Loc;
 using Mechanicus.Dungeon.Blackbox;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Blackbox.Tasks;
 using Mechanicus.Dungeon.Data.Level;
-using Mechanicus.Dungeon.Data.Time;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
 using UnityEngine;

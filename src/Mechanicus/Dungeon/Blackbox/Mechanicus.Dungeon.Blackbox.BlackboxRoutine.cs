@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
-using ZenveVik.Asynchronous;
 using Mechanicus.Dungeon.Blackbox.Tasks;
 using UnityEngine;
 

@@ -1,7 +1,6 @@
 using Mechanicus.Data.Entities;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.GameSettings;
 using UnityEngine;
 
 namespace Mechanicus.Dungeon.Blackbox

@@ -1,7 +1,6 @@
 namespace Mechanicus.Dungeon.Entities
 {
     using ZenveVik.Utils.Fmod;
-    using ZenveVik.Utils.Fmod.Listeners;
     using Mechanicus.Data.Entities;
     using Mechanicus.Dungeon.Blackbox.Tasks;
     using System;

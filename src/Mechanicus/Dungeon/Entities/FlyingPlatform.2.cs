@@ -3,7 +3,6 @@ namespace Mechanicus.Dungeon.Entities
     using ZenveVik.AssetLibrary;
     using ZenveVik.Utils;
     using ZenveVik.Utils.Fmod;
-    using ZenveVik.Utils.Fmod.Listeners;
     using Mechanicus.Data.Entities;
     using Mechanicus.Dungeon.Blackbox.Tasks;
     using Mechanicus.Dungeon.Config;

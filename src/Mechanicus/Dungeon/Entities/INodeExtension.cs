@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ZenveVik.Interfaces.Utils;
 using ZenveVik.PathFinding;
 using ZenveVik.Utils.BFS;
 using Mechanicus.Dungeon.Data.Grid;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Enums;
-using Mechanicus.Dungeon.Literals;
 using UnityEngine;
 
 namespace Mechanicus.Dungeon.Entities

@@ -5,17 +5,13 @@ using BehaviorDesigner.Runtime;
 
 using JetBrains.Annotations;
 
-using Mechanicus.Common.Entities.Shared;
 using Mechanicus.Data.Constants;
 using Mechanicus.Data.Entities;
 using Mechanicus.Dungeon.Data.Attributes;
 using Mechanicus.Dungeon.Data.Buffs;
 using Mechanicus.Dungeon.Data.Equipments;
 using Mechanicus.Dungeon.Data.Skills;
-using Mechanicus.Dungeon.Data.Tasks.Actions;
-using Mechanicus.Dungeon.Data.Tasks.Conditions;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Helpers.FOW;
 using Mechanicus.Saves;
 
 using UnityEngine;

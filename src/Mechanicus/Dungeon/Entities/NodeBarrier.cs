@@ -7,7 +7,6 @@ using Mechanicus.Data.Entities;
 using Mechanicus.Dungeon.Blackbox.Tasks;
 using Mechanicus.Dungeon.Config.Search;
 using Mechanicus.Dungeon.Data.Level;
-using Mechanicus.Dungeon.Data.Render;
 using Mechanicus.Saves;
 using Sirenix.OdinInspector;
 using System;

@@ -3,14 +3,11 @@ using System.Collections.Generic;
 
 using ZenveVik.Engine3D;
 using ZenveVik.Interfaces.Triggers;
-using ZenveVik.Interfaces.Utils;
 using ZenveVik.PathFinding;
 using ZenveVik.Utils.BFS;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Grid;
 using Mechanicus.Dungeon.Data.Level;
-using Mechanicus.Dungeon.Interfaces;
-using Mechanicus.Dungeon.Models;
 using Mechanicus.Saves;
 
 using Sirenix.OdinInspector;

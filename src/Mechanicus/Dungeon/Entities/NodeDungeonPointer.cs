@@ -1,27 +1,11 @@
 using System;
 using UnityEngine;
 using DG.Tweening;
-using ZenveVik.Interfaces.Entities;
 using ZenveVik.Interfaces.Triggers;
-using Mechanicus.Common.Entities;
 
-using Mechanicus.Core;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Level;
-using Mechanicus.Dungeon.Engine;
-using Mechanicus.Dungeon.Helper;
 using Mechanicus.Dungeon.HUD;
-using Mechanicus.Dungeon.Tasks;
-using Mechanicus.Enums;
-using Mechanicus.Interfaces;
-using Mechanicus.Libraries;
-using Mechanicus.Managers;
-using Mechanicus.Managers.HUD;
-using Mechanicus.Managers.State;
-using Mechanicus.Managers.UI;
-using Mechanicus.Platform.Mobile.Managers;
-using Mechanicus.Platform.PC.Managers;
-using Mechanicus.Platform.PC.Patterns;
 using Mechanicus.UI;
 
 using Sirenix.OdinInspector;

@@ -1,6 +1,5 @@
 using ZenveVik.Utils;
 using ZenveVik.Utils.Fmod;
-using Dungeon.Pathfinder;
 using I2.Loc;
 using Mechanicus.Data.Entities;
 using Mechanicus.Dungeon.Blackbox.Actions;
@@ -9,8 +8,6 @@ using Mechanicus.Dungeon.Config.Search;
 using Mechanicus.Dungeon.Data.Buffs;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Managers;
-using Mechanicus.Settings.Options;
 using System;
 using System.Collections;
 using System.Collections.Generic;

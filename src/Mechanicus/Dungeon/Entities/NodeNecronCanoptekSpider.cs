@@ -1,6 +1,5 @@
 using ZenveVik.Utils;
 using ZenveVik.Utils.Fmod;
-using Dungeon.Pathfinder;
 using Mechanicus.Data.Entities;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Blackbox.Tasks;

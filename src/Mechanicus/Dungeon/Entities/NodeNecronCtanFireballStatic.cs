@@ -17,7 +17,6 @@ using Mechanicus.Dungeon.Data.Buffs;
 using Mechanicus.Dungeon.Data.Equipments;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Skills;
-using Mechanicus.Dungeon.EditorConfig;
 using Mechanicus.Saves;
 
 namespace Mechanicus.Dungeon.Entities

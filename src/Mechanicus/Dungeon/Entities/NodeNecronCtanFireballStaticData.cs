@@ -1,12 +1,10 @@
 using Mechanicus.Data.Entities;
-using Mechanicus.Dungeon.Config.Blackbox;
 using Mechanicus.Dungeon.Data.Attributes;
 using Mechanicus.Dungeon.Data.Buffs;
 using Mechanicus.Dungeon.Data.Equipments;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Vfxs;
-using Mechanicus.Dungeon.Xp;
 using Mechanicus.Saves;
 using UnityEngine;
 

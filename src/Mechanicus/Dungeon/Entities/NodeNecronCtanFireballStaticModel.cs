@@ -2,7 +2,6 @@ using ZenveVik.AssetLibrary;
 using ZenveVik.Engine3D;
 using ZenveVik.Interfaces.Triggers;
 using Mechanicus.Dungeon.Data.Libraries;
-using Mechanicus.Dungeon.Managers;
 using Mechanicus.Dungeon.Vfxs;
 using UnityEngine;
 

@@ -11,7 +11,6 @@ using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Database;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Helpers.Pathfinder;
-using Mechanicus.Dungeon.Tools.Trigger;
 using System;
 using System.Collections.Generic;
 using System.Linq;

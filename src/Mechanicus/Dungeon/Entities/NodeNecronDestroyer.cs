@@ -14,10 +14,8 @@ using System;
 using System.Collections.Generic;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Blackbox.Tasks;
-using Mechanicus.Dungeon.Data.Entities.Attributes;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Database;
-using Mechanicus.Dungeon.Database.Entity;
 using UnityEngine;
 
 namespace Mechanicus.Dungeon.Entities

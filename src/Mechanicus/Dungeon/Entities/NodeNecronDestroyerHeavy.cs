@@ -6,7 +6,6 @@ using Mechanicus.Dungeon.Config.Search;
 using Mechanicus.Dungeon.Data;
 using Mechanicus.Dungeon.Data.Buffs;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.FSM.Actions.Data;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -16,8 +15,6 @@ using I2.Loc;
 using UnityEngine.Rendering.PostProcessing;
 using Mechanicus.Dungeon.Blackbox;
 using Mechanicus.Dungeon.Data.Attributes;
-using Mechanicus.Dungeon.Libraries;
-using System.Linq.Extensions.Utils;
 
 namespace Mechanicus.Dungeon.Entities
 {

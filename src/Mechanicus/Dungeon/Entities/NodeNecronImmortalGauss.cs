@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Extensions.Utils;
 using ZenveVik.AssetLibrary;
 using ZenveVik.Engine3D;
 using ZenveVik.Utils;
@@ -15,7 +14,6 @@ using Mechanicus.Dungeon.Data.Attributes;
 using Mechanicus.Dungeon.Data.Buffs;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Libraries;
-using Mechanicus.Dungeon.FSM.Actions.Data;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Vfxs;
 using UnityEngine;

@@ -9,22 +9,11 @@ using UnityEngine.Events;
 using Sirenix.OdinInspector;
 using Mechanicus.Dungeon.Blackbox.Tasks;
 using Mechanicus.Dungeon.Blackbox.Actions;
-using Mechanicus.Dungeon.Config.Data;
-using Mechanicus.Dungeon.Config.Business;
-using Mechanicus.Dungeon.Entities.Grid;
-using Mechanicus.Dungeon.Manager.GameController;
-using Mechanicus.Dungeon.Manager.Contract;
-using Mechanicus.Dungeon.Manager.Persistence;
-using Mechanicus.Dungeon.Manager.SkillManager;
-using Mechanicus.Dungeon.Game;
-using Mechanicus.Dungeon.Game.Events;
 using Mechanicus.Dungeon.Data;
 using Mechanicus.Dungeon.Data.Attributes;
 using Mechanicus.Dungeon.Data.Buffs;
 using BehaviorDesigner.Runtime;
 using Mechanicus.Dungeon.Data.Skills;
-using Mechanicus.Dungeon.Managers.Sound;
-using Mechanicus.Dungeon.Managers.Vfx;
 
 namespace Mechanicus.Dungeon.Entities
 {

@@ -1,27 +1,13 @@
-using Mechanicus.Audio.Fmod;
 using Mechanicus.Data;
 using Mechanicus.Data.Entities;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Blackbox.Tasks;
 using Mechanicus.Dungeon.Config;
-using Mechanicus.Dungeon.Config.Business;
-using Mechanicus.Dungeon.Config.Data;
 using Mechanicus.Dungeon.Data;
 using Mechanicus.Dungeon.Data.Attributes;
 using Mechanicus.Dungeon.Data.Buffs;
 using Mechanicus.Dungeon.Data.Skills;
-using Mechanicus.Dungeon.Entities.Grid;
-using Mechanicus.Dungeon.Entities.VisualInterface;
-using Mechanicus.Dungeon.Game;
-using Mechanicus.Dungeon.Game.Events;
-using Mechanicus.Dungeon.Game.Node;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Manager.Contract;
-using Mechanicus.Dungeon.Manager.GameController;
-using Mechanicus.Dungeon.Manager.Persistence;
-using Mechanicus.Dungeon.Manager.SkillManager;
-using Mechanicus.Dungeon.Managers.Sound;
-using Mechanicus.Dungeon.Managers.Vfx;
 using Sirenix.OdinInspector;
 using System;
 using System.Collections;
@@ -30,7 +16,6 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.Events;
 using Random = UnityEngine.Random;
-using Mechanicus.Dungeon.Tutorial.Conditions.Settings;
 
 
 namespace Mechanicus.Dungeon.Entities

@@ -7,7 +7,6 @@ using Mechanicus.Dungeon.Blackbox;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Blackbox.Tasks;
 using Mechanicus.Dungeon.Config;
-using Mechanicus.Dungeon.Data.Animations;
 using Mechanicus.Dungeon.Data.Buffs;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Helpers;
@@ -15,14 +14,6 @@ using Mechanicus.Dungeon.Vfxs;
 using UnityEngine;
 using ZenveVik.AssetLibrary;
 using I2.Loc;
-using Mechanicus.Dungeon.Config.Contexts;
-using Mechanicus.Dungeon.Effects;
-using Mechanicus.Dungeon.Props;
-using Mechanicus.Dungeon.Data.Attributes.Extensions;
-using Mechanicus.Dungeon.Data.Skills.Fabrication;
-using Mechanicus.Dungeon.Data.Enums;
-using Mechanicus.Dungeon.Datasources.Extensions;
-using Mechanicus.Dungeon.Ui.Extensions;
 using UnityTimer;
 
 namespace Mechanicus.Dungeon.Entities {

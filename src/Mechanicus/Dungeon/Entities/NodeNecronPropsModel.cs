@@ -3,7 +3,6 @@ using ZenveVik.Engine3D;
 using ZenveVik.Interfaces.Triggers;
 using DG.Tweening;
 using Mechanicus.Dungeon.Data.Libraries;
-using Mechanicus.Dungeon.Managers;
 using Mechanicus.Dungeon.Vfxs;
 using UnityEngine;
 

@@ -3,7 +3,6 @@ using Sirenix.OdinInspector;
 using ZenveVik.Engine3D;
 using System.Collections.Generic;
 using System.Linq;
-using ZenveVik.Game;
 using Mechanicus.Dungeon.Data.Attributes;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Skills;

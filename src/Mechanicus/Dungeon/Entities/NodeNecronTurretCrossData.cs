@@ -1,4 +1,3 @@
-using ZenveVik.Data;
 using Mechanicus.Dungeon.Data;
 using Mechanicus.Dungeon.Data.Attributes;
 using Mechanicus.Dungeon.Data.Buffs;

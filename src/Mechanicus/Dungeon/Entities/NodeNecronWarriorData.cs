@@ -1,5 +1,4 @@
 using Mechanicus.Data.Entities;
-using Mechanicus.Dungeon.Data.Worldmap;
 using System;
 
 namespace Mechanicus.Dungeon.Entities

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using ZenveVik.Engine3D;
-using ZenveVik.Prefs;
 using DG.Tweening;
 using UnityEngine;
 

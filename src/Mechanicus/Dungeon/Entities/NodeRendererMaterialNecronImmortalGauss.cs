@@ -1,4 +1,3 @@
-using ZenveVik.Prefs;
 using DG.Tweening;
 using UnityEngine;
 

@@ -1,5 +1,4 @@
 using ZenveVik.Engine3D;
-using Mechanicus.Dungeon.Data.Scriptables;
 using System.Collections.Generic;
 using UnityEngine;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Mechanicus.Dungeon.Blackbox.Tasks;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Config.Search;
-using Mechanicus.Dungeon.Data.Entities;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Saves;
 using UnityEngine;
@@ -12,7 +11,6 @@ using ZenveVik.Interfaces.Triggers;
 using Mechanicus.Data;
 using Mechanicus.Data.Entities;
 using Mechanicus.Dungeon.Data;
-using Mechanicus.Dungeon.Data.Types;
 using Sirenix.OdinInspector;
 
 namespace Mechanicus.Dungeon.Entities

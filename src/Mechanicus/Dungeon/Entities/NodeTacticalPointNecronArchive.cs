@@ -7,8 +7,6 @@ using Mechanicus.Dungeon.Blackbox.Tasks;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Libraries;
-using Mechanicus.Dungeon.Data.Scriptables;
-using Mechanicus.Dungeon.Data.Vfxs;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Vfxs;
 using Mechanicus.Saves;

@@ -1,22 +1,14 @@
-using ZenveVik.Stanis.BlackboardSystem;
-using ZenveVik.Stanis.CodeGeneration.Data;
 using ZenveVik.Utils;
 using Mechanicus.ArkMechanicus.Entities;
 using Mechanicus.Data.Entities;
-using Mechanicus.Dungeon.Blackbox.Args;
-using Mechanicus.Dungeon.Compendium;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Attributes;
 using Mechanicus.Dungeon.Data.Buffs;
-using Mechanicus.Dungeon.Data.Entities;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Skills;
-using Mechanicus.Dungeon.Data.Upgrades;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Progression;
 using Mechanicus.Saves;
 using System;
-using Mechanicus.Dungeon.Data.Characteristics;
 using UnityEngine;
 
 namespace Mechanicus.Dungeon.Entities

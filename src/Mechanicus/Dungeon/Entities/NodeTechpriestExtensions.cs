@@ -1,11 +1,7 @@
-using Mechanicus.Common.Extensions;
 using Mechanicus.Dungeon.Data.Equipments;
 using Mechanicus.Dungeon.Data.Level;
-using Mechanicus.Dungeon.Data.Patterns;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Systems;
-using Mechanicus.Editor.Model.Mechanicus;
 using Mechanicus.Saves;
 
 using UnityEngine;

@@ -2,12 +2,8 @@ using Mechanicus.Dungeon.Data.Grid;
 using UnityEngine;
 using Pathfinding;
 using ZenveVik.PathFinding;
-using Mechanicus.Dungeon.Blackbox.Args;
 using Mechanicus.Dungeon.Config;
-using Mechanicus.Dungeon.Data.Characteristics;
-using Mechanicus.Dungeon.Data.Entities;
 using Mechanicus.Dungeon.Data.Level;
-using Mechanicus.Dungeon.Level;
 using Mechanicus.Saves;
 
 namespace Mechanicus.Dungeon.Entities

@@ -1,5 +1,3 @@
-using Mechanicus.Data.Level;
-using Mechanicus.Dungeon.Components;
 
 using UnityEngine;
 

@@ -4,17 +4,12 @@ using Sirenix.OdinInspector;
 
 using ZenveVik.AssetLibrary;
 
-using Mechanicus.Common.Entities;
 
-using Mechanicus.Dungeon.Data.Level.Converters;
-using Mechanicus.Interfaces;
 
-using Mechanicus.Managers;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.UI;
 using UnityEngine;
 using ZenveVik.Engine3D;
-using Mechanicus.Dungeon.Data.Level.Elements;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Libraries;
 

@@ -7,7 +7,6 @@ using ZenveVik.AssetLibrary;
 using ZenveVik.Engine3D;
 using ZenveVik.PathFinding;
 using ZenveVik.Shape;
-using ZenveVik.Utils.Maths;
 using ZenveVik.Utils.YieldInstruction;
 using DG.Tweening;
 using JetBrains.Annotations;

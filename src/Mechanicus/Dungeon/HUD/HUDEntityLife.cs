@@ -3,7 +3,6 @@ using I2.Loc;
 using Mechanicus.Data.Constants;
 using Mechanicus.Data.Entities;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Navigation;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using ZenveVik.AssetLibrary;
 using UnityEngine;
-using Mechanicus.Common.Entities;
 
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Libraries;
 using ZenveVik.Engine3D;
 using Mechanicus.Dungeon.Data.Libraries;
 

@@ -8,7 +8,6 @@ using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Attributes;
 using Mechanicus.Dungeon.Data.Buffs;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Entities.Props;
 using UnityEngine;
 
 namespace Mechanicus.Dungeon.Helpers

@@ -5,7 +5,6 @@ using ZenveVik.PathFinding;
 using Mechanicus.Dungeon.Data;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Data.Buffs;
-using Mechanicus.Dungeon.Data.Commands;
 using Mechanicus.Dungeon.Data.Equipments;
 
 namespace Mechanicus.Dungeon.Helpers

@@ -5,7 +5,6 @@ namespace Mechanicus.Dungeon.Helpers
 
 	using System.Collections.Generic;
 	using Dungeon.Entities;
-	using Dungeon.Config.Search;
 	using ZenveVik.PathFinding;
 
 	/// <summary>

@@ -4,7 +4,6 @@ namespace Mechanicus.Dungeon.Helpers
 
 	using System.Collections.Generic;
 	using Dungeon.Entities;
-	using Dungeon.Config.Search;
 
 	/// <summary>
 	/// Every interactive object passes Check; all filtering comes from added constraints.

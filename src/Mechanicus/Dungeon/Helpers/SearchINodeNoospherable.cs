@@ -5,7 +5,6 @@ namespace Mechanicus.Dungeon.Helpers
 	using System.Collections.Generic;
 	using System.Linq;
 	using Dungeon.Entities;
-	using Dungeon.Config.Search;
 
 	public class SearchINodeNoospherable : Search<INodeNoospherable>
 	{

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Mechanicus.Dungeon.Config.Search;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Data.Materias;
 using Mechanicus.Dungeon.Data.Equipments;
 
 namespace Mechanicus.Dungeon.Helpers

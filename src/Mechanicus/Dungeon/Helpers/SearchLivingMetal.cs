@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Mechanicus.Dungeon.Config.Search;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Room;
 
 namespace Mechanicus.Dungeon.Helpers
 {

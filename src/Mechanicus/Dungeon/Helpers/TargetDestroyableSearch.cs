@@ -1,16 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
-using Mechanicus.Dungeon.Components;
 using Mechanicus.Data.Libraries;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Entities.Projectiles;
-using Mechanicus.Dungeon.Grenades;
 using JetBrains.Annotations;
 using Mechanicus.Dungeon.Data.Skills;
-using ZenveVik.Stork;
 using Mechanicus.Dungeon.Data.Equipments;
-using Mechanicus.Dungeon.Researches;
-using Mechanicus.Dungeon.Sounds;
 using UnityEngine;
 using ZenveVik.PathFinding;
 using Mechanicus.Dungeon.Config;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using Mechanicus.Dungeon.Blackbox;
-using Mechanicus.Dungeon.Blackbox.fsm.FighterFSM.enumerators;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
 using ZenveVik.PathFinding;

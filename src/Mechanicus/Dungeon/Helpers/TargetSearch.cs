@@ -9,10 +9,8 @@ using ZenveVik.Utils;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Equipments;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Entities.Buffs;
 using Mechanicus.Dungeon.Entities.Faction;
 using JetBrains.Annotations;
-using UI.Ingame.MenuRadial;
 using UnityEngine;
 using Debug = UnityEngine.Debug;
 

@@ -2,7 +2,6 @@ using System;
 using Mechanicus.Data.Canticles;
 using Mechanicus.Data.DungeonEvents;
 using Mechanicus.Dungeon.Blackbox;
-using Mechanicus.Dungeon.Core;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.UI;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Mechanicus.Dungeon.Core;
 using Mechanicus.Dungeon.Entities;
 using ZenveVik.Inputs;
 

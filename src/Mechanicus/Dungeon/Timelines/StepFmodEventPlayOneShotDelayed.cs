@@ -1,7 +1,6 @@
 using UnityEngine;
 using DG.Tweening;
 using UnityEngine.Rendering;
-using ZenveVik.Stacklands.CameraSystem;
 using ZenveVik.TimeManager;
 using ZenveVik.Utils;
 

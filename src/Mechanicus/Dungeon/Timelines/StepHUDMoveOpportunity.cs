@@ -1,6 +1,5 @@
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.HUD;
-using Mechanicus.Dungeon.Nodes;
 using UnityEngine;
 
 namespace Mechanicus.Dungeon.Timelines

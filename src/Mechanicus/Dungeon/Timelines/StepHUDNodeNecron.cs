@@ -2,7 +2,6 @@ using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.HUD;
 using Mechanicus.Dungeon.UI;
-using Mechanicus.Dungeon.UI.ExtensionsUI;
 using UnityEngine;
 
 namespace Mechanicus.Dungeon.Timelines

@@ -2,9 +2,7 @@ using DG.Tweening;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Entities;
 using UnityEngine;
-using ZenveVik.Logger;
 using Mechanicus.Config;
-using Mechanicus.Dungeon.Utilities;
 
 namespace Mechanicus.Dungeon.Timelines
 {

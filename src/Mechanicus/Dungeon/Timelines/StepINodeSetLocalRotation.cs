@@ -1,10 +1,7 @@
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Entities;
 using UnityEngine;
-using ZenveVik.Logger;
 using Mechanicus.Config;
-using Mechanicus.Dungeon.Utilities;
-using Mechanicus.Dungeon.Components;
 
 namespace Mechanicus.Dungeon.Timelines
 {

@@ -1,5 +1,4 @@
 using ZenveVik.Inputs;
-using ZenveVik.Logger;
 using Mechanicus.Dungeon.Entities;
 using UnityEngine;
 

@@ -1,7 +1,4 @@
-using ZenveVik.Logger;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Systems;
-using Mechanicus.Dungeon.Utilities;
 using UnityEngine;
 
 namespace Mechanicus.Dungeon.Timelines

@@ -1,4 +1,3 @@
-using Mechanicus.Dungeon.Data.Managers;
 using Mechanicus.Dungeon.Entities;
 using UnityEngine;
 

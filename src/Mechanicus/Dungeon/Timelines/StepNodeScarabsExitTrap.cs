@@ -1,6 +1,4 @@
 using System;
-using ZenveVik.Stacklands.CameraSystem;
-using ZenveVik.Stacklands.Stack;
 using ZenveVik.Utils.Fmod;
 using DG.Tweening;
 using Mechanicus.Dungeon.Data.Libraries;

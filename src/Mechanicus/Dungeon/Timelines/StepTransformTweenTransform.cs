@@ -1,4 +1,3 @@
-using ZenveVik.Stacklands.CameraSystem;
 using DG.Tweening;
 using UnityEngine;
 

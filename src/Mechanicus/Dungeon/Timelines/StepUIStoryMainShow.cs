@@ -1,12 +1,9 @@
 using System.Collections.Generic;
 using Mechanicus.ArkMechanicus.UI;
 using Mechanicus.ArkMechanicus.UI.StoryManager;
-using Mechanicus.Dungeon.Interfaces;
-using Mechanicus.Dungeon.Level;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.UI;
 using TMPro;
-using TurnDamage.Dungeon.UI;
 using UnityEngine;
 using UnityEngine.Assertions;
 using UnityEngine.UI;

@@ -1,11 +1,8 @@
 using Mechanicus.ArkMechanicus.UI;
 using Mechanicus.ArkMechanicus.UI.StoryManager;
-using Mechanicus.Dungeon.Interfaces;
-using Mechanicus.Dungeon.Level;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.UI;
 using TMPro;
-using TurnDamage.Dungeon.UI;
 using UnityEngine.UI;
 
 namespace Mechanicus.Dungeon.Timelines

@@ -1,16 +1,11 @@
 using System;
 
 using ZenveVik.AssetLibrary;
-using ZenveVik.Unity.Components;
 
 using FmodForUnity;
 
-using Mechanicus.Dungeon.Components;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Libraries;
-using Mechanicus.Dungeon.Interfaces;
-using Mechanicus.Dungeon.Level;
-using Mechanicus.Dungeon.Models;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.UI;
 

@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 
-using ZenveVik.Extensions;
-using ZenveVik.Unity.UI;
 
 using Mechanicus.ArkMechanicus.UI;
 using Mechanicus.ArkMechanicus.UI.StoryManager;
-using Mechanicus.ArkMechanicus.UI.View;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.UI;

@@ -1,4 +1,3 @@
-using Ark;
 using Mechanicus.Config;
 using Mechanicus.Dungeon.Input;
 using UnityEngine;

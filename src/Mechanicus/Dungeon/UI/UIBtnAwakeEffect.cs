@@ -6,7 +6,6 @@ using UnityEngine.UI;
 using Sirenix.Utilities;
 using System.Collections.Generic;
 using I2.Loc;
-using Ark;
 
 namespace Mechanicus.Dungeon.UI
 {

@@ -1,4 +1,3 @@
-using Ark;
 using DG.Tweening;
 using I2.Loc;
 using Mechanicus.ArkMechanicus.Libraries;

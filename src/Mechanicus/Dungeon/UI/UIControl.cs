@@ -1,9 +1,7 @@
 using DG.Tweening;
-using Mechanicus.Dungeon.UI.Skills;
 using Mechanicus.Dungeon.Entities;
 using UnityEngine;
 using UnityEngine.UI;
-using Mechanicus.Dungeon.Enuns;
 using Mechanicus.Dungeon.Helpers;
 
 namespace Mechanicus.Dungeon.UI

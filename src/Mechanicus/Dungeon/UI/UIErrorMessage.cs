@@ -1,7 +1,6 @@
 using DG.Tweening;
 using I2.Loc;
 using Mechanicus.Data.Entities;
-using Mechanicus.Dungeon.Data.Entities;
 using TMPro;
 using UnityEngine;
 

@@ -1,35 +1,20 @@
 using Mechanicus.Dungeon.Input;
-using Mechanicus.Src.Dungeon.UI.Cockpit;
 using Mechanicus.UI;
 using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
-using ZenveVik.Stable.Pixelation;
 using ZenveVik.AssetLibrary;
-using ZenveVik.Stable.CameraFilters;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Management;
 using Mechanicus.Dungeon.Data.Libraries;
-using Mechanicus.Dungeon.Data.Entities;
-using Mechanicus.Dungeon.Data.Managers;
-using Mechanicus.Data.Details;
 using Mechanicus.Data.Entities;
 using DG.Tweening;
 using UnityEngine.Events;
 using ZenveVik.Utils;
-using Mechanicus.Dungeon.Administration;
 using Mechanicus.Data.Libraries;
-using Mechanicus.Data.Managers;
-using Mechanicus.Data.UI;
-using Mechanicus.Data.Conditions;
 using Mechanicus.Data.DungeonEvents;
 using Mechanicus.Data;
 using I2.Loc;
 using TMPro;
-using ZenveVik.Stable.Cam;
-using Mechanicus.Dungeon.Components;
-using Mechanicus.Dungeon.Data.Sounds;
-using ZenveVik.Stable.UI;
 
 namespace Mechanicus.Dungeon.UI
 {

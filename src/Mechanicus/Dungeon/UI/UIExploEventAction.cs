@@ -1,6 +1,5 @@
 using Mechanicus.Data.DungeonEvents;
 using Mechanicus.Saves;
-using ZenveVik.Stable.UI;
 
 namespace Mechanicus.Dungeon.UI
 {

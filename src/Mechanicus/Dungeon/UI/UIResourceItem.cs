@@ -6,10 +6,7 @@ using ZenveVik.TimeManager;
 namespace Mechanicus.Dungeon.UI
 {
     using Mechanicus.ArkMechanicus.UI;
-    using Mechanicus.Dungeon.Blackbox.Resources;
-    using Mechanicus.Dungeon.Data.Tutorial;
     using Mechanicus.Dungeon.HUD;
-    using Mechanicus.Dungeon.Resources;
     using Mechanicus.UI.Window;
 
     using UnityEngine;

@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Enuns;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Nodes;
 using UnityEngine;
 using Vectrosity;
 

@@ -4,8 +4,6 @@ using ZenveVik.I2Localization;
 using I2.Loc;
 using Mechanicus.Config;
 using Mechanicus.Data.Constants;
-using Mechanicus.Dungeon.Camera;
-using Mechanicus.Dungeon.Data.Behaviours;
 using Mechanicus.Dungeon.Data.Equipments;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Input;

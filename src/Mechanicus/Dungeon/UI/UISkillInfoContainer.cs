@@ -1,5 +1,4 @@
 using Mechanicus.Dungeon.Data.Skills;
-using Mechanicus.Dungeon.Dispatcher;
 using UnityEngine;
 
 namespace Mechanicus.Dungeon.UI {

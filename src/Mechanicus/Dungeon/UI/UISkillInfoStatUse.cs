@@ -1,6 +1,4 @@
-using Mechanicus.Dungeon.Audio;
 using Mechanicus.Dungeon.Data.Skills;
-using Mechanicus.Dungeon.Dispatcher;
 using Mechanicus.Dungeon.Input;
 using UnityEngine;
 

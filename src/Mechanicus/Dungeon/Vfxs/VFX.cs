@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using ZenveVik.TimeManager;
 using DG.Tweening;
 using UnityEngine;
-using Mechanicus.Dungeon.Units;
-using Mechanicus.Dungeon.Weapons;
 using Sirenix.OdinInspector;
 
 

@@ -1,6 +1,5 @@
 using ZenveVik.TimeManager;
 using DG.Tweening;
-using Mechanicus.Dungeon.Weapons;
 using UnityEngine;
 using Sirenix.OdinInspector;
 

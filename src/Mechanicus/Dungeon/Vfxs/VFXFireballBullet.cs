@@ -3,7 +3,6 @@ using ZenveVik.TimeManager;
 using ZenveVik.Utils.Fmod;
 using DG.Tweening;
 using Mechanicus.Dungeon.Data.Libraries;
-using Mechanicus.Dungeon.Data.Utils;
 
 namespace Mechanicus.Dungeon.Vfxs
 {

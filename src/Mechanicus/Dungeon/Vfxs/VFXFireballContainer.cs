@@ -1,6 +1,5 @@
 using ZenveVik.AssetLibrary;
 using ZenveVik.TimeManager;
-using Framework.Singleton;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Data.Level;
 

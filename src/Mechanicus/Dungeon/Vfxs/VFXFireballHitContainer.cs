@@ -1,5 +1,4 @@
 using ZenveVik.TimeManager;
-using Framework.Singleton;
 using Mechanicus.Dungeon.Data.Level;
 
 namespace Mechanicus.Dungeon.Vfxs

@@ -2,9 +2,6 @@ using ZenveVik.AssetLibrary;
 using ZenveVik.TimeManager;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Data.Level;
-using Mechanicus.Dungeon.Data.Utils;
-using Mechanicus.Dungeon.Data.Utils.Animations;
-using Mechanicus.Dungeon.Data.Utils.Animations.SkinnedMeshAnimation3D;
 using UnityEngine;
 
 namespace Mechanicus.Dungeon.Vfxs

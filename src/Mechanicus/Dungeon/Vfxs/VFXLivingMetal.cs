@@ -1,4 +1,3 @@
-using Bulwark.Audio;
 using Mechanicus.Dungeon.Data.Libraries;
 using UnityEngine;
 using ZenveVik.AssetLibrary;

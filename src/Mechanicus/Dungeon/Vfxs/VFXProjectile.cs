@@ -3,8 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using ZenveVik.TimeManager;
-using Mechanicus.Dungeon.Units;
-using Mechanicus.Dungeon.Weapons;
 using UnityEngine;
 
 namespace Mechanicus.Dungeon.Vfxs{

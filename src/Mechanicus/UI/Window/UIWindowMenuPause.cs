@@ -1,7 +1,6 @@
 using I2.Loc;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Input;
-using Mechanicus.Sound;
 using System;
 using System.Collections;
 using UnityEngine;

@@ -2,7 +2,6 @@ using I2.Loc;
 using Mechanicus.ArkMechanicus.UI;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Input;
-using Mechanicus.Sound;
 using System;
 using System.Collections;
 using UnityEngine;

@@ -1,7 +1,5 @@
 using DG.Tweening;
 using Mechanicus.Dungeon.Data.Level;
-using Mechanicus.Dungeon.Screen;
-using Mechanicus.Sound;
 using System;
 using System.Collections;
 using UnityEngine;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Mechanicus.Core;
 using Mechanicus.Dungeon.Blackbox.GameEffects;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Timelines;

@@ -3,18 +3,11 @@ using System;
 using Mechanicus.Saves;
 using Mechanicus.Data.DungeonEvents;
 using Mechanicus.Data.Missions;
-using Mechanicus.Data.SearchOrigins;
 using Mechanicus.Dungeon.Blackbox.GameEffects;
 using Mechanicus.Dungeon.Data;
-using Mechanicus.Dungeon.Data.Inventory;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Entities.EntityControllers;
 using Mechanicus.Dungeon.Timelines;
-using Mechanicus.Dungeon.UI.Animations;
-using Mechanicus.Dungeon.UI.Logs;
-using Mechanicus.Dungeon.UI.Modals.RewardsModal;
-using Mechanicus.i18n;
 using UnityEngine;
 
 namespace Mechanicus.Dungeon.Blackbox.Actions

@@ -2,7 +2,6 @@ using Mechanicus.Data.Entities;
 using Mechanicus.Dungeon.Data;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Level.Manager;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.UI;
 using System;

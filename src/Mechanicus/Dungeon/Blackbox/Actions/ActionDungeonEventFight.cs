@@ -3,17 +3,9 @@ using Mechanicus.Data.DungeonEvents;
 using Mechanicus.Data.Missions;
 using Mechanicus.Dungeon.Blackbox.GameEffects;
 using Mechanicus.Dungeon.Data;
-using Mechanicus.Dungeon.Data.Inventory;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Entities.EntityControllers;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
-using Mechanicus.Dungeon.UI.Animations;
-using Mechanicus.Dungeon.UI.Logs;
-using Mechanicus.Dungeon.UI.Modals;
-using Mechanicus.Dungeon.UI.Modals.RewardsModal;
-using Mechanicus.Dungeon.UI.MVC;
-using Mechanicus.i18n;
 using UnityEngine;
 using System.Collections.Generic;
 

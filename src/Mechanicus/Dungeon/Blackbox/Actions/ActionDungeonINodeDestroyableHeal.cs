@@ -2,7 +2,6 @@ using Mechanicus.Dungeon.Blackbox.GameEffects;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Timelines;
-using Mechanicus.i18n;
 using Mechanicus.Data.Entities;
 
 namespace Mechanicus.Dungeon.Blackbox.Actions

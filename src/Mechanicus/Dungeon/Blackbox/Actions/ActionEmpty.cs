@@ -1,4 +1,3 @@
-using Mechanicus.Core;
 using Mechanicus.Dungeon.Blackbox.GameEffects;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Timelines;

@@ -2,10 +2,6 @@ using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.UI;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.UI.Animations;
-using Mechanicus.Dungeon.UI.Dialogues;
-using Mechanicus.Dungeon.UI.Modals.Tutorialisation;
-using Mechanicus.Dungeon.UI.MVC;
 using UnityEngine;
 using Mechanicus.ArkMechanicus.UI.StoryManager;
 

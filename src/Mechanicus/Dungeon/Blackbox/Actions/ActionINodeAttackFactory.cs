@@ -6,7 +6,6 @@ using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.Vfxs;
 using UnityEngine;
-using Mechanicus.Dungeon.Custom.Z_LoadedMechas;
 using JetBrains.Annotations;
 
 namespace Mechanicus.Dungeon.Blackbox.Actions

@@ -2,7 +2,6 @@ using Mechanicus.Data.Constants;
 using Mechanicus.Dungeon.Blackbox.GameEffects;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Skills;
-using Mechanicus.Dungeon.Data.Stats;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;

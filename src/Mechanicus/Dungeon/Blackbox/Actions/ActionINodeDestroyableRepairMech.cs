@@ -5,7 +5,6 @@ using Mechanicus.Dungeon.Blackbox.GameEffects;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
-using UI;
 
 namespace Mechanicus.Dungeon.Blackbox.Actions
 {

@@ -3,15 +3,12 @@ using System;
 using UnityEngine;
 
 using Mechanicus.Dungeon.Blackbox.GameEffects;
-using Mechanicus.Dungeon.Commands;
-using Mechanicus.Dungeon.Components;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.HUD;
-using Mechanicus.Dungeon.Picked;
 using Mechanicus.Dungeon.Timelines;
 
 namespace Mechanicus.Dungeon.Blackbox.Actions {

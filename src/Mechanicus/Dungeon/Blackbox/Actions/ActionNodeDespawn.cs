@@ -1,15 +1,12 @@
 using UnityEngine;
 
 using Mechanicus.Dungeon.Blackbox.GameEffects;
-using Mechanicus.Dungeon.Commands;
-using Mechanicus.Dungeon.Components;
 using Mechanicus.Dungeon.Config.Search;
 using Mechanicus.Dungeon.Data;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.HUD;
-using Mechanicus.Dungeon.Picked;
 using Mechanicus.Dungeon.Timelines;
 
 namespace Mechanicus.Dungeon.Blackbox.Actions {

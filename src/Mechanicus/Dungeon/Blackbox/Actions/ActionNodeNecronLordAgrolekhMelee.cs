@@ -3,14 +3,11 @@ using DG.Tweening;
 using FMODUnity;
 using Mechanicus.Dungeon.Blackbox;
 using Mechanicus.Dungeon.Config;
-using Mechanicus.Dungeon.Data.Timelines;
-using Mechanicus.Dungeon.FSM;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.Vfxs;
 using TMPro;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Services.Pools;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Data.Level;
 

@@ -2,12 +2,9 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
 {
     using ZenveVik.AssetLibrary;
     using Mechanicus.Dungeon.Config;
-    using Mechanicus.Dungeon.Data.Enums;
     using Mechanicus.Dungeon.Data.Level;
     using Mechanicus.Dungeon.Data.Libraries;
-    using Mechanicus.Dungeon.Gameplay;
     using Mechanicus.Dungeon.Helpers;
-    using Mechanicus.Dungeon.Nodes;
     using Mechanicus.Dungeon.Timelines;
     using Mechanicus.Dungeon.Vfxs;
     using FMODUnity;

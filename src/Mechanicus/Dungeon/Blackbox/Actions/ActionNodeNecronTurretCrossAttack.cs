@@ -1,5 +1,4 @@
 using ZenveVik.AssetLibrary;
-using ZenveVik.UnityExtensions;
 using DG.Tweening;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Libraries;

@@ -1,6 +1,5 @@
 using ZenveVik.AssetLibrary;
 using ZenveVik.PathFinding;
-using ZenveVik.UnityExtensions;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Data.Level;

@@ -1,5 +1,4 @@
 using ZenveVik.AssetLibrary;
-using ZenveVik.UnityExtensions;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Data.Level;

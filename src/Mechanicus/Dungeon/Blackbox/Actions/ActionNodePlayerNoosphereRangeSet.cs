@@ -1,6 +1,5 @@
 using ZenveVik.AssetLibrary;
 using ZenveVik.PathFinding;
-using ZenveVik.UnityExtensions;
 using System.Collections.Generic;
 using UnityEngine;
 using Mechanicus.Dungeon.Blackbox.GameEffects;

@@ -1,6 +1,5 @@
 using ZenveVik.AssetLibrary;
 using Mechanicus.Dungeon.Config;
-using Mechanicus.Dungeon.Core.Managers;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Helpers;

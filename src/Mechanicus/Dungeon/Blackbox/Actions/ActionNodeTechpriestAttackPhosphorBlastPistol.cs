@@ -1,8 +1,6 @@
 using ZenveVik.AssetLibrary;
-using Mechanicus.Core;
 using Mechanicus.Data.Customizations;
 using Mechanicus.Dungeon.Config;
-using Mechanicus.Dungeon.Core.Managers;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Helpers;

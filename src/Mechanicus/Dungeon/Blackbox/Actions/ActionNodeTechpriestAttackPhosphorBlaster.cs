@@ -3,8 +3,6 @@ using System.Linq;
 using ZenveVik.AssetLibrary;
 using Chronos;
 using Mechanicus.Data.Customizations;
-using Mechanicus.Dungeon.Blackbox.Conditions;
-using Mechanicus.Dungeon.Curves;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;

@@ -1,12 +1,9 @@
 using ZenveVik.AssetLibrary;
 using Chronos;
 using Mechanicus.Data.Customizations;
-using Mechanicus.Dungeon.Blackbox.Helpers;
 using Mechanicus.Dungeon.Config;
-using Mechanicus.Dungeon.Curves;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Managers;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.Vfxs;
 using Sirenix.OdinInspector;

@@ -7,16 +7,11 @@ using Mechanicus.Dungeon.Data.Level;
 using ZenveVik.PathFinding;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Data.Steam;
 using Mechanicus.Dungeon.UI;
-using Mechanicus.Dungeon.Data.Map;
-using Mechanicus.Dungeon.Blackbox.SubSystems;
-using Mechanicus.Dungeon.Data.Actions;
-using Mechanicus.Dungeon.Configs;
+using Mechanicus.Dungeon.Data.Attributes;
 using Mechanicus.Dungeon.Data.Grid;
 using ZenveVik.AssetLibrary;
 using Mechanicus.Dungeon.Data.Libraries;
-using Mechanicus.Dungeon.Timelines.Data;
 
 namespace Mechanicus.Dungeon.Blackbox.Actions
 {

@@ -1,7 +1,6 @@
 using DG.Tweening;
 using Mechanicus.Dungeon.Blackbox.GameEffects;
 using Mechanicus.Dungeon.Data.Level;
-using Mechanicus.Dungeon.Data.Texts;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Timelines;
 using ScriptLocalization = I2.Loc.ScriptLocalization;

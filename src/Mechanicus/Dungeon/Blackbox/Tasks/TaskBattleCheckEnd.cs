@@ -1,5 +1,4 @@
 using Mechanicus.Data.Missions;
-using Mechanicus.Dungeon.Blackbox.Timelines;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Helpers;
 using System;

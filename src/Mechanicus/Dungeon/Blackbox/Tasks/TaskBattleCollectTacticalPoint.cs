@@ -1,4 +1,3 @@
-using ZenveVik.Selbenia.UI;
 using I2.Loc;
 using Mechanicus.Data.Constants;
 using Mechanicus.Data.Libraries;
@@ -6,7 +5,6 @@ using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
-using Mechanicus.Dungeon.UI.Card;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

@@ -27,7 +27,6 @@ using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Input;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.UI;
-using Mechanicus.Dungeon.UI.Indicators;
 using Mechanicus.Dungeon.Vfxs;
 using Mechanicus.Saves;
 using UnityEngine;

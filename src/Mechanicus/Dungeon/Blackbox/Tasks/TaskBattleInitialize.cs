@@ -11,20 +11,13 @@ using Mechanicus.Saves;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
-using Mechanicus.Dungeon.Libraries;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Blackbox.GameEffects;
 using Mechanicus.Dungeon.Data.Equipments;
-using Mechanicus.Dungeon.Actions.Validators;
-using Mechanicus.Dungeon.Blackbox.Conditions;
 
 using ZenveVik.Utils.Fmod;
-using Mechanicus.Dungeon.UI.Modules;
 using Mechanicus.ArkMechanicus.UI;
-using Mechanicus.Dungeon.Animations;
-using Mechanicus.Dungeon.Data.Utils;
-using ZenveVik.UI;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

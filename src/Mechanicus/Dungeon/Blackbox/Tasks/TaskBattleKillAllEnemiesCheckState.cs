@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using Mechanicus.Dungeon.Data.Missions;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Data.Missions;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 
-using Mechanicus.Dungeon.Actions;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Blackbox.GameEffects;
 using Mechanicus.Dungeon.Data.Equipments;
@@ -21,7 +20,6 @@ using AssetLibrary = ZenveVik.AssetLibrary.AssetLibrary;
 using ZenveVik.Utils.Fmod;
 using ZenveVik.PathFinding;
 
-using Mechanicus.Dungeon.Blackbox.Conditions;
 using Mechanicus.ArkMechanicus.UI;
 using ZenveVik.Utils;
 using ZenveVik.Utils.YieldInstruction;

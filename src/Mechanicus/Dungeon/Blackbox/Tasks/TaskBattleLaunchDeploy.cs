@@ -2,9 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 using Mechanicus.Dungeon.Timelines;
-using Mechanicus.Dungeon.Actions;
 using Mechanicus.Dungeon.Blackbox.Actions;
-using Mechanicus.Dungeon.Blackbox.Conditions;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Data.Level;

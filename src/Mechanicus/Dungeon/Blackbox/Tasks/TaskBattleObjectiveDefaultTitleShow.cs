@@ -2,7 +2,6 @@ using UnityEngine;
 using ZenveVik.AssetLibrary;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Libraries;
-using Mechanicus.Dungeon.Data.Missions;
 using Mechanicus.Data.Missions;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;

@@ -4,7 +4,6 @@ using System.Collections;
 using ZenveVik.AssetLibrary;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Libraries;
-using Mechanicus.Dungeon.Data.Missions;
 using Mechanicus.Data.Missions;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;

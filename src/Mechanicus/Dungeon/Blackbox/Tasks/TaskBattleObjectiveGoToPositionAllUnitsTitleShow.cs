@@ -5,7 +5,6 @@ using ZenveVik.AssetLibrary;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Libraries;
-using Mechanicus.Dungeon.Data.Missions;
 using Mechanicus.Data.Missions;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;

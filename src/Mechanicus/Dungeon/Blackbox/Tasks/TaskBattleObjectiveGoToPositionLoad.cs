@@ -1,6 +1,5 @@
 using System.Collections;
 using Mechanicus.Dungeon.Blackbox.Actions;
-using Mechanicus.Dungeon.Data.Missions;
 using Mechanicus.Data.Missions;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks

@@ -4,15 +4,12 @@ using ZenveVik.PathFinding;
 using ZenveVik.Utils;
 using Mechanicus.Dungeon.Entities;
 
-using Mechanicus.Dungeon.Actions;
 using Mechanicus.Dungeon.Blackbox.Actions;
-using Mechanicus.Dungeon.Blackbox.Conditions;
 using Mechanicus.Dungeon.Blackbox.GameEffects;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Helpers;
 
 using UnityEngine;
-using Mechanicus.Dungeon.Data.Forms;
 using Mechanicus.Dungeon.Timelines;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks

@@ -1,5 +1,4 @@
 using ZenveVik.AssetLibrary;
-using ZenveVik.Selbenia.UI;
 using I2.Loc;
 using Mechanicus.Data.Constants;
 using Mechanicus.Data.Libraries;

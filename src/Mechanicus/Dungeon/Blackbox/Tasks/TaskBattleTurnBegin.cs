@@ -1,11 +1,8 @@
 using Mechanicus.Data.Constants;
 using Mechanicus.Data.Libraries;
-using Mechanicus.Data.String;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Entities.Interactives.Valuables;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.UI.Card;
 using System.Collections;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks

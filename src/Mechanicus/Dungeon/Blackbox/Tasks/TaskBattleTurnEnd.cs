@@ -1,5 +1,4 @@
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Entities.Nodes;
 using Mechanicus.Dungeon.Input;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.Data.Level;

@@ -1,6 +1,5 @@
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Data.Level;
-using Mechanicus.Dungeon.Entities.Nodes;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

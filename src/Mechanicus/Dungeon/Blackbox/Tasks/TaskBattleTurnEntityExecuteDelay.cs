@@ -1,7 +1,6 @@
 using System.Collections;
 using Mechanicus.ArkMechanicus.UI;
 using Mechanicus.Data.Libraries;
-using Mechanicus.Data.Modding.UI;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Input;

@@ -1,5 +1,4 @@
 using System.Collections;
-using Mechanicus.Data.Modding.UI;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Input;

@@ -1,6 +1,5 @@
 using System.Collections;
 using Mechanicus.Dungeon.Data.Level;
-using Mechanicus.Dungeon.Mapping;
 using Mechanicus.Dungeon.Timelines;
 using UnityEngine;
 

@@ -1,7 +1,5 @@
 using System.Collections;
 using Mechanicus.ArkMechanicus.UI;
-using Mechanicus.Data.Modding.UI.Element;
-using Mechanicus.Data.Modding.UI.StateFixes;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.UI;

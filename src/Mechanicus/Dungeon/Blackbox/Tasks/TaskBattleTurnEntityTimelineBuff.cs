@@ -1,15 +1,11 @@
 using System.Collections;
 using ZenveVik.AssetLibrary;
-using ZenveVik.Extensions;
-using ZenveVik.Utils.DesignPattern.CommandPattern;
 using Mechanicus.ArkMechanicus.UI;
 using Mechanicus.Data.Libraries;
 using Mechanicus.Dungeon.Blackbox.Actions;
-using Mechanicus.Dungeon.Data.AStar.Data;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Mapping;
 using Mechanicus.Dungeon.Timelines;
 using UnityEngine;
 

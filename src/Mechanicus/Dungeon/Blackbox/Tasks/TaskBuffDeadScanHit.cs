@@ -1,6 +1,5 @@
 using System.Collections;
 using Mechanicus.Dungeon.Blackbox.Actions;
-using Mechanicus.Dungeon.Blackbox.Results;
 using Mechanicus.Dungeon.Data.Buffs;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Entities;
@@ -8,9 +7,7 @@ using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.Vfxs;
 using UnityEngine;
 using ZenveVik.AssetLibrary;
-using Mechanicus.Dungeon.Nodes;
 using System.Collections.Generic;
-using Mechanicus.Dungeon.Views;
 using Mechanicus.Data.Constants;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks

@@ -1,4 +1,3 @@
-using ZenveVik.Tools.Loggers;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Blackbox.Tasks;
 using Mechanicus.Dungeon.Data.Buffs;

@@ -6,7 +6,6 @@ using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.Vfxs;
 using Mechanicus.Dungeon.Config;
-using Mechanicus.Dungeon.Actions;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using ZenveVik.AssetLibrary;
 using Mechanicus.Dungeon.Data;

@@ -1,4 +1,3 @@
-using Blackbox;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Input;

@@ -1,4 +1,3 @@
-using Blackbox;
 using ZenveVik.AssetLibrary;
 using Mechanicus.Data.Canticles;
 using Mechanicus.Dungeon.Blackbox.Actions;

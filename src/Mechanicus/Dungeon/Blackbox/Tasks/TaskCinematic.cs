@@ -7,10 +7,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
     using UnityEngine;
     using Mechanicus.Dungeon.Config;
     using Mechanicus.Dungeon.Timelines;
-    using Mechanicus.Dungeon.Constraints;
-    using Mechanicus.Dungeon.Ai.Intelligence;
     using Mechanicus.Dungeon.Blackbox.GameEffects;
-    using Mechanicus.Dungeon.Ai.Intelligence.Storyteller.Actions;
     using Sirenix.OdinInspector;
 
     /// <summary>

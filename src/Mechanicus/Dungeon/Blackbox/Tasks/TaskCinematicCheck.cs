@@ -5,7 +5,6 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
     using Mechanicus.Dungeon.Blackbox.Actions;
     using Mechanicus.Dungeon.Blackbox.GameEffects;
     using Mechanicus.Dungeon.Entities;
-    using Mechanicus.Dungeon.Constraints;
     using Mechanicus.Dungeon.Helpers;
 
     /// <summary>

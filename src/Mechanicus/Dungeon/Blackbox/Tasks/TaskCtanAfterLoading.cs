@@ -1,8 +1,5 @@
 using System.Collections;
-using Mechanicus.Data.Modding.UI;
-using Mechanicus.Dungeon.Behaviors.Trees.Shared;
 using Mechanicus.Dungeon.Data.Level;
-using Mechanicus.Dungeon.Data.Particles;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
 using UnityEngine;

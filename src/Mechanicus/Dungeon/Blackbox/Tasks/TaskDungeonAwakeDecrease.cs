@@ -1,6 +1,5 @@
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Manager;
 using System.Collections;
 using UnityEngine;
 

@@ -1,11 +1,9 @@
 using System.Collections;
 using System.Collections.Generic;
 using Mechanicus.Data.Entities;
-using Mechanicus.Dungeon.Behaviors.Behaviours;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Manager;
 using UnityEngine;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks

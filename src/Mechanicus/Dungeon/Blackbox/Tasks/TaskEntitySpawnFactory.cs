@@ -3,14 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using Mechanicus.ArkMechanicus.Entities;
 using Mechanicus.Data.Entities;
-using Mechanicus.Data.Level;
-using Mechanicus.Data.Level.Acolytes;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Entities.Activable.Salvage;
-using Mechanicus.Dungeon.Entities.Enemy;
-using Mechanicus.Dungeon.Entities.Gate;
-using Mechanicus.Dungeon.Entities.Props;
-using Mechanicus.Dungeon.Entities.Turret;
 using Mechanicus.Saves;
 using UnityEngine;
 

@@ -2,14 +2,10 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Mechanicus.Dungeon.Blackbox;
-using Mechanicus.Dungeon.Blackbox.Removables;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Data.Missions;
 using UnityEngine;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Data.Pony;
-using Mechanicus.Dungeon.Pathfinding;
-using Mechanicus.Dungeon.Visibility.Fov;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.UI;
 

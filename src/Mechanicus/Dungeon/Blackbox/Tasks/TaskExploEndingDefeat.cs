@@ -9,23 +9,14 @@ using ZenveVik.Inputs;
 using ZenveVik.Utils.Fmod;
 
 using Mechanicus.Config;
-using Mechanicus.Data.Abilities;
-using Mechanicus.Data.Enums;
 using Mechanicus.Data.Libraries;
 using Mechanicus.Data.Missions;
 using Mechanicus.Dungeon.Blackbox.Actions;
-using Mechanicus.Dungeon.Blackbox.Removables;
 using Mechanicus.Dungeon.Data.Level;
-using Mechanicus.Dungeon.Data.Pony;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Input;
-using Mechanicus.Dungeon.Navigating.Pathfinding;
-using Mechanicus.Dungeon.Pathfinding;
-using Mechanicus.Dungeon.Scenary.Positions;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.ArkMechanicus.UI;
-using Mechanicus.Dungeon.Visibility.Entities;
-using Mechanicus.Dungeon.Visibility.Fov;
 using Mechanicus.Saves;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks

@@ -5,7 +5,6 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
     using Mechanicus.ArkMechanicus.Entities;
     using Mechanicus.Data.Entities;
     using Mechanicus.Data.Missions;
-    using Mechanicus.Dungeon.Data.Levels.Destructible.Events;
     using Mechanicus.Dungeon.Data.Libraries;
     using Mechanicus.Dungeon.Data.Level;
     using Mechanicus.Dungeon.Entities;

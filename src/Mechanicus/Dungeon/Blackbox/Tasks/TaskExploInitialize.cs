@@ -1,4 +1,3 @@
-using ZenveVik.Audio;
 using ZenveVik.AssetLibrary;
 using ZenveVik.Utils.YieldInstruction;
 using Mechanicus.ArkMechanicus.Entities;
@@ -13,7 +12,6 @@ using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
-using Mechanicus.Script.Utils;
 using Mechanicus.Game;
 using Mechanicus.Saves;
 using System.Collections;
@@ -21,13 +19,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using Mechanicus.Data.DungeonEvents;
 using Mechanicus.Dungeon.UI;
-using Mechanicus.Button;
-using Mechanicus.Dungeon.Data.Palette;
-using Mechanicus.Ark.Tutorial;
 using Mechanicus.ArkMechanicus.UI;
-using ZenveVik.Script.Saves;
 using Cainos.LucidEditor;
-using ZenveVik.Script.Dungeon.Core;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

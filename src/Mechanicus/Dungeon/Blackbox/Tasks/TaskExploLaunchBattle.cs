@@ -7,7 +7,6 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
     using ZenveVik.Utils.Fmod;
     using ZenveVik.Utils.YieldInstruction;
     using Mechanicus.Dungeon.Blackbox.Actions;
-    using Mechanicus.Dungeon.Data.Levels.Destructible.Events;
     using Mechanicus.Dungeon.Data.Libraries;
     using Mechanicus.Dungeon.Data.Level;
     using Mechanicus.Dungeon.Entities;

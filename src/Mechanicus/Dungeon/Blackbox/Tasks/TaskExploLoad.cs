@@ -2,18 +2,14 @@ using ZenveVik.AssetLibrary;
 using Mechanicus.Data.Entities;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Blackbox.GameEffects;
-using Mechanicus.Dungeon.Blackbox.Persists;
-using Mechanicus.Dungeon.Blackbox.Subtasks;
 using Mechanicus.Dungeon.Data;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Entities.Utils;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.UI;
 using Mechanicus.Saves;
 using System.Collections;
-using UI.Dialog;
 using UnityEngine;
 using static Mechanicus.Dungeon.Data.Level.DungeonManager;
 

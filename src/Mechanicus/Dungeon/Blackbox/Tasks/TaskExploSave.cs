@@ -6,18 +6,12 @@ using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Blackbox.GameEffects;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Level;
-using Mechanicus.Dungeon.Data.Missions;
+using Mechanicus.Data.Missions;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Entities.Utils;
-using Mechanicus.Dungeon.Handlers;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Saves;
-using Mechanicus.Data.Levels;
-using Mechanicus.Data.Items;
 using Mechanicus.Dungeon.UI;
-using Mechanicus.Dungeon.Tools;
 using Mechanicus.Dungeon.Data;
-using Mechanicus.Dungeon.Puzzles;
 using Mechanicus.Data.Canticles;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks

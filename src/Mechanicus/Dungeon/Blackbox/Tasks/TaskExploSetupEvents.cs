@@ -1,10 +1,8 @@
 using ZenveVik.AssetLibrary;
 using ZenveVik.Utils;
-using Mechanicus.Data.Dungeon;
 using Mechanicus.Data.DungeonEvents;
 using Mechanicus.Data.Libraries;
 using Mechanicus.Data.Missions;
-using Mechanicus.Data.Storys;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Saves;
@@ -14,10 +12,7 @@ using System.Linq;
 using Mechanicus.Dungeon.Timelines;
 using UnityEngine;
 using Mechanicus.Dungeon.Blackbox.Actions;
-using ZenveVik.Audio;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Data.DungeonEvents.Helpers;
-using Mechanicus.Ark.Story;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

@@ -1,5 +1,3 @@
-using ZenveVik.Utils.Core.Task;
-using ZenveVik.Utils.Tasks;
 using ZenveVik.Utils.YieldInstruction;
 using JetBrains.Annotations;
 using Mechanicus.Data.DungeonEvents;

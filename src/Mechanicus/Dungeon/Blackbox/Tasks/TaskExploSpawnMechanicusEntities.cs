@@ -1,5 +1,4 @@
 using Mechanicus.ArkMechanicus.Entities;
-using Mechanicus.Data.Dungeon;
 using Mechanicus.Data.Entities;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Data.Level;

@@ -14,14 +14,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using Mechanicus.Dungeon.UI;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Data.Dungeon.Ark;
-using Mechanicus.Script.Utils;
-using Mechanicus.Script.Timelines;
-using ZenveVik.Script.Dungeon.Core;
 using Mechanicus.Data.Entities;
 using Mechanicus.Data.Libraries;
-using Mechanicus.Data.Storys;
-using ZenveVik.Stateful;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

@@ -3,7 +3,6 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
     using System.Collections;
     using ZenveVik.AssetLibrary;
     using Mechanicus.Data.Libraries;
-    using Mechanicus.Dungeon.Data.Levels.Destructible.Events;
     using Mechanicus.Dungeon.Data.Libraries;
     using Mechanicus.Dungeon.Data.Level;
 

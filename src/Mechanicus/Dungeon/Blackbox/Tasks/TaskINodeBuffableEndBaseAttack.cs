@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Data.Buffs;
-using NAnimator;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Data.Level;

@@ -1,5 +1,3 @@
-using ZenveVik.Utils.Core.Task;
-using ZenveVik.Utils.Tasks;
 using Mechanicus.Data.DungeonEvents;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;

@@ -1,4 +1,3 @@
-using ZenveVik.Utils.Tasks;
 using Mechanicus.ArkMechanicus.UI;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Data.Level;

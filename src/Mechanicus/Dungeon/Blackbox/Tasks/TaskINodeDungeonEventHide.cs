@@ -1,4 +1,3 @@
-using ZenveVik.Utils.Core.Task;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Timelines;
 using System.Collections;

@@ -1,9 +1,7 @@
-using ZenveVik.Utils.Tasks;
 using ZenveVik.Utils.YieldInstruction;
 using Mechanicus.ArkMechanicus.UI;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Tasks.UI;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Saves;
 using System.Collections;

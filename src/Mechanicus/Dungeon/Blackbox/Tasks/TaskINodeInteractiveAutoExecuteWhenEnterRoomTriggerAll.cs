@@ -2,19 +2,13 @@ using System.Collections;
 using System.Collections.Generic;
 using ZenveVik.Engine3D;
 using Mechanicus.Data.Entities;
-using Mechanicus.Dungeon.Data.Character;
-using Mechanicus.Dungeon.Data.Entity;
 using Mechanicus.Dungeon.Data.Grid;
 using Mechanicus.Dungeon.Data.Level;
-using Mechanicus.Dungeon.Data.Loader;
-using Mechanicus.Dungeon.Data.Resource;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
 using UnityEngine;
 using Pathfinding;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.MainMenuNode;
-using Mechanicus.Dungeon.AI.Actions;
 using Mechanicus.Dungeon.Blackbox.Actions;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks

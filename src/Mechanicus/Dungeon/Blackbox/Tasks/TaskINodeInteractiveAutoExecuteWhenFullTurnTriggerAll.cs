@@ -2,18 +2,11 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using ZenveVik.Engine3D;
-using ZenveVik.Utils.File;
-using Mechanicus.Dungeon.Data.Guilty;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.MainMenuNode;
-using Mechanicus.Dungeon.PostLevel;
 using Mechanicus.Dungeon.Timelines;
-using Mechanicus.Data.Characters;
-using Mechanicus.Dungeon.Data.Entity;
 using Mechanicus.Dungeon.Blackbox.Actions;
-using Mechanicus.Dungeon.AI.Actions;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

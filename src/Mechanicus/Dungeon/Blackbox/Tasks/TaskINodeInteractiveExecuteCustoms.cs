@@ -5,11 +5,9 @@ using Mechanicus.Data.Entities;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.MainMenuNode;
 using Mechanicus.Dungeon.Timelines;
 using UnityEngine;
 using ZenveVik.Utils.YieldInstruction;
-using Mechanicus.Dungeon.PostLevel;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

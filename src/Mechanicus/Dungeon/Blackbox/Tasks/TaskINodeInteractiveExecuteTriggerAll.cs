@@ -1,21 +1,13 @@
 using System.Collections;
 using System.Collections.Generic;
 using ZenveVik.Engine3D;
-using ZenveVik.Utils.File;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Guilty;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.MainMenuNode;
-using Mechanicus.Dungeon.PostLevel;
 using Mechanicus.Dungeon.Timelines;
 using ZenveVik.Utils.YieldInstruction;
-using Mechanicus.Dungeon.Data.Entity;
 using Mechanicus.Dungeon.Data.Level;
-using Mechanicus.Data.Characters;
-using Mechanicus.Dungeon.Guilty.Tasks.Test;
 using Pathfinding;
 using UnityEngine;
-using ZenveVik.Utils.UnityObject;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

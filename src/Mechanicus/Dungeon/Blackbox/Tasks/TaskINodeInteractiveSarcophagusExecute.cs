@@ -1,11 +1,9 @@
 using System.Collections;
 using System.Linq;
-using Mechanicus.Data.Entities.Controllable;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Data.Attributes;
 using Mechanicus.Dungeon.Data.Grid;
 using Mechanicus.Dungeon.Data.Level;
-using Mechanicus.Dungeon.Data.Mission;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Timelines;
 using ZenveVik.Engine3D;

@@ -1,16 +1,12 @@
 using System.Collections;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Data.Libraries;
-using Mechanicus.Dungeon.Data.Loot;
 using Mechanicus.Dungeon.Data.Skills;
-using Mechanicus.Dungeon.Editor.Models.Nodes;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.Vfxs;
 using ZenveVik.AssetLibrary;
-using Mechanicus.Dungeon.Lore.World.Debuffs.Model;
-using Mechanicus.Dungeon.World.Debuffs;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

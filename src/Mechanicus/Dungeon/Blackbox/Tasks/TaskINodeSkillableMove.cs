@@ -10,7 +10,6 @@ using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Table.Scripts.Levels;
 using Mechanicus.Dungeon.Timelines;
 using UnityEngine;
 

@@ -5,21 +5,15 @@ using ZenveVik.Utils.YieldInstruction;
 using Pathfinding;
 using ZenveVik.Utils;
 using Mechanicus.Data;
-using Mechanicus.Data.Config;
-using Mechanicus.Data.Levels;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Level;
-using Mechanicus.Dungeon.Data.HUD;
 using Mechanicus.Dungeon.Data.Libraries;
-using Mechanicus.Dungeon.Data.Mission;
-using Mechanicus.Dungeon.Data.UI.Popin;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.Vfxs;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Data.Grid;
-using ZenveVik.Unity.UI;
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {
 	public class TaskIPlatformOnBattleInitialized : TaskItem<IPlatform>

@@ -2,7 +2,6 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 {
     using System.Collections;
     using Mechanicus.Dungeon.Config;
-    using Mechanicus.Dungeon.Constraints;
     using Mechanicus.Dungeon.Entities;
     using Mechanicus.Dungeon.Helpers;
     using Mechanicus.Dungeon.Timelines;

@@ -1,5 +1,4 @@
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Grid;
 using System.Collections;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks

@@ -1,19 +1,15 @@
 using Mechanicus.Data;
 using System.Collections;
 using System.Collections.Generic;
-using Mechanicus.Data.Config;
 using Mechanicus.Data.Entities;
 using Mechanicus.Dungeon.Data;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Vfxs;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Tweenings;
-using Mechanicus.Dungeon.Actors;
 using ZenveVik.AssetLibrary;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.Data.Buffs;
-using ZenveVik.Unity.UI;
 using Mechanicus.Dungeon.Data.Libraries;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks

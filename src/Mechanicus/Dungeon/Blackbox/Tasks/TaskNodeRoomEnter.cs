@@ -1,7 +1,6 @@
 using System.Collections;
 using JetBrains.Annotations;
 using Mechanicus.Dungeon.Blackbox.Actions;
-using Mechanicus.Dungeon.Data.Conditions;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
 

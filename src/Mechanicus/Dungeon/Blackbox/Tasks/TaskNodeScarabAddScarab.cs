@@ -4,7 +4,6 @@ using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Timelines;
-using Mechanicus.Dungeon.Utils;
 using Mechanicus.Utils;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks

@@ -4,7 +4,6 @@ using System.Linq;
 using UnityEngine;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Blackbox.Actions;
-using Mechanicus.Dungeon.Utils;
 using ZenveVik.PathFinding;
 using Pathfinding;
 using Mechanicus.Dungeon.Data.Grid;
@@ -14,7 +13,6 @@ using Mechanicus.Utils;
 using Mechanicus.Dungeon.Data;
 using Mechanicus.Dungeon.Data.Attributes;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Entities.NodeSkills; 
 using Mechanicus.Dungeon.Config;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks

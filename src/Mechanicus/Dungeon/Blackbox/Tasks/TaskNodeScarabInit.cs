@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Blackbox.Actions;
-using Mechanicus.Dungeon.Utils;
 using ZenveVik.PathFinding;
 using Pathfinding;
 using Mechanicus.Dungeon.Data.Grid;

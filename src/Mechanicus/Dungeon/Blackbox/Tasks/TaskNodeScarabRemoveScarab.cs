@@ -3,7 +3,6 @@ using UnityEngine;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Timelines;
-using Mechanicus.Dungeon.Utils;
 using Mechanicus.Utils;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks

@@ -7,7 +7,6 @@ using Mechanicus.Dungeon.Data.Grid;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Attributes;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Utils;
 using UnityEngine;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks

@@ -1,4 +1,3 @@
-using ZenveVik.Audio;
 using ZenveVik.Utils.YieldInstruction;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;

@@ -1,11 +1,8 @@
 using UnityEngine;
-using Mechanicus.Dungeon.Blackbox.Inputs;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Skills;
-using Mechanicus.Dungeon.Datas.Nodes;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Ranges;
 using ZenveVik.PathFinding;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks

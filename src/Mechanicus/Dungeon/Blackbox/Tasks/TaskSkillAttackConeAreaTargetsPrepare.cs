@@ -12,17 +12,10 @@ using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.HUD;
-using Mechanicus.Dungeon.HUD.Elements;
 using Mechanicus.Dungeon.Input;
-using Mechanicus.Dungeon.Shapes;
-using Mechanicus.Dungeon.Skills;
-using Mechanicus.Dungeon.Skills.Extensions;
-using Mechanicus.Dungeon.Skills.Targets;
 using Mechanicus.Dungeon.Timelines;
-using Mechanicus.Dungeon.Updates;
 using ZenveVik.Utils;
 using ZenveVik.Utils.Decals;
-using Mechanicus.Dungeon.Timelines.Layers;
 using UnityEngine;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks

@@ -4,13 +4,10 @@ using System.Linq;
 using DG.Tweening;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Blackbox.Actions;
-using Mechanicus.Dungeon.Analytics.Configs;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Managers;
 using Mechanicus.Dungeon.Timelines;
-using Mechanicus.Dungeon.UI.Screens;
 using UnityEngine;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks

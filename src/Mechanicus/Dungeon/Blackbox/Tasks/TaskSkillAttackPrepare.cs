@@ -2,7 +2,6 @@ using ZenveVik.Inputs;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Extensions;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Input;
 using Mechanicus.Dungeon.Timelines;

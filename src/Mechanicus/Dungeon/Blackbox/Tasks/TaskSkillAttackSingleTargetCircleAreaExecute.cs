@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Events.Tasks;
-using Mechanicus.Dungeon.Events.Tasks.Factory;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
 using UnityEngine;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Events.Tasks;
 using Mechanicus.Dungeon.Helpers;
 
 

@@ -5,7 +5,6 @@ using ZenveVik.Utils;
 using I2.Loc;
 using Mechanicus.ArkMechanicus.UI;
 using Mechanicus.Data.Constants;
-using Mechanicus.Data.Languages;
 using Mechanicus.Data.Libraries;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Libraries;

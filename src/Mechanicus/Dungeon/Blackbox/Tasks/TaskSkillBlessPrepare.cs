@@ -11,7 +11,6 @@ using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.HUD;
 using Mechanicus.Dungeon.Input;
-using Mechanicus.Dungeon.Table.Scripts.Huds;
 using Mechanicus.Dungeon.Timelines;
 using UnityEngine;
 

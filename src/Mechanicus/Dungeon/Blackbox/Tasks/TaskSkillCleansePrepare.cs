@@ -11,7 +11,6 @@ using Mechanicus.Dungeon.Timelines;
 
 using ZenveVik.AssetLibrary;
 using ZenveVik.Inputs;
-using ZenveVik.Unity.Async;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

@@ -6,7 +6,6 @@ using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
 
 using ZenveVik.AssetLibrary;
-using ZenveVik.Unity.Async;
 using UnityEngine;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks

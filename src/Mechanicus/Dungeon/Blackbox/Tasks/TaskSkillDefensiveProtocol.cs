@@ -9,12 +9,10 @@ using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Infos;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.Vfxs;
 using ZenveVik.AssetLibrary;
 using Mechanicus.Dungeon.Data.Libraries;
-using Mechanicus.Dungeon.Managers;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

@@ -1,10 +1,7 @@
-using Common.Pooling;
 using Mechanicus.Dungeon.Blackbox.Tasks;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Skills;
-using Mechanicus.Dungeon.Datas;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Grids;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.Vfxs;

@@ -2,7 +2,7 @@ using System.Collections;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Tools;
+using Mechanicus.Dungeon.Entities;
 using ZenveVik.AssetLibrary;
 using Mechanicus.Dungeon.Blackbox.GameEffects;
 using Mechanicus.Dungeon.Data.Libraries;

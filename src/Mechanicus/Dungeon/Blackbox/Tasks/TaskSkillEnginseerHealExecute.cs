@@ -11,7 +11,6 @@ using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.Vfxs;
 
 using ZenveVik.AssetLibrary;
-using ZenveVik.Unity.Async;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

@@ -1,12 +1,9 @@
 using UnityEngine;
 using FluentBehaviorTree;
-using Mechanicus.Dungeon.Blackbox.Vfx;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Data.Skills;
-using Mechanicus.Dungeon.Data.Weapons;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Entities.Skills;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.Vfxs;

@@ -7,7 +7,6 @@ using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
 
 using ZenveVik.AssetLibrary;
-using ZenveVik.Unity.Async;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

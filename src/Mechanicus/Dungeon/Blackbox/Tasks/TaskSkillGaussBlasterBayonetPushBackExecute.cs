@@ -1,8 +1,6 @@
 using UnityEngine;
 using Mechanicus.Dungeon.Blackbox.Actions;
-using Mechanicus.Dungeon.Blackbox.Behaviours;
 using Mechanicus.Dungeon.Data.Skills;
-using Mechanicus.Dungeon.Managers;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Helpers;

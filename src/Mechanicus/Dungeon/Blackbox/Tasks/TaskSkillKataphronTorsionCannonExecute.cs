@@ -1,13 +1,7 @@
 using DG.Tweening;
-using Mechanicus.Dungeon.Blackbox.Commands;
-using Mechanicus.Dungeon.Blackbox.Dialog;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Skills;
-using Mechanicus.Dungeon.Datas;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.EventCenter;
-using Mechanicus.Dungeon.Extensions;
-using Mechanicus.Dungeon.Grids;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.Vfxs;

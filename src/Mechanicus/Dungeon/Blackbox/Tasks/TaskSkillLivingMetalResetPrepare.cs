@@ -4,9 +4,6 @@ using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Managers;
-using Mechanicus.Dungeon.Data.Status;
-using Mechanicus.Dungeon.Extensions;
 using ZenveVik.AssetLibrary;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks 

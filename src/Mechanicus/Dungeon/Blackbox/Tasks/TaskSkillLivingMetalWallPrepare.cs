@@ -4,8 +4,6 @@ using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Managers;
-using Mechanicus.Dungeon.Data.Status;
 using Mechanicus.Dungeon.Timelines;
 using ZenveVik.AssetLibrary;
 

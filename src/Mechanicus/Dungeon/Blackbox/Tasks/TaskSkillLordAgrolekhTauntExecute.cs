@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using Mechanicus.ArkMechanicus.UI.Hud.States;
 using Mechanicus.ArkMechanicus.UI.StoryManager;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using ZenveVik.AssetLibrary;
 using ZenveVik.Utils;
 using I2.Loc;
-using Mechanicus.ArkMechanicus.UI.Hud.States;
 using Mechanicus.Data.Entities;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Libraries;

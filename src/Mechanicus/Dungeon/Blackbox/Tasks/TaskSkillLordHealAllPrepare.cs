@@ -3,8 +3,6 @@ using Mechanicus.Dungeon.Data;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Managers;
-using Mechanicus.Dungeon.Data.Status;
 using Mechanicus.Dungeon.Timelines;
 using ZenveVik.AssetLibrary;
 

@@ -1,17 +1,14 @@
 using System.Collections;
 using System.Collections.Generic;
 using ZenveVik.AssetLibrary;
-using ZenveVik.Stanford.Events;
 using Mechanicus.Data.Constants;
 using Mechanicus.Dungeon.Blackbox.Actions;
-using Mechanicus.Dungeon.Blackbox.Targets;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
-using Mechanicus.Dungeon.Units;
 using UnityEngine;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks

@@ -12,11 +12,6 @@ using Mechanicus.Dungeon.Data;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Manager;
-using Mechanicus.Dungeon.Map;
-using Mechanicus.Dungeon.Services;
-using Mechanicus.Dungeon.Services.Unit;
-using Mechanicus.Dungeon.Tools;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

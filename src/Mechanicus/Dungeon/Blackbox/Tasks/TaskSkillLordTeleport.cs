@@ -4,7 +4,6 @@ using UnityEngine;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Managers;
 using Mechanicus.Dungeon.Timelines;
 using ZenveVik.AssetLibrary;
 

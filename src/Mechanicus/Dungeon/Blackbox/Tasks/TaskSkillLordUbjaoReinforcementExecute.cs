@@ -9,8 +9,6 @@ using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Manager;
-using Mechanicus.Dungeon.Map;
 using Mechanicus.Dungeon.Timelines;
 using UnityEngine;
 using I2.Loc;

@@ -2,7 +2,6 @@ using ZenveVik.AssetLibrary;
 using I2.Loc;
 using Mechanicus.Data.Constants;
 using Mechanicus.Dungeon.Config;
-using Mechanicus.Dungeon.Data.Items.Behaviours;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Skills;

@@ -1,15 +1,11 @@
 using ZenveVik.AssetLibrary;
 using Mechanicus.Data.Constants;
-using Mechanicus.Dungeon.AI;
 using Mechanicus.Dungeon.Config;
-using Mechanicus.Dungeon.Data.Buffs.Behaviours;
-using Mechanicus.Dungeon.Data.Items.Behaviours;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
-using Mechanicus.Dungeon.UX;
 using System.Collections;
 using System.Collections.Generic;
 

@@ -1,6 +1,5 @@
 using Mechanicus.Data.Constants;
 using Mechanicus.Dungeon.Config;
-using Mechanicus.Dungeon.Data.Items.Behaviours;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;

@@ -1,10 +1,7 @@
 using ZenveVik.AssetLibrary;
 using DG.Tweening;
 using Mechanicus.Data.Constants;
-using Mechanicus.Dungeon.Actions;
 using Mechanicus.Dungeon.Config;
-using Mechanicus.Dungeon.Data.Buffs.Behaviours;
-using Mechanicus.Dungeon.Data.Items.Behaviours;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;

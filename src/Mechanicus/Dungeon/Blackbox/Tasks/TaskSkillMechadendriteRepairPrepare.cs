@@ -2,8 +2,6 @@ using ZenveVik.AssetLibrary;
 using I2.Loc;
 using Mechanicus.Data.Constants;
 using Mechanicus.Dungeon.Config;
-using Mechanicus.Dungeon.Data.Buffs.Behaviours;
-using Mechanicus.Dungeon.Data.Items.Behaviours;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;

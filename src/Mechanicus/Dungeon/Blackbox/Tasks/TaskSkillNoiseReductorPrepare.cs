@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Mechanicus.Dungeon.Config.Constant;
 using ZenveVik.AssetLibrary;
 using ZenveVik.Inputs;
 using ZenveVik.PathFinding;

@@ -1,7 +1,6 @@
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Tools;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

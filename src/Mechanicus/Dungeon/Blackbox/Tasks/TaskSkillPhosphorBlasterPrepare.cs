@@ -1,20 +1,14 @@
 using UnityEngine;
 using FluentBehaviorTree;
-using Mechanicus.Dungeon.Blackbox.Vfx;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Skills;
-using Mechanicus.Dungeon.Data.Weapons;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Entities.Skills;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
-using Mechanicus.Dungeon.Utils;
 using Mechanicus.Dungeon.Vfxs;
 
 using Sirenix.Utilities;
 using ZenveVik.AssetLibrary;
-using Mechanicus.Dungeon.Battle;
-using Mechanicus.Dungeon.Data.AttackEffects;
 using Mechanicus.Dungeon.Data.Libraries;
 using Core = Mechanicus.Dungeon.Config.NodeConfig;
 

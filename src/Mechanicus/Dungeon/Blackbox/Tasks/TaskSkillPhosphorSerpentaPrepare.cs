@@ -1,5 +1,4 @@
 using Mechanicus.Dungeon.Config;
-using Mechanicus.Dungeon.Data.Items.Behaviours;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;

@@ -1,4 +1,3 @@
-using Mechanicus.Dungeon.Config.Constant;
 using ZenveVik.AssetLibrary;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Data.Skills;

@@ -1,15 +1,11 @@
 using ZenveVik.AssetLibrary;
-using Mechanicus.Data.Entities.Reference;
-using Mechanicus.Data.Library;
 using Mechanicus.Dungeon.Blackbox.Tasks;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Map;
 using Mechanicus.Dungeon.Timelines;
-using Mechanicus.Dungeon.Tools;
 using UnityEngine;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks

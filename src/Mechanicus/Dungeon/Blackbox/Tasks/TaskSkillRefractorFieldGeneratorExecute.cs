@@ -1,7 +1,6 @@
 using System.Collections;
 using ZenveVik.AssetLibrary;
 using Mechanicus.Dungeon.Config;
-using Mechanicus.Dungeon.Config.Constant;
 using Mechanicus.Dungeon.Data.Buffs;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Data.Skills;

@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using ZenveVik.AssetLibrary;
 using I2.Loc;
 using Mechanicus.Data.Entities;
-using Mechanicus.Dungeon.Blackbox.Tasks.Interfaces;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Libraries;
-using Mechanicus.Dungeon.Data.Timelines;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
-using Mechanicus.Dungeon.Tools;
 using Mechanicus.Dungeon.Vfxs;
 using UnityEngine;
 

@@ -1,6 +1,6 @@
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Tools;
+using Mechanicus.Dungeon.Entities;
 using UnityEngine;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks

@@ -1,6 +1,5 @@
 using System.Collections;
 using I2.Loc;
-using Mechanicus.Dungeon.Data.Ailments;
 using Mechanicus.Dungeon.Data.Equipments;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;

@@ -9,7 +9,6 @@ using ZenveVik.AssetLibrary;
 
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Data.Buffs;
-using Mechanicus.Dungeon.Data.Dto;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Data.Attributes;
 using Mechanicus.Dungeon.Data.Skills;
@@ -23,9 +22,7 @@ using Mechanicus.Data.Constants;
 using Sirenix.Serialization;
 using Sirenix.Utilities;
 
-using ModMan;
 
-using Mechanicus.Dungeon.Timelines.Steps;
 using I2;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks

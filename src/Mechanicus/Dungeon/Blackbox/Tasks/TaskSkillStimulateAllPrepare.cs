@@ -7,28 +7,18 @@ using UniRx;
 
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Data.Buffs;
-using Mechanicus.Dungeon.Data.Dto;
 using Mechanicus.Dungeon.Data.Attributes;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Config;
 using Mechanicus.Dungeon.Config;
-using Mechanicus.Dungeon.Services;
-using Mechanicus.Dungeon.Animations;
-using Mechanicus.Dungeon.Cameras;
-using Mechanicus.Dungeon.Blackbox.StateMachines;
-using Mechanicus.Dungeon.Services.Path;
-using Mechanicus.Dungeon.Fmod;
-using Mechanicus.Dungeon.Fmod.EmitterInstanceTask;
 using Mechanicus.Data.Constants;
 
 using Sirenix.Serialization;
 using Sirenix.Utilities;
 
-using ModMan;
 
-using Mechanicus.Dungeon.Timelines.Steps;
 using I2;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks

@@ -7,7 +7,6 @@ using UniRx;
 
 using ZenveVik.AssetLibrary;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Data.Dto;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Data.Attributes;
 using Mechanicus.Dungeon.Data.Buffs;
@@ -17,21 +16,12 @@ using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Config;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Vfxs;
-using Mechanicus.Dungeon.Services;
-using Mechanicus.Dungeon.Animations;
-using Mechanicus.Dungeon.Cameras;
-using Mechanicus.Dungeon.Blackbox.StateMachines;
-using Mechanicus.Dungeon.Services.Path;
-using Mechanicus.Dungeon.Fmod;
-using Mechanicus.Dungeon.Fmod.EmitterInstanceTask;
 using Mechanicus.Data.Constants;
 
 using Sirenix.Serialization;
 using Sirenix.Utilities;
 
-using ModMan;
 
-using Mechanicus.Dungeon.Timelines.Steps;
 using Mechanicus.Dungeon.Data;
 using I2;
 

@@ -6,24 +6,13 @@ using I2.Loc;
 using Mechanicus.Data.Constants;
 using Mechanicus.Dungeon.Blackbox;
 using Mechanicus.Dungeon.Config;
-using Mechanicus.Dungeon.Config.Enums;
-using Mechanicus.Dungeon.Data.Conditions;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Data.Skills;
-using Mechanicus.Dungeon.Datas.Enums;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Entities.Components;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.HUD;
-using Mechanicus.Dungeon.Indicators;
 using Mechanicus.Dungeon.Input;
-using Mechanicus.Dungeon.Input.Contexts;
-using Mechanicus.Dungeon.Interfaces;
-using Mechanicus.Dungeon.Managers;
-using Mechanicus.Dungeon.Requests;
-using Mechanicus.Dungeon.Skills.Techpriest.CognitionCollecting;
 using Mechanicus.Dungeon.Timelines;
-using Mechanicus.Dungeon.UIs.Controller;
 using UnityEngine;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks

@@ -1,13 +1,9 @@
 using UnityEngine;
 using Mechanicus.Dungeon.Data;
-using Mechanicus.Dungeon.Data.Dialogues;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Skills;
-using Mechanicus.Dungeon.Data.Triggers;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Managers;
-using Mechanicus.Dungeon.Data.Status;
 using Mechanicus.Dungeon.Timelines;
 using ZenveVik.AssetLibrary;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using ZenveVik.Engine3D;
 using ZenveVik.PathFinding;
-using ZenveVik.Test;
 using FMOD.Studio;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Data;
@@ -12,10 +11,7 @@ using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Infos;
-using Mechanicus.Dungeon.Managers;
 using Mechanicus.Dungeon.Timelines;
-using Mechanicus.Dungeon.Ui.States;
 using Mechanicus.Dungeon.Vfxs;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks

@@ -1,6 +1,5 @@
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Entities.Skills;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

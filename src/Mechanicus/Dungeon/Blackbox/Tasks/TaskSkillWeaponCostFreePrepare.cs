@@ -1,10 +1,8 @@
-using ZenveVik.Animation;
 using Mechanicus.Data.Constants;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.HUD;
-using Mechanicus.Dungeon.Table.Scripts.Huds;
 using Mechanicus.Dungeon.Timelines;
 using UnityEngine;
 

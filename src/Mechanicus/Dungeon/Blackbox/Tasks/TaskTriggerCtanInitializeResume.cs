@@ -1,10 +1,7 @@
 using System.Collections;
-using Mechanicus.Data.Modding.UI;
-using Mechanicus.Dungeon.Behaviors.Trees.Shared;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Blackbox.GameEffects;
 using Mechanicus.Dungeon.Data.Level;
-using Mechanicus.Dungeon.Data.Particles;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Linq;
 using Mechanicus.Dungeon.Blackbox.Actions;
-using Mechanicus.Dungeon.Data.AStar.Data;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;

@@ -1,4 +1,3 @@
-using Blackbox;
 using ZenveVik.Inputs;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Entities;

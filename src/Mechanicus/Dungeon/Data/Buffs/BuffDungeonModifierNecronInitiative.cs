@@ -1,4 +1,3 @@
-using Mechanicus.Dungeon.Game.Subject;
 using Mechanicus.Saves;
 
 namespace Mechanicus.Dungeon.Data.Buffs

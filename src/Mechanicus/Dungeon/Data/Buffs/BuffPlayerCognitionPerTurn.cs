@@ -1,6 +1,5 @@
 using Mechanicus.Dungeon.Blackbox.Tasks;
 using Mechanicus.Dungeon.Data.Attributes;
-using Mechanicus.Dungeon.Data.Identity;
 using UnityEngine;
 
 namespace Mechanicus.Dungeon.Data.Buffs {

@@ -1,11 +1,9 @@
-using ZenveVik.Stdlib;
 using Mechanicus.Data.Customizations;
 using Mechanicus.Dungeon.Blackbox.Tasks;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Attributes;
 using Mechanicus.Dungeon.Data.Level.Battles;
 using Mechanicus.Dungeon.Data.Skills;
-using Mechanicus.Dungeon.Dialogs;
 using Mechanicus.Dungeon.Entities;
 using Sirenix.OdinInspector;
 using System;

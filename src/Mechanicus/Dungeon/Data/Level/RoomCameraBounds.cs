@@ -1,10 +1,5 @@
 using System;
 using ZenveVik.Interfaces;
-using ZenveVik.Interfaces.Cameras;
-using Mechanicus.Dungeon.Entities.Controllers;
-using Mechanicus.Dungeon.Entities.Entities;
-using Mechanicus.Dungeon.Entities.Scenes;
-using Mechanicus.Managers;
 using Sirenix.OdinInspector;
 using UnityEngine;
 using UnityEngine.Events;

@@ -1,11 +1,4 @@
-using Mechanicus.Dungeon.Entities.Heroes.HeroesII;
-using Mechanicus.Dungeon.Entities.Troops.TroopsII;
-using Mechanicus.Dungeon.Entities.UI;
-using Mechanicus.Dungeon.Entities.UI.TitleBar.Intents;
-using Mechanicus.Managers;
-using Mechanicus.Managers.Pools;
 using Mechanicus.Utils;
-using Mechanicus.Utils.FindObjects;
 using UnityEngine;
 using UnityEngine.UI;
 

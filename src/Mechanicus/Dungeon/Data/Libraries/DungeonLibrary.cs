@@ -1,7 +1,6 @@
 using DG.Tweening;
 using Mechanicus.Config.Log;
 using Mechanicus.Dungeon.Data.Level;
-using Mechanicus.Dungeon.Data.Level.Ragdoll;
 using ZenveVik.AssetLibrary;
 using Mechanicus.Dungeon.Entities;
 using System.Collections.Generic;

@@ -1,10 +1,8 @@
 using ZenveVik.AssetLibrary;
 using JetBrains.Annotations;
-using Mechanicus.Dungeon.Data.Items;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.HUD;
-using Mechanicus.Dungeon.Settings;
 using Sirenix.OdinInspector;
 using UnityEngine;
 

@@ -2,8 +2,6 @@ using ZenveVik.AssetLibrary;
 using ZenveVik.Utils.Fmod;
 using Mechanicus.Data.Libraries;
 using Mechanicus.Dungeon.Data.Level;
-using Mechanicus.Dungeon.Data.Level.Context;
-using Mechanicus.Dungeon.Data.Level.WorldGenerator;
 using UnityEngine;
 
 namespace Mechanicus.Dungeon.Data.Libraries

@@ -4,17 +4,7 @@ using JetBrains.Annotations;
 using Mechanicus.Data.Constants;
 using Mechanicus.Dungeon.Data.Attributes;
 using Mechanicus.Dungeon.Data.Buffs;
-using Mechanicus.Dungeon.Data.Constants;
-using Mechanicus.Dungeon.Data.Details;
-using Mechanicus.Dungeon.Data.MapImages.Containers;
-using Mechanicus.Dungeon.Entities.Abilities;
-using Mechanicus.Dungeon.Entities.Adversaries.Entities;
-using Mechanicus.Dungeon.Entities.Structures;
-using Mechanicus.Dungeon.Entities.TacticalPositions;
-using Mechanicus.Dungeon.Entities.Troops.Entities;
-using Mechanicus.Dungeon.Entities.UI.Popups;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Managers.Resources.Infographics;
 using Mechanicus.Saves;
 using UnityEngine;
 

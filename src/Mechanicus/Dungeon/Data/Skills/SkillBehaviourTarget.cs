@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Mechanicus.Data.Constants;
-using Mechanicus.Dungeon.Blackbox.Parameters;
 using Mechanicus.Dungeon.Data.Attributes;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;

@@ -5,7 +5,6 @@ using InspectorAttributes;
 using Mechanicus.Data.Canticles;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Blackbox.Tasks;
-using Mechanicus.Dungeon.Builders;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Saves;
 using Sirenix.OdinInspector;

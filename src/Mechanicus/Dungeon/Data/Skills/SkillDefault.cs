@@ -1,9 +1,7 @@
 using JetBrains.Annotations;
 using Mechanicus.Dungeon.Config;
-using Mechanicus.Dungeon.Data.Effects;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Skills;
-using Mechanicus.Dungeon.Data.Tiles;
 using Mechanicus.Dungeon.Entities;
 using UnityEngine;
 using UnityEngine.Events;

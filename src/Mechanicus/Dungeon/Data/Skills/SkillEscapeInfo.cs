@@ -1,7 +1,5 @@
 using Mechanicus.Data.Entities;
-using Mechanicus.Dungeon.Battles;
 using Mechanicus.Dungeon.Config;
-using Mechanicus.Dungeon.Constraints;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;

@@ -1,5 +1,4 @@
 using Mechanicus.Data.Constants;
-using Mechanicus.Dungeon.Battles;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Timelines;

@@ -1,4 +1,3 @@
-using Mechanicus.Dungeon.Battles;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Entities;
 using UnityEngine;

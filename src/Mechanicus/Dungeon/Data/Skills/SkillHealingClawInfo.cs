@@ -1,13 +1,9 @@
 using JetBrains.Annotations;
 using Mechanicus.Data.Constants;
 using Mechanicus.Data.Entities;
-using Mechanicus.Data.Level;
 using Mechanicus.Dungeon.Config;
-using Mechanicus.Dungeon.Controllers;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Managers;
-using Mechanicus.Dungeon.Tools;
 using UnityEngine;
 
 namespace Mechanicus.Dungeon.Data.Skills

@@ -2,7 +2,6 @@ using JetBrains.Annotations;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Skills;
-using Mechanicus.Dungeon.Data.Tiles;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
 

@@ -1,6 +1,5 @@
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Skills;
-using Mechanicus.Dungeon.Data.Tiles;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
 

@@ -1,5 +1,4 @@
 using Mechanicus.Data.Constants;
-using Mechanicus.Dungeon.Battles;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Attributes;
 using Mechanicus.Dungeon.Entities;

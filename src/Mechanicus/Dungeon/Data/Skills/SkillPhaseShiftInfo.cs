@@ -1,10 +1,8 @@
 using Mechanicus.Data.Constants;
-using Mechanicus.Dungeon.Battles;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Attributes;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Level.Manager;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Saves;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using Mechanicus.Dungeon.Config;
-using Mechanicus.Dungeon.Constraints;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;

@@ -1,12 +1,7 @@
 using System;
 using System.Linq;
 using Mechanicus.Data.Constants;
-using Mechanicus.Dungeon.Data.Constants;
-using Mechanicus.Dungeon.Data.Details;
-using Mechanicus.Dungeon.Data.MapImages.Containers;
-using Mechanicus.Dungeon.Entities.Adversaries.Entities;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.UI.Blessing.Panels;
 using UnityEngine.Animations;
 
 namespace Mechanicus.Dungeon.Data.Skills

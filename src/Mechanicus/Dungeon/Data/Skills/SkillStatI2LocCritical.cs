@@ -1,11 +1,7 @@
 using System.Collections.Generic;
 using Mechanicus.Data.Constants;
 using Mechanicus.Dungeon.Data.Attributes;
-using Mechanicus.Dungeon.Data.Details;
-using Mechanicus.Dungeon.Data.MapImages.Containers;
-using Mechanicus.Dungeon.Entities.Adversaries.Entities;
 using ZenveVik.I2Localization;
-using Mechanicus.Dungeon.Managers.Sources.Indirect.Constants;
 using I2.Loc;
 
 namespace Mechanicus.Dungeon.Data.Skills
