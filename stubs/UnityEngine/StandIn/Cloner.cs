@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 
+#pragma warning disable SYSLIB0050 // [NonSerialized] is how Unity callers mark fields left out of copies
 namespace UnityEngine.StandIn
 {
     internal static class Cloner
@@ -23,7 +24,7 @@ namespace UnityEngine.StandIn
                 try
                 {
                     var clone = CloneTree(srcGo, map);
-                    foreach (var kv in map)
+                    foreach (var kv in new List<KeyValuePair<object, object>>(map))
                         if (kv.Key is Component sc && !(sc is Transform)) CopyFields(sc, kv.Value, map);
                     clone.m_Name = srcGo.m_Name + "(Clone)";
                     var t = clone.m_Transform;
