@@ -7,7 +7,6 @@ using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.UI;
 using Mechanicus.Saves;
-using Mechanicus.Saves.SaveState;
 using UnityEngine;
 
 namespace Mechanicus.Dungeon.Blackbox

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ZenveVik.AssetLibrary;
 using ZenveVik.Inputs;
-using Mechanicus.ArkMechanicus.UI.StoryManager;
 using Mechanicus.Data.Entities;
 using Mechanicus.Data.Libraries;
 using Mechanicus.Dungeon.Blackbox.Actions;

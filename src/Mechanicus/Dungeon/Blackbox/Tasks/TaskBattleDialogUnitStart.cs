@@ -6,7 +6,6 @@ using ZenveVik.AssetLibrary;
 using ZenveVik.Inputs;
 using ZenveVik.Utils;
 using Mechanicus.ArkMechanicus.UI;
-using Mechanicus.ArkMechanicus.UI.StoryManager;
 using Mechanicus.Data.Entities;
 using Mechanicus.Data.Libraries;
 using Mechanicus.Dungeon.Blackbox.Actions;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using Action = System.Action;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;

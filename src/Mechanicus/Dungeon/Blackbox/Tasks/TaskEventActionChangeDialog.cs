@@ -1,7 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using Mechanicus.Data.DungeonEvents;
-using Action = Mechanicus.Dungeon.Timelines.Action;
+using Action = Mechanicus.Dungeon.Blackbox.Actions.Action;
 using Mechanicus.Dungeon.Blackbox.Actions;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks

@@ -2,7 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using Mechanicus.ArkMechanicus.UI;
 using Mechanicus.Data.DungeonEvents;
-using Action = Mechanicus.Dungeon.Timelines.Action;
+using Action = Mechanicus.Dungeon.Blackbox.Actions.Action;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

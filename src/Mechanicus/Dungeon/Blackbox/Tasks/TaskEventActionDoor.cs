@@ -4,7 +4,7 @@ using Mechanicus.Data.DungeonEvents;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
 using UnityEngine;
-using Action = Mechanicus.Dungeon.Timelines.Action;
+using Action = Mechanicus.Dungeon.Blackbox.Actions.Action;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

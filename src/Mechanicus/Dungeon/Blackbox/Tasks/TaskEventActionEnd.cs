@@ -2,7 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using Mechanicus.Data.DungeonEvents;
 using Mechanicus.Dungeon.Blackbox.Actions;
-using Action = Mechanicus.Dungeon.Timelines.Action;
+using Action = Mechanicus.Dungeon.Blackbox.Actions.Action;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

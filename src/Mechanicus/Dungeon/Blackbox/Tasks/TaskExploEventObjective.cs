@@ -9,13 +9,6 @@ using Mechanicus.Dungeon.Data.Level;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {
-	public interface ITaskExploSetupEventObjective
-	{
-		void SetMap(Map map);
-		void SetMission(Mission mission);
-		bool Fail();
-	}
-
 	/// <summary>
 	/// Base class for tasks that place dungeon events into map rooms; SetMap must be called before
 	/// AddEvents, and Fail reports whether any event could not be placed.

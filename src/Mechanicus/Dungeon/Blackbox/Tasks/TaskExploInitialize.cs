@@ -110,7 +110,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
             switch (testState)
             {
-                case DungeonTest.STATE.NEW:
+                case DungeonTest.STATE.NEW_GAME:
                     GameNewSaveState.NewGame();
 
                     SaveManager.Get().dataArk.SkipTutorial();
@@ -141,7 +141,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
             switch (testState)
             {
-                case RoomTest.STATE.NEW:
+                case RoomTest.STATE.NEW_GAME:
                     GameNewSaveState.NewGame();
 
                     SaveManager.Get().dataArk.SkipTutorial();

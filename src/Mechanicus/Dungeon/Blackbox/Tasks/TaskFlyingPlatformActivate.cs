@@ -13,6 +13,7 @@ using UnityEngine;
 using ZenveVik.Utils;
 using System.Collections.Generic;
 using ZenveVik.PathFinding;
+using ZenveVik.Utils.YieldInstruction;
 
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks

@@ -24,7 +24,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
             AppendStep(new StepExplorationFmodMusicStart().SetWaitTime(1));
             // The end-of-fight tutorial popup shows only for fight events.
-            if (item.GetDungeonEvent().type == Data.DungeonEvents.DungeonEvent.TYPE.FIGHT)
+            if (item.GetDungeonEvent().type == Mechanicus.Data.DungeonEvents.DungeonEvent.TYPE.FIGHT)
             {
                 yield return Execute(new TaskTutorialPopup(
                     UITutoStoryManager.POSITION.MIDDLE,

@@ -21,7 +21,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
         public override IEnumerator Execute()
         {
-            Data.DungeonEvents.DungeonEvent evt = item.GetDungeonEvent();
+            Mechanicus.Data.DungeonEvents.DungeonEvent evt = item.GetDungeonEvent();
             // Exploration music stops only for the story library's tutorial end event.
             if (evt == ZenveVik.AssetLibrary.AssetLibrary.Get<Data.Libraries.StoryLibrary>().tutorialEndEvent)
             {

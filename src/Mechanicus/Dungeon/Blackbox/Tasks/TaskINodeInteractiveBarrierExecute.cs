@@ -1,7 +1,7 @@
 using System.Collections;
 
 using Mechanicus.Dungeon.Blackbox.Actions;
-using Mechanicus.Dungeon.Data.Level.BattleManager;
+using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks;

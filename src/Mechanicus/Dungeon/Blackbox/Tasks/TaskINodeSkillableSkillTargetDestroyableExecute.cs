@@ -513,11 +513,11 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                     {
                         continue;
                     }
-                    if (swap.GetInfo().CanExecute() != ISkillInfo.CAN_EXECUTE_RESULT.CAN_EXECUTE)
+                    if (swap.GetInfo().CanExecute() != ActionErrorConfig.ERROR.NONE)
                     {
                         continue;
                     }
-                    if (swap.GetInfo().CanTarget(nodeDestroyable) != SkillBehaviourTarget.CAN_TARGET.CAN_TARGET)
+                    if (swap.GetInfo().CanTarget(nodeDestroyable) != ActionErrorConfig.ERROR.NONE)
                     {
                         continue;
                     }

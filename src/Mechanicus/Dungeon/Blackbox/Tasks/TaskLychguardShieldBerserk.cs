@@ -11,6 +11,7 @@ using ZenveVik.AssetLibrary;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.Data.Buffs;
 using Mechanicus.Dungeon.Data.Libraries;
+using Mechanicus.Dungeon.Data.Level;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

@@ -8,6 +8,7 @@ using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.UI;
 using System.Collections;
+using Mechanicus.Dungeon.Data.Libraries;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

@@ -11,6 +11,8 @@ using Mechanicus.Dungeon.Timelines;
 
 using ZenveVik.AssetLibrary;
 using ZenveVik.Inputs;
+using Mechanicus.Dungeon.Config;
+using Mechanicus.Dungeon.Helpers;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {
@@ -39,7 +41,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             targets = new List<INodeBuffable>();
             foreach (INodeBuffable node in SearchINodeBuffableFactory.GetAllActive(item.GetNodePlayer()))
             {
-                if(skill.GetInfo().CanTarget(node) == ExtensionINodeSkillable.INFO.CAN_TARGET.OK)
+                if(skill.GetInfo().CanTarget(node) == ActionErrorConfig.ERROR.NONE)
                 {
                     targets.Add(node);
                 }

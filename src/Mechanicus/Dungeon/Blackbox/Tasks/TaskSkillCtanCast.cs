@@ -21,7 +21,7 @@ using Sirenix.Serialization;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Vfxs;
-using Mechanicus.ArkMechanicus.UI.StoryManager;
+using static Mechanicus.ArkMechanicus.UI.StoryManager;
 using I2.Loc;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks

@@ -8,6 +8,7 @@ using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Timelines;
 using UnityEngine;
+using Mechanicus.Dungeon.Helpers;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

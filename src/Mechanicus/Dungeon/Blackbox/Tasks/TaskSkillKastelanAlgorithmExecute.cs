@@ -4,6 +4,7 @@ using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Helpers;
 using System.Collections;
 using Mechanicus.Dungeon.Config;
+using Mechanicus.Dungeon.Timelines;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

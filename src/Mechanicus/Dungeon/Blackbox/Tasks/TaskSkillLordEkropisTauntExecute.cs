@@ -1,6 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
-using Mechanicus.ArkMechanicus.UI.StoryManager;
+using Mechanicus.ArkMechanicus.UI;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Timelines;

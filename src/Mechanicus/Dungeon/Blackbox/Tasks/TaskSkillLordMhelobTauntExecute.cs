@@ -1,6 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
-using Mechanicus.ArkMechanicus.UI.StoryManager;
+using static Mechanicus.ArkMechanicus.UI.StoryManager;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

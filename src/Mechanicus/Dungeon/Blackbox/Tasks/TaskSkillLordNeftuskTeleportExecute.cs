@@ -125,7 +125,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                     var dist = Vector3.Distance(point.position, factionTarget.GetCenterPosition());
 
                     //Check if there
-                    if (dist < neftusk.data.attributes.GetValue<Attributes.AttributeMovementRangeMax>())
+                    if (dist < neftusk.data.attributes.GetValue<Data.Attributes.AttributeMovementRangeMax>())
                     {
                         found = true;
                         break;

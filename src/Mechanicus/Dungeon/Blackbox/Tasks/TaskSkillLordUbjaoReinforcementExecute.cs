@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using Mechanicus.ArkMechanicus.UI.StoryManager;
 using Mechanicus.Dungeon.Blackbox.GameEffects;
 using Mechanicus.Data.Entities;
 using Mechanicus.Dungeon.Config;

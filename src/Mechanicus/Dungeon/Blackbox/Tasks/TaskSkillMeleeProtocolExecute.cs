@@ -13,7 +13,6 @@ using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
-using Mechanicus.Dungeon.Timelines.TimelineConfig;
 using Mechanicus.Dungeon.Vfxs;
 using UnityEngine;
 using LAYER = Mechanicus.Dungeon.Timelines.TimelineConfig.LAYER;

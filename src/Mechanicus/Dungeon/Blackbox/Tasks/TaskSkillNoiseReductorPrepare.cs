@@ -14,6 +14,7 @@ using Mechanicus.Dungeon.HUD;
 using Mechanicus.Dungeon.Input;
 using Mechanicus.Dungeon.Timelines;
 using UnityEngine;
+using Mechanicus.Dungeon.Config;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

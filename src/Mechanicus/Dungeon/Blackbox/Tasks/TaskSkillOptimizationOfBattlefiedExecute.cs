@@ -10,6 +10,7 @@ using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.Vfxs;
 using UnityEngine;
+using Mechanicus.Dungeon.Config;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

@@ -21,6 +21,7 @@ using ZenveVik.AssetLibrary;
 using ZenveVik.Inputs;
 using ZenveVik.PathFinding;
 using ZenveVik.Utils.YieldInstruction;
+using Mechanicus.Dungeon.Data.Libraries;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {
