@@ -1,6 +1,7 @@
 using System.Collections;
 using BehaviorDesigner.Runtime;
 using Mechanicus.Saves;
+using Mechanicus.Dungeon.Blackbox.Tasks;
 using UnityEngine;
 
 namespace Mechanicus.Dungeon.Entities

@@ -23,7 +23,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
         {
             Mechanicus.Data.DungeonEvents.DungeonEvent evt = item.GetDungeonEvent();
             // Exploration music stops only for the story library's tutorial end event.
-            if (evt == ZenveVik.AssetLibrary.AssetLibrary.Get<Data.Libraries.StoryLibrary>().tutorialEndEvent)
+            if (evt == ZenveVik.AssetLibrary.AssetLibrary.Get<Mechanicus.Data.Libraries.StoryLibrary>().tutorialEndEvent)
             {
                 AppendStep(new StepExplorationFmodMusicStop());
             }
@@ -41,7 +41,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                 {
                     yield return Execute(new TaskTutorialPopup(
                         UITutoStoryManager.POSITION.MIDDLE,
-                        ZenveVik.AssetLibrary.AssetLibrary.Get<Data.Libraries.StoryLibrary>().tutoExploRoomObjective.messages,
+                        ZenveVik.AssetLibrary.AssetLibrary.Get<Mechanicus.Data.Libraries.StoryLibrary>().tutoExploRoomObjective.messages,
                         SaveManager.Get().dataArk.story.tutoExploRoomObjective
                     ));
                 }
