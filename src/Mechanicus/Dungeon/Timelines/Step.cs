@@ -6,7 +6,7 @@ namespace Mechanicus.Dungeon.Timelines
     /// Base of every timeline step: Execute runs Start once, then Update on each call, and End on
     /// the call that reports completion.
     /// </summary>
-    public abstract class Step : IStep
+    public abstract class Step : ITimelineable
     {
         private IStep waitStep;
         private bool started;

@@ -12,7 +12,7 @@ namespace Mechanicus.Dungeon.Timelines
         private readonly float duration;
         private readonly Ease ease;
 
-        public StepGameObjectScale(GameObject gameObject, Vector3 scale, float duration, Ease ease) : base(gameObject)
+        public StepGameObjectScale(GameObject gameObject, Vector3 scale, float duration, Ease ease = Ease.Linear) : base(gameObject)
         {
             this.scale = scale;
             this.duration = duration;

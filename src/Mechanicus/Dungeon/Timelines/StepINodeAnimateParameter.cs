@@ -105,7 +105,7 @@ namespace Mechanicus.Dungeon.Timelines
 		}
 	}
 
-	public class StepINodeAnimateStateFactory : IStepFactory, IStep
+	public class StepINodeAnimateStateFactory : IStepFactory, ITimelineable
 	{
 		private object creator;
 		private readonly INode node;

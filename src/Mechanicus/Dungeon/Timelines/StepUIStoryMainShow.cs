@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Mechanicus.ArkMechanicus.UI;
-using Mechanicus.ArkMechanicus.UI.StoryManager;
+using static Mechanicus.ArkMechanicus.UI.StoryManager;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.UI;
 using TMPro;

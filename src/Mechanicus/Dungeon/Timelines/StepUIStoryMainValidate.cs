@@ -1,5 +1,5 @@
 using Mechanicus.ArkMechanicus.UI;
-using Mechanicus.ArkMechanicus.UI.StoryManager;
+using static Mechanicus.ArkMechanicus.UI.StoryManager;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.UI;
 using TMPro;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using FMODUnity;
 using Mechanicus.ArkMechanicus.UI;
-using Mechanicus.ArkMechanicus.UI.StoryManager;
+using static Mechanicus.ArkMechanicus.UI.StoryManager;
 using Mechanicus.Dungeon.UI;
 using UnityEngine;
 

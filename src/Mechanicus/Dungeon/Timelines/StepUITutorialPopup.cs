@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 
 using Mechanicus.ArkMechanicus.UI;
-using Mechanicus.ArkMechanicus.UI.StoryManager;
+using static Mechanicus.ArkMechanicus.UI.StoryManager;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.UI;

@@ -18,7 +18,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
         protected Action()
         { }
 
-        protected void Apply(GameEffect gameEffect)
+        protected void Apply(IGameEffect gameEffect)
         {
             gameEffect.Apply();
         }

@@ -42,7 +42,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
             {
                 // The label text argument is null and the scan objective string is passed in the
                 // next slot instead.
-                AppendStep(new StepHUDTextInfoAdd(AssetLibrary.Get<HUDLibrary>().prefabHUDTextInfo, UIManager.containerHudBattle, prop.GetCenterPosition(), BattleManager.engine3D.containerCamera.mainCamera, prop, null, ScriptLocalization.Missions.Battle_Objective_Scan_Destroy));
+                AppendStep(new StepHUDTextInfoAdd(AssetLibrary.Get<HUDLibrary>().prefabHUDTextInfo, UIManager.containerHudBattle, ((INode)prop).GetCenterPosition(), BattleManager.engine3D.containerCamera.mainCamera, prop, null, ScriptLocalization.Missions.Battle_Objective_Scan_Destroy));
             }
         }
     }

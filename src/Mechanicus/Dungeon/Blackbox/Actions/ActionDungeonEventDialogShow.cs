@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Mechanicus.ArkMechanicus.UI.StoryManager;
+using static Mechanicus.ArkMechanicus.UI.StoryManager;
 using Mechanicus.Data.DungeonEvents;
 using Mechanicus.Dungeon.Blackbox.GameEffects;
 using Mechanicus.Dungeon.Entities;

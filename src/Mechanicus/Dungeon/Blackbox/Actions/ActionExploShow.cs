@@ -3,7 +3,7 @@ using Mechanicus.Dungeon.UI;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Helpers;
 using UnityEngine;
-using Mechanicus.ArkMechanicus.UI.StoryManager;
+using static Mechanicus.ArkMechanicus.UI.StoryManager;
 
 namespace Mechanicus.Dungeon.Blackbox.Actions
 {

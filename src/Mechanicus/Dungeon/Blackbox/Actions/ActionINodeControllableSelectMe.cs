@@ -23,12 +23,12 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
 		public override void ManageGameEffects()
 		{
 			// Walkable nodes are computed on selection so movement is ready before any input.
-			Apply(new GameEffectINodeWalkable(item, init: true));
+			Apply(new GameEffectINodeWalkable(item, walkable: true));
 		}
 
 		public override void ManageSteps()
 		{
-			AppendStep(new StepINodeAnimateStateFactory(item, NodeConfig.TRIGGER.Selection, boucle: true));
+			AppendStep(new StepINodeAnimateStateFactory(item, NodeConfig.TRIGGER.Selection, instant: true));
 			// Melee-locked skills are shown as disabled when any enemy is in melee range,
 			// otherwise that indicator is hidden.
 			if (SearchINodeControllableFactory.GetMeleeAggro(item, item.GridNode).Count > 0)

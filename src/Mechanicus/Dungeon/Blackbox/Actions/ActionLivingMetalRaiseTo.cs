@@ -15,9 +15,9 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
     {
         private float height;
         private float duration;
-        private Action onMetalRaiseEnded;
+        private System.Action onMetalRaiseEnded;
 
-        public ActionLivingMetalRaiseTo(LivingMetal livingMetal, float height, float duration, Action onMetalRaiseEnded) : base(livingMetal)
+        public ActionLivingMetalRaiseTo(LivingMetal livingMetal, float height, float duration, System.Action onMetalRaiseEnded) : base(livingMetal)
         {
             this.height = height;
             this.duration = duration;

@@ -22,7 +22,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
 
         public override void ManageGameEffects()
         {
-            Apply(new GameEffectNodeNecronDeathMarkOverwatchActive(item, targetPosition - item.Position));
+            Apply(new GameEffectNodeNecronDeathMarkOverwatchActive(item, targetPosition - ((INode)item).Position));
         }
 
         public override void ManageSteps()

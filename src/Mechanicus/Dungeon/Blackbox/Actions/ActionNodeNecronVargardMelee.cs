@@ -29,7 +29,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
         this.AppendStep((ITimelineable) new StepFmodEventPlayOneShotAttached("event:/SFX/ATTAQUE_CaC_NECRON/M_AttaqueN_CaC_Vargard", this.item.Get().gameObject, 0.0f), new TimelineConfig.LAYER?(), new TimelineConfig.SUB_LAYER?());
       // Hold the timeline until the blow lands in the animation, so the impact and the target
       // reaction line up with it.
-      this.AppendStep((ITimelineable) new StepWaitForNodeEvent((INode)this.item.Get(), NodeConfig.EVENT.Attack_Hit), new TimelineConfig.LAYER?(), new TimelineConfig.SUB_LAYER?());
+      this.AppendStep((ITimelineable) new StepWaitForNodeEvent(this.item.Get(), NodeConfig.EVENT.Attack_Hit), new TimelineConfig.LAYER?(), new TimelineConfig.SUB_LAYER?());
       if (hitInfo.HasHit())
       {
         // An explicit destination wins over the target point for where the impact effect appears.
@@ -45,7 +45,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
       this.AppendStep((ITimelineable) new StepNodeTriggerEvent(targetDestroyableInfo.GetTarget().Get(), NodeConfig.EVENT.Attack_Hit), new TimelineConfig.LAYER?(), new TimelineConfig.SUB_LAYER?());
       // The second wait keeps the target's end event from firing before the attacker's swing
       // finishes.
-      this.AppendStep((ITimelineable) new StepWaitForNodeEvent((INode)this.item.Get(), NodeConfig.EVENT.Attack_Hit_End), new TimelineConfig.LAYER?(), new TimelineConfig.SUB_LAYER?());
+      this.AppendStep((ITimelineable) new StepWaitForNodeEvent(this.item.Get(), NodeConfig.EVENT.Attack_Hit_End), new TimelineConfig.LAYER?(), new TimelineConfig.SUB_LAYER?());
       this.AppendStep((ITimelineable) new StepNodeTriggerEvent(targetDestroyableInfo.GetTarget().Get(), NodeConfig.EVENT.Attack_Hit_End), new TimelineConfig.LAYER?(), new TimelineConfig.SUB_LAYER?());
     }
 

@@ -9,7 +9,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
   /// </summary>
   public class ActionNodeNecronWarriorMoveBegan : ActionINodeSkillableMoveBegan
   {
-    public ActionNodeNecronWarriorMoveBegan(NodeNecronWarrior nodeSkillable) : base((NodeSkillable) nodeSkillable) {}
+    public ActionNodeNecronWarriorMoveBegan(NodeNecronWarrior nodeSkillable) : base((INodeSkillable) nodeSkillable) {}
 
     public override void ManageSteps()
     {

@@ -9,7 +9,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
   /// </summary>
   public class ActionNodeNecronWarriorMoveEnded : ActionINodeSkillableMoveEnded
   {
-    public ActionNodeNecronWarriorMoveEnded(NodeNecronWarrior nodeSkillable) : base((NodeSkillable) nodeSkillable) {}
+    public ActionNodeNecronWarriorMoveEnded(NodeNecronWarrior nodeSkillable) : base((INodeSkillable) nodeSkillable) {}
 
     public override void ManageSteps()
     {

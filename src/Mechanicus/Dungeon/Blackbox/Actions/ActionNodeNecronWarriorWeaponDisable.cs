@@ -11,7 +11,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
   {
     private NodeNecronWarrior node;
     
-    public ActionNodeNecronWarriorWeaponDisable(NodeNecronWarrior nodeSkillable) : base((NodeSkillable)nodeSkillable)
+    public ActionNodeNecronWarriorWeaponDisable(NodeNecronWarrior nodeSkillable) : base((INodeSkillable)nodeSkillable)
     {
         this.node = nodeSkillable;
     }

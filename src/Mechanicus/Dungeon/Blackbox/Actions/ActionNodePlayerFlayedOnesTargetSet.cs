@@ -4,7 +4,6 @@ using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Timelines;
-using Mechanicus.Dungeon.UI.Presenters;
 using UnityEngine;
 using UnityEngine.Events;
 

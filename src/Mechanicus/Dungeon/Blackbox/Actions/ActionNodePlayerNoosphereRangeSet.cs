@@ -7,7 +7,6 @@ using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.UI.Presenters;
 
 namespace Mechanicus.Dungeon.Blackbox.Actions
 {

@@ -6,7 +6,6 @@ using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Timelines;
-using Mechanicus.Dungeon.UI.Presenters;
 using Mechanicus.Dungeon.Vfxs;
 
 namespace Mechanicus.Dungeon.Blackbox.Actions

@@ -35,9 +35,9 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
       this.AppendStep((ITimelineable) new StepINodeAnimateStateFactory(this.item, NodeConfig.TRIGGER.Attack_Melee, true), new TimelineConfig.LAYER?(), new TimelineConfig.SUB_LAYER?());
       // Wait, relay, wait, relay keeps the target's reactions in step with the attacker's
       // animation events.
-      this.AppendStep((ITimelineable) new StepWaitForNodeEvent((INode)this.item.Get(), NodeConfig.EVENT.Attack_Hit), new TimelineConfig.LAYER?(), new TimelineConfig.SUB_LAYER?());
+      this.AppendStep((ITimelineable) new StepWaitForNodeEvent(this.item.Get(), NodeConfig.EVENT.Attack_Hit), new TimelineConfig.LAYER?(), new TimelineConfig.SUB_LAYER?());
       this.AppendStep((ITimelineable) new StepNodeTriggerEvent(targetDestroyableInfo.GetTarget().Get(), NodeConfig.EVENT.Attack_Hit), new TimelineConfig.LAYER?(), new TimelineConfig.SUB_LAYER?());
-      this.AppendStep((ITimelineable) new StepWaitForNodeEvent((INode)this.item.Get(), NodeConfig.EVENT.Attack_Hit_End), new TimelineConfig.LAYER?(), new TimelineConfig.SUB_LAYER?());
+      this.AppendStep((ITimelineable) new StepWaitForNodeEvent(this.item.Get(), NodeConfig.EVENT.Attack_Hit_End), new TimelineConfig.LAYER?(), new TimelineConfig.SUB_LAYER?());
       this.AppendStep((ITimelineable) new StepNodeTriggerEvent(targetDestroyableInfo.GetTarget().Get(), NodeConfig.EVENT.Attack_Hit_End), new TimelineConfig.LAYER?(), new TimelineConfig.SUB_LAYER?());
     }
 

@@ -9,7 +9,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
   /// </summary>
   public class ActionNodeScarabsMoveBegan : ActionINodeSkillableMoveBegan
   {
-    public ActionNodeScarabsMoveBegan(NodeScarabs nodeSkillable) : base((NodeSkillable) nodeSkillable) {}
+    public ActionNodeScarabsMoveBegan(NodeScarabs nodeSkillable) : base((INodeSkillable) nodeSkillable) {}
 
     public override void ManageSteps()
     {

@@ -34,7 +34,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
             {
                 // Uses the grid node position read after the game effect ran, not the raw
                 // destination, so the visual follows the grid position.
-                AppendStep(new StepINodeTeleport(item, item.GetINodeControllable().GridNode.Position));
+                AppendStep(new StepINodeTeleport(item, ((INodeHacker)item).GetINodeControllable().GridNode.Position));
             }
         }
     }

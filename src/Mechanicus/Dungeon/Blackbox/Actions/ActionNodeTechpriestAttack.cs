@@ -67,9 +67,9 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
 			{
 			// The loaded variant is chosen by the subclass override, so the wait event differs per
 			// weapon even for the same hand.
-			case SLOT.WEAPON_LEFT: return IsLoadedLeft() ? NodeConfig.EVENT.Attack_Left_Loaded : NodeConfig.EVENT.Attack_Left;
-			case SLOT.WEAPON_RIGHT: return IsLoadedRight() ? NodeConfig.EVENT.Attack_Right_Loaded : NodeConfig.EVENT.Attack_Right;
-			default: return IsLoadedLeft() ? NodeConfig.EVENT.Attack_Left_Loaded : NodeConfig.EVENT.Attack_Left;
+			case SLOT.WEAPON_LEFT: return IsLoadedLeft() ? NodeConfig.EVENT.VFX_Attack_Left_Loaded : NodeConfig.EVENT.VFX_Attack_Left;
+			case SLOT.WEAPON_RIGHT: return IsLoadedRight() ? NodeConfig.EVENT.VFX_Attack_Right_Loaded : NodeConfig.EVENT.VFX_Attack_Right;
+			default: return IsLoadedLeft() ? NodeConfig.EVENT.VFX_Attack_Left_Loaded : NodeConfig.EVENT.VFX_Attack_Left;
 			}
 		}
 		

@@ -31,7 +31,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
 		{
 			// All work is done by SingleShot in Attack, so Begin and End stay empty;
 			// lookAtTimeDuration 0 turns instantly.
-			this.SingleShot<VFXArcScourgeContainer>(targetDestroyableInfo, destination, GetAttackTrigger(), GetAttackEvent(), AssetLibrary.Get<VFXLibrary>().arcScourgeAttack, NodeConfig.EVENT.Attack_Hit, NodeConfig.EVENT.Attack_Hit_End, GetPoint(), GetAttackEndTrigger(), lookAtTimeDuration: 0);
+			this.SingleShot<VFXArcScourgeContainer>(targetDestroyableInfo, destination, GetAttackTrigger(), GetAttackEvent(), AssetLibrary.Get<VFXLibrary>().arcScourgeAttack, NodeConfig.EVENT.Attack_Hit, NodeConfig.EVENT.Attack_Hit_End, GetPoint(), GetAttackEndTrigger(), wait: 0);
 		}
 		
 		public override void EndAttack()

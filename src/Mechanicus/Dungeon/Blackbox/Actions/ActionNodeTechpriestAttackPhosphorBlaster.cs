@@ -3,6 +3,7 @@ using System.Linq;
 using ZenveVik.AssetLibrary;
 using Chronos;
 using Mechanicus.Data.Customizations;
+using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
@@ -75,7 +76,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
         public override void Attack(Vector3 destination)
         {
             AppendStep(new StepVFXProjectileContainerPlay<VFXPhosphorBlasterContainer>(
-                AssetLibrary.Get<VFXLibrary>().phosphorBlasterAttack)
+                AssetLibrary.Get<VFXLibrary>().phosphorBlasterAttack, null, null)
                 .SetPosition(item.GetPoint(GetPoint()), destination));
         }
 

@@ -93,7 +93,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
                     // An entity whose initiative is higher than the current entity's is marked
                     // executed, as its turn would already have come this round; equal or lower
                     // initiative leaves it unexecuted.
-                    if (currentTurnEntityTurnPhaseActual.GetInitiative() < turnEntityControllable.GetInitiative())
+                    if (currentTurnEntityTurnPhaseActual.GetInitiative() < ((ITurnEntity)turnEntityControllable).GetInitiative())
                     {
                         Apply(new GameEffectTurnEntitySetExecuted(turnEntityControllable, true));
                         executed = true;

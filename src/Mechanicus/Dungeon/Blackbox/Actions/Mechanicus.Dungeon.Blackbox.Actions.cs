@@ -39,7 +39,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
             AstarPath.active.FlushGraphUpdates();
 
             //Activate and restore stuff
-            foreach (var node in item.GetNodes())
+            foreach (var node in ((INodeContainer)item).GetNodes())
             {
                 var desktop = node.GetComponent<INodeControllable>();
                 if (desktop != null)
@@ -98,7 +98,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
             Apply(new GameEffectIPlatformRefreshGridNode(item, Vector3.zero));
 
             //Add nodes
-            foreach (var node in item.GetContainer().GetComponentsInChildren<Node>(true))
+            foreach (var node in ((INodeContainer)item).GetContainer().GetComponentsInChildren<Node>(true))
             {
                 Apply(new GameEffectINodeContainerAdd(item, node));
             }
@@ -123,7 +123,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
         public override void ManageGameEffects()
         {
             //Deactiveate node
-            foreach (var node in item.GetNodes())
+            foreach (var node in ((INodeContainer)item).GetNodes())
             {
                 var desktop = node.GetComponent<INodeControllable>();
                 if (desktop != null)
@@ -191,9 +191,9 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
     public class ActionFlyingPlatformActivate : ActionItem<FlyingPlatform>
     {
         readonly FlyingPlatformPath path;
-        readonly Action onPlatformMoveEnded;
+        readonly System.Action onPlatformMoveEnded;
 
-        public ActionFlyingPlatformActivate(FlyingPlatform platform, FlyingPlatformPath path, Action onPlatformMoveEnded) : base(platform)
+        public ActionFlyingPlatformActivate(FlyingPlatform platform, FlyingPlatformPath path, System.Action onPlatformMoveEnded) : base(platform)
         {
             this.path = path;
             this.onPlatformMoveEnded = onPlatformMoveEnded;
@@ -222,7 +222,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
 
 
             //Change position to node of platform
-            foreach (var node in item.GetNodes())
+            foreach (var node in ((INodeContainer)item).GetNodes())
                 Apply(new GameEffectINodeChangePosition(node, node.Position + offset - offsetNode));
 
             //Exit if nodes is empty
@@ -260,7 +260,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
                 }
 
             //Add nodes
-            foreach (var node in item.GetContainer().GetComponentsInChildren<Node>(true))
+            foreach (var node in ((INodeContainer)item).GetContainer().GetComponentsInChildren<Node>(true))
             {
                 Apply(new GameEffectINodeContainerAdd(item, node));
             }

@@ -4,7 +4,7 @@ namespace Mechanicus.Dungeon.Blackbox.GameEffects
 	/// Base type for every effect; each subclass makes its single state change only when Apply is
 	/// called.
 	/// </summary>
-	public abstract class GameEffect
+	public abstract class GameEffect : IGameEffect
 	{
 		public abstract void Apply();
 	}

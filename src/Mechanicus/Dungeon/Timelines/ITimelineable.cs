@@ -1,0 +1,9 @@
+namespace Mechanicus.Dungeon.Timelines
+{
+    /// <summary>
+    /// Anything a timeline can queue and run: every step, including step factories.
+    /// </summary>
+    public interface ITimelineable : IStep
+    {
+    }
+}
