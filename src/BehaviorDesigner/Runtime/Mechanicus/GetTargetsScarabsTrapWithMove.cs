@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Mechanicus.Dungeon.Config.Search;
+using static Mechanicus.Dungeon.Config.Search;
 using Mechanicus.Dungeon.Data.Attributes;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Skills;

@@ -1,7 +1,7 @@
 using System.Linq;
 using BehaviorDesigner.Runtime;
 using BehaviorDesigner.Runtime.Tasks;
-using Mechanicus.Dungeon.Config.Search;
+using static Mechanicus.Dungeon.Config.Search;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;

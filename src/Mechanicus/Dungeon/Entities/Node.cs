@@ -114,6 +114,14 @@ namespace Mechanicus.Dungeon.Entities
 			triggeredEvents.Clear();
 		}
 
+		/// <summary>
+		/// The interactive component on this node, or null when it has none.
+		/// </summary>
+		public INodeInteractive GetInteractive()
+		{
+			return GetComponent<INodeInteractive>();
+		}
+
 		public Vector3 GetCenterOffset()
 		{
 			INode node = this;

@@ -5,7 +5,7 @@ using ZenveVik.Utils.Fmod;
 using DG.Tweening;
 using Mechanicus.Data.Entities;
 using Mechanicus.Dungeon.Blackbox.Tasks;
-using Mechanicus.Dungeon.Config.Search;
+using static Mechanicus.Dungeon.Config.Search;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Saves;
 using Sirenix.OdinInspector;

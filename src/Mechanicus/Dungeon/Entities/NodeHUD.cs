@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using ZenveVik.Interfaces.Triggers;
 using Mechanicus.Dungeon.Config;
-using Mechanicus.Dungeon.Config.Search;
+using static Mechanicus.Dungeon.Config.Search;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.HUD;

@@ -12,7 +12,7 @@ using ZenveVik.PathFinding;
 
 using Mechanicus.Data.Entities;
 using Mechanicus.Saves;
-using Mechanicus.Dungeon.Config.Search;
+using static Mechanicus.Dungeon.Config.Search;
 
 using Mechanicus.Dungeon.Blackbox.Tasks;
 using Mechanicus.Dungeon.Config;

@@ -3,7 +3,7 @@ using ZenveVik.Utils.Fmod;
 using Mechanicus.Data.Entities;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Blackbox.Tasks;
-using Mechanicus.Dungeon.Config.Search;
+using static Mechanicus.Dungeon.Config.Search;
 using Mechanicus.Dungeon.Data.Buffs;
 using Mechanicus.Dungeon.Helpers;
 using System;

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using ZenveVik.Engine3D;
 using ZenveVik.Interfaces.Triggers;
 using ZenveVik.PathFinding;
-using Mechanicus.Dungeon.Config.Search;
+using static Mechanicus.Dungeon.Config.Search;
 using Mechanicus.Dungeon.HUD;
 using Sirenix.OdinInspector;
 using Sirenix.Serialization;

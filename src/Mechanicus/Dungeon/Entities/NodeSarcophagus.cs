@@ -6,7 +6,7 @@ using ZenveVik.Interfaces.Triggers;
 using ZenveVik.PathFinding;
 using Mechanicus.Data.Entities;
 using Mechanicus.Dungeon.Blackbox.Tasks;
-using Mechanicus.Dungeon.Config.Search;
+using static Mechanicus.Dungeon.Config.Search;
 using Mechanicus.Dungeon.Data.Level;
 using Sirenix.OdinInspector;
 using Mechanicus.Saves;

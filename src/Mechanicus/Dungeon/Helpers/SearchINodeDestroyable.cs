@@ -1,7 +1,7 @@
 #region
 
 using System.Collections.Generic;
-using Mechanicus.Dungeon.Config.Search;
+using static Mechanicus.Dungeon.Config.Search;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Entities.Faction;
 

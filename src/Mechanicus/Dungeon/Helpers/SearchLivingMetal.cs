@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Mechanicus.Dungeon.Config.Search;
+using static Mechanicus.Dungeon.Config.Search;
 using Mechanicus.Dungeon.Entities;
 
 namespace Mechanicus.Dungeon.Helpers

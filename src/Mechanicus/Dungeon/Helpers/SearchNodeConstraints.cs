@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using ZenveVik.PathFinding;
-using Mechanicus.Dungeon.Config.Search;
+using static Mechanicus.Dungeon.Config.Search;
 using Mechanicus.Dungeon.Entities;
 using UnityEngine;
 

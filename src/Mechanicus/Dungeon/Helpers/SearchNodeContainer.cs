@@ -59,6 +59,14 @@ namespace Mechanicus.Dungeon.Helpers
 			nodes.Clear();
 		}
 
+		/// <summary>
+		/// The nodes that carry an interactive, as a copy.
+		/// </summary>
+		public List<Node> GetAllInteractives()
+		{
+			return objects.Where(node => node.GetInteractive() != null).ToList();
+		}
+
 		[CanBeNull]
 		public Node GetObject(Guid guid)
 		{

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using ZenveVik.PathFinding;
 using JetBrains.Annotations;
 using Mechanicus.Dungeon.Config;
-using Mechanicus.Dungeon.Config.Search;
+using static Mechanicus.Dungeon.Config.Search;
 using Mechanicus.Dungeon.Entities;
 using UnityEngine;
 

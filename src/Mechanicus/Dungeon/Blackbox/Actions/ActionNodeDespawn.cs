@@ -1,7 +1,7 @@
 using UnityEngine;
 
 using Mechanicus.Dungeon.Blackbox.GameEffects;
-using Mechanicus.Dungeon.Config.Search;
+using static Mechanicus.Dungeon.Config.Search;
 using Mechanicus.Dungeon.Data;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;

@@ -2,7 +2,7 @@ using System.Collections;
 using ZenveVik.PathFinding;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using ZenveVik.Utils.YieldInstruction;
-using Mechanicus.Dungeon.Config.Search;
+using static Mechanicus.Dungeon.Config.Search;
 using Mechanicus.Dungeon.Data.Grid;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;

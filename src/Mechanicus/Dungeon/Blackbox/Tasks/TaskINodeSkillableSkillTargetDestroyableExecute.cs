@@ -10,7 +10,7 @@ using Mechanicus.Saves;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Data.Level;
-using Mechanicus.Dungeon.Config.Search;
+using static Mechanicus.Dungeon.Config.Search;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Data.Equipments;

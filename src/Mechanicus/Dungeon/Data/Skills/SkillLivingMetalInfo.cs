@@ -1,5 +1,5 @@
 using Mechanicus.Dungeon.Config;
-using Mechanicus.Dungeon.Config.Search;
+using static Mechanicus.Dungeon.Config.Search;
 using Mechanicus.Dungeon.Entities;
 using UnityEngine;
 
