@@ -46,11 +46,11 @@ namespace Mechanicus.Dungeon.Entities
                 this.sfxStartBig.Stop();
         }
 
-        protected override ZenveVik.Utils.Task OnBattleInitialized()
+        protected override Mechanicus.Dungeon.Task OnBattleInitialized()
         {
             return new TaskEmergePlatformOnBattleInitialized(this);
         }
-        protected override ZenveVik.Utils.Task Initialize()
+        protected override Mechanicus.Dungeon.Task Initialize()
         {
             return new TaskEmergePlatformInit(this);
         }

@@ -48,11 +48,11 @@ namespace Mechanicus.Dungeon.Entities
                 this.sfxStop.Stop();
         }
 
-        protected override ZenveVik.Utils.Task OnBattleInitialized()
+        protected override Mechanicus.Dungeon.Task OnBattleInitialized()
         {
             return null;
         }
-        protected override ZenveVik.Utils.Task Initialize()
+        protected override Mechanicus.Dungeon.Task Initialize()
         {
             return new TaskFlyingPlatformInit(this);
         }

@@ -4,6 +4,7 @@ using System.Linq;
 using BehaviorDesigner.Runtime;
 
 using JetBrains.Annotations;
+using ZenveVik.Utils;
 
 using Mechanicus.Data.Constants;
 using Mechanicus.Data.Entities;

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 
 using ZenveVik.Engine3D;
+using ZenveVik.PathFinding;
 
 using ZenveVik.Interfaces.Triggers;
 

@@ -8,9 +8,7 @@ using Mechanicus.Dungeon.Data;
 using Mechanicus.Dungeon.Data.Attributes;
 using Mechanicus.Dungeon.Data.Buffs;
 using Mechanicus.Dungeon.Data.Level;
-using Mechanicus.Dungeon.Database;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Helpers.Pathfinder;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -36,7 +34,7 @@ namespace Mechanicus.Dungeon.Entities
         [ShowInInspector]
         private NodeNecronDeathMarkShootTrigger     overwatchArea;
 
-        public NodeNecronDeathMark() : base(TypeEntity.NECRON_DEATH_MARK)
+        public NodeNecronDeathMark() : base()
         {
         }
 

@@ -9,13 +9,11 @@ using Mechanicus.Dungeon.Data.Attributes;
 using Mechanicus.Dungeon.Data.Buffs;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Helpers;
-using Mechanicus.Dungeon.Helpers.Pathfinder;
 using System;
 using System.Collections.Generic;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Blackbox.Tasks;
 using Mechanicus.Dungeon.Data.Skills;
-using Mechanicus.Dungeon.Database;
 using UnityEngine;
 
 namespace Mechanicus.Dungeon.Entities
@@ -40,7 +38,7 @@ namespace Mechanicus.Dungeon.Entities
 
         private Action<float>                   OnUpdate;
 
-        public NodeNecronDestroyer() : base(TypeEntity.NECRON_DESTROYER) 
+        public NodeNecronDestroyer() : base() 
         {
         }
         

@@ -15,7 +15,7 @@ namespace Mechanicus.Dungeon.Entities
 	/// Lord unit node: registers itself in the buffable, destroyable and tactical-point search
 	/// lists, and answers the hacker queries with fixed values.
 	/// </summary>
-	public sealed class NodeNecronLordUbjao : NodeControllable<NodeNecronLordUbjaoData, Data.Entities.NecronLordUbjao, Data.Entities.NecronLordUbjaoDataBase, NodeNecronLordUbjao>, INodeDestroyable, INodeBuffable, INodeTacticalPointCollectable, INodeHacker
+	public sealed class NodeNecronLordUbjao : NodeControllable<NodeNecronLordUbjaoData, Mechanicus.Data.Entities.NecronLordUbjao, Mechanicus.Data.Entities.NecronLordUbjaoDataBase, NodeNecronLordUbjao>, INodeDestroyable, INodeBuffable, INodeTacticalPointCollectable, INodeHacker
 	{
 		public override void RefreshSearch()
 		{
@@ -284,7 +284,7 @@ namespace Mechanicus.Dungeon.Entities
 namespace Mechanicus.Dungeon.Entities
 {
 	[Serializable]
-	public class NodeNecronLordUbjaoData : NodeControllableData<Data.Entities.NecronLordUbjaoDataBase, NodeNecronLordUbjao, Data.Entities.NecronLordUbjao, NodeNecronLordUbjaoData>
+	public class NodeNecronLordUbjaoData : NodeControllableData<Mechanicus.Data.Entities.NecronLordUbjaoDataBase, NodeNecronLordUbjao, Mechanicus.Data.Entities.NecronLordUbjao, NodeNecronLordUbjaoData>
 	{
 		private string unitName;
 
@@ -311,7 +311,7 @@ namespace Mechanicus.Dungeon.Entities
 			newData.unitName = oldData.unitName;
 		}
 
-		public override void Setup(Data.Entities.NecronLordUbjao entity)
+		public override void Setup(Mechanicus.Data.Entities.NecronLordUbjao entity)
 		{
 			base.Setup(entity);
 			unitName = entity.baseData.unitName;

@@ -14,7 +14,7 @@ namespace Mechanicus.Dungeon.Entities
 	/// <summary>
 	/// Shield guard node: it is revived at most once and has a single collectable tactical point.
 	/// </summary>
-	public sealed class NodeNecronLychguardShield : NodeControllable<NodeNecronLychguardShieldData, Data.Entities.NecronLychguardShield, Data.Entities.NecronLychguardShieldDataBase, NodeNecronLychguardShield>, INodeDestroyable, INodeBuffable, INodeTacticalPointCollectable
+	public sealed class NodeNecronLychguardShield : NodeControllable<NodeNecronLychguardShieldData, Mechanicus.Data.Entities.NecronLychguardShield, Mechanicus.Data.Entities.NecronLychguardShieldDataBase, NodeNecronLychguardShield>, INodeDestroyable, INodeBuffable, INodeTacticalPointCollectable
 	{
 		public override void RefreshSearch()
 		{
@@ -238,7 +238,7 @@ namespace Mechanicus.Dungeon.Entities
 namespace Mechanicus.Dungeon.Entities
 {
 	[System.Serializable]
-	public class NodeNecronLychguardShieldData : NodeControllableData<Data.Entities.NecronLychguardShieldDataBase, NodeNecronLychguardShield, Data.Entities.NecronLychguardShield, NodeNecronLychguardShieldData>
+	public class NodeNecronLychguardShieldData : NodeControllableData<Mechanicus.Data.Entities.NecronLychguardShieldDataBase, NodeNecronLychguardShield, Mechanicus.Data.Entities.NecronLychguardShield, NodeNecronLychguardShieldData>
 	{
 		private string unitName;
 
@@ -253,7 +253,7 @@ namespace Mechanicus.Dungeon.Entities
 			newData.unitName = oldData.unitName;
 		}
 
-		public override void Setup(Data.Entities.NecronLychguardShield entity)
+		public override void Setup(Mechanicus.Data.Entities.NecronLychguardShield entity)
 		{
 			base.Setup(entity);
 			unitName = entity.baseData.unitName;

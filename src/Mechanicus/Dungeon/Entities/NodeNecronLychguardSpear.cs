@@ -14,7 +14,7 @@ namespace Mechanicus.Dungeon.Entities
 	/// <summary>
 	/// Spear guard node; unlike the shield guard, nothing limits how many times it can be revived.
 	/// </summary>
-	public sealed class NodeNecronLychguardSpear : NodeControllable<NodeNecronLychguardSpearData, Data.Entities.NecronLychguardSpear, Data.Entities.NecronLychguardSpearDataBase, NodeNecronLychguardSpear>, INodeDestroyable, INodeBuffable, INodeTacticalPointCollectable
+	public sealed class NodeNecronLychguardSpear : NodeControllable<NodeNecronLychguardSpearData, Mechanicus.Data.Entities.NecronLychguardSpear, Mechanicus.Data.Entities.NecronLychguardSpearDataBase, NodeNecronLychguardSpear>, INodeDestroyable, INodeBuffable, INodeTacticalPointCollectable
 	{
 		public override void RefreshSearch()
 		{
@@ -233,7 +233,7 @@ namespace Mechanicus.Dungeon.Entities
 namespace Mechanicus.Dungeon.Entities
 {
 	[System.Serializable]
-	public class NodeNecronLychguardSpearData : NodeControllableData<Data.Entities.NecronLychguardSpearDataBase, NodeNecronLychguardSpear, Data.Entities.NecronLychguardSpear, NodeNecronLychguardSpearData>
+	public class NodeNecronLychguardSpearData : NodeControllableData<Mechanicus.Data.Entities.NecronLychguardSpearDataBase, NodeNecronLychguardSpear, Mechanicus.Data.Entities.NecronLychguardSpear, NodeNecronLychguardSpearData>
 	{
 		private string unitName;
 
@@ -248,7 +248,7 @@ namespace Mechanicus.Dungeon.Entities
 			newData.unitName = oldData.unitName;
 		}
 
-		public override void Setup(Data.Entities.NecronLychguardSpear entity)
+		public override void Setup(Mechanicus.Data.Entities.NecronLychguardSpear entity)
 		{
 			base.Setup(entity);
 			unitName = entity.baseData.unitName;

@@ -16,7 +16,7 @@ namespace Mechanicus.Dungeon.Entities
 	/// <summary>
 	/// Flying elite node: it gets a jetpack trail effect at start and can be revived at most once.
 	/// </summary>
-	public sealed class NodeNecronPraetorianPc : NodeControllable<NodeNecronPraetorianPcData, Data.Entities.NecronPraetorianPc, Data.Entities.NecronPraetorianPcDataBase, NodeNecronPraetorianPc>, INodeDestroyable, INodeBuffable, INodeTacticalPointCollectable
+	public sealed class NodeNecronPraetorianPc : NodeControllable<NodeNecronPraetorianPcData, Mechanicus.Data.Entities.NecronPraetorianPc, Mechanicus.Data.Entities.NecronPraetorianPcDataBase, NodeNecronPraetorianPc>, INodeDestroyable, INodeBuffable, INodeTacticalPointCollectable
 	{
 		public override void RefreshSearch()
 		{
@@ -249,7 +249,7 @@ namespace Mechanicus.Dungeon.Entities
 namespace Mechanicus.Dungeon.Entities
 {
 	[System.Serializable]
-	public class NodeNecronPraetorianPcData : NodeControllableData<Data.Entities.NecronPraetorianPcDataBase, NodeNecronPraetorianPc, Data.Entities.NecronPraetorianPc, NodeNecronPraetorianPcData>
+	public class NodeNecronPraetorianPcData : NodeControllableData<Mechanicus.Data.Entities.NecronPraetorianPcDataBase, NodeNecronPraetorianPc, Mechanicus.Data.Entities.NecronPraetorianPc, NodeNecronPraetorianPcData>
 	{
 		private string unitName;
 
@@ -264,7 +264,7 @@ namespace Mechanicus.Dungeon.Entities
 			newData.unitName = oldData.unitName;
 		}
 
-		public override void Setup(Data.Entities.NecronPraetorianPc entity)
+		public override void Setup(Mechanicus.Data.Entities.NecronPraetorianPc entity)
 		{
 			base.Setup(entity);
 			unitName = entity.baseData.unitName;

@@ -16,7 +16,7 @@ namespace Mechanicus.Dungeon.Entities
     using System.Collections.Generic;
     using System.Threading.Tasks;
     using UnityEngine;
-    using Task = ZenveVik.Utils.Task;
+    using Task = Mechanicus.Dungeon.Task;
 
     /// <summary>
     /// Base for movable platforms: registers with the level's search lists, holds the units

@@ -119,7 +119,7 @@ namespace Mechanicus.Dungeon.Entities
 
             // The start point is added at the front, so the path runs from the start cell to the
             // end cell.
-            path = Pathfinding.FindPath(grid, startFind, endFind, false);
+            path = NesScripts.Controls.PathFind.Pathfinding.FindPath(grid, startFind, endFind, false);
             path.Insert(0, startFind);
 
             foreach (Point pathPoint in path)

@@ -39,11 +39,11 @@ namespace Mechanicus.Dungeon.HUD
             //Border color
             switch (skill.GetDamageType())
             {
-                case Data.Constants.DamageConstant.DAMAGE_TYPE.HEALTH_ENERGETIC:
+                case Mechanicus.Data.Constants.DamageConstant.DAMAGE_TYPE.HEALTH_ENERGETIC:
                     border.color = ColorConstant.armorEnergetic;
                     break;
 
-                case Data.Constants.DamageConstant.DAMAGE_TYPE.HEALTH_PHYSICAL:
+                case Mechanicus.Data.Constants.DamageConstant.DAMAGE_TYPE.HEALTH_PHYSICAL:
                     border.color = ColorConstant.armorPhysical;
                     break;
 

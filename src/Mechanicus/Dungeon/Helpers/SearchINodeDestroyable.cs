@@ -3,7 +3,7 @@
 using System.Collections.Generic;
 using static Mechanicus.Dungeon.Config.Search;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Entities.Faction;
+using static Mechanicus.Dungeon.Entities.Faction;
 
 #endregion
 

@@ -19,7 +19,7 @@ namespace Mechanicus.Dungeon.Helpers
 			if (!freeMove)
 			{
 				// Any info other than EMPTY_INFO means the skill reports a reason it cannot run.
-				if (skill.GetInfo().CanExecute() != Info.CategoryInfo.EMPTY_INFO)
+				if (skill.GetInfo().CanExecute() != Config.ActionErrorConfig.ERROR.NONE)
 				{
 					return false;
 				}

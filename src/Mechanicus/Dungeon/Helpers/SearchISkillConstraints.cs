@@ -10,7 +10,7 @@ namespace Mechanicus.Dungeon.Helpers
 		public static bool Usable(ISkill skill)
 		{
 			if (skill.GetBehaviourType().Is(SkillBehaviourType.TYPE.PASSIVE)) return false;
-			if (skill.GetInfo().CanUse() != Info.CategoryInfo.EMPTY_INFO) return false;
+			if (skill.GetInfo().CanUse() != Config.ActionErrorConfig.ERROR.NONE) return false;
 			return true;
 		}
 	}

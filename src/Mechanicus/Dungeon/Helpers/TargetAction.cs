@@ -5,6 +5,7 @@ using ZenveVik.PathFinding;
 using ZenveVik.Utils.BFS;
 using JetBrains.Annotations;
 using Mechanicus.Dungeon.Config;
+using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
 using Sirenix.OdinInspector;
 using UnityEngine;

@@ -9,7 +9,7 @@ using ZenveVik.Utils;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Equipments;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Entities.Faction;
+using static Mechanicus.Dungeon.Entities.Faction;
 using JetBrains.Annotations;
 using UnityEngine;
 using Debug = UnityEngine.Debug;
@@ -506,7 +506,7 @@ namespace Mechanicus.Dungeon.Helpers
             foreach (var sp in GetRelativeOriginSearchPositions())
             {
                 var startSearchPositionI = startSearchPosition + sp;
-                if (targetResearcher.GetFovLevel() == Engine3DFovLevel.NONE)
+                if (targetResearcher.GetFovLevel() == EngineConfig.ENVIRONMENT.NONE)
                 {
                     fovPoints.Add(targetPosition);
                     continue;

@@ -94,7 +94,7 @@ namespace Mechanicus.Dungeon.UI
             // The warning pulse shows only when the skill can execute now and the spirit is angry.
             // In every other case the glow is hidden, its tween is killed, and its alpha is reset
             // to 0.
-            if (skill.GetInfo().CanExecute(false) != ISkillReadOnly.INFO.CAN_EXECUTE_RESULT.READY)
+            if (skill.GetInfo().CanExecute(false) != Config.ActionErrorConfig.ERROR.NONE)
             {
                 imgMachineSpiritShining.gameObject.SetActive(false);
                 imgMachineSpiritShining.DOKill();

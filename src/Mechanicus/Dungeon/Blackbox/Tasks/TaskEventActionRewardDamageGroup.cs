@@ -23,7 +23,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
         /// <summary>
         /// Never assigned here, so every damage action gets this enum's default value.
         /// </summary>
-        private Data.Entities.EntityLife.TYPE           type;
+        private Mechanicus.Data.Entities.EntityLife.TYPE           type;
         private List<INodeDestroyable>                  units;
 		
 		/*

@@ -22,7 +22,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
         /// <summary>
         /// Never assigned here, so the damage action always gets this enum's default value.
         /// </summary>
-        private Data.Entities.EntityLife.TYPE           type;
+        private Mechanicus.Data.Entities.EntityLife.TYPE           type;
         private INodeDestroyable    unit;
 		
 		/*

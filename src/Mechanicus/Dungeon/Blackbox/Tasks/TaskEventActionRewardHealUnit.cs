@@ -20,7 +20,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
         /// <summary>
         /// Never assigned here, so the heal action always gets this enum's default value.
         /// </summary>
-        private Data.Entities.EntityLife.TYPE   type;
+        private Mechanicus.Data.Entities.EntityLife.TYPE   type;
         private INodeDestroyable                unit;
 		
 		/*

@@ -1,5 +1,6 @@
 using DG.Tweening;
 using Mechanicus.Config.Log;
+using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Level;
 using ZenveVik.AssetLibrary;
 using Mechanicus.Dungeon.Entities;
