@@ -19,7 +19,7 @@ namespace Mechanicus.Dungeon.Entities
     /// data.
     /// </summary>
     [RequireComponent(typeof(Node))]
-    public class AreaSpawn : SerializedMonoBehaviour, IPreparable, IInitializable, IAreaSpawn
+    public class AreaSpawn : SerializedMonoBehaviour, IPreparable, IInitializable, IAreaSpawn, INodeSaveable, ISaveable
     {
         Node node;
 

@@ -11,7 +11,7 @@ namespace Mechanicus.Dungeon.Entities
     [RequireComponent(typeof(Node))]
     public sealed class NodeKastelanRobot : NodeControllable<NodeKastelanRobotData, KastelanRobot,
         KastelanRobotDataBase,
-        NodeKastelanRobot>, INodeDestroyable, INodeBuffable, INodeHacker
+        NodeKastelanRobot>, INodeDestroyable, INodeBuffable, INodeHacker, INodePlayable
     {
         #region Properties
 

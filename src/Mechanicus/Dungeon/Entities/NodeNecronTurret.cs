@@ -39,7 +39,7 @@ namespace Mechanicus.Dungeon.Entities
         INodeSkillable,
         INodeServoskullFollowable,
         INodeSaveable,
-        INodeNoospherable
+        INodeNoospherable, IPreparable, IInitializable
     {
         /// <summary>
         /// Runtime state lives here rather than in Unity serialization. Setup fills it from the

@@ -20,7 +20,7 @@ namespace Mechanicus.Dungeon.Entities
         /// </summary>
         public void OnMouseDown()
         {
-            mousePositionDown = Input.mousePosition;
+            mousePositionDown = UnityEngine.Input.mousePosition;
         }
 
         /// <summary>
@@ -34,7 +34,7 @@ namespace Mechanicus.Dungeon.Entities
                 return;
 
             //Skip if dragging
-            if (Vector3.Distance(mousePositionDown, Input.mousePosition) > 5f)
+            if (Vector3.Distance(mousePositionDown, UnityEngine.Input.mousePosition) > 5f)
                 return;
 
             //Run on room selected 
@@ -93,7 +93,7 @@ namespace Mechanicus.Dungeon.Entities
             if (pointer == null)
                 return false;
 
-            pointer.position = Input.mousePosition;
+            pointer.position = UnityEngine.Input.mousePosition;
             raycastResults.Clear();
             EventSystem.current.RaycastAll(pointer, raycastResults);
 

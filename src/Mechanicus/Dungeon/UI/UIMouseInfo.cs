@@ -45,7 +45,7 @@ namespace Mechanicus.Dungeon.UI
 		{
 			// Offset of 16, 8 keeps the tooltip clear of the cursor. Mouse pixels go straight into
 			// anchoredPosition, so this relies on the anchoring and canvas scale.
-			rectTransform.anchoredPosition = Input.mousePosition + new Vector3(16, 8);
+			rectTransform.anchoredPosition = UnityEngine.Input.mousePosition + new Vector3(16, 8);
 		}
 
 		public void AddLine(string text, Color color)

@@ -20,9 +20,9 @@ namespace Mechanicus.Dungeon.UI
             float mousePosPreX;
             // Mouse position mapped to -1 … 1 across the screen. The centre gives 0 and the right
             // edge gives 1.
-            mousePosPreX = (Input.mousePosition.x - Screen.width * 0.5f) / (Screen.width * 0.5f);
+            mousePosPreX = (UnityEngine.Input.mousePosition.x - Screen.width * 0.5f) / (Screen.width * 0.5f);
             float mousePosPreY;
-			mousePosPreY = (Input.mousePosition.y - Screen.height * 0.5f) / (Screen.height * 0.5f);
+			mousePosPreY = (UnityEngine.Input.mousePosition.y - Screen.height * 0.5f) / (Screen.height * 0.5f);
 			
 
 			// Moves against the mouse by up to 0.5 units, giving a parallax effect.
