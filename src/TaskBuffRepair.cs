@@ -2,6 +2,7 @@ using ZenveVik.AssetLibrary;
 using ZenveVik.PathFinding;
 using I2.Loc;
 using Mechanicus.Data.Constants;
+using Mechanicus.Dungeon.Blackbox;
 using Mechanicus.Dungeon.Blackbox.Tasks;
 using Mechanicus.Dungeon.Data.Buffs;
 using Mechanicus.Data.Entities;

@@ -68,7 +68,7 @@ public class ArkMechanicusTest : SerializedMonoBehaviour
     {
         // The current game state is set before either path runs, so new-game and load both start
         // in the meta state.
-        Config.GameStateConfig.Current = Config.GameStateConfig.meta;
+        Mechanicus.Config.GameStateConfig.Current = Mechanicus.Config.GameStateConfig.meta;
         if(newGame)
         {
             GameNewSaveState.NewGame();

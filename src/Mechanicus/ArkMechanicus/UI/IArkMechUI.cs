@@ -41,9 +41,9 @@ namespace Mechanicus.ArkMechanicus.UI
         /// <summary>
         /// This sets the starting tab; SelectTab only switches tabs later.
         /// </summary>
-        void InitWithDefaultTab(UIArkMechTab tab);
+        void InitWithDefaultTab(UIArkMechShopTab tab);
 
-        void SelectTab(UIArkMechTab tab);
+        void SelectTab(UIArkMechShopTab tab);
     }
 
     public interface IUIArkMechTechpriest

@@ -10,7 +10,7 @@ using Mechanicus.Config;
 using Mechanicus.Dungeon.Data.Attributes;
 using Mechanicus.Dungeon.HUD;
 using Mechanicus.Dungeon.UI;
-using Mechanicus.Data.Missions.Deployment;
+using static Mechanicus.Data.Missions.Deployment;
 
 namespace Mechanicus.ArkMechanicus.UI
 {

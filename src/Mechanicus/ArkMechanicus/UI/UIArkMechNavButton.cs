@@ -11,7 +11,7 @@ namespace Mechanicus.ArkMechanicus.UI
     /// Nav buttons keep their own visual state; IsSelected blocks hover, press and release from
     /// overriding the selected look.
     /// </summary>
-    [RequiredComponent(typeof(Button))]
+    [RequireComponent(typeof(Button))]
     public class UIArkMechNavButton : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler, IPointerDownHandler,
         IPointerUpHandler, IPointerClickHandler
     {

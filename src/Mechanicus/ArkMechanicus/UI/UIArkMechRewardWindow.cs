@@ -153,7 +153,7 @@ namespace Mechanicus.ArkMechanicus.UI
 
     private IEnumerator SetupTechpriests()
     {
-      using (Dictionary<TechpriestData, TechpriestResult>.KeyCollection.Enumerator enumerator = this.deployment.techpriestResult.Keys.GetEnumerator())
+      using (Dictionary<TechpriestData, Deployment.TechpriestDataResult>.KeyCollection.Enumerator enumerator = this.deployment.techpriestResult.Keys.GetEnumerator())
       {
         while (enumerator.MoveNext())
         {
@@ -176,7 +176,7 @@ namespace Mechanicus.ArkMechanicus.UI
 
     private IEnumerator SetupTroops()
     {
-      using (Dictionary<EntityData, TroopResult>.KeyCollection.Enumerator enumerator1 = this.deployment.troopResult.Keys.GetEnumerator())
+      using (Dictionary<EntityData, Deployment.TroopDataResult>.KeyCollection.Enumerator enumerator1 = this.deployment.troopResult.Keys.GetEnumerator())
       {
         while (enumerator1.MoveNext())
         {

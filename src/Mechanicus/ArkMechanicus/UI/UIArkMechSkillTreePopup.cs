@@ -1,7 +1,9 @@
 using ZenveVik.AssetLibrary;
 using Mechanicus.ArkMechanicus.Entities;
+using Mechanicus.ArkMechanicus.Config;
 using Mechanicus.ArkMechanicus.Libraries;
 using Mechanicus.Data.Customizations;
+using Mechanicus.Data.Libraries;
 using Mechanicus.Dungeon.Data.Equipments;
 using Mechanicus.Saves;
 using TMPro;

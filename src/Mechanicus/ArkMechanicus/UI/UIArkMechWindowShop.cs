@@ -128,7 +128,7 @@ namespace Mechanicus.ArkMechanicus.UI
             var data = SaveManager.Get().dataArk;
             // The arc scourge item shows if the DLC is owned or the blueprint is unlocked in the
             // save; either condition alone is enough.
-            if (platform.HasDlc(Config.DlcConfig.DLC_OMNISSIAH_EDITION) || data.tech.IsBlueprintUnlocked(AssetLibrary.Get<MechanicusLibrary>().arcScourgeBlueprint))
+            if (platform.HasDlc(Mechanicus.Config.DlcConfig.DLC_OMNISSIAH_EDITION) || data.tech.IsBlueprintUnlocked(AssetLibrary.Get<MechanicusLibrary>().arcScourgeBlueprint))
             {
                 arcScourgeItem.SetActive(true);
             }

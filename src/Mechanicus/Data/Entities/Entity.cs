@@ -26,24 +26,6 @@ using Object = UnityEngine.Object;
 namespace Mechanicus.Data.Entities
 {
     /// <summary>
-    /// Common view of any spawnable unit. It covers its type, its data asset, its scene node and
-    /// its lifecycle.
-    /// </summary>
-    public interface IEntity
-    {
-        EntityDataBase.TYPE GetEntityType();
-
-        EntityDataBase RefData { get; set;  }
-        UnityEngine.Component GetComponent();
-        INode GetNode();
-        void Reset();
-
-        IEnumerator Spawn();
-        string GetName();
-        bool IsTroop();
-    }
-
-    /// <summary>
     /// T is the base data asset and U is the node component on the spawned prefab. refData is the
     /// shared asset, and baseData is a per-entity instance of it.
     /// </summary>

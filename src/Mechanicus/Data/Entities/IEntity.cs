@@ -24,6 +24,8 @@ namespace Mechanicus.Data.Entities
 
         void RefreshData();
 
+        string GetName();
+
         EntityDataBase.TYPE GetEntityType();
 
         bool IsTroop();
