@@ -1,6 +1,6 @@
 using System;
 using Mechanicus.Dungeon.Blackbox.Tasks;
-using Mechanicus.Dungeon.Data.Level.BattleManager;
+using static Mechanicus.Dungeon.Data.Level.BattleManager;
 using UnityEngine;
 
 namespace Mechanicus.Data.Missions
