@@ -17,7 +17,6 @@ using UnityEngine;
 using ZenveVik.Utils.Fmod;
 using ZenveVik.AssetLibrary;
 
-using XftWeave.Extensions;
 using DG.Tweening;
 using Mechanicus.Config;
 

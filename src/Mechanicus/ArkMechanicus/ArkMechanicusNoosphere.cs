@@ -9,8 +9,6 @@ using UnityEngine.UI;
 using UnityEngine.Rendering.PostProcessing;
 using UnityEngine.Events;
 
-using XftWeave;
-using XftWeave.Extensions;
 
 #endregion
 

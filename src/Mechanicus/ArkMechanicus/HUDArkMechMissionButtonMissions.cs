@@ -10,7 +10,6 @@ using Mechanicus.ArkMechanicus.UI;
 
 using ZenveVik.AssetLibrary;
 using DG.Tweening;
-using XftWeave.Extensions;
 
 namespace Mechanicus.ArkMechanicus
 {
