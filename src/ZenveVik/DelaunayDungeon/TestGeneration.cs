@@ -27,7 +27,7 @@ namespace ZenveVik.DelaunayDungeon
             }
             cachedCells.Clear ();
             DelaunayGeneration generation = new DelaunayGeneration (15, 6, 5, 4, false);
-            List<Cell> cells = generation.GetCells ();
+            var cells = generation.GetCells ();
             foreach (Cell cell in cells)
             {
 
@@ -37,7 +37,7 @@ namespace ZenveVik.DelaunayDungeon
                 cachedCells.Add (go, cell);
                 cell.SetGameObject (go);
             }
-            List<Cell> randomCells = generation.GetRandomCells ();
+            var randomCells = generation.GetRandomCells ();
             foreach (Cell cell in randomCells)
             {
                 GameObject go = Instantiate (cube1x1, cell.position, Quaternion.identity);
