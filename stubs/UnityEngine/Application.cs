@@ -36,6 +36,7 @@ namespace UnityEngine
         }
 
         static string s_Persistent;
+        internal static void ResetPaths() { s_Persistent = null; }
         public static string persistentDataPath
         {
             get

@@ -9,8 +9,18 @@ namespace UnityEngine
     {
         bool logEnabled { get; set; }
         LogType filterLogType { get; set; }
+        ILogHandler logHandler { get; set; }
+        bool IsLogTypeAllowed(LogType logType);
         void Log(LogType logType, object message);
+        void Log(LogType logType, object message, Object context);
+        void Log(LogType logType, string tag, object message);
+        void Log(LogType logType, string tag, object message, Object context);
         void Log(object message);
+        void Log(string tag, object message, Object context);
+        void LogWarning(string tag, object message, Object context);
+        void LogError(string tag, object message, Object context);
+        void LogFormat(LogType logType, Object context, string format, params object[] args);
+        void LogException(Exception exception, Object context);
         void Log(string tag, object message);
         void LogWarning(string tag, object message);
         void LogError(string tag, object message);
@@ -18,17 +28,45 @@ namespace UnityEngine
         void LogFormat(LogType logType, string format, params object[] args);
     }
 
+    public interface ILogHandler
+    {
+        void LogFormat(LogType logType, Object context, string format, params object[] args);
+        void LogException(Exception exception, Object context);
+    }
+
     public class Logger : ILogger
     {
+        public Logger() { }
+        public Logger(ILogHandler logHandler) { this.logHandler = logHandler; }
+        public ILogHandler logHandler { get; set; }
+        public bool IsLogTypeAllowed(LogType logType) => Pass(logType);
+        public void Log(LogType logType, object message, Object context) => Log(logType, message);
+        public void Log(LogType logType, string tag, object message) => Log(logType, tag + ": " + message);
+        public void Log(LogType logType, string tag, object message, Object context) => Log(logType, tag + ": " + message);
+        public void Log(string tag, object message, Object context) => Log(tag, message);
+        public void LogWarning(string tag, object message, Object context) => LogWarning(tag, message);
+        public void LogError(string tag, object message, Object context) => LogError(tag, message);
+        public void LogFormat(LogType logType, Object context, string format, params object[] args) => LogFormat(logType, format, args);
+        public void LogException(Exception exception, Object context) => LogException(exception);
         public bool logEnabled { get; set; } = true;
         public LogType filterLogType { get; set; } = LogType.Log;
         bool Pass(LogType t) => logEnabled && (t == LogType.Exception || t <= filterLogType);
-        public void Log(LogType logType, object message) { if (Pass(logType)) Debug.Write(logType, message?.ToString() ?? "Null", null); }
+        public void Log(LogType logType, object message)
+        {
+            if (!Pass(logType)) return;
+            if (logHandler != null) logHandler.LogFormat(logType, null, "{0}", message);
+            else Debug.Write(logType, message?.ToString() ?? "Null", null);
+        }
         public void Log(object message) => Log(LogType.Log, message);
         public void Log(string tag, object message) => Log(LogType.Log, tag + ": " + message);
         public void LogWarning(string tag, object message) => Log(LogType.Warning, tag + ": " + message);
         public void LogError(string tag, object message) => Log(LogType.Error, tag + ": " + message);
-        public void LogException(Exception exception) { if (logEnabled) Debug.Write(LogType.Exception, exception.ToString(), exception.StackTrace); }
+        public void LogException(Exception exception)
+        {
+            if (!logEnabled) return;
+            if (logHandler != null) logHandler.LogException(exception, null);
+            else Debug.Write(LogType.Exception, exception.ToString(), exception.StackTrace);
+        }
         public void LogFormat(LogType logType, string format, params object[] args) => Log(logType, string.Format(format, args));
     }
 

@@ -103,6 +103,7 @@ namespace UnityEngine
         public RenderTexture(int width, int height, int depth) : this(width, height, depth, RenderTextureFormat.Default) { }
         public RenderTexture(int width, int height, int depth, RenderTextureFormat format) { m_Width = width; m_Height = height; this.depth = depth; this.format = format; descriptor = new RenderTextureDescriptor(width, height, format, depth); }
         public RenderTexture(int width, int height, int depth, RenderTextureFormat format, RenderTextureReadWrite readWrite) : this(width, height, depth, format) { }
+        public RenderTexture(RenderTexture textureToCopy) : this(textureToCopy.descriptor) { name = textureToCopy.name; }
         public RenderTexture(RenderTextureDescriptor desc) : this(desc.width, desc.height, desc.depthBufferBits, desc.colorFormat) { descriptor = desc; antiAliasing = desc.msaaSamples; sRGB = desc.sRGB; }
         public bool Create() => true;
         public void Release() { }

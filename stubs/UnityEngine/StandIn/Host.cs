@@ -46,7 +46,7 @@ namespace UnityEngine.StandIn
         /// <summary>True once Application.Quit was called.</summary>
         public static bool QuitRequested => Application.s_QuitRequested;
 
-        /// <summary>Forgets all objects, scenes, registrations, input and clocks (for tests).</summary>
+        /// <summary>Forgets all objects, scenes, registrations, input and clocks (for tests); persistentDataPath and PlayerPrefs are read again from UNITY_PERSISTENT_DATA_PATH.</summary>
         public static void Reset()
         {
             Runtime.Reset();
@@ -58,6 +58,8 @@ namespace UnityEngine.StandIn
             Shader.ResetGlobals();
             Time.Reset();
             Application.s_QuitRequested = false;
+            Application.ResetPaths();
+            PlayerPrefs.Reload();
         }
     }
 }
