@@ -93,8 +93,8 @@ namespace UnityEngine.StandIn
                 case WaitKind.Fixed: return phase == Phase.Fixed;
                 case WaitKind.EndOfFrame: return phase == Phase.EndOfFrame;
                 case WaitKind.Custom: return phase == Phase.Update && !((CustomYieldInstruction)co.waitObj).keepWaiting;
-                case WaitKind.Routine: return ((Coroutine)co.waitObj).done;
-                case WaitKind.Async: return ((AsyncOperation)co.waitObj).isDone;
+                case WaitKind.Routine: return phase == Phase.Update && ((Coroutine)co.waitObj).done;
+                case WaitKind.Async: return phase == Phase.Update && ((AsyncOperation)co.waitObj).isDone;
                 default: return phase == Phase.Update;
             }
         }

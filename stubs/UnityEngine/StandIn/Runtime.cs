@@ -85,6 +85,17 @@ namespace UnityEngine.StandIn
         internal sealed class Life
         {
             public MethodInfo Awake, OnEnable, Start, Update, LateUpdate, FixedUpdate, OnDisable, OnDestroy;
+            public int Order;
+        }
+        // execution order: Unity's [DefaultExecutionOrder], or the project's [ScriptExecution(index)] that its editor tooling turned into the order
+        static int OrderOf(Type t)
+        {
+            foreach (var a in t.GetCustomAttributes(true))
+            {
+                if (a is DefaultExecutionOrder d) return d.order;
+                if (a.GetType().Name == "ScriptExecutionAttribute" && a.GetType().GetField("executionIndex")?.GetValue(a) is int i) return i;
+            }
+            return 0;
         }
         static readonly Dictionary<Type, Life> s_Life = new Dictionary<Type, Life>();
         internal static Life LifeOf(Type t)
@@ -95,6 +106,7 @@ namespace UnityEngine.StandIn
                 Awake = FindMethod(t, "Awake", false), OnEnable = FindMethod(t, "OnEnable", false), Start = FindMethod(t, "Start", false),
                 Update = FindMethod(t, "Update", false), LateUpdate = FindMethod(t, "LateUpdate", false), FixedUpdate = FindMethod(t, "FixedUpdate", false),
                 OnDisable = FindMethod(t, "OnDisable", false), OnDestroy = FindMethod(t, "OnDestroy", false),
+                Order = OrderOf(t),
             };
             s_Life[t] = l;
             return l;
@@ -142,7 +154,17 @@ namespace UnityEngine.StandIn
             }
             public void Clear() { foreach (var b in items) if (b != null) b.m_Slots[slot] = -1; items.Clear(); holes = 0; }
         }
-        static readonly BList s_Update = new BList(0), s_Late = new BList(1), s_Fixed = new BList(2);
+        // one list per execution order value, run in ascending order
+        sealed class Phase
+        {
+            readonly int slot; readonly SortedList<int, BList> lists = new SortedList<int, BList>();
+            public Phase(int slot) { this.slot = slot; }
+            public void Add(MonoBehaviour b, int order) { if (!lists.TryGetValue(order, out var l)) lists[order] = l = new BList(slot); l.Add(b); }
+            public void Remove(MonoBehaviour b, int order) { if (lists.TryGetValue(order, out var l)) l.Remove(b); }
+            public void Run(Func<Life, MethodInfo> pick) { foreach (var l in new List<BList>(lists.Values)) Runtime.Run(l, pick); }
+            public void Clear() { foreach (var l in lists.Values) l.Clear(); lists.Clear(); }
+        }
+        static readonly Phase s_Update = new Phase(0), s_Late = new Phase(1), s_Fixed = new Phase(2);
         static readonly List<MonoBehaviour> s_StartQueue = new List<MonoBehaviour>();
 
         static void Run(BList list, Func<Life, MethodInfo> pick)
@@ -167,7 +189,14 @@ namespace UnityEngine.StandIn
             while (s_Deferred.Count > 0)
             {
                 var l = s_Deferred.ToArray(); s_Deferred.Clear();
-                foreach (var g in l) if (!g.m_Destroyed) RefreshRec(g);
+                // behaviours with an execution order wake first (negative) or last (positive), as Unity orders a scene's Awake
+                var early = new List<MonoBehaviour>(); var late = new List<MonoBehaviour>();
+                foreach (var g in l) if (!g.m_Destroyed) foreach (var mb in g.GetComponentsInChildren<MonoBehaviour>(true)) { var o = LifeOf(mb.GetType()).Order; if (o < 0) early.Add(mb); else if (o > 0) late.Add(mb); }
+                early.Sort((a, c) => LifeOf(a.GetType()).Order.CompareTo(LifeOf(c.GetType()).Order));
+                foreach (var mb in early) if (!mb.m_Destroyed) UpdateState(mb);
+                foreach (var g in l) if (!g.m_Destroyed) RefreshRec(g, late.Count > 0 ? new HashSet<MonoBehaviour>(late) : null);
+                late.Sort((a, c) => LifeOf(a.GetType()).Order.CompareTo(LifeOf(c.GetType()).Order));
+                foreach (var mb in late) if (!mb.m_Destroyed) UpdateState(mb);
             }
         }
 
@@ -176,12 +205,12 @@ namespace UnityEngine.StandIn
             if (s_Defer > 0) { s_Deferred.Add(go); return; }
             RefreshRec(go);
         }
-        static void RefreshRec(GameObject go)
+        static void RefreshRec(GameObject go, HashSet<MonoBehaviour> skip = null)
         {
             foreach (var c in go.m_Components.ToArray())
-                if (c is MonoBehaviour mb && !mb.m_Destroyed && ReferenceEquals(mb.m_GameObject, go)) UpdateState(mb);
+                if (c is MonoBehaviour mb && !mb.m_Destroyed && ReferenceEquals(mb.m_GameObject, go) && (skip == null || !skip.Contains(mb))) UpdateState(mb);
             foreach (var t in go.m_Transform.m_Children.ToArray())
-                if (!t.m_Destroyed) RefreshRec(t.m_GameObject);
+                if (!t.m_Destroyed) RefreshRec(t.m_GameObject, skip);
         }
         internal static void RefreshBehaviour(MonoBehaviour mb)
         {
@@ -205,9 +234,9 @@ namespace UnityEngine.StandIn
             if (on && !b.m_On)
             {
                 b.m_On = true;
-                if (life.Update != null) s_Update.Add(b);
-                if (life.LateUpdate != null) s_Late.Add(b);
-                if (life.FixedUpdate != null) s_Fixed.Add(b);
+                if (life.Update != null) s_Update.Add(b, life.Order);
+                if (life.LateUpdate != null) s_Late.Add(b, life.Order);
+                if (life.FixedUpdate != null) s_Fixed.Add(b, life.Order);
                 if (!b.m_Started && !b.m_StartQueued) { b.m_StartQueued = true; s_StartQueue.Add(b); }
                 Call(life.OnEnable, b);
             }
@@ -220,7 +249,7 @@ namespace UnityEngine.StandIn
         static void TurnOff(MonoBehaviour b, Life life)
         {
             b.m_On = false;
-            s_Update.Remove(b); s_Late.Remove(b); s_Fixed.Remove(b);
+            s_Update.Remove(b, life.Order); s_Late.Remove(b, life.Order); s_Fixed.Remove(b, life.Order);
             Call(life.OnDisable, b);
         }
 
@@ -375,15 +404,15 @@ namespace UnityEngine.StandIn
                     {
                         Time.fixedTime += Time.fixedDeltaTime;
                         var d = Time.deltaTime; Time.deltaTime = Time.fixedDeltaTime; Time.inFixedTimeStep = true;
-                        Run(s_Fixed, l => l.FixedUpdate);
+                        s_Fixed.Run(l => l.FixedUpdate);
                         Coroutines.Pump(Coroutines.Phase.Fixed);
                         Time.deltaTime = d; Time.inFixedTimeStep = false;
                     }
-                Run(s_Update, l => l.Update);
+                s_Update.Run(l => l.Update);
                 try { FrameHook?.Invoke(); } catch (Exception e) { Debug.LogException(e); }
                 RunInvokes();
                 Coroutines.Pump(Coroutines.Phase.Update);
-                Run(s_Late, l => l.LateUpdate);
+                s_Late.Run(l => l.LateUpdate);
                 Scenes.Pump();
                 Coroutines.Pump(Coroutines.Phase.EndOfFrame);
                 RunDestroyQueue();
@@ -395,7 +424,13 @@ namespace UnityEngine.StandIn
             while (s_StartQueue.Count > 0)
             {
                 var l = s_StartQueue.ToArray(); s_StartQueue.Clear();
-                foreach (var b in l)
+                var sorted = new List<MonoBehaviour>(l);
+                if (sorted.Exists(x => LifeOf(x.GetType()).Order != 0))
+                {
+                    var idx = new Dictionary<MonoBehaviour, int>(); for (int i = 0; i < l.Length; i++) idx[l[i]] = i;
+                    sorted.Sort((a, c) => { int d = LifeOf(a.GetType()).Order.CompareTo(LifeOf(c.GetType()).Order); return d != 0 ? d : idx[a].CompareTo(idx[c]); });
+                }
+                foreach (var b in sorted)
                 {
                     b.m_StartQueued = false;
                     if (b.m_Destroyed || b.m_Started) continue;
