@@ -1,0 +1,234 @@
+// Stand-in for the A* Pathfinding Project's graphs (not the library): AstarData holds the graphs by index;
+// a GridGraph lays out width x depth nodes of nodeSize around its center and applies graph updates to the
+// nodes in their bounds; a RecastGraph only keeps its settings. There is no level geometry to scan here, so
+// a scan or physics update makes every cell flat walkable ground at the graph's height.
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace Pathfinding
+{
+    public abstract class NavGraph
+    {
+        public string name;
+        public Pathfinding.Util.Guid guid;
+        public uint graphIndex;
+        public AstarPath active;
+
+        public abstract void GetNodes(Action<GraphNode> action);
+
+        /// <summary>The node nearest the position that the constraint allows, or none.</summary>
+        public virtual NNInfoInternal GetNearest(Vector3 position, NNConstraint constraint = null)
+        {
+            GraphNode best = null;
+            float bestDistance = float.PositiveInfinity;
+            GetNodes(node =>
+            {
+                if (constraint != null && !constraint.Suitable(node)) return;
+                var d = (Vector3)node.position - position;
+                if (constraint != null && constraint.distanceXZ) d.y = 0;
+                float distance = d.sqrMagnitude;
+                if (distance < bestDistance) { bestDistance = distance; best = node; }
+            });
+            return new NNInfoInternal(best);
+        }
+
+        internal virtual IEnumerable<Progress> ScanInternal() { yield break; }
+        internal virtual void UpdateArea(GraphUpdateObject update) { }
+        internal virtual void OnDestroy() { }
+    }
+
+    /// <summary>Ray or sphere checks a scan would make; kept as set (there is no physics to check against).</summary>
+    public class GraphCollision
+    {
+        /// <summary>A Pathfinding.ColliderType (an enum the game's scripts declare).</summary>
+        public Enum type;
+        public float diameter = 1f;
+        public float height = 2f;
+        public float collisionOffset;
+        public int mask;
+        public bool heightCheck = true;
+        public int heightMask = -1;
+        public float fromHeight = 100f;
+        public bool unwalkableWhenNoGround = true;
+    }
+
+    public class GridGraph : NavGraph
+    {
+        public int width;
+        public int depth;
+        public float nodeSize = 1f;
+        public Vector3 center;
+        public Vector2 size;
+        public float aspectRatio = 1f;
+        public float isometricAngle;
+        /// <summary>A Pathfinding.NumNeighbours (an enum the game's scripts declare): Four, Eight or Six.</summary>
+        public Enum neighbours;
+        public bool cutCorners = true;
+        public float maxClimb = 0.4f;
+        public float maxSlope = 90f;
+        public int erodeIterations;
+        public GraphCollision collision = new GraphCollision();
+        /// <summary>The nodes row by row: the node at (x, z) is nodes[z * width + x].</summary>
+        public GridNode[] nodes;
+
+        public int Width { get { return width; } set { width = value; } }
+        public int Depth { get { return depth; } set { depth = value; } }
+
+        /// <summary>4 for NumNeighbours.Four, otherwise 8.</summary>
+        internal int NeighbourCount { get { return neighbours != null && Convert.ToInt32(neighbours) == 0 ? 4 : 8; } }
+
+        public void SetDimensions(int width, int depth, float nodeSize)
+        {
+            this.width = width;
+            this.depth = depth;
+            this.nodeSize = nodeSize;
+            size = new Vector2(width * nodeSize, depth * nodeSize);
+        }
+
+        public GridNode GetNode(int x, int z)
+        {
+            if (nodes == null || x < 0 || z < 0 || x >= width || z >= depth) return null;
+            return nodes[z * width + x];
+        }
+
+        /// <summary>The world position of the centre of cell (x, z).</summary>
+        public Vector3 CellCenter(int x, int z)
+        {
+            return center + new Vector3((x + 0.5f - width * 0.5f) * nodeSize, 0f, (z + 0.5f - depth * 0.5f) * nodeSize);
+        }
+
+        public override void GetNodes(Action<GraphNode> action)
+        {
+            if (nodes == null) return;
+            foreach (var node in nodes) action(node);
+        }
+
+        /// <summary>The cell under the position when the constraint allows it, else the nearest allowed node.</summary>
+        public override NNInfoInternal GetNearest(Vector3 position, NNConstraint constraint = null)
+        {
+            if (nodes == null || nodes.Length == 0) return new NNInfoInternal(null);
+            int x = Mathf.Clamp(Mathf.FloorToInt((position.x - center.x) / nodeSize + width * 0.5f), 0, width - 1);
+            int z = Mathf.Clamp(Mathf.FloorToInt((position.z - center.z) / nodeSize + depth * 0.5f), 0, depth - 1);
+            var node = nodes[z * width + x];
+            if (constraint == null || constraint.Suitable(node)) return new NNInfoInternal(node);
+            return base.GetNearest(position, constraint);
+        }
+
+        internal override IEnumerable<Progress> ScanInternal()
+        {
+            nodes = new GridNode[width * depth];
+            for (int z = 0; z < depth; z++)
+            {
+                for (int x = 0; x < width; x++)
+                {
+                    var node = new GridNode { graph = this, nodeInGridIndex = z * width + x };
+                    node.position = (Int3)CellCenter(x, z);
+                    nodes[z * width + x] = node;
+                }
+            }
+            yield return new Progress(1f, "Scanned " + name);
+        }
+
+        /// <summary>Applies the update to each node whose centre lies in its bounds (on the XZ plane).</summary>
+        internal override void UpdateArea(GraphUpdateObject update)
+        {
+            if (nodes == null) return;
+            var min = update.bounds.min;
+            var max = update.bounds.max;
+            const float margin = 0.001f;
+            foreach (var node in nodes)
+            {
+                var p = (Vector3)node.position;
+                if (p.x < min.x - margin || p.x > max.x + margin || p.z < min.z - margin || p.z > max.z + margin) continue;
+                if (update.updatePhysics)
+                {
+                    node.Walkable = true;
+                    if (update.resetPenaltyOnPhysics) node.Penalty = 0;
+                }
+                update.Apply(node);
+            }
+        }
+
+        internal override void OnDestroy()
+        {
+            nodes = null;
+        }
+    }
+
+    /// <summary>A navmesh graph; only its settings are kept, it has no nodes.</summary>
+    public class RecastGraph : NavGraph
+    {
+        public float characterRadius = 0.5f;
+
+        public override void GetNodes(Action<GraphNode> action) { }
+    }
+
+    /// <summary>A change to the nodes in some bounds: walkability, penalty, tag, or a fresh physics check.</summary>
+    public class GraphUpdateObject
+    {
+        public Bounds bounds;
+        public NNConstraint nnConstraint = NNConstraint.None;
+        public bool updatePhysics = true;
+        public bool resetPenaltyOnPhysics = true;
+        public bool updateErosion = true;
+        public bool addMarginPhysics;
+        public bool modifyWalkability;
+        public bool setWalkability;
+        public int addPenalty;
+        public bool modifyTag;
+        public int setTag;
+
+        public GraphUpdateObject() { }
+
+        public GraphUpdateObject(Bounds b)
+        {
+            bounds = b;
+        }
+
+        public virtual void Apply(GraphNode node)
+        {
+            if (!nnConstraint.Suitable(node)) return;
+            node.Penalty = (uint)(node.Penalty + addPenalty);
+            if (modifyWalkability) node.Walkable = setWalkability;
+            if (modifyTag) node.Tag = (uint)setTag;
+        }
+    }
+
+    /// <summary>The graphs of an AstarPath, by index; a removed graph leaves its slot empty for the next one added.</summary>
+    public class AstarData
+    {
+        public AstarPath active;
+        public NavGraph[] graphs = new NavGraph[0];
+
+        public NavGraph AddGraph(Type type)
+        {
+            var graph = (NavGraph)Activator.CreateInstance(type);
+            graph.active = active;
+            int index = Array.IndexOf(graphs, null);
+            if (index < 0)
+            {
+                index = graphs.Length;
+                Array.Resize(ref graphs, graphs.Length + 1);
+            }
+            graphs[index] = graph;
+            graph.graphIndex = (uint)index;
+            return graph;
+        }
+
+        public bool RemoveGraph(NavGraph graph)
+        {
+            int index = Array.IndexOf(graphs, graph);
+            if (graph == null || index < 0) return false;
+            graph.OnDestroy();
+            graphs[index] = null;
+            return true;
+        }
+
+        /// <summary>The graph the node belongs to.</summary>
+        public static NavGraph GetGraph(GraphNode node)
+        {
+            return node != null ? node.graph : null;
+        }
+    }
+}
