@@ -1,0 +1,64 @@
+using System;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.StandIn;
+using UnityEngine.UI;
+using UnityEngine.Video;
+
+/// <summary>
+/// The scenes' entry objects, built when the game loads a scene by name (the scene files and their art are not here).
+/// </summary>
+public static class Scenes
+{
+    public static void Register()
+    {
+        Host.RegisterScene("Initialize", Initialize);
+        Host.RegisterScene("Config", Config);
+        Host.RegisterScene("MainMenu", MainMenu);
+    }
+
+    /// <summary>GameInitialize with its logo and its video player (a RawImage and an AudioSource beside it).</summary>
+    static void Initialize()
+    {
+        var root = new GameObject("GameInitialize");
+        var init = Blank.Add(root, "Mechanicus.Game.GameInitialize");
+        var logo = Blank.Add(Blank.Child(root, "Logo"), "Mechanicus.Game.GameInitializeLogo");
+        var videoObject = Blank.Child(root, "Video");
+        var video = Blank.Add(videoObject, "Mechanicus.Game.GameInitializeVideo");
+        var player = Blank.Child(videoObject, "VideoPlayer");
+        player.AddComponent<RawImage>();
+        player.AddComponent<AudioSource>();
+        Blank.Set(video, "videoPlayer", player.AddComponent<VideoPlayer>());
+        Blank.Set(init, "logo", logo);
+        Blank.Set(init, "video", video);
+        foreach (var c in new[] { init, logo, video }) Blank.Fill(c, c.gameObject);
+    }
+
+    /// <summary>Every asset library of the game (blank data), and UILoading.</summary>
+    static void Config()
+    {
+        var root = new GameObject("Config");
+        var library = Blank.Type("ZenveVik.AssetLibrary.AssetLibrary");
+        foreach (var type in library.Assembly.GetTypes().Where(t => library.IsAssignableFrom(t) && !t.IsAbstract).OrderBy(t => t.Name))
+        {
+            var c = Blank.Child(root, type.Name).AddComponent(type);
+            Blank.Fill(c, c.gameObject);
+        }
+        var loading = Blank.Add(Blank.Child(root, "UILoading"), "Mechanicus.Dungeon.UI.UILoading");
+        Blank.Fill(loading, loading.gameObject);
+    }
+
+    /// <summary>MainMenu with its window manager and the load, credits and settings windows under its container.</summary>
+    static void MainMenu()
+    {
+        var root = new GameObject("MainMenu");
+        var menu = Blank.Add(root, "MainMenu");
+        Blank.Fill(menu, root);
+        var container = (Component)Blank.Get(Blank.Get(menu, "windowManager"), "windowContainer");
+        foreach (var window in new[] { "UIWindowLoadGame", "UIWindowCredits", "UIWindowSettings" })
+        {
+            var w = Blank.Add(Blank.Child(container.gameObject, window), "Mechanicus.UI.Window." + window);
+            Blank.Fill(w, w.gameObject);
+        }
+    }
+}
