@@ -107,7 +107,7 @@ namespace UnityEngine.Networking
         public Dictionary<string, string> GetResponseHeaders() => m_Response;
         Dictionary<string, string> m_Response;
 
-        [Obsolete] public UnityWebRequestAsyncOperation Send() => SendWebRequest();
+        public UnityWebRequestAsyncOperation Send() => SendWebRequest();
         public UnityWebRequestAsyncOperation SendWebRequest()
         {
             var op = new UnityWebRequestAsyncOperation { webRequest = this };

@@ -1,4 +1,4 @@
-// Stand-in host API (not part of Unity): what the host program and the tests call to play the engine's part.
+// Stand-in for Unity's player host (not the engine): the API the host program and the tests call to play the engine's part (step frames, register scenes and resources, set input).
 using System;
 using System.Collections.Generic;
 using UnityEngine.SceneManagement;

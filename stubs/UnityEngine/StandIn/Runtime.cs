@@ -1,4 +1,4 @@
-// Stand-in for the Unity player loop (not the engine): registry of live objects, MonoBehaviour lifecycle (Awake/OnEnable/Start/Update/LateUpdate/FixedUpdate/OnDisable/OnDestroy), Invoke, destroy queue.
+// Stand-in for Unity's player loop (not the engine): registry of live objects, MonoBehaviour lifecycle (Awake/OnEnable/Start/Update/LateUpdate/FixedUpdate/OnDisable/OnDestroy), Invoke, destroy queue.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
