@@ -29,6 +29,16 @@ namespace UnityEngine.StandIn
             return go;
         }
 
+        /// <summary>Makes a data asset as if loaded from disk: its fields are filled first, then Awake and OnEnable run (CreateInstance runs them at once).</summary>
+        public static T Asset<T>(string name, Action<T> fill = null) where T : ScriptableObject
+        {
+            var so = (T)Activator.CreateInstance(typeof(T), true);
+            so.name = name;
+            fill?.Invoke(so);
+            Runtime.AssetCreated(so);
+            return so;
+        }
+
         /// <summary>Resources.Load/LoadAll answer what is registered here (path without extension; LoadAll by folder prefix).</summary>
         public static void RegisterResource(string path, Object asset) => Resources.Register(path, asset);
 
