@@ -90,6 +90,13 @@ namespace UnityEngine.StandIn
             return go;
         }
 
+        static bool IsGameType(Type t)
+        {
+            if (t.Assembly == s_StubAssembly) return false;
+            var n = t.Assembly.GetName().Name;
+            return !(n.StartsWith("System") || n.StartsWith("Microsoft") || n.StartsWith("Newtonsoft") || n.StartsWith("DotNetZip") || n.StartsWith("JetBrains") || n == "netstandard" || n == "mscorlib");
+        }
+
         static object Create(Type t)
         {
             try { return Activator.CreateInstance(t, true); }
@@ -167,7 +174,15 @@ namespace UnityEngine.StandIn
                 foreach (var e in (IList)v) nl.Add(CopyValue(e, map, depth + 1));
                 return nl;
             }
-            if (t.Namespace != null && t.Namespace.StartsWith("System")) return v;
+            if (t.IsGenericType && t.Namespace == "System.Collections.Generic" && t.GetMethod("Add", new[] { t.GetGenericArguments()[0] }) is MethodInfo add && v is IEnumerable items)
+            {
+                var ns = Create(t);
+                map[v] = ns;
+                foreach (var e in items) add.Invoke(ns, new[] { CopyValue(e, map, depth + 1) });
+                return ns;
+            }
+            // Unity copies [Serializable] classes (Odin: the game's own classes too); anything else stays shared
+            if (!t.IsSerializable && !IsGameType(t) || t.Namespace != null && t.Namespace.StartsWith("System")) return v;
             var no = Create(t);
             map[v] = no;
             foreach (var f in FieldsOf(t)) f.SetValue(no, CopyValue(f.GetValue(v), map, depth + 1));
