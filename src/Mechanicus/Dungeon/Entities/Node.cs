@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 
 using ZenveVik.Engine3D;
+using ZenveVik.PathFinding;
 
 using ZenveVik.Interfaces.Triggers;
 
@@ -112,6 +113,14 @@ namespace Mechanicus.Dungeon.Entities
 		public void CleanTriggerEvents()
 		{
 			triggeredEvents.Clear();
+		}
+
+		/// <summary>
+		/// The interactive component on this node, or null when it has none.
+		/// </summary>
+		public INodeInteractive GetInteractive()
+		{
+			return GetComponent<INodeInteractive>();
 		}
 
 		public Vector3 GetCenterOffset()

@@ -1,9 +1,9 @@
 #region
 
 using System.Collections.Generic;
-using Mechanicus.Dungeon.Config.Search;
+using static Mechanicus.Dungeon.Config.Search;
 using Mechanicus.Dungeon.Entities;
-using Mechanicus.Dungeon.Entities.Faction;
+using static Mechanicus.Dungeon.Entities.Faction;
 
 #endregion
 
