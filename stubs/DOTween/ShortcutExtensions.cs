@@ -166,7 +166,13 @@ namespace DG.Tweening
             return t.Target(target);
         }
 
-        // ---- Camera, Material ----
+        // ---- Light, Camera, Material ----
+        public static TweenerCore<float> DOIntensity(this Light target, float endValue, float duration)
+            => DOTween.To(() => target.intensity, x => target.intensity = x, endValue, duration).Target(target);
+
+        public static TweenerCore<Color> DOColor(this Light target, Color endValue, float duration)
+            => DOTween.To(() => target.color, x => target.color = x, endValue, duration).Target(target);
+
         public static TweenerCore<float> DOFieldOfView(this Camera target, float endValue, float duration)
             => DOTween.To(() => target.fieldOfView, x => target.fieldOfView = x, endValue, duration).Target(target);
 

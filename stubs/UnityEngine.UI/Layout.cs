@@ -1,12 +1,6 @@
-// Stand-in for Unity's UnityEngine.UI layout and UnityEngine.TextAnchor (not the engine): layout groups and ContentSizeFitter keep their
+// Stand-in for Unity's UnityEngine.UI layout (not the engine): layout groups and ContentSizeFitter keep their
 // settings; LayoutRebuilder has nothing to lay out, since nothing is drawn.
 using UnityEngine.EventSystems;
-
-namespace UnityEngine
-{
-    /// <summary>Where text or children sit in their rect.</summary>
-    public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
-}
 
 namespace UnityEngine.UI
 {

@@ -1,19 +1,7 @@
-// Stand-in for Unity's UnityEngine.UI mesh modifiers (not the engine): BaseMeshEffect, VertexHelper and UIVertex;
+// Stand-in for Unity's UnityEngine.UI mesh modifiers (not the engine): BaseMeshEffect and VertexHelper;
 // VertexHelper keeps a list of vertices that a mesh effect reads and rewrites.
 using System.Collections.Generic;
 using UnityEngine.EventSystems;
-
-namespace UnityEngine
-{
-    /// <summary>One vertex of a UI mesh.</summary>
-    public struct UIVertex
-    {
-        public Vector3 position;
-        public Color32 color;
-        public Vector4 uv0;
-        public Vector4 uv2;
-    }
-}
 
 namespace UnityEngine.UI
 {
