@@ -1,5 +1,5 @@
 // Stand-in for DOTween's UI shortcuts (not the library): DOFade/DOColor on UI graphics (Image, Text, TextMeshPro...),
-// DOFillAmount and DOBlendableColor on images, DOFade on CanvasGroup, anchored position and size on RectTransform.
+// DOFillAmount and DOBlendableColor on images, DOText on Text, DOFade on CanvasGroup, anchored position and size on RectTransform.
 using DG.Tweening.Core;
 using UnityEngine;
 using UnityEngine.UI;
@@ -30,6 +30,17 @@ namespace DG.Tweening
 
         public static TweenerCore<float> DOFillAmount(this Image target, float endValue, float duration)
             => DOTween.To(() => target.fillAmount, x => target.fillAmount = x, endValue, duration).Target(target);
+
+        /// <summary>Types <paramref name="endValue"/> over the text, one character after another, from the first.</summary>
+        public static TweenerCore<float> DOText(this Text target, string endValue, float duration)
+        {
+            string from = "";
+            return DOTween.To(() => { from = target.text; return 0f; }, x =>
+            {
+                int shown = Mathf.Clamp(Mathf.RoundToInt(endValue.Length * x), 0, endValue.Length);
+                target.text = endValue.Substring(0, shown) + (from.Length > shown ? from.Substring(shown) : "");
+            }, 1f, duration).Target(target);
+        }
 
         public static TweenerCore<float> DOFade(this CanvasGroup target, float endValue, float duration)
             => DOTween.To(() => target.alpha, x => target.alpha = x, endValue, duration).Target(target);

@@ -39,6 +39,12 @@ namespace UnityEngine.UI
 
         public FitMode horizontalFit { get => m_HorizontalFit; set => m_HorizontalFit = value; }
         public FitMode verticalFit { get => m_VerticalFit; set => m_VerticalFit = value; }
+
+        /// <summary>Would size the rect to its content's preferred width; no text or images are measured, so the size stays.</summary>
+        public virtual void SetLayoutHorizontal() { }
+
+        /// <summary>Would size the rect to its content's preferred height; the size stays.</summary>
+        public virtual void SetLayoutVertical() { }
     }
 
     public static class LayoutRebuilder
