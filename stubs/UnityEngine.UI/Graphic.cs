@@ -12,7 +12,19 @@ namespace UnityEngine.UI
         [SerializeField] bool m_RaycastTarget = true;
 
         public virtual Color color { get => m_Color; set => m_Color = value; }
-        public virtual Material material { get => m_Material; set => m_Material = value; }
+        static Material s_DefaultMaterial;
+
+        /// <summary>The material set on this graphic, else the one default UI material all graphics share.</summary>
+        public virtual Material material
+        {
+            get
+            {
+                if (m_Material != null) return m_Material;
+                if (s_DefaultMaterial == null) s_DefaultMaterial = new Material((Shader)null) { name = "Default UI Material" };
+                return s_DefaultMaterial;
+            }
+            set => m_Material = value;
+        }
         public virtual bool raycastTarget { get => m_RaycastTarget; set => m_RaycastTarget = value; }
         public RectTransform rectTransform => transform as RectTransform;
     }
