@@ -103,6 +103,9 @@ namespace DG.Tweening
         public static TweenerCore<int> To(DOGetter<int> getter, DOSetter<int> setter, int endValue, float duration)
             => Start(new TweenerCore<int>(getter, setter, endValue, duration, (a, b, t) => (int)Math.Round(a + (b - a) * t), (a, b) => a + b, (a, b) => Math.Abs(b - a)));
 
+        public static TweenerCore<uint> To(DOGetter<uint> getter, DOSetter<uint> setter, uint endValue, float duration)
+            => Start(new TweenerCore<uint>(getter, setter, endValue, duration, (a, b, t) => (uint)Math.Max(0.0, Math.Round(a + ((double)b - a) * t)), (a, b) => a + b, (a, b) => Math.Abs((float)b - a)));
+
         public static TweenerCore<Vector2> To(DOGetter<Vector2> getter, DOSetter<Vector2> setter, Vector2 endValue, float duration)
             => Start(new TweenerCore<Vector2>(getter, setter, endValue, duration, Vector2.LerpUnclamped, (a, b) => a + b, Vector2.Distance));
 
