@@ -1,4 +1,4 @@
-// Stand-in host API (not part of Unity): what the host program and the tests call to play the engine's part.
+// Stand-in for Unity's player host (not the engine): the API the host program and the tests call to play the engine's part (step frames, register scenes and resources, set input).
 using System;
 using System.Collections.Generic;
 using UnityEngine.SceneManagement;
@@ -29,6 +29,16 @@ namespace UnityEngine.StandIn
             return go;
         }
 
+        /// <summary>Makes a data asset as if loaded from disk: its fields are filled first, then Awake and OnEnable run (CreateInstance runs them at once).</summary>
+        public static T Asset<T>(string name, Action<T> fill = null) where T : ScriptableObject
+        {
+            var so = (T)Activator.CreateInstance(typeof(T), true);
+            so.name = name;
+            fill?.Invoke(so);
+            Runtime.AssetCreated(so);
+            return so;
+        }
+
         /// <summary>Resources.Load/LoadAll answer what is registered here (path without extension; LoadAll by folder prefix).</summary>
         public static void RegisterResource(string path, Object asset) => Resources.Register(path, asset);
 
@@ -46,7 +56,7 @@ namespace UnityEngine.StandIn
         /// <summary>True once Application.Quit was called.</summary>
         public static bool QuitRequested => Application.s_QuitRequested;
 
-        /// <summary>Forgets all objects, scenes, registrations, input and clocks (for tests).</summary>
+        /// <summary>Forgets all objects, scenes, registrations, input and clocks (for tests); persistentDataPath and PlayerPrefs are read again from UNITY_PERSISTENT_DATA_PATH.</summary>
         public static void Reset()
         {
             Runtime.Reset();
@@ -58,6 +68,8 @@ namespace UnityEngine.StandIn
             Shader.ResetGlobals();
             Time.Reset();
             Application.s_QuitRequested = false;
+            Application.ResetPaths();
+            PlayerPrefs.Reload();
         }
     }
 }
