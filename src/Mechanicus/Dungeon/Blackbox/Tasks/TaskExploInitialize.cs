@@ -20,7 +20,6 @@ using UnityEngine;
 using Mechanicus.Data.DungeonEvents;
 using Mechanicus.Dungeon.UI;
 using Mechanicus.ArkMechanicus.UI;
-using Cainos.LucidEditor;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

@@ -326,10 +326,10 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 			// Clicking the button of a skill whose prepare task is already running toggles it off.
 			// The cancel sound is queued while that task is still in the blackbox, then the
 			// routine is cleared and the unit falls back to its default control task.
-			if(this.BlackboxManager.GetSubTask(skill.GetBehaviourTask().GetTaskPrepare().GetType()) != null)
+			if(BlackboxManager.GetSubTask(skill.GetBehaviourTask().GetTaskPrepare().GetType()) != null)
 			{
 				this.TryPlayCancelSfx();
-				this.BlackboxManager.ClearBlackboxRoutine();
+				BlackboxManager.ClearBlackboxRoutine();
 				this.ExecuteSkill(this.GetDefaultTask());
 				return;
 			}
@@ -389,10 +389,10 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 			// already running.
 			if(hasPrepare == false)
 			{
-				if(this.BlackboxManager.GetSubTask(skill.GetBehaviourTask().GetTaskExecute().GetType()) != null)
+				if(BlackboxManager.GetSubTask(skill.GetBehaviourTask().GetTaskExecute().GetType()) != null)
 				{
 					this.TryPlayCancelSfx();
-					this.BlackboxManager.ClearBlackboxRoutine();
+					BlackboxManager.ClearBlackboxRoutine();
 					this.StartBlackboxRoutine(this.Execute(this.GetDefaultTask()));
 					return;
 				}
@@ -431,7 +431,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 		{
 			// During move preparation, cancel does nothing until a move has been picked. With a
 			// move selected, the first cancel goes back through the normal cancel path.
-			TaskINodeSkillableSkillMovePrepare task = this.BlackboxManager.GetSubTask<TaskINodeSkillableSkillMovePrepare>(false);
+			TaskINodeSkillableSkillMovePrepare task = BlackboxManager.GetSubTask<TaskINodeSkillableSkillMovePrepare>(false);
 			if(task != null && !task.hasMoveSelected)
 				return;
 
@@ -446,7 +446,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 			// The cancel sound must be looked up before ClearBlackboxRoutine, because it reads the
 			// skill from the prepare task that the clear removes.
 			this.TryPlayCancelSfx();
-            this.BlackboxManager.ClearBlackboxRoutine();
+            BlackboxManager.ClearBlackboxRoutine();
 			this.StartBlackboxRoutine(this.Execute(this.GetDefaultTask()));
 
 			// Blur is queued after the default task starts, so skill focus is removed once control
@@ -459,7 +459,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 			string cancelSoundName = null;
 			// Only the first prepare task whose skill has a non-empty cancel event is used. A null
 			// list, or no such task, plays nothing.
-			List<ITaskSub> tasks = this.BlackboxManager.GetSubTasks(Config.TaskConfig.SUBTASK_TYPE.SKILL);
+			List<ITaskSub> tasks = BlackboxManager.GetSubTasks(Config.TaskConfig.SUBTASK_TYPE.SKILL);
 
 			if(tasks == null)
 				return;

@@ -9,7 +9,6 @@ using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.Vfxs;
 using UnityEngine;
 using ZenveVik.AssetLibrary;
-using FluentBehaviorTree;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

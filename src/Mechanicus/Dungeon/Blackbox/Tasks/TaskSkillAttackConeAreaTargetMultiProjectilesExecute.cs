@@ -8,7 +8,6 @@ using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
 using DG.Tweening;
 using ZenveVik.PathFinding;
-using Sirenix.Serialization.Utilities;
 using ZenveVik.Utils;
 using System.Collections.Generic;
 using System.Linq;

@@ -5,7 +5,6 @@ using ZenveVik.Engine3D;
 using ZenveVik.Inputs;
 using ZenveVik.PathFinding;
 using ZenveVik.Utils;
-using FullInspector;
 using I2.Loc;
 using Mechanicus.Data.Constants;
 using Mechanicus.Dungeon.Config;

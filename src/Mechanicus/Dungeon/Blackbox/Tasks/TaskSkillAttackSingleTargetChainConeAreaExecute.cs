@@ -11,7 +11,6 @@ using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
 using UnityEngine;
-using UnityEngine.VR.WSA;
 using Vectrosity;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks

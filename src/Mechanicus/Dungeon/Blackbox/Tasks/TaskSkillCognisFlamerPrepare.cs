@@ -1,5 +1,4 @@
 using UnityEngine;
-using FluentBehaviorTree;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
@@ -7,7 +6,6 @@ using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.Vfxs;
 
-using Sirenix.Utilities;
 using ZenveVik.AssetLibrary;
 using Mechanicus.Dungeon.Data.Libraries;
 using Core = Mechanicus.Dungeon.Config.NodeConfig;

@@ -9,6 +9,7 @@ using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
 using UnityEngine;
+using Sirenix.Utilities;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

@@ -8,10 +8,8 @@ using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.Vfxs;
-using Sirenix.Utilities;
 using UnityEngine;
 using ZenveVik.AssetLibrary;
-using FluentBehaviorTree;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

@@ -11,7 +11,6 @@ using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Timelines;
 using UnityEngine;
 using I2.Loc;
-using Sirenix.Utilities;
 using Vectrosity;
 using ZenveVik.AssetLibrary;
 using ZenveVik.Utils;

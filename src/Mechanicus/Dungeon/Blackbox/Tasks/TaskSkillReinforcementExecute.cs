@@ -11,7 +11,6 @@ using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.Vfxs;
-using Sirenix.Utilities;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

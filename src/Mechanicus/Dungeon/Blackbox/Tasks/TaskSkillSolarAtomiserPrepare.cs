@@ -1,5 +1,4 @@
 using UnityEngine;
-using FluentBehaviorTree;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Data.Skills;

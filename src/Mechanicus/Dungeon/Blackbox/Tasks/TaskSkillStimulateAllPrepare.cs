@@ -3,7 +3,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using UniRx;
 
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Data.Buffs;
@@ -16,7 +15,6 @@ using Mechanicus.Dungeon.Config;
 using Mechanicus.Data.Constants;
 
 using Sirenix.Serialization;
-using Sirenix.Utilities;
 
 
 using I2;

@@ -2,7 +2,6 @@ using UnityEngine;
 
 using System.Collections;
 using System.Collections.Generic;
-using UniRx;
 
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Data.Buffs;
@@ -15,7 +14,6 @@ using Mechanicus.Dungeon.Config;
 using Mechanicus.Data.Constants;
 
 using Sirenix.Serialization;
-using Sirenix.Utilities;
 
 
 using I2;

@@ -3,7 +3,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using UniRx;
 
 using ZenveVik.AssetLibrary;
 using Mechanicus.Dungeon.Entities;
@@ -19,8 +18,8 @@ using Mechanicus.Dungeon.Vfxs;
 using Mechanicus.Data.Constants;
 
 using Sirenix.Serialization;
-using Sirenix.Utilities;
 
+using Sirenix.Utilities;
 
 using Mechanicus.Dungeon.Data;
 using I2;

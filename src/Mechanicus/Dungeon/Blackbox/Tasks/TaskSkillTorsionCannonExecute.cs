@@ -7,7 +7,6 @@ using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.Vfxs;
 using UnityEngine;
 using ZenveVik.AssetLibrary;
-using FluentBehaviorTree;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {
