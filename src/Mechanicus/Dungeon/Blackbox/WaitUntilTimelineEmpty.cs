@@ -1,3 +1,4 @@
+using System.Linq;
 using Mechanicus.Dungeon.Timelines;
 using UnityEngine;
 
@@ -17,10 +18,10 @@ namespace Mechanicus.Dungeon.Blackbox
 		{
 			get
 			{
-                TimelineLayer[] layers = BlackboxManager.timeline.GetLayers();
+                TimelineLayer[] layers = BlackboxManager.timeline.GetLayers().ToArray();
                 for (int i = 0; i < layers.Length; i++)
                 {
-                    TimelineSubLayer[] subLayers = layers[i].GetSubLayers();
+                    TimelineSubLayer[] subLayers = layers[i].GetSubLayers().ToArray();
                     for (int j = 0; j < subLayers.Length; j++)
                     {
                         // One sub-layer that is not empty is enough to keep waiting.
@@ -56,7 +57,7 @@ namespace Mechanicus.Dungeon.Blackbox
         {
             get
             {
-                TimelineSubLayer[] subLayers = BlackboxManager.timeline.GetLayer(layer).GetSubLayers();
+                TimelineSubLayer[] subLayers = BlackboxManager.timeline.GetLayer(layer).GetSubLayers().ToArray();
                 for (int i = 0; i < subLayers.Length; i++)
                 {
                     if ((subLayers[i]).GetNbSteps() != 0)

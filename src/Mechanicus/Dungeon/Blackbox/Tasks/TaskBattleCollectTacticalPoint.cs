@@ -36,7 +36,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                 INodeHacker nodeHacker = nodeControllable as INodeHacker;
                 if (nodeHacker == null)
                     continue;
-                IList<INodeTacticalPointCollectable> collectables = SearchINodeControllableFactory.GetNodeCollectables(nodeControllable);
+                IList<INodeTacticalPointCollectable> collectables = new List<INodeTacticalPointCollectable>(SearchINodeControllableFactory.GetNodeCollectables(nodeControllable));
                 foreach (INodeTacticalPointCollectable collectable in collectables)
                 {
                     int nbTacticalPoint = SearchINodeTacticalPointCollectableConstraints.GetTacticalPointCollectable(nodeHacker, collectable);
@@ -72,7 +72,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                 INodeHacker nodeHacker = nodeControllable as INodeHacker;
                 if (nodeHacker == null)
                     continue;
-                IList<INodeTacticalPointCollectable> collectables = SearchINodeControllableFactory.GetNodeCollectables(nodeControllable);
+                IList<INodeTacticalPointCollectable> collectables = new List<INodeTacticalPointCollectable>(SearchINodeControllableFactory.GetNodeCollectables(nodeControllable));
                 foreach (INodeTacticalPointCollectable collectable in collectables)
                 {
                     int nbTacticalPoint = SearchINodeTacticalPointCollectableConstraints.GetTacticalPointCollectable(nodeHacker, collectable);

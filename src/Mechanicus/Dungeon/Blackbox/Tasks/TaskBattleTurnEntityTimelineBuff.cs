@@ -26,7 +26,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
         public override IEnumerator Execute()
         {
-            if ( !this.turnEntity.CanExecute() )
+            if ( !((ITurnEntity)this.turnEntity).CanExecute(0) )
             {
                 yield break;
             }

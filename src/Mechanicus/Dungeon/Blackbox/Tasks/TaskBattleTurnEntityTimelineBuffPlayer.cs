@@ -29,7 +29,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
         {
             // When the entity cannot execute, nothing is removed and no next turn is started from
             // here.
-            if ( !this.turnEntity.CanExecute() )
+            if ( !((ITurnEntity)this.turnEntity).CanExecute(0) )
             {
                 yield break;
             }

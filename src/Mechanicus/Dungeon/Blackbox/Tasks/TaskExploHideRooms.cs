@@ -29,7 +29,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                 // ones. With a count of 2 and five revealable tiles, two are shown.
                 var canReveal = nbHiddenEvents > 0f && roomTile.CanReveal();
                 roomTile.SetDisplay(canReveal);
-                if (canReveal) nbHiddenEvents -= 1f;
+                if (canReveal) nbHiddenEvents -= 1;
             }
 
             yield break;

@@ -41,7 +41,7 @@ public class TaskINodeDestroyableDisintegrate : TaskItem<INodeDestroyable>
 			}
 		}
 		// The tile state is recalculated before the despawn so the tiles it occupied are updated.
-		yield return Execute(new TaskNodeRefreshState(item.Get(), forceTileCalcul: true, forceArcVisual: false));
+		yield return Execute(new TaskNodeRefreshState(item.Get(), true, false));
 		yield return Execute(new TaskNodeDespawn(item.Get()));
 		if (item is NodeNecronLordAgrolekh)
 		{

@@ -25,6 +25,6 @@ public class TaskINodeDestroyableKnockOut : TaskItem<INodeDestroyable>
 			yield return Execute(new TaskINodeTacticalPointRefresh(nodeTactical));
 			yield return Execute(new TaskINodeTacticalPointTryCollect(nodeTactical));
 		}
-		yield return Execute(new TaskNodeRefreshState(item.Get(), forceTileCalcul: true, forceArcVisual: false));
+		yield return Execute(new TaskNodeRefreshState(item.Get(), true, false));
 	}
 }

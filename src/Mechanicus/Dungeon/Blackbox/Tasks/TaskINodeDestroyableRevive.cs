@@ -33,7 +33,7 @@ public class TaskINodeDestroyableRevive : TaskItem<INodeDestroyable>
 			yield return Execute(new TaskINodeTacticalPointRefresh(nodeTactical));
 		}
 		// Unlike a knockout, the arc visual is also forced here.
-		yield return Execute(new TaskNodeRefreshState(item.Get(), forceTileCalcul: true, forceArcVisual: true));
+		yield return Execute(new TaskNodeRefreshState(item.Get(), true, true));
 		yield return Execute(new TaskBattleGlobalRefresh().SetRevive(item));
 		// Waits again so callers continue only after the revival has finished playing.
 		yield return WaitUntilTimelineEmpty.Default;

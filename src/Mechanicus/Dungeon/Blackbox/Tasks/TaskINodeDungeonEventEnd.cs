@@ -28,7 +28,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             {
                 yield return Execute(new TaskTutorialPopup(
                     UITutoStoryManager.POSITION.MIDDLE,
-                    ZenveVik.AssetLibrary.AssetLibrary.Get<Data.Libraries.StoryLibrary>().tutoExploEndEventFight.messages,
+                    ZenveVik.AssetLibrary.AssetLibrary.Get<Mechanicus.Data.Libraries.StoryLibrary>().tutoExploEndEventFight.messages,
                     SaveManager.Get().dataArk.story.tutoExploEndEventFight
                 ));
             }

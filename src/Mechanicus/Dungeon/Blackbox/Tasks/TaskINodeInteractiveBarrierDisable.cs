@@ -13,7 +13,7 @@ public class TaskINodeInteractiveBarrierDisable : TaskINodeInteractive<NodeBarri
 	public override IEnumerator Execute()
 	{
 		AddAction(new ActionNodeBarrierDisable(nodeInteractive));
-		nodeInteractive.data.SetWalkable(canWalk: true);
+		nodeInteractive.data.SetWalkable(true);
 		yield break;
 	}
 }

@@ -13,7 +13,7 @@ public class TaskINodeInteractiveBarrierEnable : TaskINodeInteractive<NodeBarrie
 	public override IEnumerator Execute()
 	{
 		AddAction(new ActionNodeBarrierEnable(nodeInteractive));
-		nodeInteractive.data.SetWalkable(canWalk: false);
+		nodeInteractive.data.SetWalkable(false);
 		yield break;
 	}
 }

@@ -13,7 +13,7 @@ public class TaskINodeInteractiveBarrierWallDisable : TaskINodeInteractive<NodeB
 	public override IEnumerator Execute()
 	{
 		AddAction(new ActionNodeBarrierWallDisable(nodeInteractive));
-		nodeInteractive.data.SetWalkable(canWalk: true);
+		nodeInteractive.data.SetWalkable(true);
 		yield break;
 	}
 }

@@ -97,7 +97,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
         {
             if (refresh)
             {
-                yield return Execute(new TaskNodeRefreshState(item.Get(), shouldRefreshFocusableState: true));
+                yield return Execute(new TaskNodeRefreshState(item.Get(), true));
             }
         }
     }

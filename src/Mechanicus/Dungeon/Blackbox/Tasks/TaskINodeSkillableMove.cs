@@ -476,9 +476,9 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                     break;
                 }
 
-                for (int j = nodeMovable.GetGridNodes(path[i]).Length - 1; j >= 0; --j)
+                for (int j = nodeMovable.GetGridNodes(path[i]).Count() - 1; j >= 0; --j)
                 {
-                    GridNode gridNode = nodeMovable.GetGridNodes(path[i])[j];
+                    GridNode gridNode = nodeMovable.GetGridNodes(path[i]).ElementAt(j);
                     // A null node means the footprint runs off the grid, so the move cannot go on.
                     if (gridNode == null)
                     {

@@ -102,7 +102,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 				
 				foreach (ISkill skill in skills)
 				{
-					if (skill.GetInfo().CanExecute(true) != SkillInfo.CAN_EXECUTE_RESULT.OK)
+					if (skill.GetInfo().CanExecute(true) != Config.ActionErrorConfig.ERROR.NONE)
 						continue;
 
 					TargetDestroyableSearch search = new TargetDestroyableSearch(nodeSkillable, skill.Get<SkillBehaviourTarget>().GetDefaultInfo());

@@ -55,7 +55,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 			if (state == STATE.SCANNED)
 			{
 				AppendStep(new StepCameraCenter(BattleManager.engine3D.containerCamera, nodeDestroyable.GetCenterPosition(), 2f));
-				AddAction(new ActionNodePlayerResourceBlackstoneAdd(DungeonManager.GetMechanicus(), AssetLibrary.Get<MechanicusLibrary>().gameplayConfig.GetRewardNecronPropsScannedBlackstone(), item.transform));
+				AddAction(new ActionNodePlayerResourceBlackstoneAdd(DungeonManager.GetMechanicus(), AssetLibrary.Get<MechanicusLibrary>().gameplayConfig.GetRewardNecronPropsScannedBlackstone(), item.transform, true));
 				AppendStep(new StepFmodEventPlayOneShot("event:/UI/UI_FIGHT/M_UI_fight_MachineSpirit_Critical"));
 				// The gain text is shown on source, so source must not be null for the SCANNED
 				// state.

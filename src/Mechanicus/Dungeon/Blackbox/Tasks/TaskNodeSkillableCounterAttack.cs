@@ -81,7 +81,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             Debug.Log(skill);
             // The skill is only run when its check passes; a failing check skips the counter skill
             // without error.
-            if (skill.GetInfo().CanExecute(false) != TaskConfig.EXECUTE_STATE.SUCCESS)
+            if (skill.GetInfo().CanExecute(false) != ActionErrorConfig.ERROR.NONE)
             {
                 yield break;  
             }

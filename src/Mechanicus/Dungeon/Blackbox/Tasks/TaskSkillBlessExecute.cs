@@ -29,8 +29,8 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             yield return base.Execute();
             // The target is treated as buffable; each buff is added through this reference.
             INodeBuffable buffable = target as INodeBuffable;
-            AppendStep(new StepINodeLookAt(base.Item, target.GetCenterPosition()));
-            AppendStep(new StepINodeAnimateStateFactory(base.Item, NodeConfig.TRIGGER.Praying));
+            AppendStep(new StepINodeLookAt(base.item, target.GetCenterPosition()));
+            AppendStep(new StepINodeAnimateStateFactory(base.item, NodeConfig.TRIGGER.Praying));
             // Wait lets the praying animation reach its peak before the VFX and buffs appear.
             AppendStep(new StepWait(1.4f));
             AppendStep(new StepVFXPlay<VFX>(AssetLibrary.Get<VFXLibrary>().prayerUsed, target.GetCenterPosition()));
@@ -40,7 +40,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                 yield return Execute(new TaskINodeBuffableAdd(buffable, buff));
             }
             AppendStep(new StepWait(0.5f));
-            yield return Execute(new TaskINodeSkillableSkillEnd(base.Item, skill));
+            yield return Execute(new TaskINodeSkillableSkillEnd(base.item, skill));
         }
     }
 }

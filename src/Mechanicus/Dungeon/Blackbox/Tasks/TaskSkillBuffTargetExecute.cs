@@ -23,7 +23,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks {
 			foreach (TargetBuffableInfo target in targetSearch.GetTargets()) {
 				// A new target info is made for each target and given the default target info
 				// before buffs are added to it.
-				TargetBuffableInfo targetBuffable = new TargetBuffableInfo (target.GetTarget ());
+				TargetBuffableInfo targetBuffable = new TargetBuffableInfo (item, target.GetTarget ());
 				targetBuffable.SetResearcher (bTarget.GetDefaultInfo ());
 				foreach (Mechanicus.Dungeon.Data.Buffs.Buff buff in skill.Get<SkillBehaviourTargetBuffable> ().GetBuffs ()) {
 					yield return Execute (new TaskINodeBuffableAdd (targetBuffable.GetTarget (), buff));

@@ -35,10 +35,10 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 			yield return base.Execute();
 			AppendStep(new StepFmodEventPlayOneShot("event:/UI/UI_ARMES_et_UTILITIES/M_UI_ThePactOfTheMachine_USE", 0f));
 			AppendStep(new StepCameraCenter(BattleManager.engine3D.containerCamera, target.GetCenterPosition(), 2f));
-			AppendStep(new StepINodeLookAt(base.Item, target.GetCenterPosition()));
-			AppendStep(new StepINodeAnimateStateFactory(base.Item, NodeConfig.TRIGGER.Command));
+			AppendStep(new StepINodeLookAt(base.item, target.GetCenterPosition()));
+			AppendStep(new StepINodeAnimateStateFactory(base.item, NodeConfig.TRIGGER.Command));
 			AppendStep(new StepWait(1.2f));
-			TargetDestroyableSearch searchTroops = new TargetDestroyableSearch(base.Item, skill.Get<SkillBehaviourTarget>().GetDefaultInfo());
+			TargetDestroyableSearch searchTroops = new TargetDestroyableSearch(base.item, skill.Get<SkillBehaviourTarget>().GetDefaultInfo());
 			searchTroops.SearchTarget();
 			// First pass only marks each troop that has a usable attack with a buff VFX, so every
 			// marker is queued before any shot is resolved.
@@ -89,7 +89,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 				yield return WaitUntilTimelineEmpty.Default;
 			}
 			yield return WaitUntilTimelineEmpty.Default;
-			yield return Execute(new TaskINodeSkillableSkillEnd(base.Item, skill));
+			yield return Execute(new TaskINodeSkillableSkillEnd(base.item, skill));
 		}
 	}
 }

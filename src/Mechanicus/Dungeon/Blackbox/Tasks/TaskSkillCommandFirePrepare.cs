@@ -52,9 +52,9 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
         IEnumerator ITaskInitializable.Initialize()
         {
-            searchTroops = new TargetDestroyableSearch(base.Item, skill.Get<SkillBehaviourTarget>().GetDefaultInfo());
+            searchTroops = new TargetDestroyableSearch(base.item, skill.Get<SkillBehaviourTarget>().GetDefaultInfo());
             // Troops are searched once at initialization; the list is not refreshed while aiming.
-            searchTroops.SearchTarget(targetable: true);
+            searchTroops.SearchTarget(true);
             foreach (TargetDestroyableInfo target in searchTroops.GetTargets())
             {
                 if (target.GetTarget().IsTroop())
@@ -124,7 +124,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             }
             else
             {
-                StartBlackboxRoutine(Execute(new TaskSkillCommandFireExecute(base.Item, skill, obj)));
+                StartBlackboxRoutine(Execute(new TaskSkillCommandFireExecute(base.item, skill, obj)));
             }
         }
 
@@ -199,7 +199,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
         private void ShowUi()
         {
-            AppendStep(new StepHUDINodeUnSelect(base.Item));
+            AppendStep(new StepHUDINodeUnSelect(base.item));
             foreach (TroopData troop in troopsInRange)
             {
                 if (troop.attackSkill != null)
@@ -216,7 +216,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
         private void HideUi()
         {
             HideTargetingUi();
-            AppendStep(new StepHUDINodeSelect(base.Item));
+            AppendStep(new StepHUDINodeSelect(base.item));
             foreach (TroopData troop in troopsInRange)
             {
                 AppendStep(new StepHUDINodeUnSelect(troop.troop));

@@ -112,8 +112,8 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                 yield return Execute(new TaskEntitySpawnFactory(
                     enityFireball,
                     spawnGridNode.Position,
-                    address: null,
-                    markup: true));
+                    null,
+                    true));
 
                 // Trails stay off while the unit is teleported onto its tile, so no streak is
                 // drawn from its spawn origin. They are cleared and turned back on only after it
@@ -241,8 +241,8 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                 yield return Execute(new TaskEntitySpawnFactory(
                     enityFireball,
                     spawnGridNode.Position,
-                    address: null,
-                    markup: true));
+                    null,
+                    true));
 
                 AddAction(new ActionINodeTeleport(enityFireball.Node, spawnGridNode.Position, true));
 

@@ -107,7 +107,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 		/// </summary>
 		protected override void CustomShowMainTarget()
 		{
-			List<INodeTacticalPointCollectable> tacticalPointCollectables = SearchINodeTacticalPointCollectableFactory.GetAllCollectable();
+			List<INodeTacticalPointCollectable> tacticalPointCollectables = SearchINodeTacticalPointCollectableFactory.GetAllCollectable().ToList();
 			foreach (INodeTacticalPointCollectable collectable in tacticalPointCollectables)
 			{
 				AppendStep(new StepHUDTacticalPointBarHide(collectable));
@@ -125,7 +125,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 		/// </summary>
 		protected override void CustomHideMainTarget()
 		{
-			List<INodeTacticalPointCollectable> tacticalPointCollectables = SearchINodeTacticalPointCollectableFactory.GetAllCollectable();
+			List<INodeTacticalPointCollectable> tacticalPointCollectables = SearchINodeTacticalPointCollectableFactory.GetAllCollectable().ToList();
 			foreach (INodeTacticalPointCollectable collectable in tacticalPointCollectables)
 			{
 				AppendStep(new StepHUDTacticalPointBarShow(collectable));

@@ -84,7 +84,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             AddAction<ActionINodeTeleport>(new ActionINodeTeleport(item, destination + Vector3.up * elevation, true));
             // The teleport puts the unit 20 units above the destination, so the fall starts from
             // directly overhead; the refresh makes the node state follow the new position.
-            yield return Execute(new TaskNodeRefreshState(item.Get(), sendById: true, forceRefresh: true));
+            yield return Execute(new TaskNodeRefreshState(item.Get(), true, true));
 
             //Move Part two
             AppendStep(new StepCameraCenter(BattleManager.engine3D.containerCamera, destination));
@@ -104,7 +104,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             AddAction<ActionINodeTeleport>(new ActionINodeTeleport(item, destination, true));
             // A second teleport onto the destination itself sets the final resting position after
             // the fall tween.
-            yield return Execute(new TaskNodeRefreshState(item.Get(), sendById: true, forceRefresh: true));
+            yield return Execute(new TaskNodeRefreshState(item.Get(), true, true));
 
             //Clean triggers
             AppendStep(new StepNodeCleanTriggerEvents(this.item.Get()));

@@ -48,23 +48,23 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             {
                 // No living reserve troop: the skill fails and ends without animation.
                 AddStepError();
-                yield return Execute(new TaskINodeSkillableSkillEnd(base.Item, skill));
+                yield return Execute(new TaskINodeSkillableSkillEnd(base.item, skill));
                 yield break;
             }
             List<INodePlayable> spawned = null;
             int? overrideInitiative = null;
-            if (base.Item is INodeControllable)
+            if (base.item is INodeControllable)
             {
                 // A controllable caster gives the spawned unit the current turn's initiative, so
                 // it joins the turn order at the same point.
                 if (BattleManager.TurnManager.GetCurrentTurnEntity() is TurnEntityControllable turnEntityControllable)
                 {
-                    overrideInitiative = turnEntityControllable.GetInitiative();
+                    overrideInitiative = ((ITurnEntity)turnEntityControllable).GetInitiative();
                 }
             }
             // Free deployment on every 1x1 grid node, limited to a single unit; the end callback
             // records who was placed.
-            TaskBattleDeployMechanicusEntities task = new TaskBattleDeployMechanicusEntities(list, spawnOnly: true).OverrideAvailableGridNodes(BattleManager.GridManager.GetGrid(GridManager.GRID.Grid_1x1).GetNodes()
+            TaskBattleDeployMechanicusEntities task = new TaskBattleDeployMechanicusEntities(list, true).OverrideAvailableGridNodes(BattleManager.GridManager.GetGrid(GridManager.GRID.Grid_1x1).GetNodes()
                 .ToHashSet()).SetFreeDeployment().SetLimitDeployment(1)
                 .SetOnEnd(delegate (List<INodePlayable> b)
                 {
@@ -74,13 +74,13 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             {
                 task.SetOverrideInitiative(overrideInitiative.Value);
             }
-            AppendStep(new StepINodeAnimateStateFactory(base.Item, NodeConfig.TRIGGER.Hacking));
+            AppendStep(new StepINodeAnimateStateFactory(base.item, NodeConfig.TRIGGER.Hacking));
             AppendStep(new StepWait(1.2f));
-            AppendStep(new StepVFXPlay<VFX>(AssetLibrary.Get<VFXLibrary>().prayerUsed, base.Item.GetCenterPosition()));
+            AppendStep(new StepVFXPlay<VFX>(AssetLibrary.Get<VFXLibrary>().prayerUsed, base.item.GetCenterPosition()));
             yield return Execute(task);
             // Deployment may hide the skill bar and controls, so they are shown again for a
             // controllable caster.
-            if (base.Item is INodeControllable nodeControllable)
+            if (base.item is INodeControllable nodeControllable)
             {
                 AppendStep(new StepUISkillsShow(nodeControllable));
                 AppendStep(new StepUIControlShow());
@@ -88,11 +88,11 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             // If nothing was placed, the base execute step is skipped and only the skill end runs.
             if (spawned == null || spawned.Count == 0)
             {
-                yield return Execute(new TaskINodeSkillableSkillEnd(base.Item, skill));
+                yield return Execute(new TaskINodeSkillableSkillEnd(base.item, skill));
                 yield break;
             }
             yield return base.Execute();
-            yield return Execute(new TaskINodeSkillableSkillEnd(base.Item, skill));
+            yield return Execute(new TaskINodeSkillableSkillEnd(base.item, skill));
         }
     }
 }

@@ -38,7 +38,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 			// and not as soon as the trigger fires.
 			AppendStep(new StepWaitForNodeEvent(item.Get(),NodeConfig.EVENT.VFX_Orb));
 			
-			List<INodeDestroyable> nodes = SearchINodeDestroyableFactory.GetAllReviveable();
+			List<INodeDestroyable> nodes = new List<INodeDestroyable>(SearchINodeDestroyableFactory.GetAllReviveable());
 			foreach (INodeDestroyable nodeReviveable in nodes)
 			{
 				AppendStep(new StepVFXPlay<VFX>(AssetLibrary.Get<VFXLibrary>().phaseShifting, nodeReviveable.GetCenterPosition()));

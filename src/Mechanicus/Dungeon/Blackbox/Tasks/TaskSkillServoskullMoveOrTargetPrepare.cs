@@ -338,22 +338,22 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             Color color = ColorConstant.defaultWorldColor;
 
             AppendStep(new StepHUDCursorShow(
-                cursorPosition: hoveredNode.Position,
-                nodeFollow: servoskull.GetNodeRenderer(),
-                target: targetCursor,
-                offset: Vector3.up * 1.5f,
-                size: 1.0f,
-                color: color)
+                hoveredNode.Position,
+                servoskull.GetNodeRenderer(),
+                targetCursor,
+                Vector3.up * 1.5f,
+                1.0f,
+                color)
             );
 
             AppendStep(new StepHUDLineDraw(
-                node: servoskull,
-                pathVector: pathVectors,
-                color: color,
-                lineWidth: 4.0f,
-                offset: Vector3.up * 1.5f,
-                material: AssetLibrary.Get<HUDLibrary>().matPathLine,
-                nodeParent: servoskull)
+                servoskull,
+                pathVectors,
+                color,
+                4.0f,
+                Vector3.up * 1.5f,
+                AssetLibrary.Get<HUDLibrary>().matPathLine,
+                servoskull)
             );
         }
 
@@ -380,11 +380,11 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             scaleSize.y = 1;
 
             AppendStep(new StepHUDObjectShow(
-                uniqueID: "NoosphereRadius",
-                objectSH: AssetLibrary.Get<ShapeLibrary>().prefabNoosphereRadius,
-                objectPosition: destination.Position,
-                destinationPosition: destination.Position,
-                scale: scaleSize));
+                "NoosphereRadius",
+                AssetLibrary.Get<ShapeLibrary>().prefabNoosphereRadius,
+                destination.Position,
+                destination.Position,
+                scaleSize));
 
             var targetResearcher = servoskull.GetTargetResearcher();
 
@@ -423,7 +423,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
         private void HideHUD()
         {
-            AppendStep(new StepHUDLineHide(node: servoskull));
+            AppendStep(new StepHUDLineHide(servoskull));
             AppendStep(new StepUIMouseInfoHide());
             AppendStep(new StepHUDTacticalPointCostHide());
 
@@ -436,11 +436,11 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             AppendStep(new StepHUDGridRadiusNodeHide(null));
             // These IDs are built from the item's hash code and must match the IDs the shapes were
             // shown with.
-            AppendStep(new StepHUDShapeHide(uniqueID: item.GetHashCode() + "attackable"));
-            AppendStep(new StepHUDShapeHide(uniqueID: item.GetHashCode() + "walkable"));
-            AppendStep(new StepHUDShapeHide(uniqueID: item.GetHashCode() + "walkableNoosphere"));
+            AppendStep(new StepHUDShapeHide(item.GetHashCode() + "attackable"));
+            AppendStep(new StepHUDShapeHide(item.GetHashCode() + "walkable"));
+            AppendStep(new StepHUDShapeHide(item.GetHashCode() + "walkableNoosphere"));
             AppendStep(new StepHUDTileGlitchesStop());
-            AppendStep(new StepHUDObjectHide(uniqueID: "NoosphereRadius"));
+            AppendStep(new StepHUDObjectHide("NoosphereRadius"));
         }
     }
 }

@@ -30,7 +30,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             yield return base.Execute();
 
             // anim speak
-            AppendStep(new StepINodeAnimateStateFactory(item, NodeConfig.TRIGGER.Command, interupt: true));
+            AppendStep(new StepINodeAnimateStateFactory(item, NodeConfig.TRIGGER.Command, true));
 
             // wait before vfx
             AppendStep(new StepWait(0.5f));
