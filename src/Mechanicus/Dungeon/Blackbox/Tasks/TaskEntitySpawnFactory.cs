@@ -23,7 +23,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
         protected SavedNode injectData = null;
         protected bool showBeforeInject = false;
 
-        public TaskEntitySpawnFactory(IEntity entity, Vector3 position, Action<IEntity> onSetup, bool initialize, EntityData entityData = null)
+        public TaskEntitySpawnFactory(IEntity entity, Vector3 position, Action<IEntity> onSetup = null, bool initialize = true, EntityData entityData = null)
         {
             this.entity = entity;
             this.position = position;
@@ -70,7 +70,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             yield return Execute(new TaskBattleObjectivesRefresh());
         }
 
-        public TaskEntitySpawnFactory InjectData(SavedNode data, bool showBeforeInject)
+        public TaskEntitySpawnFactory InjectData(SavedNode data, bool showBeforeInject = false)
         {
             injectData = data;
             this.showBeforeInject = showBeforeInject;

@@ -11,7 +11,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 		private Buff buff;
 		private int? instanceNumber;
 
-		public TaskINodeBuffableRemove(INodeBuffable nodeBuffable, Buff buff, int? instanceNumber) : base(nodeBuffable)
+		public TaskINodeBuffableRemove(INodeBuffable nodeBuffable, Buff buff, int? instanceNumber = null) : base(nodeBuffable)
 		{
 			this.buff = buff;
 			this.instanceNumber = instanceNumber;
