@@ -8,6 +8,7 @@ using ZenveVik.Log;
 using ZenveVik.Utils;
 using JetBrains.Annotations;
 using Mechanicus.Config.Log;
+using LogConfig = Mechanicus.Config.Log.LogConfig;
 using Mechanicus.Dungeon.Blackbox.Tasks;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Level;

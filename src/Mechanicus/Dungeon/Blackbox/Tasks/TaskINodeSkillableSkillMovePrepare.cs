@@ -7,6 +7,7 @@ using UnityEngine;
 using ZenveVik.AssetLibrary;
 using ZenveVik.Inputs;
 using ZenveVik.PathFinding;
+using GridNode = ZenveVik.PathFinding.GridNode;
 using ZenveVik.Utils.BFS;
 using ZenveVik.Utils.YieldInstruction;
 using I2.Loc;
@@ -638,7 +639,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 				AstarPath.BlockUntilCalculated(fTracer);
 			}
 
-			gridPath = new GridPath(BattleManager.GridManager.GetGrid(GridManager.GRID.Grid_1x1), fTracer);
+			gridPath = new GridPath(BattleManager.GridManager.GetGrid(GridManager.GRID.Grid_1x1), fTracer, null);
 
 			// No end node means the destination cannot be reached from the flood origin. Callers
 			// then leave their state as it was.

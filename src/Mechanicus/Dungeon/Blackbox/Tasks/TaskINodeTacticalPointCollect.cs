@@ -43,7 +43,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 			this.nbTacticalPoint = nbTacticalPoint;
 		}
 
-		public TaskINodeTacticalPointCollect(INodeTacticalPointCollectable node, NodePlayer nodePlayer, int nbTacticalPoint, Vector3? position)
+		public TaskINodeTacticalPointCollect(INodeTacticalPointCollectable node, NodePlayer nodePlayer, int nbTacticalPoint, Vector3? position = null)
 			: base(node)
 		{
 			this.nodePlayer = nodePlayer;

@@ -5,6 +5,7 @@ using UnityEngine;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using ZenveVik.PathFinding;
+using GridNode = ZenveVik.PathFinding.GridNode;
 using Pathfinding;
 using Mechanicus.Dungeon.Data.Grid;
 using Mechanicus.Dungeon.Timelines;

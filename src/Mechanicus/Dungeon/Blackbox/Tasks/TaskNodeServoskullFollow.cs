@@ -38,7 +38,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             // result.
             AstarPath.BlockUntilCalculated(path);
 
-            GridPath gridPath = new GridPath((ZenveVik.PathFinding.Grid)BattleManager.GridManager.GetGrid(GridManager.GRID.Grid_Flying), path);
+            GridPath gridPath = new GridPath((ZenveVik.PathFinding.Grid)BattleManager.GridManager.GetGrid(GridManager.GRID.Grid_Flying), path, null);
 
             AddAction(new ActionINodeSkillableMoveBeganFactory(servoskull));
 

@@ -113,7 +113,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 				AppendStep(new StepHUDTacticalPointBarHide(collectable));
 			}
 
-			List<INodeDestroyable> destroyables = SearchINodeDestroyableFactory.GetAllEnemyActive(item.GetPlayer());
+			List<INodeDestroyable> destroyables = SearchINodeDestroyableFactory.GetAllEnemyActive(item.GetPlayer()).ToList();
 			foreach (INodeDestroyable enemy in destroyables)
 			{
 				AppendStep(new StepHUDTacticalPointBarShowCustom(enemy, nbCognitionToCollect));
@@ -131,7 +131,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 				AppendStep(new StepHUDTacticalPointBarShow(collectable));
 			}
 
-			List<INodeDestroyable> destroyables = SearchINodeDestroyableFactory.GetAllEnemyActive(item.GetPlayer());
+			List<INodeDestroyable> destroyables = SearchINodeDestroyableFactory.GetAllEnemyActive(item.GetPlayer()).ToList();
 			foreach (INodeDestroyable enemy in destroyables)
 			{
 				AppendStep(new StepHUDTacticalPointBarHide(enemy));

@@ -20,6 +20,7 @@ using UnityEngine;
 using ZenveVik.AssetLibrary;
 using ZenveVik.Inputs;
 using ZenveVik.PathFinding;
+using GridNode = ZenveVik.PathFinding.GridNode;
 using ZenveVik.Utils.YieldInstruction;
 using Mechanicus.Dungeon.Data.Libraries;
 

@@ -177,7 +177,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             AstarPath.StartPath(fpTracer, false);
             AstarPath.BlockUntilCalculated(fpTracer);
 
-            path = new GridPath(BattleManager.GridManager.GetGrid(GridManager.GRID.Grid_Flying), fpTracer);
+            path = new GridPath(BattleManager.GridManager.GetGrid(GridManager.GRID.Grid_Flying), fpTracer, null);
             // No reachable end node: the previous path and HUD are left as they were.
             if (path.GetLast() == null)
             {
