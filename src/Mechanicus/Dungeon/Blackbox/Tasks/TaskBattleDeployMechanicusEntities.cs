@@ -168,7 +168,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             AppendStep(new StepCameraCenter(BattleManager.engine3D.containerCamera, centerCameraPosition)
                 .DisableControlCamera());
 
-            var task = new TaskINodeSkillableNoosphereVision();
+            var task = new TaskINodeSkillableNoosphereVision(null);
             // The vision task is awaited first. Its name display is then turned off and the
             // noosphere subtask is deactivated and reactivated, which restarts it under the
             // deployment context.
@@ -445,7 +445,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             if (nodePlayableHovered != null)
                 AppendStep(new StepHUDINodeUnHover(nodePlayableHovered));
 
-            AppendStep(new StepHUDGridRadiusNodeHide());
+            AppendStep(new StepHUDGridRadiusNodeHide(null));
 
             AddAction(ObjectiveBattle.GetCurrentDeactiveAction());
 
@@ -542,7 +542,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
 
             // The old overlay is hidden before the new one is shown, so removed cells disappear.
-            AppendStep(new StepHUDGridRadiusNodeHide());
+            AppendStep(new StepHUDGridRadiusNodeHide(null));
             AppendStep(new StepHUDGridRadiusNodeShow(availableGridNodes,
                                                      node =>
                                                      {

@@ -57,7 +57,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                 // A duration of 0 makes the rotation immediate, while the zoom back to the average
                 // level uses the step's default timing.
                 AppendStep(new StepCameraRotateYTo(BattleManager.engine3D.containerCamera, rotationY + 45f, 0));
-                AppendStep(new StepCameraZoomTo(BattleManager.engine3D.containerCamera, BattleManager.engine3D.containerCamera.GetAvgZoom()));
+                AppendStep(new StepCameraZoomTo(BattleManager.engine3D.containerCamera, BattleManager.engine3D.containerCamera.GetAvgZoom(), 1.0f));
             }
         }
     }

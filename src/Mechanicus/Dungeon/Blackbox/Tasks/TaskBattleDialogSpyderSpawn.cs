@@ -56,7 +56,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                 // Rotates instantly with a duration of 0, then eases the zoom back to the average
                 // level after the close-up.
                 AppendStep(new StepCameraRotateYTo(BattleManager.engine3D.containerCamera, rotationY + 45f, 0));
-                AppendStep(new StepCameraZoomTo(BattleManager.engine3D.containerCamera, BattleManager.engine3D.containerCamera.GetAvgZoom()));
+                AppendStep(new StepCameraZoomTo(BattleManager.engine3D.containerCamera, BattleManager.engine3D.containerCamera.GetAvgZoom(), 1.0f));
             }
         }
     }

@@ -56,7 +56,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                 // The rotation is instant with a duration of 0, followed by the zoom back to the
                 // average level.
                 AppendStep(new StepCameraRotateYTo(BattleManager.engine3D.containerCamera, rotationY + 45f, 0));
-                AppendStep(new StepCameraZoomTo(BattleManager.engine3D.containerCamera, BattleManager.engine3D.containerCamera.GetAvgZoom()));
+                AppendStep(new StepCameraZoomTo(BattleManager.engine3D.containerCamera, BattleManager.engine3D.containerCamera.GetAvgZoom(), 1.0f));
             }
         }
     }

@@ -24,7 +24,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
         {            
             // The screen is faded and covered by the loading display before anything is
             // deactivated or moved, so the teardown is hidden.
-            BlackboxManager.SetCamera();
+            BlackboxManager.SetCamera(null);
             AppendStep(new StepUIPostFXMatrix(ZenveVik.AssetLibrary.AssetLibrary.Get<UIDungeonLibrary>().matPostFXBattleStart, 2f, false, false, false));
             AppendStep(new StepUILoadingShow(0));
             
@@ -64,7 +64,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             AppendStep(new StepWait(1.5f));
             
             AddAction(new ActionExploShow(false, Vector2.zero));
-            AppendStep(new StepUILoadingHide());
+            AppendStep(new StepUILoadingHide(2f));
             AppendStep(new StepUIPostFXMatrix(ZenveVik.AssetLibrary.AssetLibrary.Get<UIDungeonLibrary>().matPostFXBattleStart, 2f, true, true, false));
             
             // Runs as a clean task, which by its name starts with no earlier battle task in the

@@ -161,7 +161,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 			
 			////////////////////
 
-			yield return Execute(new TaskBattleSetRoom(BattleManager.room));
+			yield return Execute(new TaskBattleSetRoom(BattleManager.room, null, null));
 
 			// Layer counter restarts for each load pass.
 			index =  0;

@@ -22,7 +22,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
         public override IEnumerator Execute()
         {
-            if ( this.turnEntity.CanExecute() )
+            if ( this.turnEntity.CanExecute(0) )
             {
                 yield return Reinforcement();
             }

@@ -110,7 +110,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                 yield break;
             }
             
-            yield return Execute(new TaskINodeInteractiveAutoExecuteWhenAwakeGaugeIncrease(nodeInteractive));
+            yield return Execute(new TaskINodeInteractiveAutoExecuteWhenAwakeGaugeIncrease(nodeInteractive, false));
         }
     }
 }

@@ -47,7 +47,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 				goToRoom = nodeDoor.GetRoom2();
 			}
 
-            yield return Execute(new TaskMapGoToRoom(DungeonManager.map, goToRoom));
+            yield return Execute(new TaskMapGoToRoom(DungeonManager.map, goToRoom, false));
 
             yield return Execute(new TaskExploRefreshIdle());
         }

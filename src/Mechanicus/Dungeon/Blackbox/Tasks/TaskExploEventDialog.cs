@@ -45,7 +45,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
         {
             if (showDialog)
             {
-                AddAction<ActionDungeonEventDialogShow>(new ActionDungeonEventDialogShow(item, dialogInfo.dungeonEventDialog));
+                AddAction<ActionDungeonEventDialogShow>(new ActionDungeonEventDialogShow(item, dialogInfo.dungeonEventDialog, false));
             }
             AppendStep(new StepUIDungeonEventTriggerHide(item));
             AppendStep(new StepUIExploControlHide());

@@ -42,7 +42,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                 .Get<UIDungeonLibrary>()
                 .matPostFXBattleStart, 2));
 
-            AppendStep(new StepUILoadingShow());
+            AppendStep(new StepUILoadingShow(0));
             yield return WaitUntilTimelineEmpty.Default;
 
             AddAction(new ActionExploHide());

@@ -44,7 +44,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks {
                 AppendStep(new StepNodeNecronTurretStartRotate(nodeInteractive));
             }
             else {
-                AppendStep(new StepHUDINodeTextInfoShow(nodeInteractive).SetLine1(ScriptLocalization.HUD.NoTarget));
+                AppendStep(new StepHUDINodeTextInfoShow(nodeInteractive).SetLine1(ScriptLocalization.HUD.NoTarget, Color.white));
             }
 
 

@@ -22,7 +22,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
         private NodeConfig.EVENT eventNameHitEnd;
         private bool disableDialog;
 
-        public TaskINodeSkillableHitFactory(INode node, INodePlayer killer, IHitInfo hitInfo, ISkill skill, NodeConfig.EVENT eventNameHitStart, Func<INodeDestroyable, TimelineConfig.LAYER, IEnumerator> hitCallback, NodeConfig.EVENT eventNameHitEnd) : base(node)
+        public TaskINodeSkillableHitFactory(INode node, INodePlayer killer, IHitInfo hitInfo, ISkill skill = null, NodeConfig.EVENT eventNameHitStart = NodeConfig.EVENT.None, Func<INodeDestroyable, TimelineConfig.LAYER, IEnumerator> hitCallback = null, NodeConfig.EVENT eventNameHitEnd = NodeConfig.EVENT.None) : base(node)
         {
             this.killer = killer;
             this.hitInfo = hitInfo;

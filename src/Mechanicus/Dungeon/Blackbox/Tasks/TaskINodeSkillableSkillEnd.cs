@@ -59,7 +59,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks {
 				yield break;
 			}
 
-			if (!itemControllable.HasNoMoreAction ()) {
+			if (!itemControllable.HasNoMoreAction (false)) {
 				yield break;
 			}
 

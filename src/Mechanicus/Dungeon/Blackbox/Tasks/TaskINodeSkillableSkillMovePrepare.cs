@@ -207,7 +207,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 			yield return new CustomWaitForNextFrame();
 			
 			baseOutlineMove =
-				new GridBorderOutsideOutline(this.bfsBaseWalkableNodes.GetAllNodes());
+				new GridBorderOutsideOutline(this.bfsBaseWalkableNodes.GetAllNodes(), null, 0);
 
 			yield return new CustomWaitForNextFrame();
 
@@ -770,7 +770,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
 			this.selectedOutlineMove =
 				new GridBorderOutsideOutline(this.bfsSelectedWalkableNodes.GetAllNodes(),
-					new HashSet<GridNode>() {gridNodeWalkable});
+					new HashSet<GridNode>() {gridNodeWalkable}, 0);
 
 			this.ShowHudSelected();
 

@@ -117,7 +117,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 			// A cancelled machine spirit still spends the skill use but skips the attack itself.
 			if (GetMachineSpiritType() == BuffMachineSpirit.TYPE.CANCEL)
 			{
-                yield return Execute(new TaskINodeSkillableSkillUse(item, skill, GetNbUse(), GetNbUseInTurn(), GetNbUseTotal(), GetTacticalPointCost(), DisplaySpendTacticalPoint(), true, true));
+                yield return Execute(new TaskINodeSkillableSkillUse(item, skill, GetNbUse(), GetNbUseInTurn(), GetNbUseTotal(), GetTacticalPointCost(), DisplaySpendTacticalPoint(), true, true, 1));
 				MachineSpiritEnd();
                 AppendStep(new StepWait(2f));
 				yield break;

@@ -84,7 +84,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
         {
             foreach (var line in allData.outlineWalkableNodesBeforeAtk.GetLines())
             {
-                AppendStep(new StepHUDLineDraw(line, line.GetPoints(), Color.blue));
+                AppendStep(new StepHUDLineDraw(line, line.GetPoints(), Color.blue, 4, Vector3.zero));
             }
         }
 
@@ -152,7 +152,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
             foreach (var line in data.outlineWalkableNodesBeforeAtk.GetLines())
             {
-                AppendStep(new StepHUDLineDraw(line, line.GetPoints(), Color.blue));
+                AppendStep(new StepHUDLineDraw(line, line.GetPoints(), Color.blue, 4, Vector3.zero));
             }
         }
 
@@ -194,8 +194,8 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
         public void Calculate()
         {
-            outlineWalkableNodes = new GridBorderOutsideOutline(walkableNodes);
-            outlineWalkableNodesBeforeAtk = new GridBorderOutsideOutline(walkableNodesBeforeAttack);
+            outlineWalkableNodes = new GridBorderOutsideOutline(walkableNodes, null, 0);
+            outlineWalkableNodesBeforeAtk = new GridBorderOutsideOutline(walkableNodesBeforeAttack, null, 0);
         }
     }
 
@@ -237,10 +237,10 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
             // The unit's own cell is passed as the second set to the outline builder.
             outlineWalkableNodes = new GridBorderOutsideOutline(bfsWalkableNodes.GetNodes(),
-                new HashSet<GridNode> {nodeSkillable.GridNode});
+                new HashSet<GridNode> {nodeSkillable.GridNode}, 0);
 
             outlineWalkableNodesBeforeAtk = new GridBorderOutsideOutline(bfsWalkableNodesBeforeAtk.GetNodes(),
-                new HashSet<GridNode> {nodeSkillable.GridNode});
+                new HashSet<GridNode> {nodeSkillable.GridNode}, 0);
 
             attackableNodes = new HashSet<GridNode>();
             // Every reachable cell is tried as an origin for every enabled targeting skill, so the

@@ -90,7 +90,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 				// state.
 				if (nodeServoskull.data.Follow == node.Get())
 				{
-					AddAction(new ActionNodeServoskullTeleport(nodeServoskull, node.Position));
+					AddAction(new ActionNodeServoskullTeleport(nodeServoskull, node.Position, true));
 					yield return Execute(new TaskNodeRefreshState(nodeServoskull.Node));
 				}
 			}

@@ -94,7 +94,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 		protected override Step GetChainVfxFloorStep(Vector3 start, Vector3 destination)
 		{
 			return new StepVFXProjectileContainerPlay<VFXArcPistolLightningFloorContainer>(
-					AssetLibrary.Get<VFXLibrary>().arcPistolLigthningFloor)
+					AssetLibrary.Get<VFXLibrary>().arcPistolLigthningFloor, null, null)
 				.SetPosition(
 					start, 
 					destination);

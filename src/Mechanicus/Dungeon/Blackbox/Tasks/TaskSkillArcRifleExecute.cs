@@ -68,7 +68,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 		protected override Step GetChainVfxFloorStep(Vector3 start, Vector3 destination)
 		{
 			return new StepVFXProjectileContainerPlay<VFXArcRifleLightningFloorContainer>(
-				ZenveVik.AssetLibrary.AssetLibrary.Get<VFXLibrary>().arcRifleLigthningFloor
+				ZenveVik.AssetLibrary.AssetLibrary.Get<VFXLibrary>().arcRifleLigthningFloor, null, null
 			).SetPosition(start, destination);
 		}
 	}

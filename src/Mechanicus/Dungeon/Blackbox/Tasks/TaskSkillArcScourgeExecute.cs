@@ -97,7 +97,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 		protected override Step GetChainVfxFloorStep(Vector3 start, Vector3 destination)
 		{
 			return new StepVFXProjectileContainerPlay<VFXHeavyArcRifleLightningFloorContainer>(
-					AssetLibrary.Get<VFXLibrary>().heavyArcRifleLigthningFloor)
+					AssetLibrary.Get<VFXLibrary>().heavyArcRifleLigthningFloor, null, null)
 				.SetPosition(
 					start, 
 					destination);

@@ -46,7 +46,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             // cone built here, with the main target as its origin.
             if (search == null)
             {
-                search = new TargetDestroyableSearch(item, skill.Get<SkillBehaviourTarget>().GetInfo());
+                search = new TargetDestroyableSearch(item, skill.Get<SkillBehaviourTarget>().GetDefaultInfo());
 
                 search.SetOrigin(GetDefaultTargetInfo().GetTarget());
                 // The look-at point is the target's center reflected away from the attacker
@@ -63,7 +63,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
         IEnumerator Attack()
         {
             INodeDestroyable nodeTargeted = GetDefaultTargetInfo().GetTarget();
-            TimelineConfig.LAYER layer = TimelineConfig.GetCharacterLayer();
+            TimelineConfig.LAYER layer = TimelineConfig.GetCharacterLayer(0);
 
             if (nodeTargeted == null) yield break;
             if (!SearchINodeDestroyableConstraints.Targetable(nodeTargeted)) yield break;
@@ -72,13 +72,13 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             // disintegration.
             if (SearchAllConstraints.Dead(nodeTargeted))
             {
-                AppendStep(new StepWaitLastStepLayer(), layer);
+                AppendStep(new StepWaitLastStepLayer(TimelineConfig.LAYER.DEFAULT), layer);
                 yield return Disintegrate(layer);
                 yield break;
             }
             
             AppendStep(new StepINodeLookAt(nodeTargeted, item.GetCenterPosition()).SetIsTarget(), layer);
-            AppendStep(new StepWaitLastStepLayer(), layer);
+            AppendStep(new StepWaitLastStepLayer(TimelineConfig.LAYER.DEFAULT), layer);
 
             IHitInfo hitInfoBasicAttack = new HitInfoBasicAttack(GetDefaultTargetInfo(), attackType);
 

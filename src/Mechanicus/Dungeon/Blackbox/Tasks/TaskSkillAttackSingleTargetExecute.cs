@@ -54,7 +54,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 		private IEnumerator Attack()
 		{
 			INodeDestroyable nodeTargeted = GetDefaultTargetInfo().GetTarget();
-			TimelineConfig.LAYER layer = TimelineConfig.GetCharacterLayer();
+			TimelineConfig.LAYER layer = TimelineConfig.GetCharacterLayer(0);
 
 			// The layer is fetched before the null check; nothing is appended when there is no
 			// target.
@@ -65,14 +65,14 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 			// disintegrated.
 			if (SearchAllConstraints.Dead(nodeTargeted))
 			{
-				AppendStep(new StepWaitLastStepLayer(), layer);
+				AppendStep(new StepWaitLastStepLayer(TimelineConfig.LAYER.DEFAULT), layer);
 
 				yield return Disintegrate(layer);
 				yield break;
 			}
 
 			AppendStep(new StepINodeLookAt(nodeTargeted, item.GetCenterPosition()).SetIsTarget(), layer);
-			AppendStep(new StepWaitLastStepLayer(), layer);
+			AppendStep(new StepWaitLastStepLayer(TimelineConfig.LAYER.DEFAULT), layer);
 
 			IHitInfo hitInfoBasicAttack = new HitInfoBasicAttack(GetDefaultTargetInfo(), attackType);
 			// skip if dodged skill attack

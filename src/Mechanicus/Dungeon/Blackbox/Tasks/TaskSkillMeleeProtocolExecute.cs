@@ -118,7 +118,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
                 // Actually there's no damage done
                 targetInfo.OverrideDamages(new List<IHitInfoDamage> {
-                    new HitInfoDamage(0, 0)
+                    new HitInfoDamage(0, 0, Mechanicus.Data.Constants.DamageConstant.DAMAGE_TYPE.HEALTH)
                 });
 
                 IHitInfo hitInfo = new HitInfoFlatDamage(targetInfo);
