@@ -20,7 +20,6 @@ using UnityEngine;
 using Mechanicus.Data.DungeonEvents;
 using Mechanicus.Dungeon.UI;
 using Mechanicus.ArkMechanicus.UI;
-using Cainos.LucidEditor;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {
@@ -103,7 +102,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
         private IEnumerator TestDungeon()
         {
-            AppendStep(new StepUILoadingShow());
+            AppendStep(new StepUILoadingShow(0));
 
             DungeonTest dungeonTest = DungeonManager.go.GetComponent<DungeonTest>();
             DungeonTest.STATE testState = dungeonTest.state;
@@ -134,7 +133,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
         private IEnumerator TestBattle()
         {
-            AppendStep(new StepUILoadingShow());
+            AppendStep(new StepUILoadingShow(0));
 
             RoomTest roomTest = BattleManager.room.GetComponent<RoomTest>();
             RoomTest.STATE testState = roomTest.GetState();

@@ -5,7 +5,6 @@ using ZenveVik.Engine3D;
 using ZenveVik.Inputs;
 using ZenveVik.PathFinding;
 using ZenveVik.Utils;
-using FullInspector;
 using I2.Loc;
 using Mechanicus.Data.Constants;
 using Mechanicus.Dungeon.Config;
@@ -263,7 +262,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
             // The aim marker ends at the chosen obstacle point, or at full range when nothing
             // blocks.
-            AppendStep(new StepHUDINodeAimTarget(item, origin, destination));
+            AppendStep(new StepHUDINodeAimTarget(item, origin, destination, 1f));
         }
 
         Vector3 GetLastPoint(Ray ray, RaycastHit[] hits, int layerMask)

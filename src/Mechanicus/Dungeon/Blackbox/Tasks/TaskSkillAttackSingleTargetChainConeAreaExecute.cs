@@ -11,7 +11,6 @@ using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
 using UnityEngine;
-using UnityEngine.VR.WSA;
 using Vectrosity;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
@@ -47,7 +46,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             // cone built here, with the main target as its origin.
             if (search == null)
             {
-                search = new TargetDestroyableSearch(item, skill.Get<SkillBehaviourTarget>().GetInfo());
+                search = new TargetDestroyableSearch(item, skill.Get<SkillBehaviourTarget>().GetDefaultInfo());
 
                 search.SetOrigin(GetDefaultTargetInfo().GetTarget());
                 // The look-at point is the target's center reflected away from the attacker
@@ -64,7 +63,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
         IEnumerator Attack()
         {
             INodeDestroyable nodeTargeted = GetDefaultTargetInfo().GetTarget();
-            TimelineConfig.LAYER layer = TimelineConfig.GetCharacterLayer();
+            TimelineConfig.LAYER layer = TimelineConfig.GetCharacterLayer(0);
 
             if (nodeTargeted == null) yield break;
             if (!SearchINodeDestroyableConstraints.Targetable(nodeTargeted)) yield break;
@@ -73,13 +72,13 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             // disintegration.
             if (SearchAllConstraints.Dead(nodeTargeted))
             {
-                AppendStep(new StepWaitLastStepLayer(), layer);
+                AppendStep(new StepWaitLastStepLayer(TimelineConfig.LAYER.DEFAULT), layer);
                 yield return Disintegrate(layer);
                 yield break;
             }
             
             AppendStep(new StepINodeLookAt(nodeTargeted, item.GetCenterPosition()).SetIsTarget(), layer);
-            AppendStep(new StepWaitLastStepLayer(), layer);
+            AppendStep(new StepWaitLastStepLayer(TimelineConfig.LAYER.DEFAULT), layer);
 
             IHitInfo hitInfoBasicAttack = new HitInfoBasicAttack(GetDefaultTargetInfo(), attackType);
 
