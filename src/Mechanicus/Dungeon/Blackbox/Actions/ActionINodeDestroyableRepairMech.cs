@@ -70,7 +70,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
                     };
 
                     var line = methodList[UnityEngine.Random.Range(0, methodList.Count)];
-                    AppendStep(new StepHUDINodeTextInfoShow(item, 2f).SetLine2(line, Constants.ColorConstant.msgActionStandard));
+                    AppendStep(new StepHUDINodeTextInfoShow(item, 2f).SetLine2(line, Mechanicus.Data.Constants.ColorConstant.msgActionStandard));
                 }
             }
         }

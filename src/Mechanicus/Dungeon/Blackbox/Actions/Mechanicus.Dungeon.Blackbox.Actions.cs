@@ -183,7 +183,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
                 // Keeps x and z and moves the platform straight down to y = -20, out of sight
                 // until it emerges.
                 end.y = -20;
-                AppendStep(new StepTransformTweenTransform(item.gameObject.transform, end, item.gameObject.transform.eulerAngles));
+                AppendStep(new StepTransformTweenTransform(item.gameObject.transform, end, item.gameObject.transform.eulerAngles, 0f));
             }
         }
     }
