@@ -2,7 +2,6 @@ using System;
 
 using ZenveVik.AssetLibrary;
 
-using FmodForUnity;
 
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Libraries;

@@ -1,4 +1,3 @@
-using FmodForUnity;
 
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.UI;

@@ -1,6 +1,5 @@
 using ZenveVik.AssetLibrary;
 
-using FmodForUnity;
 
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Libraries;

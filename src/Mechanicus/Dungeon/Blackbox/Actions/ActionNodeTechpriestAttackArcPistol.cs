@@ -1,5 +1,4 @@
 using ZenveVik.AssetLibrary;
-using Chronos;
 using DG.Tweening;
 using Mechanicus.Data.Customizations;
 using Mechanicus.Dungeon.Config;

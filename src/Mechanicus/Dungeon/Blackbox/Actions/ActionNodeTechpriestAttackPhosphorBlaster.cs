@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using ZenveVik.AssetLibrary;
-using Chronos;
 using Mechanicus.Data.Customizations;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Libraries;

@@ -1,5 +1,4 @@
 using ZenveVik.AssetLibrary;
-using Chronos;
 using Mechanicus.Data.Customizations;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Libraries;
