@@ -13,7 +13,7 @@ namespace Mechanicus.Dungeon.Timelines
     {
         private float delay;
 
-        public StepFmodEventPlayOneShotDelayed(string path, float delay, float fadeDuration = 0f) : base(path)
+        public StepFmodEventPlayOneShotDelayed(string path, float delay = 0f, float fadeDuration = 0f) : base(path)
         {
             this.delay = delay;
         }

@@ -10,7 +10,7 @@ namespace Mechanicus.Dungeon.Timelines
     /// </summary>
     public class StepHUDGridRadiusNodeHide : Step
     {
-        public StepHUDGridRadiusNodeHide(HashSet<GridNode> gridNodes)
+        public StepHUDGridRadiusNodeHide(HashSet<GridNode> gridNodes = null)
         {
         }
 

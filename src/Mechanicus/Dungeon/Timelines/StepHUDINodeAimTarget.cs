@@ -16,7 +16,7 @@ namespace Mechanicus.Dungeon.Timelines
         private readonly float yOffset;
         private readonly Material material;
 
-        public StepHUDINodeAimTarget(INode node, Vector3 source, Vector3 destination, float yOffset, Material material = null)
+        public StepHUDINodeAimTarget(INode node, Vector3 source, Vector3 destination, float yOffset = 1f, Material material = null)
         {
             this.node = node;
             this.source = source;

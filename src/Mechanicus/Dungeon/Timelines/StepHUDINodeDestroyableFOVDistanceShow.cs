@@ -16,7 +16,7 @@ namespace Mechanicus.Dungeon.Timelines
         private bool inFov;
         private readonly List<ISkill> skills;
 
-        public StepHUDINodeDestroyableFOVDistanceShow(INodeDestroyable nodeDestroyable, float distance, bool inFov, List<ISkill> skills)
+        public StepHUDINodeDestroyableFOVDistanceShow(INodeDestroyable nodeDestroyable, float distance, bool inFov = true, List<ISkill> skills = null)
         {
             this.nodeDestroyable = nodeDestroyable;
             this.distance = distance;

@@ -23,7 +23,7 @@ namespace Mechanicus.Dungeon.Timelines
 
 		private Transform parent;
 
-		public StepHUDLineDraw(object id, List<Vector3> path, Color color, float width, Vector3 offset, Material material = null, INode node = null)
+		public StepHUDLineDraw(object id, List<Vector3> path, Color color, float width = 4f, Vector3 offset = default, Material material = null, INode node = null)
 		{
 			this.id = id;
 			this.path = path;

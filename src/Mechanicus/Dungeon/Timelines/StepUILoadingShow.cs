@@ -9,7 +9,7 @@ namespace Mechanicus.Dungeon.Timelines
     {
         private float duration;
 
-        public StepUILoadingShow(float duration)
+        public StepUILoadingShow(float duration = 0f)
         {
             this.duration = duration;
         }

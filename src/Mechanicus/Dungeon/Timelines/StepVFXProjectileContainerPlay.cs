@@ -35,7 +35,7 @@ namespace Mechanicus.Dungeon.Timelines
 
 		private Vector3? scale;
 
-		public StepVFXProjectileContainerPlay(T vfx, INode source, INode target, [CanBeNull] string eventNameDestinationReach = null, [CanBeNull] string eventNameComplete = null) : base(vfx)
+		public StepVFXProjectileContainerPlay(T vfx, INode source = null, INode target = null, [CanBeNull] string eventNameDestinationReach = null, [CanBeNull] string eventNameComplete = null) : base(vfx)
 		{
 			this.source = source;
 			this.eventNameDestinationReach = eventNameDestinationReach;

@@ -12,7 +12,7 @@ namespace Mechanicus.Dungeon.Timelines
         private TimelineConfig.SUB_LAYER subLayer;
         private IStep step;
 
-        public StepWaitLastStepLayer(TimelineConfig.LAYER layer, TimelineConfig.SUB_LAYER subLayer = TimelineConfig.SUB_LAYER.DEFAULT)
+        public StepWaitLastStepLayer(TimelineConfig.LAYER layer = TimelineConfig.LAYER.DEFAULT, TimelineConfig.SUB_LAYER subLayer = TimelineConfig.SUB_LAYER.DEFAULT)
         {
             this.layer = layer;
             this.subLayer = subLayer;

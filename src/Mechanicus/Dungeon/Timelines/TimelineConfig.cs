@@ -82,7 +82,7 @@ namespace Mechanicus.Dungeon.Timelines
         /// A cast to an enum never throws for out-of-range ints, so the catch does not run and
         /// undeclared values are returned as they are. Example: index 20 gives 100020.
         /// </summary>
-        public static LAYER GetCharacterLayer(int index)
+        public static LAYER GetCharacterLayer(int index = 0)
         {
             try
             {

@@ -17,7 +17,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
         private DungeonEventDialog               dungeonEventDialog;
         private readonly bool                    isVictoryAction;
 
-        public ActionDungeonEventDialogShow( INodeDungeonEvent nodeDungeonEvent, DungeonEventDialog dungeonEventDialog , bool isVictoryAction)
+        public ActionDungeonEventDialogShow( INodeDungeonEvent nodeDungeonEvent, DungeonEventDialog dungeonEventDialog , bool isVictoryAction = false)
         {
             this.nodeDungeonEvent  = nodeDungeonEvent;
             this.dungeonEventDialog = dungeonEventDialog;

@@ -18,7 +18,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
 		/// </summary>
 		private int? instanceNumber;
 
-		public ActionINodeBuffableRemove(INodeBuffable nodeBuffable, Buff buff, int? instanceNumber)
+		public ActionINodeBuffableRemove(INodeBuffable nodeBuffable, Buff buff, int? instanceNumber = null)
 			: base(nodeBuffable)
 		{
 			this.buff = buff;

@@ -17,7 +17,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
         private float duration;
         private System.Action onMetalRaiseEnded;
 
-        public ActionLivingMetalRaiseTo(LivingMetal livingMetal, float height, float duration, System.Action onMetalRaiseEnded) : base(livingMetal)
+        public ActionLivingMetalRaiseTo(LivingMetal livingMetal, float height, float duration = 0f, System.Action onMetalRaiseEnded = null) : base(livingMetal)
         {
             this.height = height;
             this.duration = duration;

@@ -75,7 +75,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
         public override void Attack(Vector3 destination)
         {
             AppendStep(new StepVFXProjectileContainerPlay<VFXPhosphorBlasterContainer>(
-                AssetLibrary.Get<VFXLibrary>().phosphorBlasterAttack, null, null)
+                AssetLibrary.Get<VFXLibrary>().phosphorBlasterAttack)
                 .SetPosition(item.GetPoint(GetPoint()), destination));
         }
 
