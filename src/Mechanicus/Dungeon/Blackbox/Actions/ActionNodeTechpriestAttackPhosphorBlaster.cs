@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using ZenveVik.AssetLibrary;
-using Chronos;
 using Mechanicus.Data.Customizations;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Libraries;
@@ -76,7 +75,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
         public override void Attack(Vector3 destination)
         {
             AppendStep(new StepVFXProjectileContainerPlay<VFXPhosphorBlasterContainer>(
-                AssetLibrary.Get<VFXLibrary>().phosphorBlasterAttack, null, null)
+                AssetLibrary.Get<VFXLibrary>().phosphorBlasterAttack)
                 .SetPosition(item.GetPoint(GetPoint()), destination));
         }
 
