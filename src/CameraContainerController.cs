@@ -38,7 +38,7 @@ public class CameraContainerController: MonoBehaviour {
             // under the cursor. Direction times distance is just that offset.
             var direction = (leftClickButtonHoldingPoint - this.leftClickButtonDownPoint).normalized;
             var distance = Vector3.Distance(leftClickButtonHoldingPoint, this.leftClickButtonDownPoint);
-            this.cameraContainer.CenterTo(this.cameraContainer.transform.position + direction * distance * -1);
+            this.cameraContainer.CenterTo(this.cameraContainer.transform.position + direction * distance * -1, 0, 0);
         }
 
         if (Input.GetMouseButtonDown(2)) {                                      //Rotate cam
@@ -85,7 +85,7 @@ public class CameraContainerController: MonoBehaviour {
             // Steps to the next room and wraps to 0 after the last one. The list needs at least
             // one entry.
             this.currentRoomCoordinatesIndex = this.roomCoordinates.Count != this.currentRoomCoordinatesIndex + 1 ? this.currentRoomCoordinatesIndex + 1 : 0;
-            this.cameraContainer.CenterTo(this.roomCoordinates[this.currentRoomCoordinatesIndex]);
+            this.cameraContainer.CenterTo(this.roomCoordinates[this.currentRoomCoordinatesIndex], 0, 0);
         }
 
 

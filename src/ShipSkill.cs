@@ -1,4 +1,3 @@
-using MarkLight;
 using Mechanicus.Saves;
 using Sirenix.OdinInspector;
 using UnityEngine;

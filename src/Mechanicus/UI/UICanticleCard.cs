@@ -1,4 +1,3 @@
-using I2.Hummingbird;
 using I2.Loc;
 using System;
 using ZenveVik.I2Localization;

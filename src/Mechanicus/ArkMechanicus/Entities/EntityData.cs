@@ -10,7 +10,6 @@ using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Saves;
 using Sirenix.OdinInspector;
 using UnityEngine;
-using EntityInstance = Mechanicus.Data.Entities.EntityInstance;
 
 namespace Mechanicus.ArkMechanicus.Entities
 {

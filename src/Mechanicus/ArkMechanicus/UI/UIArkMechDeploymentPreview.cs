@@ -11,7 +11,6 @@ using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
 using static Mechanicus.Data.Missions.MissionData;
-using MissionGif = Mechanicus.Data.Missions.MissionGif;
 
 namespace Mechanicus.ArkMechanicus.UI
 {

@@ -6,7 +6,6 @@ using Mechanicus.Dungeon.UI;
 using I2.Loc;
 using TMPro;
 using UnityEngine.UI;
-using static Mechanicus.Dungeon.Data.AttributesEffect.AttributeEffect;
 using Mechanicus.ArkMechanicus.Entities;
 using Mechanicus.ArkMechanicus.Libraries;
 using ZenveVik.AssetLibrary;
