@@ -8,8 +8,8 @@ namespace BehaviorDesigner.Runtime
 	/// lets a plain list be assigned straight to it.
 	/// </summary>
 	[Serializable]
-	public class  SharedListINodeDestroyable : SharedVariable<List<Mechanicus.Dungeon.Entities.INodeDestroyable>> 
+	public class  SharedListINodeDestroyable : SharedVariable<List<global::Mechanicus.Dungeon.Entities.INodeDestroyable>> 
 	{ 
-		public static implicit operator SharedListINodeDestroyable(List<Mechanicus.Dungeon.Entities.INodeDestroyable> value) { return new SharedListINodeDestroyable { Value = value }; }
+		public static implicit operator SharedListINodeDestroyable(List<global::Mechanicus.Dungeon.Entities.INodeDestroyable> value) { return new SharedListINodeDestroyable { Value = value }; }
 	}
 }
