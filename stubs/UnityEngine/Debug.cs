@@ -12,6 +12,7 @@ namespace UnityEngine
         void Log(LogType logType, object message);
         void Log(object message);
         void Log(string tag, object message);
+        void Log(LogType logType, string tag, object message, Object context);
         void LogWarning(string tag, object message);
         void LogError(string tag, object message);
         void LogException(Exception exception);
@@ -26,6 +27,7 @@ namespace UnityEngine
         public void Log(LogType logType, object message) { if (Pass(logType)) Debug.Write(logType, message?.ToString() ?? "Null", null); }
         public void Log(object message) => Log(LogType.Log, message);
         public void Log(string tag, object message) => Log(LogType.Log, tag + ": " + message);
+        public void Log(LogType logType, string tag, object message, Object context) => Log(logType, tag + ": " + message);
         public void LogWarning(string tag, object message) => Log(LogType.Warning, tag + ": " + message);
         public void LogError(string tag, object message) => Log(LogType.Error, tag + ": " + message);
         public void LogException(Exception exception) { if (logEnabled) Debug.Write(LogType.Exception, exception.ToString(), exception.StackTrace); }
