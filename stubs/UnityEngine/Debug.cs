@@ -22,7 +22,6 @@ namespace UnityEngine
         void LogFormat(LogType logType, Object context, string format, params object[] args);
         void LogException(Exception exception, Object context);
         void Log(string tag, object message);
-        void Log(LogType logType, string tag, object message, Object context);
         void LogWarning(string tag, object message);
         void LogError(string tag, object message);
         void LogException(Exception exception);
@@ -60,7 +59,6 @@ namespace UnityEngine
         }
         public void Log(object message) => Log(LogType.Log, message);
         public void Log(string tag, object message) => Log(LogType.Log, tag + ": " + message);
-        public void Log(LogType logType, string tag, object message, Object context) => Log(logType, tag + ": " + message);
         public void LogWarning(string tag, object message) => Log(LogType.Warning, tag + ": " + message);
         public void LogError(string tag, object message) => Log(LogType.Error, tag + ": " + message);
         public void LogException(Exception exception)
