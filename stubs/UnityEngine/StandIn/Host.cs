@@ -1,4 +1,4 @@
-// Stand-in host API (not part of Unity): what the host program and the tests call to play the engine's part.
+// Stand-in for Unity's player host (not the engine): the API the host program and the tests call to play the engine's part (step frames, register scenes and resources, set input).
 using System;
 using System.Collections.Generic;
 using UnityEngine.SceneManagement;
@@ -27,6 +27,16 @@ namespace UnityEngine.StandIn
             go.m_IsPrefab = true;
             foreach (var t in components) go.AddComponent(t);
             return go;
+        }
+
+        /// <summary>Makes a data asset as if loaded from disk: its fields are filled first, then Awake and OnEnable run (CreateInstance runs them at once).</summary>
+        public static T Asset<T>(string name, Action<T> fill = null) where T : ScriptableObject
+        {
+            var so = (T)Activator.CreateInstance(typeof(T), true);
+            so.name = name;
+            fill?.Invoke(so);
+            Runtime.AssetCreated(so);
+            return so;
         }
 
         /// <summary>Resources.Load/LoadAll answer what is registered here (path without extension; LoadAll by folder prefix).</summary>

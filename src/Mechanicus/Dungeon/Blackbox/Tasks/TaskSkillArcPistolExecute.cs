@@ -9,7 +9,6 @@ using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.Vfxs;
 using UnityEngine;
 using ZenveVik.AssetLibrary;
-using FluentBehaviorTree;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {
@@ -95,7 +94,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 		protected override Step GetChainVfxFloorStep(Vector3 start, Vector3 destination)
 		{
 			return new StepVFXProjectileContainerPlay<VFXArcPistolLightningFloorContainer>(
-					AssetLibrary.Get<VFXLibrary>().arcPistolLigthningFloor)
+					AssetLibrary.Get<VFXLibrary>().arcPistolLigthningFloor, null, null)
 				.SetPosition(
 					start, 
 					destination);

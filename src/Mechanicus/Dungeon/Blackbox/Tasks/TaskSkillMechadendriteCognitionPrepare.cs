@@ -107,13 +107,13 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 		/// </summary>
 		protected override void CustomShowMainTarget()
 		{
-			List<INodeTacticalPointCollectable> tacticalPointCollectables = SearchINodeTacticalPointCollectableFactory.GetAllCollectable();
+			List<INodeTacticalPointCollectable> tacticalPointCollectables = SearchINodeTacticalPointCollectableFactory.GetAllCollectable().ToList();
 			foreach (INodeTacticalPointCollectable collectable in tacticalPointCollectables)
 			{
 				AppendStep(new StepHUDTacticalPointBarHide(collectable));
 			}
 
-			List<INodeDestroyable> destroyables = SearchINodeDestroyableFactory.GetAllEnemyActive(item.GetPlayer());
+			List<INodeDestroyable> destroyables = SearchINodeDestroyableFactory.GetAllEnemyActive(item.GetPlayer()).ToList();
 			foreach (INodeDestroyable enemy in destroyables)
 			{
 				AppendStep(new StepHUDTacticalPointBarShowCustom(enemy, nbCognitionToCollect));
@@ -125,13 +125,13 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 		/// </summary>
 		protected override void CustomHideMainTarget()
 		{
-			List<INodeTacticalPointCollectable> tacticalPointCollectables = SearchINodeTacticalPointCollectableFactory.GetAllCollectable();
+			List<INodeTacticalPointCollectable> tacticalPointCollectables = SearchINodeTacticalPointCollectableFactory.GetAllCollectable().ToList();
 			foreach (INodeTacticalPointCollectable collectable in tacticalPointCollectables)
 			{
 				AppendStep(new StepHUDTacticalPointBarShow(collectable));
 			}
 
-			List<INodeDestroyable> destroyables = SearchINodeDestroyableFactory.GetAllEnemyActive(item.GetPlayer());
+			List<INodeDestroyable> destroyables = SearchINodeDestroyableFactory.GetAllEnemyActive(item.GetPlayer()).ToList();
 			foreach (INodeDestroyable enemy in destroyables)
 			{
 				AppendStep(new StepHUDTacticalPointBarHide(enemy));
