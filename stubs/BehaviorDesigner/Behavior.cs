@@ -2,7 +2,7 @@
 // component that runs the tasks it holds. It holds its own tasks (BehaviorSource) or loads a copy of an
 // external behavior's; EnableBehavior starts it, and each frame the host steps (Update) while it runs, the
 // tasks get OnStart/OnUpdate/OnEnd until the root succeeds or fails; then OnBehaviorEnd is raised and the
-// tree stops, or starts again with RestartWhenComplete.
+// tree stops, or starts again with RestartWhenComplete. A tree without tasks ends in the first frame it runs.
 using System.Collections.Generic;
 using System.Reflection;
 using BehaviorDesigner.Runtime.Tasks;
@@ -142,11 +142,13 @@ namespace BehaviorDesigner.Runtime
 
         private void Update()
         {
-            if (!executing || paused || running == null || running.RootTask == null) return;
-            var status = Run(running.RootTask);
+            if (!executing || paused) return;
+            // A tree without tasks has nothing to run: it ends at once.
+            bool empty = running == null || running.RootTask == null;
+            var status = empty ? TaskStatus.Success : Run(running.RootTask);
             if (status == TaskStatus.Running) return;
             Stop(status);
-            if (restartWhenComplete)
+            if (restartWhenComplete && !empty)
             {
                 if (resetValuesOnRestart) loaded = false;
                 CheckForSerialization();
