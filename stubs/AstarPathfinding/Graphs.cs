@@ -46,9 +46,9 @@ namespace Pathfinding
         public float diameter = 1f;
         public float height = 2f;
         public float collisionOffset;
-        public int mask;
+        public LayerMask mask;
         public bool heightCheck = true;
-        public int heightMask = -1;
+        public LayerMask heightMask = -1;
         public float fromHeight = 100f;
         public bool unwalkableWhenNoGround = true;
     }
