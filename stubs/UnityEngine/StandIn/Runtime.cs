@@ -77,7 +77,7 @@ namespace UnityEngine.StandIn
             {
                 if (!includeInactive && !g.activeInHierarchy) continue;
                 foreach (var c in g.m_Components.ToArray())
-                    if (type.IsInstanceOfType(c) && (includeInactive || !(c is Behaviour b) || b.m_Enabled)) yield return c;
+                    if (type.IsInstanceOfType(c)) yield return c;
             }
         }
 
