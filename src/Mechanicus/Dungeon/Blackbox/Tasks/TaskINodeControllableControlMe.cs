@@ -189,7 +189,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 		private void OnSkipTutorial()
 		{
 			// Skipping tutorials is ignored in any autoplay mode.
-			if (DungeonManager.testMod != DungeonManager.AutoplayMode.NONE)
+			if (DungeonManager.testMod != DungeonManager.TEST_MOD.NONE)
 				return;
 			StartBlackboxRoutine(SkipTutorial());
 		}

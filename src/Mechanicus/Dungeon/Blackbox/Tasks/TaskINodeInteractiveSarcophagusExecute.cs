@@ -9,6 +9,7 @@ using Mechanicus.Dungeon.Timelines;
 using ZenveVik.Engine3D;
 using ZenveVik.PathFinding;
 using Mechanicus.Data.Constants;
+using Mechanicus.Data.Entities;
 using UnityEngine;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks {
