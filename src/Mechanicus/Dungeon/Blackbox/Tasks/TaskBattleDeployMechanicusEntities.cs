@@ -802,8 +802,8 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             if (freeDeployment) return 0;
 
             var nbPoints = playable.GetDeploymentCognitionCost();
-            if (!DungeonManager.GetMechanicus()
-                               .HasTacticalPoint(pointsUsed + nbPoints))
+            if (!SearchNodePlayerConstraints.HasTacticalPoint(DungeonManager.GetMechanicus(),
+                               pointsUsed + nbPoints))
             {
                 return null;
             }
@@ -955,7 +955,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                       [CanBeNull] GridNode destination)
         {
             if (destination == null) return false;
-            if (!playable.CanGoOnGridNode(destination))
+            if (!SearchNodeConstraints.CanGoOnGridNode(playable, destination))
                 return false;
 
             foreach (var gridNode in playable.GetGridNodes(destination))

@@ -39,7 +39,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks {
 			// still selected.
 			yield return CheckNoMoreActions (itemControllable);
 			// A unit that can still act keeps control; otherwise its turn ends.
-			if (itemControllable.ActiveAlive ()) {
+			if (SearchINodeControllableConstraints.ActiveAlive (itemControllable)) {
 				yield return Execute (new TaskINodeControllableControl (itemControllable));
 			}
             else {
@@ -55,7 +55,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks {
 				yield break;
 			}
 
-			if (!itemControllable.ActiveAlive ()) {
+			if (!SearchINodeControllableConstraints.ActiveAlive (itemControllable)) {
 				yield break;
 			}
 

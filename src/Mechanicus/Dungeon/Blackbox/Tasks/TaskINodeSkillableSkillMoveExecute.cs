@@ -69,7 +69,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 			yield return Execute(taskMove);
 			yield return base.Execute();
 
-			if (item.Dead())
+			if (SearchAllConstraints.Dead(item))
 			{
 				yield break;
 			}

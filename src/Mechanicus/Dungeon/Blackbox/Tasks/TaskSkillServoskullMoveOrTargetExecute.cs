@@ -105,7 +105,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             if (nodeDestroyable != null && nodeDestroyable.IsNecron())
             {
                 AppendStep(new StepVFXPlay<VFX>(AssetLibrary.Get<VFXLibrary>().genericBuffAdded, nodeDestroyable.GetCenterPosition()));
-                if (nodeDestroyable.NotDead())
+                if (SearchINodeDestroyableConstraints.NotDead(nodeDestroyable))
                 {
                     AddAction(new ActionINodeDestroyableRevealLife(nodeDestroyable, false));
                 }
