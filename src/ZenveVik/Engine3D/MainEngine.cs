@@ -35,6 +35,7 @@ namespace ZenveVik.Engine3D
             Obstacle4 = 7,
             Fade = 8,
             CameraWall = 9,
+            Hill = 10,
         }
 
 
