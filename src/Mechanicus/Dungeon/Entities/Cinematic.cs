@@ -26,6 +26,7 @@ namespace Mechanicus.Dungeon.Entities
         public enum TRIGGERS
         {
             BATTLE_LAUNCH = 2,
+            BATTLE_START = 3,
             BATTLE_TURN_BEGIN = 5,
             BATTLE_BEFORE_PLAYING = 10,
             BATTLE_WIN = 50,

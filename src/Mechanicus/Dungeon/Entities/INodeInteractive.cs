@@ -61,5 +61,8 @@ namespace Mechanicus.Dungeon.Entities
         bool CanBeTriggeredSimultaneously();
 
         bool NeedEnableOnFirstExecution();
+
+        /// <summary>No interactive defines a look here, so TaskBattleStart plays none.</summary>
+        bool HasLook() => false;
     }
 }
