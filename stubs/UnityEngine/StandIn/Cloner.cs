@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 
+#pragma warning disable SYSLIB0050 // [NonSerialized] is how Unity callers mark fields left out of copies
 namespace UnityEngine.StandIn
 {
     internal static class Cloner
@@ -23,7 +24,7 @@ namespace UnityEngine.StandIn
                 try
                 {
                     var clone = CloneTree(srcGo, map);
-                    foreach (var kv in map)
+                    foreach (var kv in new List<KeyValuePair<object, object>>(map))
                         if (kv.Key is Component sc && !(sc is Transform)) CopyFields(sc, kv.Value, map);
                     clone.m_Name = srcGo.m_Name + "(Clone)";
                     var t = clone.m_Transform;
@@ -89,6 +90,13 @@ namespace UnityEngine.StandIn
             return go;
         }
 
+        static bool IsGameType(Type t)
+        {
+            if (t.Assembly == s_StubAssembly) return false;
+            var n = t.Assembly.GetName().Name;
+            return !(n.StartsWith("System") || n.StartsWith("Microsoft") || n.StartsWith("Newtonsoft") || n.StartsWith("DotNetZip") || n.StartsWith("JetBrains") || n == "netstandard" || n == "mscorlib");
+        }
+
         static object Create(Type t)
         {
             try { return Activator.CreateInstance(t, true); }
@@ -125,8 +133,10 @@ namespace UnityEngine.StandIn
 
         internal static void CopyFields(object src, object dst, Dictionary<object, object> map)
         {
+            if (src is ISerializationCallbackReceiver before) try { before.OnBeforeSerialize(); } catch (Exception e) { Debug.LogException(e); }
             foreach (var f in FieldsOf(src.GetType()))
                 f.SetValue(dst, CopyValue(f.GetValue(src), map, 0));
+            if (dst is ISerializationCallbackReceiver after) try { after.OnAfterDeserialize(); } catch (Exception e) { Debug.LogException(e); }
         }
 
         static object CopyValue(object v, Dictionary<object, object> map, int depth)
@@ -164,7 +174,15 @@ namespace UnityEngine.StandIn
                 foreach (var e in (IList)v) nl.Add(CopyValue(e, map, depth + 1));
                 return nl;
             }
-            if (t.Namespace != null && t.Namespace.StartsWith("System")) return v;
+            if (t.IsGenericType && t.Namespace == "System.Collections.Generic" && t.GetMethod("Add", new[] { t.GetGenericArguments()[0] }) is MethodInfo add && v is IEnumerable items)
+            {
+                var ns = Create(t);
+                map[v] = ns;
+                foreach (var e in items) add.Invoke(ns, new[] { CopyValue(e, map, depth + 1) });
+                return ns;
+            }
+            // Unity copies [Serializable] classes (Odin: the game's own classes too); anything else stays shared
+            if (!t.IsSerializable && !IsGameType(t) || t.Namespace != null && t.Namespace.StartsWith("System")) return v;
             var no = Create(t);
             map[v] = no;
             foreach (var f in FieldsOf(t)) f.SetValue(no, CopyValue(f.GetValue(v), map, depth + 1));

@@ -1,4 +1,4 @@
-// Stand-in host API (not part of Unity): what the host program and the tests call to play the engine's part.
+// Stand-in for Unity's player host (not the engine): the API the host program and the tests call to play the engine's part (step frames, register scenes and resources, set input).
 using System;
 using System.Collections.Generic;
 using UnityEngine.SceneManagement;
@@ -29,6 +29,16 @@ namespace UnityEngine.StandIn
             return go;
         }
 
+        /// <summary>Makes a data asset as if loaded from disk: its fields are filled first, then Awake and OnEnable run (CreateInstance runs them at once).</summary>
+        public static T Asset<T>(string name, Action<T> fill = null) where T : ScriptableObject
+        {
+            var so = (T)Activator.CreateInstance(typeof(T), true);
+            so.name = name;
+            fill?.Invoke(so);
+            Runtime.AssetCreated(so);
+            return so;
+        }
+
         /// <summary>Resources.Load/LoadAll answer what is registered here (path without extension; LoadAll by folder prefix).</summary>
         public static void RegisterResource(string path, Object asset) => Resources.Register(path, asset);
 
@@ -37,10 +47,16 @@ namespace UnityEngine.StandIn
         public static void SetMousePosition(Vector3 position) => Input.mousePosition = position;
         public static void SetAxis(string axis, float value) => Input.SetAxis(axis, value);
 
+        /// <summary>Base URL (scheme://host:port) that replaces the one in every UnityWebRequest; null: the environment setting UNITY_WEBREQUEST_BASEURL; neither: requests fail as network errors.</summary>
+        public static string WebBaseUrl { get => Networking.UnityWebRequest.redirectBaseUrl; set => Networking.UnityWebRequest.redirectBaseUrl = value; }
+
+        /// <summary>Names a layer for LayerMask.NameToLayer/GetMask/LayerToName.</summary>
+        public static void SetLayerName(int layer, string name) => LayerMask.SetLayerName(layer, name);
+
         /// <summary>True once Application.Quit was called.</summary>
         public static bool QuitRequested => Application.s_QuitRequested;
 
-        /// <summary>Forgets all objects, scenes, registrations, input and clocks (for tests).</summary>
+        /// <summary>Forgets all objects, scenes, registrations, input and clocks (for tests); persistentDataPath and PlayerPrefs are read again from UNITY_PERSISTENT_DATA_PATH.</summary>
         public static void Reset()
         {
             Runtime.Reset();
@@ -52,6 +68,8 @@ namespace UnityEngine.StandIn
             Shader.ResetGlobals();
             Time.Reset();
             Application.s_QuitRequested = false;
+            Application.ResetPaths();
+            PlayerPrefs.Reload();
         }
     }
 }
