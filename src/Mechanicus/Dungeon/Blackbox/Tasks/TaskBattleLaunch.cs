@@ -188,7 +188,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 		IEnumerator OnEnded()
         {
 
-			AppendStep(new StepCameraCenter(BattleManager.engine3D.containerCamera, BattleManager.room.cameraFloorPositionBounds.Get().center, 0f, 0f));
+			AppendStep(new StepCameraCenter(BattleManager.engine3D.containerCamera, ((ZenveVik.Interfaces.IBoundable)BattleManager.room.cameraFloorPositionBounds).Get().center, 0f, 0f));
 
 			//can walk
 			foreach (INodeControllable node in SearchINodeControllableFactory.GetAllActiveAlive(DungeonManager.GetNecron().GetPlayer()))
@@ -229,7 +229,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 			{
 				// Servoskulls are teleported onto the grid position of the unit they are linked
 				// to, after those units have been placed.
-				AddAction(new ActionNodeServoskullTeleport(node, node.GetINodeControllable().GridNode.Position, true));
+				AddAction(new ActionNodeServoskullTeleport(node, ((INodeHacker)node).GetINodeControllable().GridNode.Position, true));
 			}
 
 			AppendStep(new StepUITurnEntitiesRefresh());

@@ -24,7 +24,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             }
             
             // Waits for the skill task to finish before this task completes.
-            yield return Execute(new TaskSkillGeneratorExplodeExecute(nodeGenerator, nodeGenerator.GetSkills().Get(SkillBehaviourTag.TAG.LIVING_METAL_RANDOM)));
+            yield return Execute(new TaskSkillGeneratorExplodeExecute(nodeGenerator, ((ISkillable)nodeGenerator).GetSkills().Get(SkillBehaviourTag.TAG.LIVING_METAL_RANDOM)));
         }
     }
 }

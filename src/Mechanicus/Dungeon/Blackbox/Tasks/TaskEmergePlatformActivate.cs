@@ -38,7 +38,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             var i = 1;
             // Inactive children are included, because the platform's units can still be hidden at
             // this point.
-            foreach (var node in item.GetContainer().GetComponentsInChildren<INode>(true))
+            foreach (var node in ((INodeContainer)item).GetContainer().GetComponentsInChildren<INode>(true))
             {
                 var layer = TimelineConfig.GetInteractiveLayer(i);
                 // The layer picked above is overwritten, so every unit uses the default step
@@ -66,7 +66,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                 nodeInteractives.Add(nodeInteractive);
             }
 
-            foreach (Node node in item.GetNodes())
+            foreach (Node node in ((INodeContainer)item).GetNodes())
             {
                 INodeControllable nodeControllable = node.GetComponent<INodeControllable>();
                 if (nodeControllable != null)

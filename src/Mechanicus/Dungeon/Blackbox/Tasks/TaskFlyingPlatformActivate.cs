@@ -47,7 +47,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             yield return new CustomWaitForNextFrame();
 
             //Refresh path highlight
-            foreach (Node node in item.GetNodes())
+            foreach (Node node in ((INodeContainer)item).GetNodes())
             {
                 yield return Execute(new TaskNodeRefreshState(node));
             }

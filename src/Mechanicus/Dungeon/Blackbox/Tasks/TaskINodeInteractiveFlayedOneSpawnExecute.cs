@@ -93,7 +93,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 				yield break;
             entityControllable.Reset();
 
-            Vector3 spawnPosition = nodeInteractive.Position;
+            Vector3 spawnPosition = ((INode)nodeInteractive).Position;
             // The entity is created 10 units below the node so that the climb animation can lift
             // it up to the surface.
             spawnPosition.y -= 10f;
@@ -113,7 +113,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             // Linear translate from below ground up to the node position, taking the 4-second
             // climb.
             AppendStep(new StepGameObjectTranslate(nodeControllable.Get().gameObject, 
-	            new List<Vector3>() {nodeInteractive.Position}, 
+	            new List<Vector3>() {((INode)nodeInteractive).Position}, 
 	            4f,
 	            false,
 	            Ease.Linear));

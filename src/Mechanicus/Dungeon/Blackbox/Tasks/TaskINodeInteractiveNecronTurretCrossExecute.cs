@@ -31,7 +31,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks {
                 yield break;
             }
 
-            AppendStep(new StepCameraCenter(BattleManager.engine3D.containerCamera, nodeInteractive.GetCenterPosition()));
+            AppendStep(new StepCameraCenter(BattleManager.engine3D.containerCamera, ((INode)nodeInteractive).GetCenterPosition()));
             INodeDestroyable nodeDestroyable = nodeInteractive;
             AppendStep(new StepHUDINodeDestroyableHealthShow(nodeDestroyable));
 
@@ -86,7 +86,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks {
 
             // lookAt is one unit from the turret's grid position along the offset, e.g. (3,0,5) +
             // Vector3.back gives (3,0,4), which aims the search.
-            Vector3 lookAt = nodeInteractive.Node.GridNode.Position + lookAtOffset;
+            Vector3 lookAt = ((INode)nodeInteractive.Node).GridNode.Position + lookAtOffset;
             var search = new TargetDestroyableSearch(node, skill.Get<SkillBehaviourTarget>().GetDefaultInfo());
             search.SetDisableAggroMelee();
             search.SetLookAt(lookAt);

@@ -47,7 +47,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks {
             }
 
             entityControllable.Reset();
-            yield return Execute(new TaskEntitySpawnFactory(entityControllable, nodeInteractive.Position));
+            yield return Execute(new TaskEntitySpawnFactory(entityControllable, ((INode)nodeInteractive).Position));
             INodeControllable nodeControllable = entityControllable.GetNodeControllable();
 
             GridNode gridNode = GetSpawnGridNode(nodeInteractive);

@@ -59,7 +59,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                 yield break;
             }
             
-            entityNecronScarab.Reset();
+            ((IEntity)entityNecronScarab).Reset();
 
             // The real swarm size is kept and set to zero during the spawn task, then written back
             // afterwards. For example, a spawn of 5 is spawned with 0 and then set to 5 in both

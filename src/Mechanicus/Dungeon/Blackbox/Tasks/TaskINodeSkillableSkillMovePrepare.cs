@@ -498,7 +498,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 					// Line
 					var stepVfxPlayAtkLine =
 						new StepVFXPlay<VFXAttackLine>(AssetLibrary.Get<VFXLibrary>().attackLine,
-							kvpDeathmark.Key.GetCenterPosition(), target - kvpDeathmark.Key.GetCenterPosition());
+							((INode)kvpDeathmark.Key).GetCenterPosition(), target - ((INode)kvpDeathmark.Key).GetCenterPosition());
 					stepVfxPlayAtkLine.GetVfx().SetTarget(target);
 					this.AppendStep(stepVfxPlayAtkLine);
 					this.vfxDeathMarkAttackLines.Add(stepVfxPlayAtkLine.GetVfx());

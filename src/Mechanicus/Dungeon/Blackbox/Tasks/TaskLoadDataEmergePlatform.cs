@@ -22,7 +22,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             // it.
             if (!this.item.data.isEmerged)
             {
-                foreach (Node node in this.item.GetNodes())
+                foreach (Node node in ((INodeContainer)this.item).GetNodes())
                 {
                     // Walks up the parents; a node nested at any depth under the container counts
                     // as inside.
@@ -30,7 +30,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                     Transform parent = node.transform.parent;
                     while (parent != null)
                     {
-                        if (parent == this.item.GetContainer())
+                        if (parent == ((INodeContainer)this.item).GetContainer())
                         {
                             found = true;
                             break;
@@ -38,7 +38,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                         parent = parent.parent;
                     }
                     if (found == false)
-                        this.AppendStep(new StepTransformReparent(node.transform, this.item.GetContainer(), false));
+                        this.AppendStep(new StepTransformReparent(node.transform, ((INodeContainer)this.item).GetContainer(), false));
                 }
             }
 

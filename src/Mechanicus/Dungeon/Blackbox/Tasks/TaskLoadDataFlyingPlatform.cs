@@ -25,7 +25,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
         {
             List<Transform> childs = new List<Transform>();
             // Children are detached first so teleporting the platform does not carry them along.
-            foreach (Transform node in this.item.GetContainer())
+            foreach (Transform node in ((INodeContainer)this.item).GetContainer())
             {
                 this.AppendStep(new StepTransformReparent(node, null, false));
                 childs.Add(node);
@@ -41,17 +41,17 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             // Children are put back under the container after the platform has moved.
             foreach (Transform node in childs)
             {
-                this.AppendStep(new StepTransformReparent(node, this.item.GetContainer(), false));
+                this.AppendStep(new StepTransformReparent(node, ((INodeContainer)this.item).GetContainer(), false));
             }
 
             // Any node not under the container at any depth is reparented into it as well.
-            foreach (Node node in this.item.GetNodes())
+            foreach (Node node in ((INodeContainer)this.item).GetNodes())
             {
                 bool found = false;
                 Transform parent = node.transform.parent;
                 while (parent != null)
                 {
-                    if (parent == this.item.GetContainer())
+                    if (parent == ((INodeContainer)this.item).GetContainer())
                     {
                         found = true;
                         break;
@@ -59,7 +59,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                     parent = parent.parent;
                 }
                 if (found == false)
-                    this.AppendStep(new StepTransformReparent(node.transform, this.item.GetContainer(), false));
+                    this.AppendStep(new StepTransformReparent(node.transform, ((INodeContainer)this.item).GetContainer(), false));
             }
 
             // The grid is shifted by the platform's offset from the first path point, for example

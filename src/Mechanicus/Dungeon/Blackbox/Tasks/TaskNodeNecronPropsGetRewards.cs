@@ -48,7 +48,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 				AppendStep(new StepFmodEventPlayOneShot("event:/UI/UI_FIGHT/M_UI_fight_MachineSpirit_Critical"));
 				// The HUD text is keyed by item, so the remove step after the 1.3 second wait
 				// clears this same entry.
-				AppendStep(new StepHUDTextInfoAdd(AssetLibrary.Get<HUDLibrary>().prefabHUDTextInfo, UIManager.containerHudBattle, item.GetCenterPosition(), BattleManager.engine3D.containerCamera.mainCamera, item, I2LocalizationManager.Format(ScriptLocalization.Effects.HUD_Reduice_Awakening_Gauge, AssetLibrary.Get<MechanicusLibrary>().gameplayConfig.rewardNecronPropsDestroyAwakeLevelReduce)).SetColor(ColorConstant.necron));
+				AppendStep(new StepHUDTextInfoAdd(AssetLibrary.Get<HUDLibrary>().prefabHUDTextInfo, UIManager.containerHudBattle, ((INode)item).GetCenterPosition(), BattleManager.engine3D.containerCamera.mainCamera, item, I2LocalizationManager.Format(ScriptLocalization.Effects.HUD_Reduice_Awakening_Gauge, AssetLibrary.Get<MechanicusLibrary>().gameplayConfig.rewardNecronPropsDestroyAwakeLevelReduce)).SetColor(ColorConstant.necron));
 				AppendStep(new StepWait(1.3f));
 				AppendStep(new StepHUDTextInfoRemove(UIManager.containerHudBattle, item));
 			}

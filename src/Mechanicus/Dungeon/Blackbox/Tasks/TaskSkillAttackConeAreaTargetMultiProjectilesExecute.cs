@@ -94,7 +94,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
                 // A miss still sends a projectile, aimed past the target, and the hit info is
                 // still recorded so the dodge is reported.
-                if (hitInfoBasicAttack.HasHit() == false)
+                if (((IHitInfo)hitInfoBasicAttack).HasHit() == false)
                 { // DODGE
                     AppendStep(new StepWait(i * WaitBetweenProjectiles()), layer);
                     yield return Dodge(actionAttack, targetInfo, layer, hitInfoBasicAttack);

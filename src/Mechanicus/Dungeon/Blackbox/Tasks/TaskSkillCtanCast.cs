@@ -107,7 +107,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                     yield break;
 
                 AppendStep(new StepCameraCenter(BattleManager.engine3D.containerCamera, spawnGridNode.Position).DisableControlCamera());
-                enityFireball.Reset();
+                ((IEntity)enityFireball).Reset();
                 // Spawn fireball
                 yield return Execute(new TaskEntitySpawnFactory(
                     enityFireball,
@@ -236,7 +236,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                     yield break;
 
                 AppendStep(new StepCameraCenter(BattleManager.engine3D.containerCamera, spawnGridNode.Position).DisableControlCamera());
-                enityFireball.Reset();
+                ((IEntity)enityFireball).Reset();
                 // Spawn fireball
                 yield return Execute(new TaskEntitySpawnFactory(
                     enityFireball,

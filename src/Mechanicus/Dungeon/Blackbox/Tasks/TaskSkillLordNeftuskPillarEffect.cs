@@ -48,7 +48,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
             //Center Neftusk on the screen
             var containerCamera = BattleManager.engine3D.containerCamera;
-            var neftuskCenter = source.GetCenterPosition();
+            var neftuskCenter = ((INode)source).GetCenterPosition();
             AppendStep(new StepCameraCenter(containerCamera, neftuskCenter, 1f));
 
             //Wait

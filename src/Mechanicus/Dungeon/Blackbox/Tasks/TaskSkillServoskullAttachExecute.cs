@@ -113,7 +113,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks {
 
 			// The first node is where the skull already sits, matching the skip of index 0 in Go.
 			backPath.RemoveFirst ();
-			backPath.ApplyModifiers (nodeServoskull.GetSeeker ());
+			backPath.ApplyModifiers (((INodeMovable)nodeServoskull).GetSeeker ());
 			yield return Go (backPath, previousFollow, null);
 		}
 

@@ -278,7 +278,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
             foreach (NodeServoskull nodeServoskull in SearchNodeServoskullFactory.GetAll())
             {
-                if (nodeServoskull.GridNode == gridNode)
+                if (((INode)nodeServoskull).GridNode == gridNode)
                 {
                     return false;
                 }

@@ -51,7 +51,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                 yield return WaitUntilTimelineEmpty.Default;
             }
 
-            entityNecronScarab.Reset();
+            ((IEntity)entityNecronScarab).Reset();
             // The real count is held back and number is zeroed for the spawn, so the factory
             // builds the unit empty and it is refilled afterwards.
             int scarabNumber = entityNecronScarab.number;
