@@ -9,6 +9,7 @@ using Mechanicus.Dungeon.Timelines;
 using ZenveVik.Engine3D;
 using ZenveVik.PathFinding;
 using Mechanicus.Data.Constants;
+using Mechanicus.Data.Entities;
 using UnityEngine;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks {
@@ -46,7 +47,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks {
             }
 
             entityControllable.Reset();
-            yield return Execute(new TaskEntitySpawnFactory(entityControllable, nodeInteractive.Position));
+            yield return Execute(new TaskEntitySpawnFactory(entityControllable, ((INode)nodeInteractive).Position));
             INodeControllable nodeControllable = entityControllable.GetNodeControllable();
 
             GridNode gridNode = GetSpawnGridNode(nodeInteractive);
