@@ -46,6 +46,11 @@ namespace ZenveVik.PathFinding
 
         private Bounds bounds;
 
+        /// <summary>
+        /// World width of one tile, the game's grid node size; BFS distances are tiles times this.
+        /// </summary>
+        public const float nodeSize = Mechanicus.Dungeon.Config.GridConfig.NODE_SIZE;
+
         public GridNode(Grid grid, int x, int z)
         {
             this.grid = grid;

@@ -57,7 +57,7 @@ namespace BehaviorDesigner.Runtime.Mechanicus
 			if (ignoreCantDoActionError && err == ActionErrorConfig.ERROR.CANT_ACTION)
 				return true;
 
-			if (err != ActionErrorConfig.ERROR.SUCCEEDED)
+			if (err != ActionErrorConfig.ERROR.NONE)
 				return false;
 
 			return true;

@@ -31,7 +31,7 @@ namespace BehaviorDesigner.Runtime.Mechanicus
 
         public override TaskStatus OnUpdate()
         {
-            if (skill.GetInfo().CanExecute(ignoreAggroMelee) != INodeSkillable.ExecutableType.Yes)
+            if (skill.GetInfo().CanExecute(ignoreAggroMelee) != global::Mechanicus.Dungeon.Config.ActionErrorConfig.ERROR.NONE)
             {
                 return TaskStatus.Failure;
             }

@@ -30,7 +30,7 @@ namespace BehaviorDesigner.Runtime.Mechanicus
             var allScarabsTrap = SearchNodeScarabsTrapFactory.GetAllAvailable();
             foreach (var nodeDestination in allScarabsTrap)
             {
-                GridNode destination = nodeDestination.GridNode;
+                GridNode destination = ((INode)nodeDestination).GridNode;
                 // Straight-line distance picks the closest cell, not path length.
                 float minDistance = float.MaxValue;
                 BFSData<GridNode> closestDestination = null;

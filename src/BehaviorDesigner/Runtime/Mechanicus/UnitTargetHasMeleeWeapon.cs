@@ -29,7 +29,7 @@ namespace BehaviorDesigner.Runtime.Mechanicus
                 return TaskStatus.Failure;
             }
 
-            IList<global::Mechanicus.Dungeon.Data.Skills.ISkill> _skills = _nodeSkillable.GetSkills().GetEnabledSkillsBehaviours<global::Mechanicus.Dungeon.Data.Skills.SkillBehaviourType>();
+            IEnumerable<global::Mechanicus.Dungeon.Data.Skills.ISkill> _skills = _nodeSkillable.GetSkills().GetEnabledSkillsBehaviours<global::Mechanicus.Dungeon.Data.Skills.SkillBehaviourType>();
             foreach( var _skill in _skills )
             {
                 // Succeeds on the first enabled melee attack skill. Disabled skills are ignored.
