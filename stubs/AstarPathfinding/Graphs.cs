@@ -25,9 +25,7 @@ namespace Pathfinding
             GetNodes(node =>
             {
                 if (constraint != null && !constraint.Suitable(node)) return;
-                var d = (Vector3)node.position - position;
-                if (constraint != null && constraint.distanceXZ) d.y = 0;
-                float distance = d.sqrMagnitude;
+                float distance = ((Vector3)node.position - position).sqrMagnitude;
                 if (distance < bestDistance) { bestDistance = distance; best = node; }
             });
             return new NNInfoInternal(best);
@@ -86,14 +84,14 @@ namespace Pathfinding
             size = new Vector2(width * nodeSize, depth * nodeSize);
         }
 
-        public GridNode GetNode(int x, int z)
+        internal GridNode GetNode(int x, int z)
         {
             if (nodes == null || x < 0 || z < 0 || x >= width || z >= depth) return null;
             return nodes[z * width + x];
         }
 
         /// <summary>The world position of the centre of cell (x, z).</summary>
-        public Vector3 CellCenter(int x, int z)
+        internal Vector3 CellCenter(int x, int z)
         {
             return center + new Vector3((x + 0.5f - width * 0.5f) * nodeSize, 0f, (z + 0.5f - depth * 0.5f) * nodeSize);
         }
@@ -164,7 +162,7 @@ namespace Pathfinding
         public override void GetNodes(Action<GraphNode> action) { }
     }
 
-    /// <summary>A change to the nodes in some bounds: walkability, penalty, tag, or a fresh physics check.</summary>
+    /// <summary>A change to the nodes in some bounds: their walkability, or a fresh physics check.</summary>
     public class GraphUpdateObject
     {
         public Bounds bounds;
@@ -175,9 +173,6 @@ namespace Pathfinding
         public bool addMarginPhysics;
         public bool modifyWalkability;
         public bool setWalkability;
-        public int addPenalty;
-        public bool modifyTag;
-        public int setTag;
 
         public GraphUpdateObject() { }
 
@@ -189,9 +184,7 @@ namespace Pathfinding
         public virtual void Apply(GraphNode node)
         {
             if (!nnConstraint.Suitable(node)) return;
-            node.Penalty = (uint)(node.Penalty + addPenalty);
             if (modifyWalkability) node.Walkable = setWalkability;
-            if (modifyTag) node.Tag = (uint)setTag;
         }
     }
 

@@ -8,7 +8,6 @@ namespace Pathfinding
     /// <summary>A position in whole millimetres, as graph nodes keep it.</summary>
     public struct Int3 : IEquatable<Int3>
     {
-        public const int Precision = 1000;
         public const float FloatPrecision = 1000f;
         public const float PrecisionFactor = 0.001f;
 
@@ -26,7 +25,6 @@ namespace Pathfinding
             return new Vector3(p.x * PrecisionFactor, p.y * PrecisionFactor, p.z * PrecisionFactor);
         }
 
-        public static Int3 operator +(Int3 a, Int3 b) { return new Int3(a.x + b.x, a.y + b.y, a.z + b.z); }
         public static Int3 operator -(Int3 a, Int3 b) { return new Int3(a.x - b.x, a.y - b.y, a.z - b.z); }
         public static bool operator ==(Int3 a, Int3 b) { return a.x == b.x && a.y == b.y && a.z == b.z; }
         public static bool operator !=(Int3 a, Int3 b) { return !(a == b); }
@@ -51,8 +49,6 @@ namespace Pathfinding
             this.progress = progress;
             this.description = description;
         }
-
-        public override string ToString() { return progress.ToString("0.0") + " " + description; }
     }
 
     public abstract class GraphNode
@@ -65,7 +61,6 @@ namespace Pathfinding
         /// <summary>Extra cost to enter this node.</summary>
         public uint Penalty { get; set; }
         public uint Tag { get; set; }
-        public uint GraphIndex { get { return graph != null ? graph.graphIndex : 0; } }
 
         /// <summary>Calls the action with every node one may move to from this one.</summary>
         public abstract void GetConnections(Action<GraphNode> action);
@@ -119,7 +114,6 @@ namespace Pathfinding
         public bool walkable = true;
         public bool constrainTags = true;
         public int tags = -1;
-        public bool distanceXZ;
 
         public virtual bool SuitableGraph(int graphIndex, NavGraph graph)
         {
@@ -170,16 +164,12 @@ namespace Pathfinding
             node = internalInfo.node;
             position = internalInfo.clampedPosition;
         }
-
-        public static explicit operator GraphNode(NNInfo info) { return info.node; }
     }
 
     /// <summary>Where a line cast over a graph stopped.</summary>
     public struct GraphHitInfo
     {
-        public Vector3 origin;
         public Vector3 point;
-        public GraphNode node;
     }
 }
 
@@ -203,11 +193,7 @@ namespace Pathfinding.Util
     }
 
     /// <summary>Maps between a graph's space and world space; the stand-in's graphs are not rotated.</summary>
-    public class GraphTransform
-    {
-        public Vector3 Transform(Vector3 position) { return position; }
-        public Vector3 InverseTransform(Vector3 position) { return position; }
-    }
+    public class GraphTransform { }
 }
 
 namespace Pathfinding.Serialization

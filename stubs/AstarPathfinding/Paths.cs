@@ -225,13 +225,6 @@ namespace Pathfinding
             return node != null && parents.ContainsKey(node);
         }
 
-        public GraphNode GetParent(GraphNode node)
-        {
-            GraphNode parent;
-            parents.TryGetValue(node, out parent);
-            return parent;
-        }
-
         protected override void CalculatePath()
         {
             parents.Clear();

@@ -22,14 +22,6 @@ namespace BehaviorDesigner.Runtime
             if (Variables == null || name == null) return null;
             return Variables.Find(v => v != null && v.Name == name);
         }
-
-        public void SetVariable(string name, SharedVariable variable)
-        {
-            if (Variables == null) Variables = new List<SharedVariable>();
-            Variables.RemoveAll(v => v != null && v.Name == name);
-            variable.Name = name;
-            Variables.Add(variable);
-        }
     }
 
     public delegate void BehaviorHandler(Behavior behavior);
@@ -73,9 +65,6 @@ namespace BehaviorDesigner.Runtime
             }
         }
 
-        /// <summary>Whether the tree is running (started and not ended, disabled or paused).</summary>
-        public bool IsRunning { get { return executing && !paused; } }
-
         /// <summary>Loads the tasks now if they are not loaded yet.</summary>
         public void CheckForSerialization()
         {
@@ -86,12 +75,6 @@ namespace BehaviorDesigner.Runtime
         {
             CheckForSerialization();
             return running.GetVariable(name);
-        }
-
-        public void SetVariable(string name, SharedVariable item)
-        {
-            CheckForSerialization();
-            running.SetVariable(name, item);
         }
 
         public void SetVariableValue(string name, object value)
@@ -167,7 +150,6 @@ namespace BehaviorDesigner.Runtime
             if (running != null && running.RootTask != null)
             {
                 EndRunning(running.RootTask);
-                ForEachTask(running.RootTask, t => t.OnBehaviorComplete());
             }
         }
 
@@ -217,13 +199,12 @@ namespace BehaviorDesigner.Runtime
                         int index = parent.CurrentChildIndex();
                         if (index < 0 || index >= parent.Children.Count) break;
                         parent.runningChild = parent.Children[index];
-                        parent.OnChildStarted();
                         continue;
                     }
                     break;
                 }
                 status = parent.lastChildStatus == TaskStatus.Inactive ? TaskStatus.Success : parent.lastChildStatus;
-                status = parent.OverrideStatus(parent.Decorate(status));
+                status = parent.OverrideStatus(status);
             }
             else
             {

@@ -16,13 +16,6 @@ namespace BehaviorDesigner.Runtime.Tasks
         public TaskCategoryAttribute(string category) { Category = category; }
     }
 
-    [AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = true)]
-    public class TaskDescriptionAttribute : Attribute
-    {
-        public string Description { get; private set; }
-        public TaskDescriptionAttribute(string description) { Description = description; }
-    }
-
     [AttributeUsage(AttributeTargets.Field, AllowMultiple = false)]
     public class RequiredFieldAttribute : Attribute { }
 
@@ -43,8 +36,6 @@ namespace BehaviorDesigner.Runtime.Tasks
         public virtual void OnStart() { }
         public virtual TaskStatus OnUpdate() { return TaskStatus.Success; }
         public virtual void OnEnd() { }
-        public virtual void OnReset() { }
-        public virtual void OnBehaviorComplete() { }
     }
 
     public abstract class Action : Task { }
@@ -53,8 +44,8 @@ namespace BehaviorDesigner.Runtime.Tasks
 
     /// <summary>
     /// A task with children. While CanExecute answers true, the child CurrentChildIndex names runs and
-    /// OnChildExecuted hears how it ended; the task ends with the status of its last child (Decorate/
-    /// OverrideStatus may change it), or Success when no child ran.
+    /// OnChildExecuted hears how it ended; the task ends with the status of its last child (OverrideStatus
+    /// may change it), or Success when no child ran.
     /// </summary>
     public abstract class ParentTask : Task
     {
@@ -70,9 +61,7 @@ namespace BehaviorDesigner.Runtime.Tasks
         public virtual int MaxChildren() { return int.MaxValue; }
         public virtual int CurrentChildIndex() { return currentChildIndex; }
         public virtual bool CanExecute() { return currentChildIndex < children.Count; }
-        public virtual void OnChildStarted() { }
         public virtual void OnChildExecuted(TaskStatus childStatus) { currentChildIndex++; }
-        public virtual TaskStatus Decorate(TaskStatus status) { return status; }
         public virtual TaskStatus OverrideStatus(TaskStatus status) { return status; }
 
         public void AddChild(Task child)

@@ -12,9 +12,4 @@ namespace FMOD
     {
         public VECTOR position, velocity, forward, up;
     }
-
-    public struct GUID
-    {
-        public int Data1, Data2, Data3, Data4;
-    }
 }

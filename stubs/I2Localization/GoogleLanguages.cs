@@ -21,12 +21,6 @@ namespace I2.Loc
             return Filter != null && codes.TryGetValue(Filter, out code) ? code : string.Empty;
         }
 
-        public static string GetLanguageName(string code)
-        {
-            foreach (var pair in codes) if (pair.Value == code) return pair.Key;
-            return null;
-        }
-
         /// <summary>Zero, One, Two, Few, Many or Plural, as a value of the game's I2.Loc.ePluralType.</summary>
         public static Enum GetPluralType(string langCode, int n)
         {

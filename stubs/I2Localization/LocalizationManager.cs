@@ -36,29 +36,7 @@ namespace I2.Loc
             }
         }
 
-        public static string CurrentLanguageCode
-        {
-            get { return currentLanguageCode; }
-            set
-            {
-                currentLanguageCode = value;
-                currentLanguage = GoogleLanguages.GetLanguageName(value) ?? currentLanguage;
-            }
-        }
-
-        /// <summary>Every language of the sources, each once.</summary>
-        public static List<string> GetAllLanguages()
-        {
-            var languages = new List<string>();
-            foreach (var source in Sources)
-            {
-                foreach (var language in source.mLanguages)
-                {
-                    if (!languages.Contains(language.Name)) languages.Add(language.Name);
-                }
-            }
-            return languages;
-        }
+        public static string CurrentLanguageCode { get { return currentLanguageCode; } }
 
         public static string GetTranslation(string Term, bool FixForRTL = true, int maxLineLengthForRTL = 0, bool ignoreRTLnumbers = true, bool applyParameters = false, UnityEngine.GameObject localParametersRoot = null, string overrideLanguage = null)
         {
@@ -83,11 +61,6 @@ namespace I2.Loc
                 }
             }
             return false;
-        }
-
-        public static string GetTermTranslation(string Term, bool FixForRTL = true, int maxLineLengthForRTL = 0, bool ignoreRTLnumbers = true, bool applyParameters = false, UnityEngine.GameObject localParametersRoot = null, string overrideLanguage = null)
-        {
-            return GetTranslation(Term, FixForRTL, maxLineLengthForRTL, ignoreRTLnumbers, applyParameters, localParametersRoot, overrideLanguage);
         }
 
         /// <summary>Replaces each {[NAME]} with the first non-null value a parameter manager gives; others stay.</summary>

@@ -96,20 +96,16 @@ namespace Sirenix.OdinInspector
     {
         public string Message;
         public InfoMessageType InfoMessageType;
-        public string VisibleIf;
-        public InfoBoxAttribute(string message, InfoMessageType infoMessageType = InfoMessageType.Info, string visibleIfMemberName = null)
-        { Message = message; InfoMessageType = infoMessageType; VisibleIf = visibleIfMemberName; }
+        public InfoBoxAttribute(string message, InfoMessageType infoMessageType = InfoMessageType.Info)
+        { Message = message; InfoMessageType = infoMessageType; }
     }
 
     public class ButtonAttribute : OdinStandInAttribute
     {
         public int ButtonHeight;
-        public string Name;
         public ButtonAttribute() { }
         public ButtonAttribute(ButtonSizes size) { ButtonHeight = (int)size; }
         public ButtonAttribute(int buttonSize) { ButtonHeight = buttonSize; }
-        public ButtonAttribute(string name) { Name = name; }
-        public ButtonAttribute(string name, ButtonSizes buttonSize) { Name = name; ButtonHeight = (int)buttonSize; }
     }
 
     public class InlineEditorAttribute : OdinStandInAttribute
@@ -124,14 +120,12 @@ namespace Sirenix.OdinInspector
     public class OnValueChangedAttribute : OdinStandInAttribute
     {
         public string MethodName;
-        public bool IncludeChildren;
-        public OnValueChangedAttribute(string methodName, bool includeChildren = false) { MethodName = methodName; IncludeChildren = includeChildren; }
+        public OnValueChangedAttribute(string methodName) { MethodName = methodName; }
     }
 
     public class PropertyOrderAttribute : OdinStandInAttribute
     {
         public float Order;
-        public PropertyOrderAttribute() { }
         public PropertyOrderAttribute(float order) { Order = order; }
     }
 
@@ -148,7 +142,6 @@ namespace Sirenix.OdinInspector
         public bool HideColumnIndices;
         public bool HideRowIndices;
         public bool SquareCells;
-        public bool IsReadOnly;
     }
 
     public class LabelTextAttribute : OdinStandInAttribute
@@ -160,9 +153,6 @@ namespace Sirenix.OdinInspector
     public class ListDrawerSettingsAttribute : OdinStandInAttribute
     {
         public string OnBeginListElementGUI;
-        public string OnEndListElementGUI;
-        public bool Expanded;
-        public bool ShowIndexLabels;
     }
 
     public class MinMaxSliderAttribute : OdinStandInAttribute

@@ -101,12 +101,10 @@ namespace LlockhamIndustries.Decals
     public class AlbedoPropertyGroup
     {
         [SerializeField] private Color color = Color.white;
-        [SerializeField] private Texture texture;
 
         protected Projection projection;
 
         public int _Color;
-        public int _MainTex;
 
         public AlbedoPropertyGroup(Projection Projection)
         {
@@ -116,25 +114,17 @@ namespace LlockhamIndustries.Decals
         public void GenerateIDs()
         {
             _Color = Shader.PropertyToID("_Color");
-            _MainTex = Shader.PropertyToID("_MainTex");
         }
 
         public void Apply(Material Material)
         {
             Material.SetColor(_Color, color);
-            Material.SetTexture(_MainTex, texture);
         }
 
         public Color Color
         {
             get { return color; }
             set { if (color == value) return; color = value; projection.Mark(); }
-        }
-
-        public Texture Texture
-        {
-            get { return texture; }
-            set { if (texture == value) return; texture = value; projection.Mark(); }
         }
     }
 
@@ -179,21 +169,10 @@ namespace LlockhamIndustries.Decals
         }
     }
 
-    /// <summary>A decal in the scene: its projection and the property overrides it keeps.</summary>
+    /// <summary>A decal in the scene: the property overrides it keeps.</summary>
     public class ProjectionRenderer : MonoBehaviour
     {
-        [SerializeField] private Projection projection;
         [SerializeField] private ProjectionProperty[] properties = new ProjectionProperty[0];
-
-        public Projection Projection
-        {
-            get { return projection; }
-            set
-            {
-                projection = value;
-                properties = projection != null && projection.Properties != null ? (ProjectionProperty[])projection.Properties.Clone() : new ProjectionProperty[0];
-            }
-        }
 
         public ProjectionProperty[] Properties { get { return properties; } }
 

@@ -47,7 +47,7 @@ namespace NesScripts.Controls.PathFind
 
     public class Grid
     {
-        public Node[,] nodes;
+        private readonly Node[,] nodes;
         private readonly int sizeX;
         private readonly int sizeY;
 
@@ -60,17 +60,6 @@ namespace NesScripts.Controls.PathFind
             for (int x = 0; x < sizeX; x++)
                 for (int y = 0; y < sizeY; y++)
                     nodes[x, y] = new Node(walkableTiles[x, y] ? 1f : 0f, x, y);
-        }
-
-        /// <summary>A grid of cells with these costs; a cost of 0 is not walkable.</summary>
-        public Grid(float[,] tilesCosts)
-        {
-            sizeX = tilesCosts.GetLength(0);
-            sizeY = tilesCosts.GetLength(1);
-            nodes = new Node[sizeX, sizeY];
-            for (int x = 0; x < sizeX; x++)
-                for (int y = 0; y < sizeY; y++)
-                    nodes[x, y] = new Node(tilesCosts[x, y], x, y);
         }
 
         /// <summary>The cell, or null outside the grid.</summary>
