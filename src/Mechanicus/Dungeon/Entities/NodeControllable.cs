@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using ZenveVik.Engine3D;
 using ZenveVik.Interfaces.Triggers;
 using ZenveVik.PathFinding;
+using GridNode = ZenveVik.PathFinding.GridNode;
 using Mechanicus.Data.Entities;
 using Mechanicus.Dungeon.Blackbox.Tasks;
 using static Mechanicus.Dungeon.Config.Search;
