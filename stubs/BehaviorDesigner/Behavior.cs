@@ -41,6 +41,7 @@ namespace BehaviorDesigner.Runtime
         private bool executing;
         private bool paused;
         private bool started;
+        private bool stopped;
 
         public event BehaviorHandler OnBehaviorEnd;
 
@@ -91,6 +92,9 @@ namespace BehaviorDesigner.Runtime
                 return;
             }
             if (executing) return;
+            // Starting again after a stop takes fresh variables when ResetValuesOnRestart is set.
+            if (stopped && resetValuesOnRestart) loaded = false;
+            stopped = false;
             CheckForSerialization();
             executing = true;
         }
@@ -133,9 +137,7 @@ namespace BehaviorDesigner.Runtime
             Stop(status);
             if (restartWhenComplete && !empty)
             {
-                if (resetValuesOnRestart) loaded = false;
-                CheckForSerialization();
-                executing = true;
+                EnableBehavior();
             }
             else if (OnBehaviorEnd != null)
             {
@@ -147,6 +149,7 @@ namespace BehaviorDesigner.Runtime
         {
             executing = false;
             paused = false;
+            stopped = true;
             if (running != null && running.RootTask != null)
             {
                 EndRunning(running.RootTask);
