@@ -86,11 +86,6 @@ namespace I2.Loc
                     value = (string)VendorStandIns.GameAssemblyTypes.CallInterface(manager, "I2.Loc.ILocalizationParamsManager", "GetParameterValue", param);
                     if (value != null) break;
                 }
-                if (value != null && allowLocalizedParameters)
-                {
-                    string localized;
-                    if (TryGetTranslation(value, out localized)) value = localized;
-                }
                 result.Append(value ?? translation.Substring(start, end + 2 - start));
                 index = end + 2;
             }
