@@ -41,7 +41,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             // Exact type match, so subclasses of this objective are not updated.
             if (objective.GetType() == typeof(Objective_COGNITION_TAKEN))
             {
-                (objective as Objective_COGNITION_TAKEN).SetMax(SaveManager.Get().dataArk.cognitionGained);
+                (objective as Objective_COGNITION_TAKEN).SetMax(SaveManager.Get().dataArk.gameStats.cpCollected);
             }
 
             // One UI refresh step is added for each non-null objective, not once per mission.
