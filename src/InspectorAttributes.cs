@@ -44,7 +44,7 @@ namespace InspectorAttributes
     /// <summary>
     /// Draws a field or list in the node style of the data inspector, indented by level.
     /// </summary>
-    [AttributeUsage(AttributeTargets.Field | AttributeTargets.Property)]
+    [AttributeUsage(AttributeTargets.Field | AttributeTargets.Property | AttributeTargets.Class)]
     public class NodeStyleAttribute : Attribute
     {
         public readonly int level;

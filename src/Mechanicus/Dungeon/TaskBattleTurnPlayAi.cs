@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using Asyncoroutine;
 using BehaviorDesigner.Runtime;
 using ZenveVik.Utils;
 using ZenveVik.Utils.YieldInstruction;

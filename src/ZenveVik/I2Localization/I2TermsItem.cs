@@ -21,7 +21,7 @@ namespace ZenveVik.I2Localization
         
         public I2LocItem(
             string term, 
-            List<I2LocParamValue> termParams)
+            List<I2LocParamValue> termParams = null)
         {
             this.term = term;
             this.termParams = termParams;

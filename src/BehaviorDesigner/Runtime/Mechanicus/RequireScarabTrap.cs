@@ -16,7 +16,7 @@ namespace BehaviorDesigner.Runtime.Mechanicus
     {
         public override TaskStatus OnUpdate()
         {
-            if (NodeScarabsTrap.GetAll().Count <= 0)
+            if (global::Mechanicus.Dungeon.Config.Search.NodeScarabsTrap.GetAll().Count <= 0)
             {
                 return TaskStatus.Failure;
             }

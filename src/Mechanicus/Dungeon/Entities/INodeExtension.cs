@@ -70,7 +70,7 @@ namespace Mechanicus.Dungeon.Entities
 				{
 					// Otherwise neighbours come from the BFS connections, so only linked cells
 					// enter the outline.
-					foreach (GridNode gridNodeConnected in gridNode.GetBFSConnectedNodes())
+					foreach (GridNode gridNodeConnected in ((IBFSNode<GridNode>)gridNode).GetBFSConnectedNodes())
 					{
 						if (node.GetGridNodes().Contains(gridNodeConnected))
 						{

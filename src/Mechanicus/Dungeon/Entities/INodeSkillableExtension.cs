@@ -154,7 +154,7 @@ namespace Mechanicus.Dungeon.Entities
                 return null;
 
             // Only the first target value is used; First throws if the list is empty.
-            var targetInfoValues = targetInfo.GetValues().First();
+            var targetInfoValues = ((ITargetResearcher)targetInfo).GetValues().First();
             if (targetInfoValues == null)
                 return null;
 
@@ -356,7 +356,7 @@ namespace Mechanicus.Dungeon.Entities
             {
                 switch (skill.GetInfo().CanExecute(false))
                 {
-                    case SkillInfo.UseResult.SUCCESS:
+                    case Config.ActionErrorConfig.ERROR.NONE:
                         break;
                     default:
                         continue;

@@ -190,7 +190,7 @@ namespace Mechanicus.Dungeon.Entities
         float INodeHacker.GetRadiusMax()
         {
             // The hacker radius is the upper bound of the noosphere area range.
-            return data.noosphereRadius.GetAreaRange().GetRange().Max;
+            return ((ITargetResearcher)data.noosphereRadius).GetAreaRange().GetRange().Max;
         }
 
         INodeControllable INodeHacker.GetINodeControllable()

@@ -82,7 +82,7 @@ namespace Mechanicus.Dungeon.Entities
             // area, so only cells outside that connected set can set off the shot.
             targetDestroyableSearch.GetNodes().RemoveWhere(gridNode=>
             {
-                if (Node.data.GetGridNode().GetBFSConnectedNodes().Contains(gridNode))
+                if (((ZenveVik.Utils.BFS.IBFSNode<GridNode>)Node.data.GetGridNode()).GetBFSConnectedNodes().Contains(gridNode))
                 {
                     return true;
                 }

@@ -14,7 +14,6 @@ using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Vfxs;
 using UnityEngine;
-using UnityTimer;
 
 namespace Mechanicus.Dungeon.Entities {
     /// <summary>

@@ -14,7 +14,6 @@ using Mechanicus.Dungeon.Vfxs;
 using UnityEngine;
 using ZenveVik.AssetLibrary;
 using I2.Loc;
-using UnityTimer;
 
 namespace Mechanicus.Dungeon.Entities {
     /// <summary>

@@ -13,7 +13,6 @@ using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Vfxs;
 using UnityEngine;
-using UnityTimer;
 using ZenveVik.AssetLibrary;
 using I2.Loc;
 

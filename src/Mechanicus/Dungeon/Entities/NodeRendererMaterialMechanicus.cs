@@ -1,5 +1,4 @@
 using ZenveVik.Engine3D;
-using Chronos.Shaders;
 using DG.Tweening;
 using UnityEngine;
 

@@ -13,6 +13,7 @@ using Mechanicus.Dungeon.Data.Equipments;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Helpers;
 using ZenveVik.PathFinding;
+using GridNode = ZenveVik.PathFinding.GridNode;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Blackbox.Tasks;
 using Mechanicus.Dungeon.Data.Grid;

@@ -124,7 +124,7 @@ namespace Mechanicus.Dungeon.Entities
 
             foreach (Point pathPoint in path)
             {
-                Node node = grid.GetNode(pathPoint.x, pathPoint.y);
+                NesScripts.Controls.PathFind.Node node = grid.GetNode(pathPoint.x, pathPoint.y);
                 if (node == null)
                 {
                     continue;

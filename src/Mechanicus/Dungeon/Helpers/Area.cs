@@ -117,7 +117,7 @@ namespace Mechanicus.Dungeon.Helpers
             if (range == null) range = GetRange();
 
             HashSet<GridNode> nodes = new HashSet<GridNode>();
-            HashSet<GridNode> gridNodes = grid.GetNodes();
+            IEnumerable<GridNode> gridNodes = grid.GetNodes();
 
             foreach (GridNode node in gridNodes)
             {
@@ -217,7 +217,7 @@ namespace Mechanicus.Dungeon.Helpers
             }
 
             HashSet<GridNode> nodes = new HashSet<GridNode>();
-            HashSet<GridNode> gridNodes = grid.GetNodes();
+            IEnumerable<GridNode> gridNodes = grid.GetNodes();
 
             foreach (GridNode node in gridNodes)
             {

@@ -75,7 +75,7 @@ namespace Mechanicus.Dungeon.Helpers
             return search.GetResult();
         }
 
-        public static IList<INodeControllable> GetAllActiveAlive(Player player)
+        public static IList<INodeControllable> GetAllActiveAlive(this Player player)
         {
             var search = new SearchINodeControllable(player);
             search.AddConstraint(Entities.Faction.RELATION_TYPE.SAME);
@@ -325,7 +325,7 @@ namespace Mechanicus.Dungeon.Helpers
             var activeTechpriests = GetAllTechpriestsActiveAlive();
             foreach (var activeTechpriest in activeTechpriests)
             {
-                BFSGridNode bfsGridNode = new BFSGridNode(activeTechpriest.GridNode, 1, true);
+                BFSGridNode bfsGridNode = new BFSGridNode(((INode)activeTechpriest).GridNode, 1, true);
                 // Exclude all these GridNodes.
                 foreach (var gridNodeExclude in gridNodesExclude)
                 {

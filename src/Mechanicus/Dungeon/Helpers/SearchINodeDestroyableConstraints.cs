@@ -17,7 +17,7 @@ namespace Mechanicus.Dungeon.Helpers
             return nodeDestroyable.IsDestroyable();
         }
 
-        public static bool Dead(INodeDestroyable nodeDestroyable)
+        public static bool Dead(this INodeDestroyable nodeDestroyable)
         {
             // Health at or below zero counts as dead, so overkill to a negative value is still
             // dead.
@@ -32,7 +32,7 @@ namespace Mechanicus.Dungeon.Helpers
             return true;
         }
 
-        public static bool NotDead(INodeDestroyable nodeDestroyable)
+        public static bool NotDead(this INodeDestroyable nodeDestroyable)
         {
             return !Dead(nodeDestroyable);
         }

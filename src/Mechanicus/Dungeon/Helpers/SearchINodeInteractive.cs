@@ -4,6 +4,7 @@ namespace Mechanicus.Dungeon.Helpers
 
 	using System.Collections.Generic;
 	using Dungeon.Entities;
+	using static Mechanicus.Dungeon.Config.Search;
 
 	/// <summary>
 	/// Every interactive object passes Check; all filtering comes from added constraints.

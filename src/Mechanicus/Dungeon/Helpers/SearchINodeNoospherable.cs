@@ -5,6 +5,7 @@ namespace Mechanicus.Dungeon.Helpers
 	using System.Collections.Generic;
 	using System.Linq;
 	using Dungeon.Entities;
+	using static Mechanicus.Dungeon.Config.Search;
 
 	public class SearchINodeNoospherable : Search<INodeNoospherable>
 	{

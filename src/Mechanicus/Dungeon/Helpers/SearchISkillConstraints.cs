@@ -7,7 +7,7 @@ namespace Mechanicus.Dungeon.Helpers
 		/// <summary>
 		/// Passive skills are never usable; others need CanUse to report EMPTY_INFO.
 		/// </summary>
-		public static bool Usable(ISkill skill)
+		public static bool Usable(this ISkill skill)
 		{
 			if (skill.GetBehaviourType().Is(SkillBehaviourType.TYPE.PASSIVE)) return false;
 			if (skill.GetInfo().CanUse() != Config.ActionErrorConfig.ERROR.NONE) return false;

@@ -8,6 +8,7 @@ using ZenveVik.PathFinding;
 using ZenveVik.Utils;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Data.Equipments;
+using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
 using static Mechanicus.Dungeon.Entities.Faction;
 using JetBrains.Annotations;

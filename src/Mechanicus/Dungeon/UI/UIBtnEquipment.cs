@@ -4,6 +4,7 @@ using Mechanicus.Dungeon.Data.Equipments;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.HUD;
+using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Input;
 using UnityEngine;
 using UnityEngine.EventSystems;

@@ -1,5 +1,6 @@
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
+using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Input;
 using UnityEngine;
 using UnityEngine.EventSystems;

@@ -1,5 +1,4 @@
 using ZenveVik.Inputs;
-using Fabric;
 using DG.Tweening;
 using ZenveVik.TimeManager;
 

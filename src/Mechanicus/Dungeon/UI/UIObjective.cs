@@ -2,7 +2,6 @@ using ZenveVik.AssetLibrary;
 using Mechanicus.ArkMechanicus.UI;
 using Mechanicus.Data.Libraries;
 using Mechanicus.Data.Missions;
-using Rewired;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;

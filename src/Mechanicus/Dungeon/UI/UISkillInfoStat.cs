@@ -2,6 +2,7 @@ using Mechanicus.Data.Constants;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
+using ZenveVik.I2Localization;
 using Mechanicus.Dungeon.Data.Skills;
 
 namespace Mechanicus.Dungeon.UI {

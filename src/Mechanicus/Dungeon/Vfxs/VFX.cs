@@ -151,7 +151,7 @@ public class VFX:MonoBehaviour {
         TimeManager.Delay(delay, () => { Play(); });
     }
 
-    public virtual void StopAfterSeconds(float seconds, float delay) {
+    public virtual void StopAfterSeconds(float seconds, float delay = -1) {
         TimeManager.Delay(seconds, (() => { Stop(delay); }));
     }
 
@@ -159,7 +159,7 @@ public class VFX:MonoBehaviour {
     /// Zero destroys at once, a positive value destroys after that delay, and a negative value only
     /// stops the particles.
     /// </summary>
-    public virtual void Stop(float delayDestroy){
+    public virtual void Stop(float delayDestroy = -1){
         // Stop(false) lets live particles finish instead of clearing them.
         StopParticules();
         if (delayDestroy == 0){

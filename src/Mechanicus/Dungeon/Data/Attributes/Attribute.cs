@@ -145,7 +145,7 @@ namespace Mechanicus.Dungeon.Data.Attributes
             return this;
         }
 
-        public Attribute SetClamp(float? min, float? max)
+        public Attribute SetClamp(float? min, float? max = null)
         {
             clampMin = min;
             clampMax = max;

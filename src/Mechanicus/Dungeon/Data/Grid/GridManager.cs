@@ -79,7 +79,7 @@ namespace Mechanicus.Dungeon.Data.Grid
             Vector2 centerCoord = (minCoord + maxCoord) / 2.0f;
             // Only x is scaled by BATTLE_UNIT_DIMENSION. The graph is centred on the room's
             // midpoint.
-            Vector3 center = new Vector3(centerCoord.x * 10 * EngineConfig.BATTLE_UNIT_DIMENSION, 0f, centerCoord.y * 10);
+            Vector3 center = new Vector3(centerCoord.x * 10 * Config.GridConfig.NODE_SIZE, 0f, centerCoord.y * 10);
             // Sits half a unit down, and it is shared by both graphs.
             center.y = -0.5f;
             Debug.Log("center.x "+center.x+" center.z "+center.z);

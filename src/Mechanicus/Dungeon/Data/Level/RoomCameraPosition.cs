@@ -20,7 +20,7 @@ namespace Mechanicus.Dungeon.Data.Level
                 return;
             }
             
-            BattleManager.engine3D.containerCamera.CenterTo(destination.position);
+            BattleManager.engine3D.containerCamera.CenterTo(destination.position, 0, 0);
         }
     }
 }

@@ -22,7 +22,7 @@ namespace Mechanicus.Dungeon.Data.Libraries {
 			DOTween.Init(null, true, null).SetCapacity(200, 200);
 			// Turns off all Debug output from Unity's logger; the game's own Log is set up next.
 			Debug.unityLogger.logEnabled = false;
-			Log.Initialize(new LogConfig());
+			ZenveVik.Log.Log.Initialize(new LogConfig());
 		}
 	}
 

@@ -31,7 +31,7 @@ namespace Mechanicus.Dungeon.Data.Skills
             var defaultInfo = skillBehaviourTarget.GetInfo(index);
             if (defaultInfo == null) return null;
             
-            var values = defaultInfo.GetValues();
+            var values = ((Helpers.ITargetResearcher)defaultInfo).GetValues();
             
             if (values == null || !values.Any()) return null;
 
