@@ -8,7 +8,7 @@ namespace Mechanicus.Dungeon.Helpers
     /// </summary>
     public static class SearchAllConstraints
     {
-        public static bool Dead(object obj)
+        public static bool Dead(this object obj)
         {
             // Anything that is not INodeDestroyable can never be dead.
             if (!(obj is INodeDestroyable nodeConstraint))

@@ -57,7 +57,7 @@ namespace Mechanicus.Dungeon.Helpers
 			return true;
 		}
 
-		public static bool ActiveAlive(INodeControllable nodeControllable)
+		public static bool ActiveAlive(this INodeControllable nodeControllable)
 		{
 			if (SearchAllConstraints.Dead(nodeControllable))
 				return false;

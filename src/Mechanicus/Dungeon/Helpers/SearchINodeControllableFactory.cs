@@ -89,7 +89,7 @@ namespace Mechanicus.Dungeon.Helpers
         /// HOSTILE relation with more than one relation or no SAME makes the search scan every
         /// destroyable rather than only the player's own.
         /// </summary>
-        public static IList<INodeControllable> GetAllEnemyActiveAlive(Player player)
+        public static IList<INodeControllable> GetAllEnemyActiveAlive(this Player player)
         {
             var search = new SearchINodeControllable(player);
             search.AddConstraint(Entities.Faction.RELATION_TYPE.HOSTILE);
@@ -99,7 +99,7 @@ namespace Mechanicus.Dungeon.Helpers
             return search.GetResult();
         }
 
-        public static IList<INodeControllable> GetAllAllyActiveAlive(Player player)
+        public static IList<INodeControllable> GetAllAllyActiveAlive(this Player player)
         {
             var search = new SearchINodeControllable(player);
             search.AddConstraint(Entities.Faction.RELATION_TYPE.SAME);

@@ -24,7 +24,7 @@ namespace Mechanicus.Dungeon.Helpers
             return nodeDestroyable.GetLife().Get(EntityLife.TYPE.HEALTH) <= 0;
         }
 
-        public static bool HasMaxHpHealth(INodeDestroyable nodeDestroyable)
+        public static bool HasMaxHpHealth(this INodeDestroyable nodeDestroyable)
         {
             var life = nodeDestroyable.GetLife();
             // Exact equality, so health above max also returns false.

@@ -62,7 +62,7 @@ namespace Mechanicus.Dungeon.Helpers
 		/// <summary>
 		/// Shorthand that searches for enemies of the unit's owning player.
 		/// </summary>
-		public static IList<INodeDestroyable> GetAllEnemyActiveAlive(INodeDestroyable nodeControllable)
+		public static IList<INodeDestroyable> GetAllEnemyActiveAlive(this INodeDestroyable nodeControllable)
 		{
 			return GetAllEnemyActiveAlive(nodeControllable.GetPlayer());
 		}

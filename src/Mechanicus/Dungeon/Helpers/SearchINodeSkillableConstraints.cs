@@ -11,7 +11,7 @@ namespace Mechanicus.Dungeon.Helpers
 		/// With freeMove the move skill's CanExecute check is skipped, but disable and immobilize
 		/// buffs still block.
 		/// </summary>
-		public static bool CanDoMoveAction(INodeSkillable nodeSkillable, bool freeMove = false)
+		public static bool CanDoMoveAction(this INodeSkillable nodeSkillable, bool freeMove = false)
 		{
 			var skill = nodeSkillable.GetSkills().GetSkillMove();
 			if (skill == null) return false;

@@ -19,7 +19,7 @@ namespace Mechanicus.Dungeon.Helpers
 		/// A unit may stand at destination only if every footprint cell exists, no barrier or
 		/// barrier wall blocks any cell and, for large units, it does not straddle a platform edge.
 		/// </summary>
-		public static bool CanGoOnGridNode(INode node, GridNode destination)
+		public static bool CanGoOnGridNode(this INode node, GridNode destination)
 		{
 			var nodes = new HashSet<GridNode>(node.GetGridNodes(destination));
 

@@ -9,7 +9,7 @@ namespace Mechanicus.Dungeon.Helpers
     /// </summary>
     public static class SearchNodePlayerConstraints
     {
-        public static bool HasTacticalPoint(NodePlayer nodePlayer, int point)
+        public static bool HasTacticalPoint(this NodePlayer nodePlayer, int point)
         {
             return nodePlayer.data.tacticalPoint >= point;
         }
