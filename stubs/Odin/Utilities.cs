@@ -21,6 +21,8 @@ namespace Sirenix.Utilities
             foreach (var item in source) yield return selector(item);
         }
 
+        public static IEnumerable<T> FilterCast<T>(this IEnumerable source) => source.OfType<T>();
+
         public static HashSet<T> AddRange<T>(this HashSet<T> hashSet, IEnumerable<T> range)
         {
             foreach (var item in range) hashSet.Add(item);
