@@ -13,7 +13,6 @@ using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Saves;
 using Pathfinding;
-using GridNode = ZenveVik.PathFinding.GridNode;
 using UnityEngine;
 using Sirenix.OdinInspector;
 using System;
