@@ -75,7 +75,7 @@ namespace Mechanicus.Dungeon.Helpers
             return search.GetResult();
         }
 
-        public static IList<INodeControllable> GetAllActiveAlive(Player player)
+        public static IList<INodeControllable> GetAllActiveAlive(this Player player)
         {
             var search = new SearchINodeControllable(player);
             search.AddConstraint(Entities.Faction.RELATION_TYPE.SAME);
@@ -89,7 +89,7 @@ namespace Mechanicus.Dungeon.Helpers
         /// HOSTILE relation with more than one relation or no SAME makes the search scan every
         /// destroyable rather than only the player's own.
         /// </summary>
-        public static IList<INodeControllable> GetAllEnemyActiveAlive(Player player)
+        public static IList<INodeControllable> GetAllEnemyActiveAlive(this Player player)
         {
             var search = new SearchINodeControllable(player);
             search.AddConstraint(Entities.Faction.RELATION_TYPE.HOSTILE);
@@ -99,7 +99,7 @@ namespace Mechanicus.Dungeon.Helpers
             return search.GetResult();
         }
 
-        public static IList<INodeControllable> GetAllAllyActiveAlive(Player player)
+        public static IList<INodeControllable> GetAllAllyActiveAlive(this Player player)
         {
             var search = new SearchINodeControllable(player);
             search.AddConstraint(Entities.Faction.RELATION_TYPE.SAME);
@@ -325,7 +325,7 @@ namespace Mechanicus.Dungeon.Helpers
             var activeTechpriests = GetAllTechpriestsActiveAlive();
             foreach (var activeTechpriest in activeTechpriests)
             {
-                BFSGridNode bfsGridNode = new BFSGridNode(activeTechpriest.GridNode, 1, true);
+                BFSGridNode bfsGridNode = new BFSGridNode(((INode)activeTechpriest).GridNode, 1, true);
                 // Exclude all these GridNodes.
                 foreach (var gridNodeExclude in gridNodesExclude)
                 {

@@ -17,14 +17,14 @@ namespace Mechanicus.Dungeon.Helpers
             return nodeDestroyable.IsDestroyable();
         }
 
-        public static bool Dead(INodeDestroyable nodeDestroyable)
+        public static bool Dead(this INodeDestroyable nodeDestroyable)
         {
             // Health at or below zero counts as dead, so overkill to a negative value is still
             // dead.
             return nodeDestroyable.GetLife().Get(EntityLife.TYPE.HEALTH) <= 0;
         }
 
-        public static bool HasMaxHpHealth(INodeDestroyable nodeDestroyable)
+        public static bool HasMaxHpHealth(this INodeDestroyable nodeDestroyable)
         {
             var life = nodeDestroyable.GetLife();
             // Exact equality, so health above max also returns false.
@@ -32,7 +32,7 @@ namespace Mechanicus.Dungeon.Helpers
             return true;
         }
 
-        public static bool NotDead(INodeDestroyable nodeDestroyable)
+        public static bool NotDead(this INodeDestroyable nodeDestroyable)
         {
             return !Dead(nodeDestroyable);
         }
