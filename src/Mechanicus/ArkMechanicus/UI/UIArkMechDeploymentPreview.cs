@@ -1,6 +1,5 @@
 using ZenveVik.AssetLibrary;
 using I2.Loc;
-using Language.Lua;
 using Mechanicus.Data.Customizations;
 using Mechanicus.Data.Libraries;
 using Mechanicus.Data.Missions;
