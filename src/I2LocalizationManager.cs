@@ -10,7 +10,7 @@ public static class I2LocalizationManager
     /// failure gives an empty string, while other errors give the text.
     /// </summary>
     [NotNull]
-    public static string Format([NotNull] string text, [NotNull] params object[] args)
+    public static string Format([NotNull] this string text, [NotNull] params object[] args)
     {
         try
         {

@@ -42,9 +42,9 @@ namespace InspectorAttributes
     }
 
     /// <summary>
-    /// Draws a field, list or whole class in the node style of the data inspector, indented by level.
+    /// Draws a field or list in the node style of the data inspector, indented by level.
     /// </summary>
-    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Field | AttributeTargets.Property)]
+    [AttributeUsage(AttributeTargets.Field | AttributeTargets.Property | AttributeTargets.Class)]
     public class NodeStyleAttribute : Attribute
     {
         public readonly int level;

@@ -449,7 +449,7 @@ public class StatsContainer {
 		if(node.GetPlayer() != player) return;
 
 		// Counts only attacks made while a machine-spirit buff state other than None is active.
-		if (machineSpiritState != BuffMachineSpirit.TYPE.None) {
+		if (machineSpiritState != BuffMachineSpirit.TYPE.NONE) {
 			machineSpiritFire++;
 		}
 	}

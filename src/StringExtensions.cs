@@ -11,7 +11,7 @@ public static class StringExtensions
     /// <remarks>
     /// This accepts a null text and return string.Empty in this case.
     /// </remarks>
-    public static string TryFormat(string text, params object[] args)
+    public static string TryFormat(this string text, params object[] args)
     {
         var result = string.Empty;
 

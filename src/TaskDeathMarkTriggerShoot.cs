@@ -53,7 +53,7 @@ public class TaskDeathMarkTriggerShoot : Task, ITaskIAreaTrigger
         // can place it on the target's current position.
         Vector3 relativeTargetPoint = target.GetHitPoints().First().position - target.Get().transform.position;
 
-        TargetDestroyableInfo info = new TargetDestroyableInfo(deathMark, deathMark.Node.GridNode, target, new List<Vector3>() { relativeTargetPoint });
+        TargetDestroyableInfo info = new TargetDestroyableInfo(deathMark, ((INode)deathMark.Node).GridNode, target, new List<Vector3>() { relativeTargetPoint });
         info.SetResearcher(skill.Get<SkillBehaviourTarget>().GetDefaultInfo());
         ITaskNodeSkillableSkillAttack task = skill.GetBehaviourTask().GetTaskAttackExecute();
 

@@ -42,11 +42,11 @@ public class UIArkMechDeployMissionPreview : UIPanel
         BattleManager.DIFFICULTY diff = missionData.mission.GetDifficulty();
         difficulty.text = $"[ {diff} ]";
         // Colors compare against NORMAL by enum order: lower values are green, higher are red.
-        if (diff == BattleManager.DIFFICULTY.NORMAL)
+        if (diff == BattleManager.DIFFICULTY.MEDIUM)
             difficulty.color = Color.yellow;
-        else if (diff < BattleManager.DIFFICULTY.NORMAL)
+        else if (diff < BattleManager.DIFFICULTY.MEDIUM)
             difficulty.color = Color.green;
-        else if (diff > BattleManager.DIFFICULTY.NORMAL)
+        else if (diff > BattleManager.DIFFICULTY.MEDIUM)
             difficulty.color = Color.red;
         
         imgSector.sprite = AssetLibrary.Get<MechanicusLibrary>().GetSectorConfig(missionData.mission.tileset).sectorIllustration;

@@ -73,7 +73,7 @@ public class UIBattleDeploy : MonoBehaviour, Mechanicus.Dungeon.UI.IUIElement
             button.OnSelected += OnUnitSelected;
             nodeContainer.Push(button.transform);
             entityMap[nodePlayable] = button;
-            if (nodePlayable.Dead())
+            if (SearchAllConstraints.Dead(nodePlayable))
             {
                 button.Disable();
             } 
@@ -94,7 +94,7 @@ public class UIBattleDeploy : MonoBehaviour, Mechanicus.Dungeon.UI.IUIElement
                 button.OnSelected += OnUnitSelected;
                 nodeContainer.Push(button.transform);
                 entityMap[nodePlayable] = button;
-                if (nodePlayable.Dead())
+                if (SearchAllConstraints.Dead(nodePlayable))
                 {
                     button.Disable();
                 }

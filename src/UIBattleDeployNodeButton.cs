@@ -45,7 +45,7 @@ public class UIBattleDeployNodeButton : MonoBehaviour, IUIElement, IPointerClick
     GetComponentInChildren<HUDTextInfo>().ForceHide();
   }
 
-  public void Populate(INodePlayable nodePlayable, Action<INodePlayable> onSelected, Action<INodePlayable> onRemove, bool freeCognition)
+  public void Populate(INodePlayable nodePlayable, Action<INodePlayable> onSelected = null, Action<INodePlayable> onRemove = null, bool freeCognition = false)
   {
     // Runs first so the life HUD exists before RefreshLife reads it. Populate may run more than
     // once, and Initialize builds the HUD only once.

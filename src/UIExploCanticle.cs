@@ -50,7 +50,7 @@ public class UIExploCanticle : UIStateButtonEffect, Mechanicus.Dungeon.UI.IUIEle
     {
         // The child text is looked up with inactive objects included, so the tooltip works while
         // it is hidden.
-        GetComponentInChildren<Mechanicus.Dungeon.HUD.HUDTextInfo>(true).SetLine1(I2.Loc.ScriptLocalization.UI.BtnCanticles);
+        GetComponentInChildren<Mechanicus.Dungeon.HUD.HUDTextInfo>(true).SetLine1(I2.Loc.ScriptLocalization.UI.BtnCanticles, UnityEngine.Color.white);
         GetComponentInChildren<Mechanicus.Dungeon.HUD.HUDTextInfo>(true).ShowLine1();
     }
     void UnityEngine.EventSystems.IPointerExitHandler.OnPointerExit(UnityEngine.EventSystems.PointerEventData eventData)

@@ -108,7 +108,7 @@ public class ArkMechSectorMission : MonoBehaviour, IArkMechSector
         GetComponentInChildren<HUDArkMechMissionArvusLighter>().Show(missionData);
     }
 
-    public void HideMissionDeployment(bool instant)
+    public void HideMissionDeployment(bool instant = false)
     {
         GetComponentInChildren<HUDArkMechMissionArvusLighter>().Hide(instant);
     }

@@ -3,6 +3,7 @@ using ZenveVik.Utils.Fmod;
 using FMODUnity;
 using Mechanicus.ArkMechanicus.Entities;
 using Mechanicus.ArkMechanicus.UI;
+using Mechanicus.Data.Customizations;
 using Mechanicus.Data.Entities;
 using Mechanicus.Data.Libraries;
 using Mechanicus.Saves;
@@ -51,7 +52,7 @@ namespace Mechanicus.ArkMechanicus
 			window.techpriestIndex = techpriestIndex;
 			// Index comes from the clicked slot, which was set up from the same techpriest list.
 			FmodExtensions.SafePlayOneShotAttached(base.gameObject, SaveManager.Get().dataArk.team.techpriestsData[techpriestIndex].info.sfxSelectionHub);
-			UIArkMechanicus.DisplaySectorUI(window, displayImmediate: true);
+			UIArkMechanicus.DisplaySectorUI(window, glitch: false);
 		}
 
 		void IArkMechSector.Init()

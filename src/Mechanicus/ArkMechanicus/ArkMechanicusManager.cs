@@ -39,7 +39,7 @@ namespace Mechanicus.ArkMechanicus
             musicOffset = 0;
             
             InitTesting();
-            Log.Initialize(new LogConfig());
+            Log.Initialize(new Mechanicus.Config.Log.LogConfig());
             
             if (!SceneManager.GetSceneByName("Config").isLoaded)
                 SceneManager.LoadScene("Config", LoadSceneMode.Additive);

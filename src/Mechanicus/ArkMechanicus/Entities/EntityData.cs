@@ -99,7 +99,7 @@ namespace Mechanicus.ArkMechanicus.Entities
             foreach (var skil in baseData.GetRefSkills())
             {
                 var si = new SkillInstance(skil);
-                si.Initialize(null, this);
+                ((ISkill)si).Initialize(null, this);
                 var attrb = skil.Get<SkillBehaviourOwnerAttributeModifier>();
                 if (attrb != null)
                 {

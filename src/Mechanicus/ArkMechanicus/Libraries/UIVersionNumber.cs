@@ -19,7 +19,7 @@ namespace Mechanicus.ArkMechanicus.Libraries
             {
                 // Falls back to a text component on this object. The version text is only set when
                 // one is found.
-                txtVersion.text = I2LocalizationManager.Format(ScriptLocalization.Game.AppVersion, "1.1.3");
+                txtVersion.text = ScriptLocalization.Game.AppVersion.Format("1.1.3");
             }
         }
     }

@@ -297,7 +297,7 @@ namespace Mechanicus.ArkMechanicus.UI
         currentRewards.AddRange((IEnumerable<MissionReward>) this.deployment.Mission.primaryObjective.rewards);
       // The pending unlock lists are read here, before BeforeClose grants them. The screen shows
       // the same items that closing will grant.
-      using (List<Blueprint>.Enumerator enumerator = SaveManager.Get().dataArk.story.GetPendingMissionRewardBlueprints(this.deployment.Mission).GetEnumerator())
+      using (IEnumerator<Blueprint> enumerator = SaveManager.Get().dataArk.story.GetPendingMissionRewardBlueprints(this.deployment.Mission).GetEnumerator())
       {
         while (enumerator.MoveNext())
         {
@@ -311,7 +311,7 @@ namespace Mechanicus.ArkMechanicus.UI
           component.Hide();
         }
       }
-      using (List<ShipSkill>.Enumerator enumerator = SaveManager.Get().dataArk.story.GetPendingMissionRewardShipSkills(this.deployment.Mission).GetEnumerator())
+      using (IEnumerator<ShipSkill> enumerator = SaveManager.Get().dataArk.story.GetPendingMissionRewardShipSkills(this.deployment.Mission).GetEnumerator())
       {
         while (enumerator.MoveNext())
         {
@@ -325,7 +325,7 @@ namespace Mechanicus.ArkMechanicus.UI
           component.Hide();
         }
       }
-      using (List<TroopBlueprint>.Enumerator enumerator = SaveManager.Get().dataArk.story.GetPendingMissionRewardTroopBlueprints(this.deployment.Mission).GetEnumerator())
+      using (IEnumerator<TroopBlueprint> enumerator = SaveManager.Get().dataArk.story.GetPendingMissionRewardTroopBlueprints(this.deployment.Mission).GetEnumerator())
       {
         while (enumerator.MoveNext())
         {

@@ -467,7 +467,7 @@ namespace Mechanicus.ArkMechanicus.UI
 				deployment.dataEarned += UnityEngine.Random.Range(0, 2) * AssetLibrary.Get<MechanicusLibrary>().gameplayConfig.rewardEventBlackstoneMin;
 				// A value of 0 out of 0..2 makes the simulated mission fail about one time in
 				// three.
-				deployment.missionState = UnityEngine.Random.Range(0, 3) == 0 ? MissionData.MISSION_STATE.FAIL : MissionData.MISSION_STATE.SUCCESS;
+				deployment.missionState = UnityEngine.Random.Range(0, 3) == 0 ? MissionData.MISSION_STATE.FAILED : MissionData.MISSION_STATE.SUCCESS;
 				foreach (EntityData entityData in entities)
 				{
 					TechpriestData tp = entityData as TechpriestData;
@@ -478,7 +478,7 @@ namespace Mechanicus.ArkMechanicus.UI
 						deployment.techpriestResult[tp] = new Deployment.TechpriestDataResult();
 						// A successful run draws life from 0 to GetLife() - 1, so a leader can
 						// still end dead with 0 life. A failed run always kills.
-						deployment.techpriestResult[tp].currentLife = deployment.missionState != MissionData.MISSION_STATE.FAIL ? UnityEngine.Random.Range(0, tp.GetLife()) : 0;
+						deployment.techpriestResult[tp].currentLife = deployment.missionState != MissionData.MISSION_STATE.FAILED ? UnityEngine.Random.Range(0, tp.GetLife()) : 0;
 						deployment.techpriestResult[tp].dead = deployment.techpriestResult[tp].currentLife == 0;
 					}
 					else

@@ -31,7 +31,7 @@ namespace Mechanicus.ArkMechanicus.UI
 		{
 			// Mission states are refreshed before any button queries available missions, so the
 			// first Select sees current data.
-			SaveManager.Get().dataArk.story.UpdateMissionsState(showCampagne: false);
+			SaveManager.Get().dataArk.story.UpdateMissionsState(false);
 			Hide();
 		}
 

@@ -124,7 +124,7 @@ namespace Mechanicus.ArkMechanicus.UI
                 c.onPointerExit = () => UnPreviewBlueprint();
             }
 
-            Platform platform = Platform.Get();
+            IPlatform platform = Platform.Get();
             var data = SaveManager.Get().dataArk;
             // The arc scourge item shows if the DLC is owned or the blueprint is unlocked in the
             // save; either condition alone is enough.

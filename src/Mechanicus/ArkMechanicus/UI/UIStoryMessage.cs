@@ -72,7 +72,7 @@ namespace Mechanicus.ArkMechanicus.UI
         }
 
 
-        public System.Collections.IEnumerator Setup(string name, string message, Sprite portrait, Character character, bool oneSoundEventOnly, bool showArrowContinue, bool oneSentence)
+        public System.Collections.IEnumerator Setup(string name, string message, Sprite portrait, Character character, bool oneSoundEventOnly = false, bool showArrowContinue = false, bool oneSentence = false)
         {
             bool sameCharacter = (this.character == character);
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Blackbox.Tasks;
-using static Mechanicus.Dungeon.Data.Level.BattleManager;
+using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
 using Sirenix.OdinInspector;
