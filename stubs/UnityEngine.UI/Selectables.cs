@@ -96,6 +96,7 @@ namespace UnityEngine.UI
     [RequireComponent(typeof(RectTransform))]
     public class ScrollRect : UIBehaviour
     {
+        public virtual void CalculateLayoutInputVertical() { }
     }
 
     public class InputField : Selectable
