@@ -53,6 +53,15 @@ public static class Blank
         throw new MissingFieldException(target.GetType().Name, field);
     }
 
+    /// <summary>Adds one blank entry to the list in that field: minimal data where the game needs at least one.</summary>
+    public static object AddOne(object target, string field, GameObject owner)
+    {
+        var list = (IList)Get(target, field);
+        var entry = Make(list.GetType().GetGenericArguments()[0], field, owner, 3);
+        list.Add(entry);
+        return entry;
+    }
+
     /// <summary>Gives every empty serialized field of target a blank value; objects go under owner.</summary>
     public static void Fill(object target, GameObject owner, int depth = 3)
     {
@@ -78,7 +87,7 @@ public static class Blank
     }
 
     static bool IsPlainSerializable(Type t) =>
-        t.IsClass && !typeof(Object).IsAssignableFrom(t) && t.IsSerializable && !typeof(IEnumerable).IsAssignableFrom(t) && t != typeof(string);
+        t.IsClass && !typeof(Object).IsAssignableFrom(t) && !typeof(Delegate).IsAssignableFrom(t) && !typeof(IEnumerable).IsAssignableFrom(t) && t != typeof(string);
 
     static object Make(Type type, string name, GameObject owner, int depth)
     {

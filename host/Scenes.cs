@@ -43,6 +43,12 @@ public static class Scenes
         {
             var c = Blank.Child(root, type.Name).AddComponent(type);
             Blank.Fill(c, c.gameObject);
+            if (c is Mechanicus.Data.Libraries.MechanicusLibrary mechanicus)
+            {
+                // The new-game team: one blank techpriest, with the looks that techpriests take in turn.
+                Blank.AddOne(mechanicus, "newGameTechpriests", root);
+                Blank.AddOne(mechanicus, "techpriestInfos", root);
+            }
         }
         var loading = Blank.Add(Blank.Child(root, "UILoading"), "Mechanicus.Dungeon.UI.UILoading");
         Blank.Fill(loading, loading.gameObject);

@@ -1,0 +1,48 @@
+using System;
+using System.IO;
+using DG.Tweening;
+using Mechanicus.Saves;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.StandIn;
+using Xunit;
+
+/// <summary>Starts the game as the host does, in a save folder of its own.</summary>
+public static class Game
+{
+    public static readonly string DataPath = Path.Combine(Path.GetTempPath(), "game-tests-" + Environment.ProcessId);
+
+    /// <summary>A fresh engine world, with no saves unless the test writes some.</summary>
+    public static void Reset()
+    {
+        Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", DataPath);
+        Host.Reset();
+        DOTween.KillAll();
+        if (Directory.Exists(DataPath)) Directory.Delete(DataPath, true);
+        Scenes.Register();
+    }
+
+    /// <summary>Runs the start from the Initialize scene until the main menu is the active scene.</summary>
+    public static void ToMainMenu()
+    {
+        SaveManager.RefreshSaveStates();
+        SceneManager.LoadScene("Initialize");
+        Assert.True(StepUntil(() => SceneManager.GetActiveScene().name == "MainMenu" && MainMenu.instance != null), "main menu not reached");
+        Steps(60);
+    }
+
+    public static bool StepUntil(Func<bool> done, int maxFrames = 1200)
+    {
+        for (int i = 0; i < maxFrames; i++)
+        {
+            if (done()) return true;
+            Host.Step();
+        }
+        return done();
+    }
+
+    public static void Steps(int frames)
+    {
+        for (int i = 0; i < frames; i++) Host.Step();
+    }
+}
