@@ -12,13 +12,14 @@ public static class Game
 {
     public static readonly string DataPath = Path.Combine(Path.GetTempPath(), "game-tests-" + Environment.ProcessId);
 
-    /// <summary>A fresh engine world, with no saves unless the test writes some.</summary>
-    public static void Reset()
+    /// <summary>A fresh engine world and game state as at the program's start, with no saves unless kept.</summary>
+    public static void Reset(bool keepSaves = false)
     {
         Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", DataPath);
         Host.Reset();
         DOTween.KillAll();
-        if (Directory.Exists(DataPath)) Directory.Delete(DataPath, true);
+        if (!keepSaves && Directory.Exists(DataPath)) Directory.Delete(DataPath, true);
+        Mechanicus.Config.GameStateConfig.Current = Mechanicus.Config.GameStateConfig.mainMenu;
         Scenes.Register();
     }
 

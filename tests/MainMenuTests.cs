@@ -55,4 +55,69 @@ public class MainMenuTests
         Game.Steps(30);
         Assert.True(manager.GetWindow<UIWindowCredits>().gameObject.activeSelf);
     }
+
+    /// <summary>A save of the hub written by the game: a new save state, then saved.</summary>
+    static SaveState WriteHubSave()
+    {
+        SaveManager.New();
+        SaveManager.Save(SaveState.SAVE_DATA.ARK_MECHANICUS, SaveState.Data.TYPE.NORMAL);
+        System.Threading.Thread.Sleep(20);
+        return SaveManager.Get();
+    }
+
+    [Fact]
+    public void Continue_shows_only_with_a_save_and_loads_the_newest_into_the_hub()
+    {
+        Game.ToMainMenu();
+        WriteHubSave();
+        var newest = WriteHubSave();
+        SaveManager.Unload();
+        Game.Reset(keepSaves: true);
+        Game.ToMainMenu();
+        Assert.True(MainMenu.instance.buttonContinue.gameObject.activeSelf);
+
+        MainMenu.instance.OnClickBtnContinue();
+        Assert.Equal(newest.data.index, SaveManager.Get().data.index);
+        Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("ArkGlobal").isLoaded));
+        Assert.Equal("ArkGlobal", SceneManager.GetActiveScene().name);
+    }
+
+    [Fact]
+    public void Load_lists_the_saves_newest_first_and_the_chosen_one_is_loaded()
+    {
+        Game.ToMainMenu();
+        var older = WriteHubSave();
+        var newer = WriteHubSave();
+        Button<MainMenuLoad>().OnClick();
+        Game.Steps(30);
+
+        var window = MainMenu.instance.windowManager.GetWindow<UIWindowLoadGame>();
+        Assert.True(window.gameObject.activeSelf);
+        var rows = ((Transform)Blank.Get(window, "containerItems")).GetComponentsInChildren<UIWindowLoadGameItem>();
+        Assert.Equal(new[] { newer.data.index, older.data.index }, rows.Select(r => ((SaveState)Blank.Get(r, "saveState")).data.index));
+
+        rows[1].BtnLoad();
+        Assert.Equal(older.data.index, SaveManager.Get().data.index);
+        Assert.True(SaveManager.Get().IsState(SaveState.Data.STATE.ARK_MECHANICUS));
+        Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("ArkGlobal").isLoaded));
+    }
+
+    [Fact]
+    public void Settings_write_what_the_player_sets_to_the_game_settings_and_player_prefs()
+    {
+        Game.ToMainMenu();
+        Button<MainMenuSettings>().OnClick();
+        Game.Steps(30);
+        var window = MainMenu.instance.windowManager.GetWindow<UIWindowSettings>();
+        Assert.True(window.gameObject.activeSelf);
+
+        ((UnityEngine.UI.Slider)Blank.Get(window, "sliderMasterVolume")).value = 0.25f;
+        ((UnityEngine.UI.Toggle)Blank.Get(window, "toggleFullscreen")).isOn = !GameConfigSettings.Fullscreen;
+        var fullscreen = GameConfigSettings.Fullscreen;
+        window.BtnApply();
+
+        Assert.Equal(0.25f, GameConfigSettings.VolumeMaster);
+        Assert.Equal(0.25f, PlayerPrefs.GetFloat("Settings_Volume_Master"));
+        Assert.Equal(fullscreen, Screen.fullScreen);
+    }
 }
