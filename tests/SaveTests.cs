@@ -39,5 +39,7 @@ public class SaveTests
         Assert.Equal(3, loaded.dataArk.team.nbTroopSlots);
         Assert.Equal(new[] { blueprint }, loaded.dataArk.tech.GetUnlockedBlueprints());
         Assert.Equal(saved.dataArk.team.GetPrimaryColor(), loaded.dataArk.team.GetPrimaryColor());
+        Assert.False(SaveManager.Load(saved.data.index + 1));
+        Directory.Delete(Application.persistentDataPath, true);
     }
 }
