@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using Sirenix.Serialization;
 using UnityEngine;
+using UnityEngine.StandIn;
 using Object = UnityEngine.Object;
 
 /// <summary>
@@ -62,7 +63,10 @@ public static class Blank
         return entry;
     }
 
-    /// <summary>Gives every empty serialized field of target a blank value; objects go under owner.</summary>
+    /// <summary>
+    /// Gives every empty serialized field of target a blank value; objects go under owner, or, where owner is null
+    /// (the fields of an asset), are blank prefabs that never wake.
+    /// </summary>
     public static void Fill(object target, GameObject owner, int depth = 3)
     {
         if (target == null || depth < 0) return;
@@ -96,10 +100,10 @@ public static class Blank
         if (type.IsGenericType && (type.GetGenericTypeDefinition() == typeof(List<>) || type.GetGenericTypeDefinition() == typeof(Dictionary<,>)))
             return Activator.CreateInstance(type);
         if (type.IsAbstract || type.IsInterface || type.ContainsGenericParameters || depth == 0) return null;
-        if (type == typeof(GameObject)) return Child(owner, name);
+        if (type == typeof(GameObject)) return owner == null ? Host.Prefab(name) : Child(owner, name);
         if (typeof(Component).IsAssignableFrom(type))
         {
-            var child = Child(owner, name);
+            var child = owner == null ? Host.Prefab(name) : Child(owner, name);
             var c = type == typeof(Transform) ? child.transform : child.GetComponent(type) ?? child.AddComponent(type);
             Fill(c, child, depth - 1);
             return c;
@@ -108,7 +112,7 @@ public static class Blank
         {
             var so = ScriptableObject.CreateInstance(type);
             so.name = name;
-            Fill(so, owner, depth - 1);
+            Fill(so, null, depth - 1);
             return so;
         }
         if (typeof(Object).IsAssignableFrom(type))

@@ -41,8 +41,9 @@ public static class Scenes
         var library = Blank.Type("ZenveVik.AssetLibrary.AssetLibrary");
         foreach (var type in library.Assembly.GetTypes().Where(t => library.IsAssignableFrom(t) && !t.IsAbstract).OrderBy(t => t.Name))
         {
+            // A library's fields are assets and prefabs: blank ones, that never wake.
             var c = Blank.Child(root, type.Name).AddComponent(type);
-            Blank.Fill(c, c.gameObject);
+            Blank.Fill(c, null);
             if (c is Mechanicus.Data.Libraries.MechanicusLibrary mechanicus)
             {
                 // The new-game team: one blank techpriest, with the looks that techpriests take in turn.
@@ -54,17 +55,40 @@ public static class Scenes
         Blank.Fill(loading, loading.gameObject);
     }
 
-    /// <summary>MainMenu with its window manager and the load, credits and settings windows under its container.</summary>
+    /// <summary>
+    /// MainMenu: its entries (New game, Continue, Load, Settings, Credits, Quit), each a button with a text whose click
+    /// calls the entry's hook, and its window manager with the load, credits and settings windows.
+    /// </summary>
     static void MainMenu()
     {
         var root = new GameObject("MainMenu");
-        var menu = Blank.Add(root, "MainMenu");
+        var menu = root.AddComponent<MainMenu>();
+        menu.mainMenuElements = Blank.Child(root, "Elements").AddComponent<MainMenuElements>();
+        menu.mainMenuElements.rolloverBg = Blank.Child(root, "RolloverBg");
+        menu.mainMenuElements.rolloverBg.AddComponent<Image>();
+        menu.mainMenuElements.uiMainMenuBlocker = Blank.Child(root, "Blocker");
+        Entry(menu, "NewGame", go => go.AddComponent<MainMenuNewGame>().OnClick);
+        menu.buttonContinue = Entry(menu, "Continue", go => menu.OnClickBtnContinue);
+        Entry(menu, "Load", go => go.AddComponent<MainMenuLoad>().OnClick);
+        Entry(menu, "Settings", go => go.AddComponent<MainMenuSettings>().OnClick);
+        menu.buttonCredits = Entry(menu, "Credits", go => go.AddComponent<MainMenuCredits>().OnClick);
+        Entry(menu, "Quit", go => go.AddComponent<MainMenuQuit>().OnClick);
         Blank.Fill(menu, root);
-        var container = (Component)Blank.Get(Blank.Get(menu, "windowManager"), "windowContainer");
+
+        var container = (Component)Blank.Get(menu.windowManager, "windowContainer");
         foreach (var window in new[] { "UIWindowLoadGame", "UIWindowCredits", "UIWindowSettings" })
         {
             var w = Blank.Add(Blank.Child(container.gameObject, window), "Mechanicus.UI.Window." + window);
             Blank.Fill(w, w.gameObject);
         }
+    }
+
+    static Button Entry(MainMenu menu, string name, Func<GameObject, UnityEngine.Events.UnityAction> hook)
+    {
+        var entry = Blank.Child(menu.mainMenuElements.gameObject, name);
+        Blank.Child(entry, "Text").AddComponent<TMPro.TextMeshProUGUI>().text = name;
+        var button = entry.AddComponent<Button>();
+        button.onClick.AddListener(hook(entry));
+        return button;
     }
 }

@@ -32,6 +32,13 @@ public static class Game
         Steps(60);
     }
 
+    /// <summary>Clicks the main menu's entry of that name, as the player would.</summary>
+    public static void Click(string entry)
+    {
+        var button = GameObject.Find("MainMenu").transform.Find("Elements/" + entry).GetComponent<UnityEngine.UI.Button>();
+        button.OnPointerClick(new UnityEngine.EventSystems.PointerEventData(null) { button = UnityEngine.EventSystems.PointerEventData.InputButton.Left });
+    }
+
     public static bool StepUntil(Func<bool> done, int maxFrames = 1200)
     {
         for (int i = 0; i < maxFrames; i++)

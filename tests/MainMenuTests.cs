@@ -11,8 +11,6 @@ public class MainMenuTests
 {
     public MainMenuTests() => Game.Reset();
 
-    static T Button<T>() where T : Component => new GameObject(typeof(T).Name).AddComponent<T>();
-
     [Fact]
     public void The_start_runs_from_Initialize_to_the_main_menu()
     {
@@ -28,7 +26,7 @@ public class MainMenuTests
     public void New_game_makes_a_new_save_with_the_new_game_team_and_goes_to_the_intro()
     {
         Game.ToMainMenu();
-        Button<MainMenuNewGame>().OnClick();
+        Game.Click("NewGame");
         var save = SaveManager.Get();
         Assert.NotNull(save);
         Assert.Single(save.dataArk.team.techpriestsData);
@@ -42,18 +40,26 @@ public class MainMenuTests
     public void Quit_asks_the_application_to_quit()
     {
         Game.ToMainMenu();
-        Button<MainMenuQuit>().OnClick();
+        Game.Click("Quit");
         Assert.True(Host.QuitRequested);
     }
 
     [Fact]
-    public void Credits_and_settings_open_their_windows()
+    public void Credits_shows_while_space_is_held_and_opens_its_window()
     {
         Game.ToMainMenu();
-        var manager = MainMenu.instance.windowManager;
-        Button<MainMenuCredits>().OnClick();
+        var credits = MainMenu.instance.buttonCredits.gameObject;
+        Assert.False(credits.activeSelf);
+        Host.SetKey(KeyCode.Space, true);
+        Game.Steps(2);
+        Assert.True(credits.activeSelf);
+
+        Game.Click("Credits");
         Game.Steps(30);
-        Assert.True(manager.GetWindow<UIWindowCredits>().gameObject.activeSelf);
+        Assert.True(MainMenu.instance.windowManager.GetWindow<UIWindowCredits>().gameObject.activeSelf);
+        Host.SetKey(KeyCode.Space, false);
+        Game.Steps(2);
+        Assert.False(credits.activeSelf);
     }
 
     /// <summary>A save of the hub written by the game: a new save state, then saved.</summary>
@@ -76,7 +82,7 @@ public class MainMenuTests
         Game.ToMainMenu();
         Assert.True(MainMenu.instance.buttonContinue.gameObject.activeSelf);
 
-        MainMenu.instance.OnClickBtnContinue();
+        Game.Click("Continue");
         Assert.Equal(newest.data.index, SaveManager.Get().data.index);
         Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("ArkGlobal").isLoaded));
         Assert.Equal("ArkGlobal", SceneManager.GetActiveScene().name);
@@ -88,7 +94,7 @@ public class MainMenuTests
         Game.ToMainMenu();
         var older = WriteHubSave();
         var newer = WriteHubSave();
-        Button<MainMenuLoad>().OnClick();
+        Game.Click("Load");
         Game.Steps(30);
 
         var window = MainMenu.instance.windowManager.GetWindow<UIWindowLoadGame>();
@@ -106,7 +112,7 @@ public class MainMenuTests
     public void Settings_write_what_the_player_sets_to_the_game_settings_and_player_prefs()
     {
         Game.ToMainMenu();
-        Button<MainMenuSettings>().OnClick();
+        Game.Click("Settings");
         Game.Steps(30);
         var window = MainMenu.instance.windowManager.GetWindow<UIWindowSettings>();
         Assert.True(window.gameObject.activeSelf);
