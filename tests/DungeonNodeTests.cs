@@ -37,7 +37,7 @@ public class DungeonNodeTests
 
     static (Player us, Player them) Sides()
     {
-        Host.Reset();
+        Game.Reset();
         Search.Clear();
         var mechanicus = Host.Asset<Faction>("mechanicus");
         var necron = Host.Asset<Faction>("necron");

@@ -14,7 +14,7 @@ public class GridPathTests
     [Fact]
     public void A_walker_goes_around_a_wall_through_its_gap_and_finds_no_path_once_the_gap_closes()
     {
-        Host.Reset();
+        Game.Reset();
         new GameObject("engine").AddComponent<Engine3D>();
         new GameObject("A*").AddComponent<AstarPath>();
         // A one-cell battle room: a 10 by 10 tile grid.

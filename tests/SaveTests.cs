@@ -12,8 +12,7 @@ public class SaveTests
     [Fact]
     public void A_saved_ark_is_listed_from_disk_and_loads_back_with_its_values_and_asset_references()
     {
-        Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", Path.Combine(Path.GetTempPath(), "saves-" + Guid.NewGuid()));
-        Host.Reset();
+        Game.Reset();
         // The scene's asset table that saves name their assets through.
         var blueprint = Host.Asset<Blueprint>("blueprint");
         var table = new GameObject("SaveDataBaseObject");
@@ -40,6 +39,5 @@ public class SaveTests
         Assert.Equal(new[] { blueprint }, loaded.dataArk.tech.GetUnlockedBlueprints());
         Assert.Equal(saved.dataArk.team.GetPrimaryColor(), loaded.dataArk.team.GetPrimaryColor());
         Assert.False(SaveManager.Load(saved.data.index + 1));
-        Directory.Delete(Application.persistentDataPath, true);
     }
 }

@@ -18,7 +18,7 @@ public class UITests
     [Fact]
     public void The_loading_screen_fades_in_over_half_a_second_then_runs_its_callback_and_fades_out_before_hiding()
     {
-        Host.Reset();
+        Game.Reset();
         var root = new GameObject("UILoading");
         root.SetActive(false);
         var loading = root.AddComponent<UILoading>();
@@ -52,8 +52,7 @@ public class UITests
     [Fact]
     public void Clicking_a_custom_colour_swatch_saves_it_as_the_team_colour_and_shows_it()
     {
-        Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", Path.Combine(Path.GetTempPath(), "saves-" + Guid.NewGuid()));
-        Host.Reset();
+        Game.Reset();
         SaveManager.RefreshSaveStates();
         SaveManager.New();
         var root = new GameObject("TeamColor");
