@@ -70,7 +70,6 @@ namespace Pathfinding
     {
         internal int nodeInGridIndex;
 
-        public int NodeInGridIndex { get { return nodeInGridIndex; } }
         public int XCoordinateInGrid { get { return nodeInGridIndex % ((GridGraph)graph).width; } }
         public int ZCoordinateInGrid { get { return nodeInGridIndex / ((GridGraph)graph).width; } }
     }

@@ -22,7 +22,6 @@ namespace FMOD.Studio
     {
         private float value;
         public RESULT setValue(float value) { this.value = value; return RESULT.OK; }
-        public RESULT getValue(out float value) { value = this.value; return RESULT.OK; }
     }
 
     /// <summary>
@@ -60,7 +59,6 @@ namespace FMOD.Studio
             return RESULT.OK;
         }
 
-        public RESULT getPlaybackState(out PLAYBACK_STATE state) { state = this.state; return RESULT.OK; }
 
         public RESULT setVolume(float volume) { this.volume = volume; return RESULT.OK; }
         public RESULT getVolume(out float volume, out float finalVolume) { volume = this.volume; finalVolume = this.volume; return RESULT.OK; }

@@ -11,7 +11,6 @@ namespace UnityEngine.UI
 
         public int currentVertCount => m_Vertices.Count;
 
-        public void AddVert(UIVertex v) => m_Vertices.Add(v);
 
         public void PopulateUIVertex(ref UIVertex vertex, int i) => vertex = m_Vertices[i];
 
