@@ -16,9 +16,6 @@ namespace UnityEngine
         SerboCroatian, Slovak, Slovenian, Spanish, Swedish, Thai, Turkish, Ukrainian, Vietnamese, ChineseSimplified, ChineseTraditional, Unknown,
         Hungarian = Hugarian
     }
-    public enum ApplicationInstallMode { Unknown, Store, DeveloperBuild, Adhoc, Enterprise, Editor }
-    public enum ThreadPriority { Low = 0, BelowNormal = 1, Normal = 2, High = 4 }
-    public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
 
     public static class Application
     {
@@ -28,7 +25,6 @@ namespace UnityEngine
         public static event LogCallback logMessageReceivedThreaded;
         public static event Action quitting;
         public static event Func<bool> wantsToQuit;
-        public static event Action<bool> focusChanged;
         internal static void RaiseLog(string m, string s, LogType t)
         {
             logMessageReceived?.Invoke(m, s, t);
@@ -49,16 +45,8 @@ namespace UnityEngine
             }
         }
         public static string dataPath => Path.Combine(AppContext.BaseDirectory, "Data");
-        public static string streamingAssetsPath => Path.Combine(dataPath, "StreamingAssets");
-        public static string temporaryCachePath => Path.GetTempPath();
-        public static string consoleLogPath => "";
         public static bool isEditor => false;
         public static bool isPlaying => true;
-        public static bool isFocused => true;
-        public static bool isBatchMode => true;
-        public static bool isMobilePlatform => false;
-        public static bool isConsolePlatform => false;
-        public static bool runInBackground { get; set; } = true;
         public static RuntimePlatform platform =>
             OperatingSystem.IsWindows() ? RuntimePlatform.WindowsPlayer : OperatingSystem.IsMacOS() ? RuntimePlatform.OSXPlayer : RuntimePlatform.LinuxPlayer;
         public static SystemLanguage systemLanguage
@@ -75,19 +63,6 @@ namespace UnityEngine
                 }
             }
         }
-        public static string version => "1.0";
-        public static string unityVersion => "2019.4.0f1";
-        public static string productName => "Game";
-        public static string companyName => "Company";
-        public static string identifier => "com.company.game";
-        public static string buildGUID => "";
-        public static bool genuine => true;
-        public static bool genuineCheckAvailable => false;
-        public static ApplicationInstallMode installMode => ApplicationInstallMode.Unknown;
-        public static NetworkReachability internetReachability => NetworkReachability.ReachableViaLocalAreaNetwork;
-        public static int targetFrameRate { get; set; } = -1;
-        public static ThreadPriority backgroundLoadingPriority { get; set; } = ThreadPriority.Normal;
-        public static string absoluteURL => "";
         public static void Quit() => Quit(0);
         public static void Quit(int exitCode)
         {
@@ -95,7 +70,5 @@ namespace UnityEngine
             s_QuitRequested = true;
             quitting?.Invoke();
         }
-        public static void OpenURL(string url) => Debug.Log("Application.OpenURL: " + url);
-        public static bool CanStreamedLevelBeLoaded(string levelName) => StandIn.Scenes.s_Builders.ContainsKey(levelName);
     }
 }

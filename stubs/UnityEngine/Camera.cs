@@ -8,25 +8,16 @@ namespace UnityEngine
     public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
     [Flags] public enum DepthTextureMode { None = 0, Depth = 1, DepthNormals = 2, MotionVectors = 4 }
     public enum RenderingPath { UsePlayerSettings = -1, VertexLit = 0, Forward = 1, DeferredLighting = 2, DeferredShading = 3 }
-    public enum OpaqueSortMode { Default = 0, FrontToBack = 1, NoDistanceSort = 2 }
-    public enum TransparencySortMode { Default = 0, Perspective = 1, Orthographic = 2, CustomAxis = 3 }
 
     public class Camera : Behaviour
     {
-        public enum MonoOrStereoscopicEye { Left = 0, Right = 1, Mono = 2 }
-        public enum StereoscopicEye { Left = 0, Right = 1 }
-        public delegate void CameraCallback(Camera cam);
-        public static CameraCallback onPreCull, onPreRender, onPostRender;
 
         static readonly List<Camera> s_All = new List<Camera>();
         public Camera() { s_All.Add(this); }
 
         static IEnumerable<Camera> Live() { s_All.RemoveAll(c => c.m_Destroyed); foreach (var c in s_All) if (c.m_GameObject != null && c.isActiveAndEnabled && !StandIn.Runtime.IsPrefab(c.m_GameObject)) yield return c; }
         public static Camera main { get { foreach (var c in Live()) if (c.CompareTag("MainCamera")) return c; return null; } }
-        public static Camera current => main;
         public static Camera[] allCameras => new List<Camera>(Live()).ToArray();
-        public static int allCamerasCount => allCameras.Length;
-        public static int GetAllCameras(Camera[] cameras) { var a = allCameras; Array.Copy(a, cameras, Math.Min(a.Length, cameras.Length)); return Math.Min(a.Length, cameras.Length); }
 
         public float fieldOfView { get; set; } = 60f;
         public float nearClipPlane { get; set; } = 0.3f;
@@ -36,50 +27,27 @@ namespace UnityEngine
         public float depth { get; set; }
         public float aspect { get => m_Aspect > 0 ? m_Aspect : (float)pixelWidth / Math.Max(1, pixelHeight); set => m_Aspect = value; }
         float m_Aspect;
-        public void ResetAspect() => m_Aspect = 0;
         public int cullingMask { get; set; } = -1;
-        public int eventMask { get; set; } = -1;
         public Color backgroundColor { get; set; } = new Color(0.19f, 0.3f, 0.47f, 0f);
         public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
         public DepthTextureMode depthTextureMode { get; set; }
         public RenderingPath renderingPath { get; set; } = RenderingPath.UsePlayerSettings;
-        public RenderingPath actualRenderingPath => renderingPath == RenderingPath.UsePlayerSettings ? RenderingPath.Forward : renderingPath;
         public bool allowHDR { get; set; }
         public bool allowMSAA { get; set; } = true;
-        public bool allowDynamicResolution { get; set; }
-        public bool useOcclusionCulling { get; set; } = true;
         public bool clearStencilAfterLightingPass { get; set; }
-        public bool forceIntoRenderTexture { get; set; }
         public RenderTexture targetTexture { get; set; }
         public RenderTexture activeTexture => targetTexture;
-        public int targetDisplay { get; set; }
         public Rect rect { get; set; } = new Rect(0, 0, 1, 1);
         public Rect pixelRect { get => new Rect(rect.x * Screen.width, rect.y * Screen.height, rect.width * Screen.width, rect.height * Screen.height); set => rect = new Rect(value.x / Screen.width, value.y / Screen.height, value.width / Screen.width, value.height / Screen.height); }
         public int pixelWidth => targetTexture != null ? targetTexture.width : (int)(rect.width * Screen.width);
         public int pixelHeight => targetTexture != null ? targetTexture.height : (int)(rect.height * Screen.height);
-        public int scaledPixelWidth => pixelWidth;
-        public int scaledPixelHeight => pixelHeight;
-        public OpaqueSortMode opaqueSortMode { get; set; }
-        public TransparencySortMode transparencySortMode { get; set; }
-        public float stereoSeparation { get; set; }
-        public bool stereoEnabled => false;
-        public float[] layerCullDistances { get; set; } = new float[32];
-        public bool layerCullSpherical { get; set; }
         public Matrix4x4 worldToCameraMatrix { get => Matrix4x4.Scale(new Vector3(1, 1, -1)) * transform.worldToLocalMatrix; set { } }
-        public Matrix4x4 cameraToWorldMatrix => worldToCameraMatrix.inverse;
         public Matrix4x4 projectionMatrix
         {
             get => m_Projection ?? (orthographic ? Matrix4x4.Ortho(-orthographicSize * aspect, orthographicSize * aspect, -orthographicSize, orthographicSize, nearClipPlane, farClipPlane) : Matrix4x4.Perspective(fieldOfView, aspect, nearClipPlane, farClipPlane));
             set => m_Projection = value;
         }
         Matrix4x4? m_Projection;
-        public Matrix4x4 nonJitteredProjectionMatrix { get => projectionMatrix; set { } }
-        public bool useJitteredProjectionMatrixForTransparentRendering { get; set; }
-        public Matrix4x4 previousViewProjectionMatrix => projectionMatrix * worldToCameraMatrix;
-        public void ResetProjectionMatrix() => m_Projection = null;
-        public void ResetWorldToCameraMatrix() { }
-        public Matrix4x4 GetStereoProjectionMatrix(StereoscopicEye eye) => projectionMatrix;
-        public Matrix4x4 GetStereoViewMatrix(StereoscopicEye eye) => worldToCameraMatrix;
 
         public Vector3 WorldToViewportPoint(Vector3 p)
         {
@@ -89,7 +57,6 @@ namespace UnityEngine
             return new Vector3((v.x / w + 1f) * 0.5f, (v.y / w + 1f) * 0.5f, -z);
         }
         public Vector3 WorldToScreenPoint(Vector3 p) { var v = WorldToViewportPoint(p); return new Vector3(pixelRect.x + v.x * pixelWidth, pixelRect.y + v.y * pixelHeight, v.z); }
-        public Vector3 WorldToScreenPoint(Vector3 p, MonoOrStereoscopicEye eye) => WorldToScreenPoint(p);
         public Vector3 ViewportToWorldPoint(Vector3 v)
         {
             var inv = (projectionMatrix * worldToCameraMatrix).inverse;
@@ -98,9 +65,7 @@ namespace UnityEngine
             float w = clip.w != 0 ? clip.w : 1f, ndcZ = clip.z / w;
             return inv.MultiplyPoint(new Vector3(v.x * 2f - 1f, v.y * 2f - 1f, ndcZ));
         }
-        public Vector3 ScreenToWorldPoint(Vector3 s) => ViewportToWorldPoint(ScreenToViewportPoint(s));
         public Vector3 ScreenToViewportPoint(Vector3 s) => new Vector3((s.x - pixelRect.x) / Math.Max(1, pixelWidth), (s.y - pixelRect.y) / Math.Max(1, pixelHeight), s.z);
-        public Vector3 ViewportToScreenPoint(Vector3 v) => new Vector3(pixelRect.x + v.x * pixelWidth, pixelRect.y + v.y * pixelHeight, v.z);
         public Ray ViewportPointToRay(Vector3 v)
         {
             var a = ViewportToWorldPoint(new Vector3(v.x, v.y, nearClipPlane));
@@ -108,7 +73,6 @@ namespace UnityEngine
             return new Ray(a, b - a);
         }
         public Ray ScreenPointToRay(Vector3 s) => ViewportPointToRay(ScreenToViewportPoint(s));
-        public Ray ScreenPointToRay(Vector3 s, MonoOrStereoscopicEye eye) => ScreenPointToRay(s);
 
         public void CopyFrom(Camera other)
         {
@@ -119,18 +83,11 @@ namespace UnityEngine
             allowMSAA = other.allowMSAA; targetTexture = other.targetTexture; rect = other.rect; m_Aspect = other.m_Aspect;
             transform.position = other.transform.position; transform.rotation = other.transform.rotation;
         }
-        public void Render() { }
-        public void RenderWithShader(Shader shader, string replacementTag) { }
         public void SetReplacementShader(Shader shader, string replacementTag) { }
         public void ResetReplacementShader() { }
-        public bool RenderToCubemap(Cubemap cubemap) => false;
 
         readonly Dictionary<CameraEvent, List<CommandBuffer>> m_Buffers = new Dictionary<CameraEvent, List<CommandBuffer>>();
         public void AddCommandBuffer(CameraEvent evt, CommandBuffer buffer) { if (!m_Buffers.TryGetValue(evt, out var l)) m_Buffers[evt] = l = new List<CommandBuffer>(); l.Add(buffer); }
         public void RemoveCommandBuffer(CameraEvent evt, CommandBuffer buffer) { if (m_Buffers.TryGetValue(evt, out var l)) l.Remove(buffer); }
-        public void RemoveCommandBuffers(CameraEvent evt) => m_Buffers.Remove(evt);
-        public void RemoveAllCommandBuffers() => m_Buffers.Clear();
-        public CommandBuffer[] GetCommandBuffers(CameraEvent evt) => m_Buffers.TryGetValue(evt, out var l) ? l.ToArray() : new CommandBuffer[0];
-        public int commandBufferCount { get { int n = 0; foreach (var l in m_Buffers.Values) n += l.Count; return n; } }
     }
 }

@@ -6,8 +6,6 @@ using UnityEngine.StandIn;
 
 namespace UnityEngine
 {
-    public enum PrimitiveType { Sphere, Capsule, Cylinder, Cube, Plane, Quad }
-    public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
 
     public sealed class GameObject : Object
     {
@@ -53,9 +51,7 @@ namespace UnityEngine
                 return true;
             }
         }
-        [Obsolete] public bool active { get => activeInHierarchy; set => SetActive(value); }
         public Scene scene => new Scene(m_Transform.root.m_GameObject.m_Scene);
-        public bool CompareTag(string tag) => this.tag == tag;
 
         public void SetActive(bool value)
         {
@@ -63,7 +59,6 @@ namespace UnityEngine
             m_ActiveSelf = value;
             Runtime.Refresh(this);
         }
-        [Obsolete] public void SetActiveRecursively(bool state) => SetActive(state);
 
         // components
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
@@ -71,24 +66,13 @@ namespace UnityEngine
 
         public T GetComponent<T>() { foreach (var c in m_Components) if (c is T t) return t; return default; }
         public Component GetComponent(Type type) { foreach (var c in m_Components) if (type.IsInstanceOfType(c)) return c; return null; }
-        public Component GetComponent(string type) { foreach (var c in m_Components) if (c.GetType().Name == type) return c; return null; }
-        public bool TryGetComponent<T>(out T component) { component = GetComponent<T>(); return component != null; }
-        public bool TryGetComponent(Type type, out Component component) { component = GetComponent(type); return component != null; }
         public T[] GetComponents<T>() { var l = new List<T>(); GetComponents(l); return l.ToArray(); }
         public void GetComponents<T>(List<T> results) { results.Clear(); foreach (var c in m_Components) if (c is T t) results.Add(t); }
-        public Component[] GetComponents(Type type) { var l = new List<Component>(); foreach (var c in m_Components) if (type.IsInstanceOfType(c)) l.Add(c); return l.ToArray(); }
-        public void GetComponents(Type type, List<Component> results) { results.Clear(); foreach (var c in m_Components) if (type.IsInstanceOfType(c)) results.Add(c); }
 
         public T GetComponentInChildren<T>() => GetComponentInChildren<T>(false);
         public T GetComponentInChildren<T>(bool includeInactive) { var l = new List<T>(); Collect(this, includeInactive, l, true); return l.Count > 0 ? l[0] : default; }
-        public Component GetComponentInChildren(Type type) => GetComponentInChildren(type, false);
-        public Component GetComponentInChildren(Type type, bool includeInactive) { var l = new List<Component>(); CollectType(this, type, includeInactive, l, true); return l.Count > 0 ? l[0] : null; }
         public T[] GetComponentsInChildren<T>() => GetComponentsInChildren<T>(false);
         public T[] GetComponentsInChildren<T>(bool includeInactive) { var l = new List<T>(); Collect(this, includeInactive, l, false); return l.ToArray(); }
-        public void GetComponentsInChildren<T>(List<T> results) => GetComponentsInChildren(false, results);
-        public void GetComponentsInChildren<T>(bool includeInactive, List<T> results) { results.Clear(); Collect(this, includeInactive, results, false); }
-        public Component[] GetComponentsInChildren(Type type) => GetComponentsInChildren(type, false);
-        public Component[] GetComponentsInChildren(Type type, bool includeInactive) { var l = new List<Component>(); CollectType(this, type, includeInactive, l, false); return l.ToArray(); }
 
         public T GetComponentInParent<T>() => GetComponentInParent<T>(false);
         public T GetComponentInParent<T>(bool includeInactive)
@@ -96,13 +80,6 @@ namespace UnityEngine
             for (var t = m_Transform; t != null; t = t.m_Parent)
                 if (includeInactive || t.m_GameObject.activeInHierarchy) { var c = t.m_GameObject.GetComponent<T>(); if (c != null) return c; }
             return default;
-        }
-        public Component GetComponentInParent(Type type) => GetComponentInParent(type, false);
-        public Component GetComponentInParent(Type type, bool includeInactive)
-        {
-            for (var t = m_Transform; t != null; t = t.m_Parent)
-                if (includeInactive || t.m_GameObject.activeInHierarchy) { var c = t.m_GameObject.GetComponent(type); if (c != null) return c; }
-            return null;
         }
         public T[] GetComponentsInParent<T>() => GetComponentsInParent<T>(false);
         public T[] GetComponentsInParent<T>(bool includeInactive) { var l = new List<T>(); GetComponentsInParent(includeInactive, l); return l.ToArray(); }
@@ -112,14 +89,6 @@ namespace UnityEngine
             for (var t = m_Transform; t != null; t = t.m_Parent)
                 if (includeInactive || t.m_GameObject.activeInHierarchy)
                     foreach (var c in t.m_GameObject.m_Components) if (c is T x) results.Add(x);
-        }
-        public Component[] GetComponentsInParent(Type type, bool includeInactive = false)
-        {
-            var l = new List<Component>();
-            for (var t = m_Transform; t != null; t = t.m_Parent)
-                if (includeInactive || t.m_GameObject.activeInHierarchy)
-                    foreach (var c in t.m_GameObject.m_Components) if (type.IsInstanceOfType(c)) l.Add(c);
-            return l.ToArray();
         }
 
         static void Collect<T>(GameObject go, bool includeInactive, List<T> results, bool firstOnly)
@@ -136,42 +105,8 @@ namespace UnityEngine
                 for (int i = t.m_Children.Count - 1; i >= 0; i--) stack.Push(t.m_Children[i]);
             }
         }
-        static void CollectType(GameObject go, Type type, bool includeInactive, List<Component> results, bool firstOnly)
-        {
-            if (!includeInactive && !go.activeInHierarchy) return;
-            var stack = new Stack<Transform>();
-            stack.Push(go.m_Transform);
-            while (stack.Count > 0)
-            {
-                var t = stack.Pop();
-                var g = t.m_GameObject;
-                if (!includeInactive && !g.m_ActiveSelf) continue;
-                foreach (var c in g.m_Components) if (type.IsInstanceOfType(c)) { results.Add(c); if (firstOnly) return; }
-                for (int i = t.m_Children.Count - 1; i >= 0; i--) stack.Push(t.m_Children[i]);
-            }
-        }
-
-        // messages
-        public void SendMessage(string methodName) => Runtime.SendMessage(this, methodName, null, false, false);
-        public void SendMessage(string methodName, object value) => Runtime.SendMessage(this, methodName, value, true, false);
-        public void SendMessage(string methodName, object value, SendMessageOptions options) => Runtime.SendMessage(this, methodName, value, true, false);
-        public void SendMessage(string methodName, SendMessageOptions options) => Runtime.SendMessage(this, methodName, null, false, false);
-        public void BroadcastMessage(string methodName) => Runtime.SendMessage(this, methodName, null, false, true);
-        public void BroadcastMessage(string methodName, object parameter) => Runtime.SendMessage(this, methodName, parameter, true, true);
-        public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options) => Runtime.SendMessage(this, methodName, parameter, true, true);
-        public void BroadcastMessage(string methodName, SendMessageOptions options) => Runtime.SendMessage(this, methodName, null, false, true);
 
         // finding
         public static GameObject Find(string name) => Runtime.FindGameObject(name);
-        public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
-        public static GameObject FindGameObjectWithTag(string tag) { foreach (var g in Runtime.LiveGameObjects()) if (g.tag == tag && g.activeInHierarchy) return g; return null; }
-        public static GameObject[] FindGameObjectsWithTag(string tag) { var l = new List<GameObject>(); foreach (var g in Runtime.LiveGameObjects()) if (g.tag == tag && g.activeInHierarchy) l.Add(g); return l.ToArray(); }
-        public static GameObject CreatePrimitive(PrimitiveType type)
-        {
-            var go = new GameObject(type.ToString());
-            go.AddComponent<MeshFilter>().sharedMesh = new Mesh { name = type.ToString() };
-            go.AddComponent<MeshRenderer>();
-            return go;
-        }
     }
 }

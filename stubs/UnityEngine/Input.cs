@@ -21,39 +21,13 @@ namespace UnityEngine
         public static bool GetKey(KeyCode key) => s_Down.Contains(key);
         public static bool GetKeyDown(KeyCode key) => s_PressedFrame.TryGetValue(key, out var f) && f == Time.frameCount;
         public static bool GetKeyUp(KeyCode key) => s_ReleasedFrame.TryGetValue(key, out var f) && f == Time.frameCount;
-        public static bool GetKey(string name) => TryKey(name, out var k) && GetKey(k);
-        public static bool GetKeyDown(string name) => TryKey(name, out var k) && GetKeyDown(k);
-        public static bool GetKeyUp(string name) => TryKey(name, out var k) && GetKeyUp(k);
-        static bool TryKey(string n, out KeyCode k) => Enum.TryParse(n.Replace(" ", ""), true, out k);
         public static bool GetMouseButton(int button) => GetKey(KeyCode.Mouse0 + button);
         public static bool GetMouseButtonDown(int button) => GetKeyDown(KeyCode.Mouse0 + button);
         public static bool GetMouseButtonUp(int button) => GetKeyUp(KeyCode.Mouse0 + button);
-        public static bool GetButton(string buttonName) => false;
-        public static bool GetButtonDown(string buttonName) => false;
-        public static bool GetButtonUp(string buttonName) => false;
         public static float GetAxis(string axisName) => s_Axes.TryGetValue(axisName, out var v) ? v : 0f;
         public static float GetAxisRaw(string axisName) => Math.Sign(GetAxis(axisName));
-        public static bool anyKey => s_Down.Count > 0;
-        public static bool anyKeyDown { get { foreach (var k in s_Down) if (GetKeyDown(k)) return true; return false; } }
         public static Vector3 mousePosition { get; internal set; }
         public static Vector2 mouseScrollDelta { get; internal set; }
-        public static bool mousePresent => true;
         public static string inputString { get; internal set; } = "";
-        public static int touchCount => 0;
-        public static bool touchSupported => false;
-        public static bool multiTouchEnabled { get; set; }
-        public static bool simulateMouseWithTouches { get; set; }
-        public static Touch GetTouch(int index) => throw new ArgumentOutOfRangeException(nameof(index));
-        public static Touch[] touches => new Touch[0];
-        public static Vector3 acceleration => Vector3.zero;
-        public static string compositionString => "";
-        public static IMECompositionMode imeCompositionMode { get; set; }
-        public static Vector2 compositionCursorPos { get; set; }
-        public static void ResetInputAxes() { s_Axes.Clear(); }
-        public static string[] GetJoystickNames() => new string[0];
     }
-
-    public enum IMECompositionMode { Auto, On, Off }
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
-    public struct Touch { public int fingerId { get; set; } public Vector2 position { get; set; } public Vector2 deltaPosition { get; set; } public TouchPhase phase { get; set; } public int tapCount { get; set; } }
 }

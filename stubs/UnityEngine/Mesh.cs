@@ -4,11 +4,9 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum MeshTopology { Triangles = 0, Quads = 2, Lines = 3, LineStrip = 4, Points = 5 }
 
     public struct BoneWeight
     {
-        public float weight0 { get; set; } public float weight1 { get; set; } public float weight2 { get; set; } public float weight3 { get; set; }
         public int boneIndex0 { get; set; } public int boneIndex1 { get; set; } public int boneIndex2 { get; set; } public int boneIndex3 { get; set; }
     }
 
@@ -17,7 +15,6 @@ namespace UnityEngine
         public Mesh mesh { get; set; }
         public int subMeshIndex { get; set; }
         public Matrix4x4 transform { get; set; }
-        public Vector4 lightmapScaleOffset { get; set; }
     }
 
     public sealed class Mesh : Object
@@ -40,35 +37,14 @@ namespace UnityEngine
         public int[] triangles { get => GetTriangles(0); set => SetTriangles(value, 0); }
         public int subMeshCount { get => m_Submeshes.Length; set { Array.Resize(ref m_Submeshes, Math.Max(1, value)); for (int i = 0; i < m_Submeshes.Length; i++) m_Submeshes[i] ??= new int[0]; } }
         public Bounds bounds { get; set; }
-        public int blendShapeCount => 0;
-        public bool isReadable => true;
-        public Rendering.IndexFormat indexFormat { get; set; }
 
         public int[] GetTriangles(int submesh) => (int[])m_Submeshes[submesh].Clone();
-        public int[] GetIndices(int submesh) => GetTriangles(submesh);
         public void SetTriangles(int[] triangles, int submesh) { if (submesh >= m_Submeshes.Length) subMeshCount = submesh + 1; m_Submeshes[submesh] = (int[])(triangles ?? new int[0]).Clone(); }
-        public void SetTriangles(int[] triangles, int submesh, bool calculateBounds) => SetTriangles(triangles, submesh);
-        public void SetTriangles(List<int> triangles, int submesh) => SetTriangles(triangles.ToArray(), submesh);
-        public void SetIndices(int[] indices, MeshTopology topology, int submesh) => SetTriangles(indices, submesh);
-        public void SetIndices(int[] indices, MeshTopology topology, int submesh, bool calculateBounds) => SetTriangles(indices, submesh);
-        public void SetVertices(List<Vector3> inVertices) => vertices = inVertices.ToArray();
-        public void GetVertices(List<Vector3> l) { l.Clear(); l.AddRange(m_Vertices); }
-        public void SetNormals(List<Vector3> inNormals) => normals = inNormals.ToArray();
-        public void GetNormals(List<Vector3> l) { l.Clear(); l.AddRange(normals); }
-        public void SetColors(List<Color> inColors) => colors = inColors.ToArray();
-        public void SetColors(Color[] inColors) => colors = (Color[])inColors.Clone();
         public void SetColors(List<Color32> inColors) => colors32 = inColors.ToArray();
-        public void GetColors(List<Color> l) { l.Clear(); l.AddRange(colors); }
         public void GetColors(List<Color32> l) { l.Clear(); l.AddRange(colors32); }
-        public void SetUVs(int channel, List<Vector2> uvs) { var a = uvs.ToArray(); switch (channel) { case 0: uv = a; break; case 1: uv2 = a; break; case 2: uv3 = a; break; default: uv4 = a; break; } }
-        public void SetUVs(int channel, List<Vector4> uvs) { var a = new Vector2[uvs.Count]; for (int i = 0; i < a.Length; i++) a[i] = uvs[i]; SetUVs(channel, new List<Vector2>(a)); }
-        public void GetUVs(int channel, List<Vector2> l) { l.Clear(); l.AddRange(channel switch { 0 => uv, 1 => uv2, 2 => uv3, _ => uv4 }); }
-        public void SetTangents(List<Vector4> inTangents) => tangents = inTangents.ToArray();
         public void Clear() => Clear(true);
         public void Clear(bool keepVertexLayout) { m_Vertices = new Vector3[0]; normals = new Vector3[0]; tangents = new Vector4[0]; uv = uv2 = uv3 = uv4 = new Vector2[0]; colors = new Color[0]; boneWeights = new BoneWeight[0]; m_Submeshes = new[] { new int[0] }; bounds = default; }
         public void MarkDynamic() { }
-        public void UploadMeshData(bool markNoLongerReadable) { }
-        public void Optimize() { }
         public void RecalculateBounds()
         {
             if (m_Vertices.Length == 0) { bounds = default; return; }
@@ -88,7 +64,6 @@ namespace UnityEngine
             for (int i = 0; i < n.Length; i++) n[i] = n[i].normalized;
             normals = n;
         }
-        public void RecalculateTangents() { tangents = new Vector4[m_Vertices.Length]; }
         internal void CopyFrom(Mesh o)
         {
             m_Vertices = (Vector3[])o.m_Vertices.Clone(); normals = o.normals; tangents = o.tangents; uv = o.uv; uv2 = o.uv2; uv3 = o.uv3; uv4 = o.uv4;
@@ -117,5 +92,4 @@ namespace UnityEngine
 
 namespace UnityEngine.Rendering
 {
-    public enum IndexFormat { UInt16 = 0, UInt32 = 1 }
 }

@@ -21,8 +21,6 @@ namespace UnityEngine
             set { if (this is Component c && !ReferenceEquals(c.m_GameObject, null)) c.m_GameObject.m_Name = value; else m_Name = value; }
         }
         public HideFlags hideFlags { get; set; }
-        public int GetInstanceID() => m_InstanceID;
-        internal void NewId() { m_InstanceID = ++s_NextId; }
 
         static bool IsNull(Object o) => ReferenceEquals(o, null) || o.m_Destroyed;
         public static implicit operator bool(Object o) => !IsNull(o);
@@ -39,34 +37,17 @@ namespace UnityEngine
 
         // Instantiate
         public static Object Instantiate(Object original) => Cloner.Instantiate(original, null, false, null, null);
-        public static Object Instantiate(Object original, Transform parent) => Cloner.Instantiate(original, parent, false, null, null);
-        public static Object Instantiate(Object original, Transform parent, bool instantiateInWorldSpace) => Cloner.Instantiate(original, parent, instantiateInWorldSpace, null, null);
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) => Cloner.Instantiate(original, null, true, position, rotation);
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent) => Cloner.Instantiate(original, parent, true, position, rotation);
         public static T Instantiate<T>(T original) where T : Object => (T)Cloner.Instantiate(original, null, false, null, null);
         public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Cloner.Instantiate(original, parent, false, null, null);
-        public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object => (T)Cloner.Instantiate(original, parent, worldPositionStays, null, null);
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object => (T)Cloner.Instantiate(original, null, true, position, rotation);
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object => (T)Cloner.Instantiate(original, parent, true, position, rotation);
 
         // Destroy
         public static void Destroy(Object obj) => Runtime.QueueDestroy(obj, 0f);
-        public static void Destroy(Object obj, float t) => Runtime.QueueDestroy(obj, t);
-        public static void DestroyImmediate(Object obj) => Runtime.DestroyNow(obj);
-        public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) => Runtime.DestroyNow(obj);
-        public static void DestroyObject(Object obj) => Destroy(obj);
         public static void DontDestroyOnLoad(Object target) => Scenes.DontDestroyOnLoad(target);
 
         // Find
         public static T FindObjectOfType<T>() where T : Object => (T)Runtime.FindObjectOfType(typeof(T), false);
-        public static T FindObjectOfType<T>(bool includeInactive) where T : Object => (T)Runtime.FindObjectOfType(typeof(T), includeInactive);
-        public static Object FindObjectOfType(Type type) => Runtime.FindObjectOfType(type, false);
-        public static Object FindObjectOfType(Type type, bool includeInactive) => Runtime.FindObjectOfType(type, includeInactive);
         public static T[] FindObjectsOfType<T>() where T : Object => Runtime.FindObjectsOfType<T>(false);
-        public static T[] FindObjectsOfType<T>(bool includeInactive) where T : Object => Runtime.FindObjectsOfType<T>(includeInactive);
-        public static Object[] FindObjectsOfType(Type type) => Runtime.FindObjectsOfType(type, false);
-        public static Object[] FindObjectsOfType(Type type, bool includeInactive) => Runtime.FindObjectsOfType(type, includeInactive);
-        public static T FindAnyObjectByType<T>() where T : Object => FindObjectOfType<T>();
-        public static T FindFirstObjectByType<T>() where T : Object => FindObjectOfType<T>();
     }
 }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public class ResourceRequest : AsyncOperation { internal Object m_Asset; public Object asset => m_Asset; }
 
     public static class Resources
     {
@@ -22,10 +21,6 @@ namespace UnityEngine
             return null;
         }
         static Object Pick(Object o, Type t) => !t.IsInstanceOfType(o) && o is GameObject g && typeof(Component).IsAssignableFrom(t) ? g.GetComponent(t) : o;
-        public static ResourceRequest LoadAsync(string path) => LoadAsync(path, typeof(Object));
-        public static ResourceRequest LoadAsync<T>(string path) where T : Object => LoadAsync(path, typeof(T));
-        public static ResourceRequest LoadAsync(string path, Type type) { var r = new ResourceRequest { m_Asset = Load(path, type) }; r.Complete(); return r; }
-        public static Object[] LoadAll(string path) => LoadAll(path, typeof(Object));
         public static T[] LoadAll<T>(string path) where T : Object { var l = new List<T>(); foreach (var o in LoadAll(path, typeof(T))) l.Add((T)o); return l.ToArray(); }
         public static Object[] LoadAll(string path, Type systemTypeInstance)
         {
@@ -39,10 +34,5 @@ namespace UnityEngine
             }
             return l.ToArray();
         }
-        public static T GetBuiltinResource<T>(string path) where T : Object => Load<T>(path);
-        public static Object[] FindObjectsOfTypeAll(Type type) => StandIn.Runtime.FindObjectsOfType(type, true);
-        public static T[] FindObjectsOfTypeAll<T>() where T : Object => StandIn.Runtime.FindObjectsOfType<T>(true);
-        public static void UnloadAsset(Object assetToUnload) { }
-        public static AsyncOperation UnloadUnusedAssets() { var op = new AsyncOperation(); op.Complete(); return op; }
     }
 }

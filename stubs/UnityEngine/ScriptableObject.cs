@@ -14,13 +14,5 @@ namespace UnityEngine
             Runtime.AssetCreated(so);
             return so;
         }
-        public static ScriptableObject CreateInstance(string className)
-        {
-            foreach (var a in AppDomain.CurrentDomain.GetAssemblies())
-                foreach (var t in a.GetTypes())
-                    if (t.Name == className && typeof(ScriptableObject).IsAssignableFrom(t)) return CreateInstance(t);
-            return null;
-        }
-        public void SetDirty() { }
     }
 }

@@ -7,19 +7,14 @@ namespace UnityEngine
         public static float deltaTime { get; internal set; }
         public static float unscaledTime { get; internal set; }
         public static float unscaledDeltaTime { get; internal set; }
-        public static float smoothDeltaTime => deltaTime;
         public static float fixedTime { get; internal set; }
-        public static float fixedUnscaledTime => fixedTime;
         public static float fixedDeltaTime { get; set; } = 0.02f;
         public static float maximumDeltaTime { get; set; } = 1f / 3f;
         public static float timeScale { get; set; } = 1f;
         public static int frameCount { get; internal set; }
         public static float realtimeSinceStartup { get; internal set; }
-        public static double realtimeSinceStartupAsDouble => realtimeSinceStartup;
         public static float timeSinceLevelLoad => time - levelLoadTime;
-        public static double timeAsDouble => time;
         public static bool inFixedTimeStep { get; internal set; }
-        public static int captureFramerate { get; set; }
         internal static float levelLoadTime;
 
         internal static void Reset()

@@ -7,19 +7,13 @@ namespace UnityEngine.Analytics
 
     public static class AnalyticsEvent
     {
-        public static bool debugMode { get; set; }
         static AnalyticsResult Drop() => AnalyticsResult.AnalyticsDisabled;
         public static AnalyticsResult GameStart(IDictionary<string, object> eventData = null) => Drop();
         public static AnalyticsResult GameOver(string name = null, IDictionary<string, object> eventData = null) => Drop();
-        public static AnalyticsResult GameOver(int index, string name = null, IDictionary<string, object> eventData = null) => Drop();
         public static AnalyticsResult LevelStart(string name, IDictionary<string, object> eventData = null) => Drop();
-        public static AnalyticsResult LevelStart(int index, IDictionary<string, object> eventData = null) => Drop();
         public static AnalyticsResult LevelComplete(string name, IDictionary<string, object> eventData = null) => Drop();
-        public static AnalyticsResult LevelComplete(int index, IDictionary<string, object> eventData = null) => Drop();
         public static AnalyticsResult LevelFail(string name, IDictionary<string, object> eventData = null) => Drop();
-        public static AnalyticsResult LevelFail(int index, IDictionary<string, object> eventData = null) => Drop();
         public static AnalyticsResult TutorialSkip(string tutorialId = null, IDictionary<string, object> eventData = null) => Drop();
         public static AnalyticsResult CutsceneSkip(string name, IDictionary<string, object> eventData = null) => Drop();
-        public static AnalyticsResult Custom(string eventName, IDictionary<string, object> eventData = null) => Drop();
     }
 }

@@ -3,11 +3,10 @@ using System;
 
 namespace UnityEngine.Playables
 {
-    public enum PlayState { Paused = 0, Playing = 1, Delayed = 2 }
     public enum DirectorWrapMode { Hold = 0, Loop = 1, None = 2 }
     public enum DirectorUpdateMode { DSPClock = 0, GameTime = 1, UnscaledGameTime = 2, Manual = 3 }
 
-    public interface IPlayableAsset { double duration { get; } }
+    public interface IPlayableAsset { }
     public abstract class PlayableAsset : ScriptableObject, IPlayableAsset
     {
         public virtual double duration { get; set; }
@@ -16,15 +15,7 @@ namespace UnityEngine.Playables
     public struct PlayableGraph
     {
         internal PlayableDirector m_Director;
-        public bool IsValid() => m_Director != null;
         public bool IsDone() => m_Director == null || m_Director.IsDone();
-        public bool IsPlaying() => m_Director != null && m_Director.state == PlayState.Playing;
-        public void Evaluate() { }
-        public void Evaluate(float deltaTime) { }
-        public void Play() => m_Director?.Play();
-        public void Stop() => m_Director?.Stop();
-        public void Destroy() { }
-        public int GetRootPlayableCount() => 1;
     }
 
     public class PlayableDirector : Behaviour, IExposedPropertyTable
@@ -33,8 +24,6 @@ namespace UnityEngine.Playables
         public PlayableAsset playableAsset { get; set; }
         public DirectorWrapMode extrapolationMode { get; set; } = DirectorWrapMode.None;
         public DirectorUpdateMode timeUpdateMode { get; set; } = DirectorUpdateMode.GameTime;
-        public bool playOnAwake { get; set; } = true;
-        public double initialTime { get; set; }
         public double duration => playableAsset != null ? playableAsset.duration : 0.0;
         public PlayableGraph playableGraph => new PlayableGraph { m_Director = this };
         public event Action<PlayableDirector> played, paused, stopped;
@@ -53,24 +42,12 @@ namespace UnityEngine.Playables
             }
         }
         public double time { get { Advance(); return m_Time; } set { Advance(); m_Time = value; } }
-        public PlayState state { get { Advance(); return m_Playing && !m_Paused ? PlayState.Playing : PlayState.Paused; } }
         internal bool IsDone() { Advance(); return !m_Playing || (extrapolationMode != DirectorWrapMode.Loop && m_Time >= duration); }
 
         public void Play() { m_Playing = true; m_Paused = false; m_Stamp = Clock; played?.Invoke(this); }
-        public void Play(PlayableAsset asset) { playableAsset = asset; Play(); }
-        public void Play(PlayableAsset asset, DirectorWrapMode mode) { extrapolationMode = mode; Play(asset); }
         public void Pause() { Advance(); m_Paused = true; paused?.Invoke(this); }
         public void Resume() { if (m_Paused) { m_Paused = false; m_Stamp = Clock; } }
-        public void Stop() { m_Playing = false; m_Paused = false; m_Time = initialTime; stopped?.Invoke(this); }
         public void Evaluate() { }
-        public void RebuildGraph() { }
-        public void DeferredEvaluate() { }
-        public void SetGenericBinding(Object key, Object value) { }
-        public Object GetGenericBinding(Object key) => null;
-        public void ClearGenericBinding(Object key) { }
-        public void SetReferenceValue(PropertyName id, Object value) { }
-        public Object GetReferenceValue(PropertyName id, out bool idValid) { idValid = false; return null; }
-        public void ClearReferenceValue(PropertyName id) { }
     }
 }
 
@@ -78,15 +55,10 @@ namespace UnityEngine
 {
     public interface IExposedPropertyTable
     {
-        void SetReferenceValue(PropertyName id, Object value);
-        Object GetReferenceValue(PropertyName id, out bool idValid);
-        void ClearReferenceValue(PropertyName id);
     }
     public struct PropertyName
     {
         readonly string m_Name;
-        public PropertyName(string name) { m_Name = name; }
-        public static implicit operator PropertyName(string name) => new PropertyName(name);
         public override string ToString() => m_Name;
     }
 }

@@ -7,15 +7,6 @@ using UnityEngine.StandIn;
 namespace UnityEngine.SceneManagement
 {
     public enum LoadSceneMode { Single = 0, Additive = 1 }
-    public enum LocalPhysicsMode { None = 0, Physics2D = 1, Physics3D = 2 }
-    public enum UnloadSceneOptions { None = 0, UnloadAllEmbeddedSceneObjects = 1 }
-
-    public struct LoadSceneParameters
-    {
-        public LoadSceneMode loadSceneMode;
-        public LocalPhysicsMode localPhysicsMode;
-        public LoadSceneParameters(LoadSceneMode mode) { loadSceneMode = mode; localPhysicsMode = LocalPhysicsMode.None; }
-    }
 
     public struct Scene : IEquatable<Scene>
     {
@@ -23,15 +14,8 @@ namespace UnityEngine.SceneManagement
         internal Scene(Scenes.SceneData d) { m_Data = d; }
         public int handle => m_Data?.handle ?? 0;
         public string name => m_Data?.name;
-        public string path => m_Data == null ? null : "Assets/Scenes/" + m_Data.name + ".unity";
-        public int buildIndex => m_Data?.buildIndex ?? -1;
         public bool isLoaded => m_Data != null && m_Data.isLoaded;
-        public bool isDirty => false;
-        public bool isSubScene { get; set; }
-        public int rootCount => Scenes.Roots(m_Data).Count;
-        public bool IsValid() => m_Data != null;
         public GameObject[] GetRootGameObjects() => Scenes.Roots(m_Data).ToArray();
-        public void GetRootGameObjects(List<GameObject> rootGameObjects) { rootGameObjects.Clear(); rootGameObjects.AddRange(Scenes.Roots(m_Data)); }
         public static bool operator ==(Scene a, Scene b) => ReferenceEquals(a.m_Data, b.m_Data);
         public static bool operator !=(Scene a, Scene b) => !(a == b);
         public bool Equals(Scene o) => this == o;
@@ -51,40 +35,21 @@ namespace UnityEngine.SceneManagement
         internal static void ResetEvents() { sceneLoaded = null; sceneUnloaded = null; activeSceneChanged = null; }
 
         public static int sceneCount => Scenes.s_Loaded.Count;
-        public static int sceneCountInBuildSettings => Scenes.s_BuildOrder.Count;
         public static Scene GetActiveScene() => new Scene(Scenes.Active);
         public static bool SetActiveScene(Scene scene) => Scenes.SetActive(scene.m_Data);
         public static Scene GetSceneAt(int index) => new Scene(Scenes.s_Loaded[index]);
         public static Scene GetSceneByName(string name) => new Scene(Scenes.ByName(name));
-        public static Scene GetSceneByPath(string scenePath) => new Scene(Scenes.ByName(scenePath));
-        public static Scene GetSceneByBuildIndex(int buildIndex) => new Scene(Scenes.ByName(Scenes.NameOf(buildIndex)));
-        public static Scene CreateScene(string sceneName) => new Scene(Scenes.Create(sceneName));
 
         public static void LoadScene(string sceneName) => Scenes.Load(sceneName, LoadSceneMode.Single, true);
         public static void LoadScene(string sceneName, LoadSceneMode mode) => Scenes.Load(sceneName, mode, true);
-        public static void LoadScene(int sceneBuildIndex) => Scenes.Load(Scenes.NameOf(sceneBuildIndex), LoadSceneMode.Single, true);
-        public static void LoadScene(int sceneBuildIndex, LoadSceneMode mode) => Scenes.Load(Scenes.NameOf(sceneBuildIndex), mode, true);
-        public static AsyncOperation LoadSceneAsync(string sceneName) => Scenes.Load(sceneName, LoadSceneMode.Single, false);
         public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode) => Scenes.Load(sceneName, mode, false);
-        public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneParameters parameters) => Scenes.Load(sceneName, parameters.loadSceneMode, false);
-        public static AsyncOperation LoadSceneAsync(int sceneBuildIndex) => Scenes.Load(Scenes.NameOf(sceneBuildIndex), LoadSceneMode.Single, false);
-        public static AsyncOperation LoadSceneAsync(int sceneBuildIndex, LoadSceneMode mode) => Scenes.Load(Scenes.NameOf(sceneBuildIndex), mode, false);
         public static AsyncOperation UnloadSceneAsync(string sceneName) => Scenes.Unload(Scenes.ByName(sceneName));
-        public static AsyncOperation UnloadSceneAsync(int sceneBuildIndex) => Scenes.Unload(Scenes.ByName(Scenes.NameOf(sceneBuildIndex)));
         public static AsyncOperation UnloadSceneAsync(Scene scene) => Scenes.Unload(scene.m_Data);
-        public static AsyncOperation UnloadSceneAsync(Scene scene, UnloadSceneOptions options) => Scenes.Unload(scene.m_Data);
-        public static AsyncOperation UnloadSceneAsync(string sceneName, UnloadSceneOptions options) => Scenes.Unload(Scenes.ByName(sceneName));
-        [Obsolete] public static bool UnloadScene(string sceneName) { Scenes.Unload(Scenes.ByName(sceneName)); return true; }
 
         public static void MoveGameObjectToScene(GameObject go, Scene scene)
         {
             if (go == null || !scene.isLoaded || go.transform.parent != null) return;
             go.m_Scene = scene.m_Data;
-        }
-        public static void MergeScenes(Scene source, Scene destination)
-        {
-            foreach (var g in source.GetRootGameObjects()) g.m_Scene = destination.m_Data;
-            UnloadSceneAsync(source);
         }
     }
 }

@@ -34,11 +34,6 @@ namespace UnityEngine.StandIn
             foreach (var co in owner.m_Coroutines.ToArray()) if (ReferenceEquals(co.root, routine)) Finish(co);
         }
         internal static void Stop(MonoBehaviour owner, Coroutine co) { if (co != null && ReferenceEquals(co.owner, owner)) Finish(co); }
-        internal static void Stop(MonoBehaviour owner, string methodName)
-        {
-            if (owner.m_Coroutines == null) return;
-            foreach (var co in owner.m_Coroutines.ToArray()) if (co.methodName == methodName) Finish(co);
-        }
         internal static void StopAll(MonoBehaviour owner)
         {
             if (owner.m_Coroutines == null) return;
@@ -162,37 +157,10 @@ namespace UnityEngine
         public WaitWhile(Func<bool> predicate) { m_Predicate = predicate; }
         public override bool keepWaiting => m_Predicate();
     }
-    public class WaitForSecondsRealtime : CustomYieldInstruction
-    {
-        float m_End = -1f;
-        public float waitTime { get; set; }
-        public WaitForSecondsRealtime(float time) { waitTime = time; }
-        public override bool keepWaiting
-        {
-            get
-            {
-                if (m_End < 0f) m_End = Time.realtimeSinceStartup + waitTime;
-                if (Time.realtimeSinceStartup < m_End) return true;
-                m_End = -1f; return false;
-            }
-        }
-        public override void Reset() { m_End = -1f; }
-    }
-
     public class AsyncOperation : YieldInstruction
     {
-        internal bool m_Done;
-        internal float m_Progress;
+        internal volatile bool m_Done;
         public bool isDone => m_Done;
-        public float progress => m_Progress;
-        public int priority { get; set; }
         public bool allowSceneActivation { get; set; } = true;
-        public event Action<AsyncOperation> completed
-        {
-            add { if (m_Done) value?.Invoke(this); else m_Completed += value; }
-            remove { m_Completed -= value; }
-        }
-        Action<AsyncOperation> m_Completed;
-        internal void Complete() { m_Progress = 1f; m_Done = true; var c = m_Completed; m_Completed = null; try { c?.Invoke(this); } catch (Exception e) { Debug.LogException(e); } }
     }
 }

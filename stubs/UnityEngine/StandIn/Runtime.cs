@@ -29,12 +29,6 @@ namespace UnityEngine.StandIn
             for (int i = 0; i < s_Objects.Count; i++) { var g = s_Objects[i]; if (!ReferenceEquals(g, null) && !g.m_Destroyed && !IsPrefab(g)) yield return g; }
         }
         internal static bool IsPrefab(GameObject g) => g.m_Transform.root.m_GameObject.m_IsPrefab;
-        internal static int RootSiblingIndex(Transform t)
-        {
-            int n = 0; var sc = t.m_GameObject.m_Scene;
-            foreach (var g in LiveGameObjects()) { if (g.m_Transform.m_Parent != null || g.m_Scene != sc) continue; if (g.m_Transform == t) return n; n++; }
-            return 0;
-        }
 
         internal static GameObject FindGameObject(string name)
         {
@@ -62,7 +56,6 @@ namespace UnityEngine.StandIn
         {
             var l = new List<T>(); foreach (var o in FindAll(typeof(T), includeInactive)) l.Add((T)o); return l.ToArray();
         }
-        internal static Object[] FindObjectsOfType(Type type, bool includeInactive) => new List<Object>(FindAll(type, includeInactive)).ToArray();
         internal static IEnumerable<Object> FindAll(Type type, bool includeInactive)
         {
             if (typeof(ScriptableObject).IsAssignableFrom(type) || type == typeof(Object))
@@ -87,12 +80,11 @@ namespace UnityEngine.StandIn
             public MethodInfo Awake, OnEnable, Start, Update, LateUpdate, FixedUpdate, OnDisable, OnDestroy;
             public int Order;
         }
-        // execution order: Unity's [DefaultExecutionOrder], or the project's [ScriptExecution(index)] that its editor tooling turned into the order
+        // execution order: the project's [ScriptExecution(index)], which its editor tooling turned into Unity's script order
         static int OrderOf(Type t)
         {
             foreach (var a in t.GetCustomAttributes(true))
             {
-                if (a is DefaultExecutionOrder d) return d.order;
                 if (a.GetType().Name == "ScriptExecutionAttribute" && a.GetType().GetField("executionIndex")?.GetValue(a) is int i) return i;
             }
             return 0;
@@ -125,17 +117,6 @@ namespace UnityEngine.StandIn
             catch (TargetInvocationException e) { Debug.LogException(e.InnerException ?? e); }
             catch (Exception e) { Debug.LogException(e); }
             return null;
-        }
-
-        internal static void SendMessage(GameObject go, string method, object value, bool hasValue, bool broadcast)
-        {
-            var targets = broadcast ? go.GetComponentsInChildren<MonoBehaviour>() : go.GetComponents<MonoBehaviour>();
-            foreach (var mb in targets)
-            {
-                var m = FindMethod(mb.GetType(), method, true);
-                if (m != null) Call(m, mb, new[] { value });
-                else if ((m = FindMethod(mb.GetType(), method, false)) != null) Call(m, mb);
-            }
         }
 
         // ---- update lists
@@ -296,9 +277,7 @@ namespace UnityEngine.StandIn
         // ---- Invoke
         sealed class Pending { public MonoBehaviour target; public string method; public float time, repeat; public bool dead; }
         static readonly List<Pending> s_Invokes = new List<Pending>();
-        internal static void AddInvoke(MonoBehaviour b, string m, float t, float repeat) => s_Invokes.Add(new Pending { target = b, method = m, time = Time.time + t, repeat = repeat });
         internal static void CancelInvoke(MonoBehaviour b, string m) { foreach (var p in s_Invokes) if (ReferenceEquals(p.target, b) && (m == null || p.method == m)) p.dead = true; }
-        internal static bool IsInvoking(MonoBehaviour b, string m) { foreach (var p in s_Invokes) if (!p.dead && ReferenceEquals(p.target, b) && (m == null || p.method == m)) return true; return false; }
         static void RunInvokes()
         {
             int n = s_Invokes.Count;

@@ -63,7 +63,6 @@ namespace UnityEngine.StandIn
             foreach (var s in s_Loaded) if (s.name == name || s.name == System.IO.Path.GetFileNameWithoutExtension(name ?? "")) return s;
             return null;
         }
-        internal static string NameOf(int buildIndex) => buildIndex >= 0 && buildIndex < s_BuildOrder.Count ? s_BuildOrder[buildIndex] : null;
 
         internal static AsyncOperation Load(string name, LoadSceneMode mode, bool sync)
         {
@@ -86,12 +85,12 @@ namespace UnityEngine.StandIn
             while (s_Queue.Count > 0)
             {
                 var o = s_Queue[0];
-                if (!o.sync && o.frame >= Time.frameCount) { o.op.m_Progress = 0.5f; return; }
-                if (o.unload == null && !o.sync && !o.op.allowSceneActivation) { o.op.m_Progress = 0.9f; return; }
+                if (!o.sync && o.frame >= Time.frameCount) return;
+                if (o.unload == null && !o.sync && !o.op.allowSceneActivation) return;
                 s_Queue.RemoveAt(0);
                 if (o.unload != null) DoUnload(o.unload);
                 else DoLoad(o.name, o.mode);
-                o.op.Complete();
+                o.op.m_Done = true;
             }
         }
 
@@ -127,8 +126,6 @@ namespace UnityEngine.StandIn
             if (mode == LoadSceneMode.Single) Time.levelLoadTime = Time.time;
             SceneManager.RaiseLoaded(new Scene(sd), mode);
         }
-
-        internal static SceneData Create(string name) => NewScene(name);
 
         internal static void Reset()
         {
