@@ -11,7 +11,6 @@ namespace UnityEngine
 
     public class Camera : Behaviour
     {
-
         static readonly List<Camera> s_All = new List<Camera>();
         public Camera() { s_All.Add(this); }
 

@@ -1,10 +1,9 @@
-// Stand-in for Unity's UnityEngine.Canvas / CanvasGroup / CanvasRenderer / RectTransformUtility / Font / RenderMode (not the engine): UI containers that keep their values.
+// Stand-in for Unity's UnityEngine.Canvas / CanvasGroup / RectTransformUtility (not the engine): UI containers that keep their values.
 using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-
     public sealed class Canvas : Behaviour
     {
         public bool overrideSorting { get; set; }

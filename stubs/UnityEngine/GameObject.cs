@@ -6,7 +6,6 @@ using UnityEngine.StandIn;
 
 namespace UnityEngine
 {
-
     public sealed class GameObject : Object
     {
         internal readonly List<Component> m_Components = new List<Component>();

@@ -1,4 +1,4 @@
-// Stand-in for Unity's UnityEngine.Rect / Bounds / BoundsInt / RectInt / Ray / Ray2D / Plane (not the engine): plain geometry math.
+// Stand-in for Unity's UnityEngine.Rect / Bounds / Ray / Plane (not the engine): plain geometry math.
 using System;
 
 namespace UnityEngine

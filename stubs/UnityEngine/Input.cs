@@ -1,4 +1,4 @@
-// Stand-in for Unity's UnityEngine.Input / KeyCode / Touch (not the engine): nothing is pressed unless the host says so (UnityEngine.StandIn.Host.SetKey etc.).
+// Stand-in for Unity's UnityEngine.Input (not the engine): nothing is pressed unless the host says so (UnityEngine.StandIn.Host.SetKey etc.).
 using System;
 using System.Collections.Generic;
 

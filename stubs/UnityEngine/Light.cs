@@ -1,9 +1,8 @@
-// Stand-in for Unity's UnityEngine.Light / LensFlare / RenderSettings and their enums (not the engine): keep their values; light nothing.
+// Stand-in for Unity's UnityEngine.Light / LensFlare (not the engine): keep their values; light nothing.
 using System;
 
 namespace UnityEngine
 {
-
     public sealed class Light : Behaviour
     {
         public Color color { get; set; } = Color.white;
@@ -14,8 +13,4 @@ namespace UnityEngine
     {
         public float brightness { get; set; } = 1f;
     }
-}
-
-namespace UnityEngine.Rendering
-{
 }

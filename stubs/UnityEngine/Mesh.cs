@@ -1,10 +1,9 @@
-// Stand-in for Unity's UnityEngine.Mesh / BoneWeight / CombineInstance / MeshTopology (not the engine): keeps vertex data; bounds are computed.
+// Stand-in for Unity's UnityEngine.Mesh / BoneWeight / CombineInstance (not the engine): keeps vertex data; bounds are computed.
 using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-
     public struct BoneWeight
     {
         public int boneIndex0 { get; set; } public int boneIndex1 { get; set; } public int boneIndex2 { get; set; } public int boneIndex3 { get; set; }
@@ -88,8 +87,4 @@ namespace UnityEngine
             if (mergeSubMeshes) m_Submeshes = new[] { tris.ToArray() }; else m_Submeshes = subs.Count > 0 ? subs.ToArray() : new[] { new int[0] };
         }
     }
-}
-
-namespace UnityEngine.Rendering
-{
 }

@@ -1,4 +1,4 @@
-// Stand-in for smaller UnityEngine types (ISerializationCallbackReceiver, GUI, GUILayout, GUIContent, GUIStyle, Gizmos, Graphics, ScreenCapture, GeometryUtility, UIVertex, TextAnchor) (not the engine): immediate-mode GUI and drawing do nothing.
+// Stand-in for smaller UnityEngine types (ISerializationCallbackReceiver, GUI, GUILayout, GUIContent, Gizmos, Graphics, ScreenCapture, GeometryUtility, UIVertex, TextAnchor) (not the engine): immediate-mode GUI and drawing do nothing.
 using System;
 using System.Collections.Generic;
 

@@ -6,7 +6,6 @@ using Newtonsoft.Json;
 
 namespace UnityEngine
 {
-
     public static class PlayerPrefs
     {
         static Dictionary<string, object> s_Values;

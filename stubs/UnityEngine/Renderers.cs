@@ -5,7 +5,6 @@ using UnityEngine.Rendering;
 
 namespace UnityEngine
 {
-
     public class Renderer : Component
     {
         Material[] m_Shared = new Material[0];

@@ -1,4 +1,4 @@
-// Stand-in for Unity's UnityEngine.Screen / Resolution / FullScreenMode / Cursor / QualitySettings / SystemInfo (not the engine): hold their values.
+// Stand-in for Unity's UnityEngine.Screen / Resolution / Cursor / QualitySettings / SystemInfo (not the engine): hold their values.
 using System;
 
 namespace UnityEngine

@@ -6,7 +6,6 @@ using UnityEngine.StandIn;
 
 namespace UnityEngine
 {
-
     public class Transform : Component, IEnumerable
     {
         internal Transform m_Parent;
@@ -128,7 +127,6 @@ namespace UnityEngine
 
     public class RectTransform : Transform
     {
-
         internal RectTransform() { }
         Vector2 m_AnchorMin = new Vector2(0.5f, 0.5f), m_AnchorMax = new Vector2(0.5f, 0.5f), m_SizeDelta = new Vector2(100, 100), m_Pivot = new Vector2(0.5f, 0.5f);
 

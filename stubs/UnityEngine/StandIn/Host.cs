@@ -7,7 +7,7 @@ namespace UnityEngine.StandIn
 {
     public static class Host
     {
-        /// <summary>Steps one frame: Time advances; pending Starts; FixedUpdate; Update; Frame; Invoke; coroutines; LateUpdate; scene loads; end-of-frame coroutines; destroy queue.</summary>
+        /// <summary>Steps one frame: Time advances; pending Starts; FixedUpdate; Update; Frame; coroutines; LateUpdate; scene loads; end-of-frame coroutines; destroy queue.</summary>
         public static void Step(float deltaTime = 1f / 60f) => Runtime.Step(deltaTime);
 
         /// <summary>Raised once a frame right after Update (tween engines hook here).</summary>

@@ -1,4 +1,4 @@
-// Stand-in for Unity's player loop (not the engine): registry of live objects, MonoBehaviour lifecycle (Awake/OnEnable/Start/Update/LateUpdate/FixedUpdate/OnDisable/OnDestroy), Invoke, destroy queue.
+// Stand-in for Unity's player loop (not the engine): registry of live objects, MonoBehaviour lifecycle (Awake/OnEnable/Start/Update/LateUpdate/FixedUpdate/OnDisable/OnDestroy), destroy queue.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -274,25 +274,6 @@ namespace UnityEngine.StandIn
             if (!so.m_Destroyed) Call(FindMethod(t, "OnEnable", false), so);
         }
 
-        // ---- Invoke
-        sealed class Pending { public MonoBehaviour target; public string method; public float time, repeat; public bool dead; }
-        static readonly List<Pending> s_Invokes = new List<Pending>();
-        internal static void CancelInvoke(MonoBehaviour b, string m) { foreach (var p in s_Invokes) if (ReferenceEquals(p.target, b) && (m == null || p.method == m)) p.dead = true; }
-        static void RunInvokes()
-        {
-            int n = s_Invokes.Count;
-            for (int i = 0; i < n; i++)
-            {
-                var p = s_Invokes[i];
-                if (p.dead) continue;
-                if (p.target.m_Destroyed) { p.dead = true; continue; }
-                if (Time.time < p.time || !p.target.m_GameObject.activeInHierarchy) continue;
-                if (p.repeat > 0) p.time += p.repeat; else p.dead = true;
-                Call(FindMethod(p.target.GetType(), p.method, false), p.target);
-            }
-            s_Invokes.RemoveAll(p => p.dead);
-        }
-
         // ---- destroy
         sealed class Doomed { public Object obj; public float time; }
         static readonly List<Doomed> s_DestroyQueue = new List<Doomed>();
@@ -346,7 +327,6 @@ namespace UnityEngine.StandIn
             Coroutines.StopAll(mb);
             if (mb.m_Awoken && !mb.m_Destroyed) { mb.m_Destroyed = true; Call(life.OnDestroy, mb); }
             mb.m_Destroyed = true;
-            CancelInvoke(mb, null);
         }
         static void Teardown(GameObject go)
         {
@@ -389,7 +369,6 @@ namespace UnityEngine.StandIn
                     }
                 s_Update.Run(l => l.Update);
                 try { FrameHook?.Invoke(); } catch (Exception e) { Debug.LogException(e); }
-                RunInvokes();
                 Coroutines.Pump(Coroutines.Phase.Update);
                 s_Late.Run(l => l.LateUpdate);
                 Scenes.Pump();
@@ -427,7 +406,7 @@ namespace UnityEngine.StandIn
             foreach (var a in s_Assets) a.m_Destroyed = true;
             s_Objects.Clear(); s_Holes = 0; s_Assets.Clear();
             s_Update.Clear(); s_Late.Clear(); s_Fixed.Clear(); s_StartQueue.Clear();
-            s_Deferred.Clear(); s_Defer = 0; s_Invokes.Clear(); s_DestroyQueue.Clear();
+            s_Deferred.Clear(); s_Defer = 0; s_DestroyQueue.Clear();
             s_InFrame = false;
         }
     }

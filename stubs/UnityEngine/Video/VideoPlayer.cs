@@ -3,7 +3,6 @@ using System;
 
 namespace UnityEngine.Video
 {
-
     public sealed class VideoClip : Object
     {
         public double length { get; set; }
