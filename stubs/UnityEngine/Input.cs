@@ -8,15 +8,13 @@ namespace UnityEngine
     {
         static readonly HashSet<KeyCode> s_Down = new HashSet<KeyCode>();
         static readonly Dictionary<KeyCode, int> s_PressedFrame = new Dictionary<KeyCode, int>(), s_ReleasedFrame = new Dictionary<KeyCode, int>();
-        static readonly Dictionary<string, float> s_Axes = new Dictionary<string, float>();
 
         internal static void SetKey(KeyCode k, bool down)
         {
             if (down && s_Down.Add(k)) s_PressedFrame[k] = Time.frameCount + 1;
             else if (!down && s_Down.Remove(k)) s_ReleasedFrame[k] = Time.frameCount + 1;
         }
-        internal static void SetAxis(string axis, float v) => s_Axes[axis] = v;
-        internal static void Reset() { s_Down.Clear(); s_PressedFrame.Clear(); s_ReleasedFrame.Clear(); s_Axes.Clear(); mousePosition = Vector3.zero; mouseScrollDelta = Vector2.zero; inputString = ""; }
+        internal static void Reset() { s_Down.Clear(); s_PressedFrame.Clear(); s_ReleasedFrame.Clear(); mousePosition = Vector3.zero; mouseScrollDelta = Vector2.zero; inputString = ""; }
 
         public static bool GetKey(KeyCode key) => s_Down.Contains(key);
         public static bool GetKeyDown(KeyCode key) => s_PressedFrame.TryGetValue(key, out var f) && f == Time.frameCount;
@@ -24,8 +22,8 @@ namespace UnityEngine
         public static bool GetMouseButton(int button) => GetKey(KeyCode.Mouse0 + button);
         public static bool GetMouseButtonDown(int button) => GetKeyDown(KeyCode.Mouse0 + button);
         public static bool GetMouseButtonUp(int button) => GetKeyUp(KeyCode.Mouse0 + button);
-        public static float GetAxis(string axisName) => s_Axes.TryGetValue(axisName, out var v) ? v : 0f;
-        public static float GetAxisRaw(string axisName) => Math.Sign(GetAxis(axisName));
+        public static float GetAxis(string axisName) => 0f;
+        public static float GetAxisRaw(string axisName) => 0f;
         public static Vector3 mousePosition { get; internal set; }
         public static Vector2 mouseScrollDelta { get; internal set; }
         public static string inputString { get; internal set; } = "";

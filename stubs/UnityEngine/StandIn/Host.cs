@@ -1,6 +1,5 @@
 // Stand-in for Unity's player host (not the engine): the API the host program and the tests call to play the engine's part (step frames, register scenes and resources, set input).
 using System;
-using System.Collections.Generic;
 using UnityEngine.SceneManagement;
 
 namespace UnityEngine.StandIn
@@ -45,13 +44,9 @@ namespace UnityEngine.StandIn
         public static void SetKey(KeyCode key, bool down) => Input.SetKey(key, down);
         public static void SetMouseButton(int button, bool down) => Input.SetKey(KeyCode.Mouse0 + button, down);
         public static void SetMousePosition(Vector3 position) => Input.mousePosition = position;
-        public static void SetAxis(string axis, float value) => Input.SetAxis(axis, value);
 
         /// <summary>Base URL (scheme://host:port) that replaces the one in every UnityWebRequest; null: the environment setting UNITY_WEBREQUEST_BASEURL; neither: requests fail as network errors.</summary>
         public static string WebBaseUrl { get => Networking.UnityWebRequest.redirectBaseUrl; set => Networking.UnityWebRequest.redirectBaseUrl = value; }
-
-        /// <summary>Names a layer for LayerMask.NameToLayer/GetMask/LayerToName.</summary>
-        public static void SetLayerName(int layer, string name) => LayerMask.SetLayerName(layer, name);
 
         /// <summary>True once Application.Quit was called.</summary>
         public static bool QuitRequested => Application.s_QuitRequested;
