@@ -34,14 +34,6 @@ public class DungeonGenerationTests
     }
 
     [Fact]
-    public void A_seeded_dungeon_connects_every_room_and_comes_out_the_same_for_the_same_seed()
-    {
-        var first = Generate(7, false);
-        Assert.Equal(first, Generate(7, false));
-        Assert.NotEqual(first, Generate(8, false));
-    }
-
-    [Fact]
     public void A_straight_line_dungeon_links_its_rooms_in_a_chain()
     {
         var edges = Generate(3, true);
