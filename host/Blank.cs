@@ -8,23 +8,13 @@ using UnityEngine.StandIn;
 using Object = UnityEngine.Object;
 
 /// <summary>
-/// What a scene file would hold when its art and data are missing: components added by type name, fields wired by
+/// What a scene file would hold when its art and data are missing: fields wired by
 /// name, and every serialized field left empty given a blank value (empty lists and strings, new serializable
 /// classes, blank child objects, components and assets), as Unity's deserializer would leave them.
 /// </summary>
 public static class Blank
 {
     const BindingFlags Fields = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
-
-    public static Type Type(string name) => System.Type.GetType(name + ", Assembly-CSharp");
-
-    /// <summary>Adds the game's component of that name, or says it is not in the build.</summary>
-    public static Component Add(GameObject go, string typeName)
-    {
-        var type = Type(typeName);
-        if (type == null) { Console.WriteLine($"host: {typeName} is not in the build"); return null; }
-        return go.AddComponent(type);
-    }
 
     public static GameObject Child(GameObject parent, string name)
     {

@@ -1,9 +1,14 @@
 using System;
 using System.Linq;
+using Mechanicus.Data.Libraries;
+using Mechanicus.Dungeon.UI;
+using Mechanicus.Game;
+using Mechanicus.UI.Window;
 using UnityEngine;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
 using UnityEngine.Video;
+using ZenveVik.AssetLibrary;
 
 /// <summary>
 /// The scenes' entry objects, built when the game loads a scene by name (the scene files and their art are not here).
@@ -21,37 +26,37 @@ public static class Scenes
     static void Initialize()
     {
         var root = new GameObject("GameInitialize");
-        var init = Blank.Add(root, "Mechanicus.Game.GameInitialize");
-        var logo = Blank.Add(Blank.Child(root, "Logo"), "Mechanicus.Game.GameInitializeLogo");
+        var init = root.AddComponent<GameInitialize>();
+        var logo = Blank.Child(root, "Logo").AddComponent<GameInitializeLogo>();
         var videoObject = Blank.Child(root, "Video");
-        var video = Blank.Add(videoObject, "Mechanicus.Game.GameInitializeVideo");
+        var video = videoObject.AddComponent<GameInitializeVideo>();
         var player = Blank.Child(videoObject, "VideoPlayer");
         player.AddComponent<RawImage>();
         player.AddComponent<AudioSource>();
         Blank.Set(video, "videoPlayer", player.AddComponent<VideoPlayer>());
         Blank.Set(init, "logo", logo);
         Blank.Set(init, "video", video);
-        foreach (var c in new[] { init, logo, video }) Blank.Fill(c, c.gameObject);
+        foreach (var c in new Component[] { init, logo, video }) Blank.Fill(c, c.gameObject);
     }
 
     /// <summary>Every asset library of the game (blank data), and UILoading.</summary>
     static void Config()
     {
         var root = new GameObject("Config");
-        var library = Blank.Type("ZenveVik.AssetLibrary.AssetLibrary");
+        var library = typeof(AssetLibrary);
         foreach (var type in library.Assembly.GetTypes().Where(t => library.IsAssignableFrom(t) && !t.IsAbstract).OrderBy(t => t.Name))
         {
             // A library's fields are assets and prefabs: blank ones, that never wake.
             var c = Blank.Child(root, type.Name).AddComponent(type);
             Blank.Fill(c, null);
-            if (c is Mechanicus.Data.Libraries.MechanicusLibrary mechanicus)
+            if (c is MechanicusLibrary mechanicus)
             {
                 // The new-game team: one blank techpriest, with the looks that techpriests take in turn.
                 Blank.AddOne(mechanicus, "newGameTechpriests", root);
                 Blank.AddOne(mechanicus, "techpriestInfos", root);
             }
         }
-        var loading = Blank.Add(Blank.Child(root, "UILoading"), "Mechanicus.Dungeon.UI.UILoading");
+        var loading = Blank.Child(root, "UILoading").AddComponent<UILoading>();
         Blank.Fill(loading, loading.gameObject);
     }
 
@@ -76,9 +81,9 @@ public static class Scenes
         Blank.Fill(menu, root);
 
         var container = (Component)Blank.Get(menu.windowManager, "windowContainer");
-        foreach (var window in new[] { "UIWindowLoadGame", "UIWindowCredits", "UIWindowSettings" })
+        foreach (var window in new[] { typeof(UIWindowLoadGame), typeof(UIWindowCredits), typeof(UIWindowSettings) })
         {
-            var w = Blank.Add(Blank.Child(container.gameObject, window), "Mechanicus.UI.Window." + window);
+            var w = Blank.Child(container.gameObject, window.Name).AddComponent(window);
             Blank.Fill(w, w.gameObject);
         }
     }
