@@ -26,20 +26,18 @@ public static class Blank
     public static void Set(object target, string field, object value)
     {
         if (target == null) return;
-        for (var t = target.GetType(); t != null; t = t.BaseType)
-        {
-            var f = t.GetField(field, Fields);
-            if (f != null) { f.SetValue(target, value); return; }
-        }
-        throw new MissingFieldException(target.GetType().Name, field);
+        Field(target, field).SetValue(target, value);
     }
 
-    public static object Get(object target, string field)
+    public static object Get(object target, string field) => Field(target, field).GetValue(target);
+
+    /// <summary>The field of that name, declared by the target's type or one of its bases.</summary>
+    static FieldInfo Field(object target, string field)
     {
         for (var t = target.GetType(); t != null; t = t.BaseType)
         {
             var f = t.GetField(field, Fields);
-            if (f != null) return f.GetValue(target);
+            if (f != null) return f;
         }
         throw new MissingFieldException(target.GetType().Name, field);
     }

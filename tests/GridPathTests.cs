@@ -24,7 +24,7 @@ public class GridPathTests
         BattleManager.room.cells.Add(Vector2.zero);
         var gridManager = new GameObject("grids").AddComponent<GridManager>();
         gridManager.StartCoroutine(gridManager.CreateGrids());
-        for (int i = 0; i < 10; i++) Host.Step();
+        Game.Steps(10);
         var grid = gridManager.GetGrid(GridManager.GRID.Grid_1x1);
 
         // A prepared unit: its traversal provider judges the cells.

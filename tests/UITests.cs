@@ -13,8 +13,6 @@ using ZenveVik.Interfaces.Triggers;
 
 public class UITests
 {
-    static void Steps(int frames) { for (int i = 0; i < frames; i++) Host.Step(); }
-
     [Fact]
     public void The_loading_screen_fades_in_over_half_a_second_then_runs_its_callback_and_fades_out_before_hiding()
     {
@@ -32,19 +30,19 @@ public class UITests
         bool called = false;
         IEnumerator Callback() { called = true; yield break; }
         loading.Show(1f, Callback);
-        Steps(15);
+        Game.Steps(15);
         Assert.InRange(group.alpha, 0.1f, 0.9f);
         Assert.True(container.activeSelf);
         Assert.False(called);
-        Steps(20);
+        Game.Steps(20);
         Assert.Equal(1f, group.alpha);
         Assert.True(called);
 
         loading.Hide(1f);
-        Steps(15);
+        Game.Steps(15);
         Assert.InRange(group.alpha, 0.1f, 0.9f);
         Assert.True(container.activeSelf);
-        Steps(20);
+        Game.Steps(20);
         Assert.Equal(0f, group.alpha);
         Assert.False(container.activeSelf);
     }
