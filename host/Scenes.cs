@@ -20,13 +20,18 @@ public static class Scenes
         Host.RegisterScene("Initialize", Initialize);
         Host.RegisterScene("Config", Config);
         Host.RegisterScene("MainMenu", MainMenu);
+        Host.RegisterScene("01_Intro", IntroScenes.Intro);
     }
 
-    /// <summary>GameInitialize with its logo and its video player (a RawImage and an AudioSource beside it).</summary>
+    /// <summary>
+    /// GameInitialize with its logo and its video player (a RawImage and an AudioSource beside it); it outlives its
+    /// scene (ZenveVik.Utils.DontDestroyOnLoad) and keeps the platform running.
+    /// </summary>
     static void Initialize()
     {
         var root = new GameObject("GameInitialize");
         var init = root.AddComponent<GameInitialize>();
+        root.AddComponent<ZenveVik.Utils.DontDestroyOnLoad>();
         var logo = Blank.Child(root, "Logo").AddComponent<GameInitializeLogo>();
         var videoObject = Blank.Child(root, "Video");
         var video = videoObject.AddComponent<GameInitializeVideo>();
@@ -55,6 +60,7 @@ public static class Scenes
                 Blank.AddOne(mechanicus, "newGameTechpriests", root);
                 Blank.AddOne(mechanicus, "techpriestInfos", root);
             }
+            if (c is StoryLibrary story) IntroScenes.Dialogues(story);
         }
         var loading = Blank.Child(root, "UILoading").AddComponent<UILoading>();
         Blank.Fill(loading, loading.gameObject);
@@ -62,7 +68,8 @@ public static class Scenes
 
     /// <summary>
     /// MainMenu: its entries (New game, Continue, Load, Settings, Credits, Quit), each a button with a text whose click
-    /// calls the entry's hook, and its window manager with the load, credits and settings windows.
+    /// calls the entry's hook, and its window manager with the load, credits and settings windows and the warning
+    /// that deleting a save opens.
     /// </summary>
     static void MainMenu()
     {
@@ -81,7 +88,7 @@ public static class Scenes
         Blank.Fill(menu, root);
 
         var container = (Component)Blank.Get(menu.windowManager, "windowContainer");
-        foreach (var window in new[] { typeof(UIWindowLoadGame), typeof(UIWindowCredits), typeof(UIWindowSettings) })
+        foreach (var window in new[] { typeof(UIWindowLoadGame), typeof(UIWindowCredits), typeof(UIWindowSettings), typeof(UIWindowWarning) })
         {
             var w = Blank.Child(container.gameObject, window.Name).AddComponent(window);
             Blank.Fill(w, w.gameObject);

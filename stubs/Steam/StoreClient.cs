@@ -1,6 +1,7 @@
 // Stand-in for the store and sign-in client that ZenveVik.Platform.Steam talks to (the client, not the store):
 // nothing is reached over the network; the language is Application.systemLanguage, the user name comes from the
-// environment, achievements are kept in memory, and every DLC answers not owned unless a test's own call sets it.
+// environment, achievements are kept in memory (set only while the client runs), and every DLC answers not owned
+// unless a test's own call sets it.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -62,7 +63,8 @@ namespace Steamworks
 
 		public static void SetAchievement(string identifier)
 		{
-			achievements.Add(identifier);
+			if (IsRunning)
+				achievements.Add(identifier);
 		}
 
 		public static void ClearAchievement(string identifier)
