@@ -51,8 +51,6 @@ public static class IntroScenes
         Dialogue(Clip(sequence, typeof(IntroDialogFaustiniusReditus), "dialogFaustiniusReditus"));
         var characters = (IntroDialogIntroduiceCharacters)Clip(sequence, typeof(IntroDialogIntroduiceCharacters), "dialogIntroduiceCharacters");
         Dialogue(characters);
-        characters.txtThesak = Blank.Child(characters.gameObject, "txtThesak").AddComponent<Text>();
-        characters.txtThesak.text = "Thesak";
         // The planet's renderer carries its material in the scene.
         var planet = Blank.Child(characters.gameObject, "planetUI").AddComponent<MeshRenderer>();
         planet.sharedMaterial = new Material((Shader)null) { name = "planetUI" };
