@@ -16,6 +16,7 @@ using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Data.Constants;
 using Mechanicus.Dungeon.Data;
 using ZenveVik.AssetLibrary;
+using Sirenix.Utilities;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

@@ -5,6 +5,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
     using Mechanicus.Dungeon.Helpers;
     using Mechanicus.Dungeon.Timelines;
     using UnityEngine;
+    using UnityEngine.AI;
 
     /// <summary>
     /// Sets the fireball's presence sound from its death state: stopped over 0.3 when dead, started

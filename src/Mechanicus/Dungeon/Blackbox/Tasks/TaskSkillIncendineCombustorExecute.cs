@@ -8,6 +8,7 @@ using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.Vfxs;
+using Sirenix.Utilities;
 using UnityEngine;
 using ZenveVik.AssetLibrary;
 

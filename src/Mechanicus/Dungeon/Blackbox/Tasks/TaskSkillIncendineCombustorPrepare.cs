@@ -6,6 +6,7 @@ using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.Vfxs;
 
+using Sirenix.Utilities;
 using ZenveVik.AssetLibrary;
 using Mechanicus.Dungeon.Data.Libraries;
 using Core = Mechanicus.Dungeon.Config.NodeConfig;

@@ -11,6 +11,7 @@ using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Timelines;
 using UnityEngine;
 using I2.Loc;
+using Sirenix.Utilities;
 using Vectrosity;
 using ZenveVik.AssetLibrary;
 using ZenveVik.Utils;

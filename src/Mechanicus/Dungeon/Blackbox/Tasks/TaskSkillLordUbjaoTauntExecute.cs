@@ -6,6 +6,7 @@ using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Timelines;
 using UnityEngine;
 using I2.Loc;
+using Sirenix.Utilities;
 using Vectrosity;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks

@@ -11,6 +11,7 @@ using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Timelines;
 using Mechanicus.Dungeon.Vfxs;
+using Sirenix.Utilities;
 
 namespace Mechanicus.Dungeon.Blackbox.Tasks
 {

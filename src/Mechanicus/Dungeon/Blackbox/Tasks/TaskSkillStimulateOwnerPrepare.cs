@@ -14,6 +14,7 @@ using Mechanicus.Dungeon.Config;
 using Mechanicus.Data.Constants;
 
 using Sirenix.Serialization;
+using Sirenix.Utilities;
 
 
 using I2;
