@@ -10,7 +10,7 @@ namespace Mechanicus.Dungeon.Timelines
         private float zoom;
         private float duration;
 
-        public StepCameraZoomTo(ZenveVik.Engine3D.CameraContainer camera, float zoom, float duration = 0)
+        public StepCameraZoomTo(ZenveVik.Engine3D.CameraContainer camera, float zoom, float duration)
         {
             this.camera = camera;
             this.zoom = zoom;

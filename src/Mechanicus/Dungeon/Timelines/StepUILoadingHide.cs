@@ -10,7 +10,7 @@ namespace Mechanicus.Dungeon.Timelines
     {
         private float duration;
         
-        public StepUILoadingHide(float duration = 0f)
+        public StepUILoadingHide(float duration)
         {
             this.duration = duration;
         }

@@ -15,7 +15,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
         /// </summary>
         /// <param name="node">Item</param>
         /// <param name="destination">Destination</param>
-        public ActionNodeServoskullTeleport(NodeServoskull node, Vector3 destination, bool teleport = false) : base(node)
+        public ActionNodeServoskullTeleport(NodeServoskull node, Vector3 destination, bool teleport) : base(node)
         {
             this.destination = destination;
             this.teleport = teleport;

@@ -445,7 +445,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             if (nodePlayableHovered != null)
                 AppendStep(new StepHUDINodeUnHover(nodePlayableHovered));
 
-            AppendStep(new StepHUDGridRadiusNodeHide(null));
+            AppendStep(new StepHUDGridRadiusNodeHide());
 
             AddAction(ObjectiveBattle.GetCurrentDeactiveAction());
 
@@ -542,7 +542,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
 
             // The old overlay is hidden before the new one is shown, so removed cells disappear.
-            AppendStep(new StepHUDGridRadiusNodeHide(null));
+            AppendStep(new StepHUDGridRadiusNodeHide());
             AppendStep(new StepHUDGridRadiusNodeShow(availableGridNodes,
                                                      node =>
                                                      {

@@ -38,7 +38,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                 AppendStep(new StepCameraCenter(BattleManager.engine3D.containerCamera, item.GetCenterPosition(), 2));
                 AppendStep(new StepHUDINodeDestroyableHealthShow(item, -1));
                 AppendStep(new StepWait(1f));
-                AppendStep(new StepFmodEventPlayOneShotDelayed("event:/SFX/M_Necrons_HUD_Reanimate_Cooldown_2D", 0f));
+                AppendStep(new StepFmodEventPlayOneShotDelayed("event:/SFX/M_Necrons_HUD_Reanimate_Cooldown_2D"));
             }
             
             // Lowers the countdown by one, for example from 2 to 1; the unit is revived only on

@@ -45,7 +45,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
         {
             if (showDialog)
             {
-                AddAction<ActionDungeonEventDialogShow>(new ActionDungeonEventDialogShow(item, dialogInfo.dungeonEventDialog, false));
+                AddAction<ActionDungeonEventDialogShow>(new ActionDungeonEventDialogShow(item, dialogInfo.dungeonEventDialog));
             }
             AppendStep(new StepUIDungeonEventTriggerHide(item));
             AppendStep(new StepUIExploControlHide());

@@ -102,7 +102,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
         private IEnumerator TestDungeon()
         {
-            AppendStep(new StepUILoadingShow(0));
+            AppendStep(new StepUILoadingShow());
 
             DungeonTest dungeonTest = DungeonManager.go.GetComponent<DungeonTest>();
             DungeonTest.STATE testState = dungeonTest.state;
@@ -133,7 +133,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
         private IEnumerator TestBattle()
         {
-            AppendStep(new StepUILoadingShow(0));
+            AppendStep(new StepUILoadingShow());
 
             RoomTest roomTest = BattleManager.room.GetComponent<RoomTest>();
             RoomTest.STATE testState = roomTest.GetState();

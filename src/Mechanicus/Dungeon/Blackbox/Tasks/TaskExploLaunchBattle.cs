@@ -42,7 +42,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                 .Get<UIDungeonLibrary>()
                 .matPostFXBattleStart, 2));
 
-            AppendStep(new StepUILoadingShow(0));
+            AppendStep(new StepUILoadingShow());
             yield return WaitUntilTimelineEmpty.Default;
 
             AddAction(new ActionExploHide());

@@ -35,7 +35,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             
             foreach (LivingMetal livingMetal in LivingMetals.GetAll())
             {
-                AddAction(new ActionLivingMetalRaiseTo(livingMetal, livingMetal.data.height, 0, null));
+                AddAction(new ActionLivingMetalRaiseTo(livingMetal, livingMetal.data.height));
             }
             
             AstarPath.active.FlushGraphUpdates();

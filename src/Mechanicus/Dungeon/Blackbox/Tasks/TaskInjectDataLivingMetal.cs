@@ -17,7 +17,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
         override protected IEnumerator Setup()
         {
-            this.AddAction(new ActionLivingMetalRaiseTo(this.item, this.item.data.height, 0, null));
+            this.AddAction(new ActionLivingMetalRaiseTo(this.item, this.item.data.height));
             yield break;
         }
     }

@@ -84,7 +84,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
         {
             foreach (var line in allData.outlineWalkableNodesBeforeAtk.GetLines())
             {
-                AppendStep(new StepHUDLineDraw(line, line.GetPoints(), Color.blue, 4, Vector3.zero));
+                AppendStep(new StepHUDLineDraw(line, line.GetPoints(), Color.blue));
             }
         }
 
@@ -152,7 +152,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
             foreach (var line in data.outlineWalkableNodesBeforeAtk.GetLines())
             {
-                AppendStep(new StepHUDLineDraw(line, line.GetPoints(), Color.blue, 4, Vector3.zero));
+                AppendStep(new StepHUDLineDraw(line, line.GetPoints(), Color.blue));
             }
         }
 

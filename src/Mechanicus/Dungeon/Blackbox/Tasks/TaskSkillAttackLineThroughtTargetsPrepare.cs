@@ -262,7 +262,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
             // The aim marker ends at the chosen obstacle point, or at full range when nothing
             // blocks.
-            AppendStep(new StepHUDINodeAimTarget(item, origin, destination, 1f));
+            AppendStep(new StepHUDINodeAimTarget(item, origin, destination));
         }
 
         Vector3 GetLastPoint(Ray ray, RaycastHit[] hits, int layerMask)

@@ -63,7 +63,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
         IEnumerator Attack()
         {
             INodeDestroyable nodeTargeted = GetDefaultTargetInfo().GetTarget();
-            TimelineConfig.LAYER layer = TimelineConfig.GetCharacterLayer(0);
+            TimelineConfig.LAYER layer = TimelineConfig.GetCharacterLayer();
 
             if (nodeTargeted == null) yield break;
             if (!SearchINodeDestroyableConstraints.Targetable(nodeTargeted)) yield break;

@@ -170,7 +170,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 			{
 				if (targetUnavailable is TargetUnavailableOutOfRange<INodeSkillable, INodeDestroyable> tuOoR)
 				{
-					AppendStep(new StepHUDINodeDestroyableFOVDistanceShow(targetUnavailable.Target, BattleGameplayConfig.GetDistance(item.GetCenterPosition(), targetUnavailable.Target.GetCenterPosition()), true, null));
+					AppendStep(new StepHUDINodeDestroyableFOVDistanceShow(targetUnavailable.Target, BattleGameplayConfig.GetDistance(item.GetCenterPosition(), targetUnavailable.Target.GetCenterPosition())));
 				}
 			}
 		}
@@ -381,7 +381,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 			{
 				AppendStep(new StepHUDINodeHover(nodeDestroyable));
 				AppendStep(new StepHUDINodeSelect(nodeDestroyable));
-				AppendStep(new StepHUDINodeAimTarget(item, item.GetCenterPosition(), targetInfo.GetTarget().GetCenterPosition(), 1f));
+				AppendStep(new StepHUDINodeAimTarget(item, item.GetCenterPosition(), targetInfo.GetTarget().GetCenterPosition()));
 
 				// When the main target is also inside its own cone, its damage is shown by the
 				// chain preview instead, so it is not shown twice.
@@ -423,7 +423,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 			foreach (TargetDestroyableInfo target in chainSearch.GetTargets())
 			{
 				AppendStep(new StepHUDINodeSelect(target.GetTarget()));
-				AppendStep(new StepHUDINodeAimTarget(target.GetTarget(), mainTarget.GetTarget().GetCenterPosition(), target.GetTarget().GetCenterPosition(), 1f));
+				AppendStep(new StepHUDINodeAimTarget(target.GetTarget(), mainTarget.GetTarget().GetCenterPosition(), target.GetTarget().GetCenterPosition()));
 
 				if (targetDamageValueChain != null && damageType != DamageConstant.DAMAGE_TYPE.NONE)
 				{

@@ -54,7 +54,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 		private IEnumerator Attack()
 		{
 			INodeDestroyable nodeTargeted = GetDefaultTargetInfo().GetTarget();
-			TimelineConfig.LAYER layer = TimelineConfig.GetCharacterLayer(0);
+			TimelineConfig.LAYER layer = TimelineConfig.GetCharacterLayer();
 
 			// The layer is fetched before the null check; nothing is appended when there is no
 			// target.

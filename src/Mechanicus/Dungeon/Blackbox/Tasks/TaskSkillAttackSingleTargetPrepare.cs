@@ -190,7 +190,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 				{
 					// Out-of-range targets show their distance from the caster's centre, so the
 					// player can see how far short the skill falls.
-					AppendStep(new StepHUDINodeDestroyableFOVDistanceShow(unavailableTarget.Target, BattleGameplayConfig.GetDistance(base.item.GetCenterPosition(), unavailableTarget.Target.GetCenterPosition()), true, null));
+					AppendStep(new StepHUDINodeDestroyableFOVDistanceShow(unavailableTarget.Target, BattleGameplayConfig.GetDistance(base.item.GetCenterPosition(), unavailableTarget.Target.GetCenterPosition())));
 				}
 			}
 		}

@@ -157,7 +157,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                 }
                 dmgMinDone += dmgMin;
                 dmgMaxDone += dmgMax;
-                AppendStep(new StepHUDINodeAimTarget(troop.troop, troop.troop.GetCenterPosition(), currentTarget.GetCenterPosition(), 1f));
+                AppendStep(new StepHUDINodeAimTarget(troop.troop, troop.troop.GetCenterPosition(), currentTarget.GetCenterPosition()));
                 AppendStep(new StepHUDINodeHover(troop.troop));
                 AppendStep(new StepINodeLookAt(troop.troop, currentTarget.GetCenterPosition(), 0f));
                 attackNb++;
