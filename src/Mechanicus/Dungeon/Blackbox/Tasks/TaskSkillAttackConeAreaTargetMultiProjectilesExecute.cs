@@ -79,7 +79,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                 {
                     // Dead targets are disintegrated instead of hit, with the same staggered delay
                     // as living ones.
-                    AppendStep(new StepWaitLastStepLayer(TimelineConfig.LAYER.DEFAULT), layer);
+                    AppendStep(new StepWaitLastStepLayer(), layer);
                     // Each target's projectile starts i * WaitBetweenProjectiles() later on its
                     // own layer, e.g. the third target (i = 2) waits 0.2 s with the default.
                     AppendStep(new StepWait(i * WaitBetweenProjectiles()), layer);
@@ -88,7 +88,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                 }
 
                 AppendStep(new StepINodeLookAt(nodeTargeted, item.GetCenterPosition()).SetIsTarget(), layer);
-                AppendStep(new StepWaitLastStepLayer(TimelineConfig.LAYER.DEFAULT), layer);
+                AppendStep(new StepWaitLastStepLayer(), layer);
 
                 var hitInfoBasicAttack = new HitInfoBasicAttack(targetInfo, attackType);
 
@@ -147,7 +147,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                     // layers used by target shots.
                     var layer = TimelineConfig.GetInteractiveLayer(i);
                     actionAttack.SetStepLayer(layer);
-                    AppendStep(new StepWaitLastStepLayer(TimelineConfig.LAYER.DEFAULT), layer);
+                    AppendStep(new StepWaitLastStepLayer(), layer);
                     actionAttack.Attack(gridNodes[i].Position);
                 }
             }

@@ -72,13 +72,13 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             // disintegration.
             if (SearchAllConstraints.Dead(nodeTargeted))
             {
-                AppendStep(new StepWaitLastStepLayer(TimelineConfig.LAYER.DEFAULT), layer);
+                AppendStep(new StepWaitLastStepLayer(), layer);
                 yield return Disintegrate(layer);
                 yield break;
             }
             
             AppendStep(new StepINodeLookAt(nodeTargeted, item.GetCenterPosition()).SetIsTarget(), layer);
-            AppendStep(new StepWaitLastStepLayer(TimelineConfig.LAYER.DEFAULT), layer);
+            AppendStep(new StepWaitLastStepLayer(), layer);
 
             IHitInfo hitInfoBasicAttack = new HitInfoBasicAttack(GetDefaultTargetInfo(), attackType);
 

@@ -65,14 +65,14 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 			// disintegrated.
 			if (SearchAllConstraints.Dead(nodeTargeted))
 			{
-				AppendStep(new StepWaitLastStepLayer(TimelineConfig.LAYER.DEFAULT), layer);
+				AppendStep(new StepWaitLastStepLayer(), layer);
 
 				yield return Disintegrate(layer);
 				yield break;
 			}
 
 			AppendStep(new StepINodeLookAt(nodeTargeted, item.GetCenterPosition()).SetIsTarget(), layer);
-			AppendStep(new StepWaitLastStepLayer(TimelineConfig.LAYER.DEFAULT), layer);
+			AppendStep(new StepWaitLastStepLayer(), layer);
 
 			IHitInfo hitInfoBasicAttack = new HitInfoBasicAttack(GetDefaultTargetInfo(), attackType);
 			// skip if dodged skill attack
