@@ -34,7 +34,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
         {
             foreach (Buff buffGenerated in buff.GetGeneratedBuffs())
             {
-                this.AddAction(new ActionINodeBuffableRemove(nodeBuffable, buffGenerated, buffGenerated.instanceNumber));
+                this.AddAction(new ActionINodeBuffableRemove(nodeBuffable, buffGenerated));
             }
             yield break;
         }
