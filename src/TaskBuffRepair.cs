@@ -36,7 +36,7 @@ public class TaskBuffRepair<T> : TaskBuff<T>
         if (nodeBuffable is INodeDestroyable nodeDestroyable)
         {
             // A unit already at full health gets no camera move, text or particles.
-            if (SearchINodeDestroyableConstraints.HasMaxHpHealth(nodeDestroyable))
+            if (nodeDestroyable.HasMaxHpHealth())
             {
                 yield break;
             }

@@ -73,7 +73,7 @@ public class UIBattleDeploy : MonoBehaviour, Mechanicus.Dungeon.UI.IUIElement
             button.OnSelected += OnUnitSelected;
             nodeContainer.Push(button.transform);
             entityMap[nodePlayable] = button;
-            if (SearchAllConstraints.Dead(nodePlayable))
+            if (nodePlayable.Dead())
             {
                 button.Disable();
             } 
@@ -94,7 +94,7 @@ public class UIBattleDeploy : MonoBehaviour, Mechanicus.Dungeon.UI.IUIElement
                 button.OnSelected += OnUnitSelected;
                 nodeContainer.Push(button.transform);
                 entityMap[nodePlayable] = button;
-                if (SearchAllConstraints.Dead(nodePlayable))
+                if (nodePlayable.Dead())
                 {
                     button.Disable();
                 }

@@ -802,8 +802,8 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             if (freeDeployment) return 0;
 
             var nbPoints = playable.GetDeploymentCognitionCost();
-            if (!SearchNodePlayerConstraints.HasTacticalPoint(DungeonManager.GetMechanicus(),
-                               pointsUsed + nbPoints))
+            if (!DungeonManager.GetMechanicus()
+                               .HasTacticalPoint(pointsUsed + nbPoints))
             {
                 return null;
             }
@@ -955,7 +955,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                       [CanBeNull] GridNode destination)
         {
             if (destination == null) return false;
-            if (!SearchNodeConstraints.CanGoOnGridNode(playable, destination))
+            if (!playable.CanGoOnGridNode(destination))
                 return false;
 
             foreach (var gridNode in playable.GetGridNodes(destination))

@@ -21,7 +21,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
         {
             // Only dead units that belong to the Necron player are handled; every other case ends
             // at once.
-            if (SearchINodeDestroyableConstraints.NotDead(item))
+            if (item.NotDead())
             {
                 yield break;
             }

@@ -36,7 +36,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
         {
             // Without the minimum cognition points no troop is deployed, and this turn simply
             // ends.
-            if ( !SearchNodePlayerConstraints.HasTacticalPoint( DungeonManager.GetMechanicus(), DungeonManager.GetMinimumCognitionPointToSpawnTroop() ) )
+            if ( !DungeonManager.GetMechanicus().HasTacticalPoint( DungeonManager.GetMinimumCognitionPointToSpawnTroop() ) )
             {
                 yield break;
             }

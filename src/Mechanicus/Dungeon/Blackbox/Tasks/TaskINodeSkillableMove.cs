@@ -463,7 +463,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
         /// </summary>
         private bool CanMove(GridPath gridPath, GridNode currentGridNode)
         {
-            if (!SearchINodeSkillableConstraints.CanDoMoveAction(item, isFreeMove))
+            if (!item.CanDoMoveAction(isFreeMove))
             {
                 return false;
             }

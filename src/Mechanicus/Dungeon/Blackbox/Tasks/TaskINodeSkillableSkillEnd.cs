@@ -39,7 +39,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks {
 			// still selected.
 			yield return CheckNoMoreActions (itemControllable);
 			// A unit that can still act keeps control; otherwise its turn ends.
-			if (SearchINodeControllableConstraints.ActiveAlive (itemControllable)) {
+			if (itemControllable.ActiveAlive ()) {
 				yield return Execute (new TaskINodeControllableControl (itemControllable));
 			}
             else {
@@ -55,7 +55,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks {
 				yield break;
 			}
 
-			if (!SearchINodeControllableConstraints.ActiveAlive (itemControllable)) {
+			if (!itemControllable.ActiveAlive ()) {
 				yield break;
 			}
 

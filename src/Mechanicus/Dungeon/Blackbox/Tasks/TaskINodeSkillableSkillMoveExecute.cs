@@ -69,7 +69,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 			yield return Execute(taskMove);
 			yield return base.Execute();
 
-			if (SearchAllConstraints.Dead(item))
+			if (item.Dead())
 			{
 				yield break;
 			}

@@ -105,7 +105,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             if (nodeDestroyable != null && nodeDestroyable.IsNecron())
             {
                 AppendStep(new StepVFXPlay<VFX>(AssetLibrary.Get<VFXLibrary>().genericBuffAdded, nodeDestroyable.GetCenterPosition()));
-                if (SearchINodeDestroyableConstraints.NotDead(nodeDestroyable))
+                if (nodeDestroyable.NotDead())
                 {
                     AddAction(new ActionINodeDestroyableRevealLife(nodeDestroyable, false));
                 }

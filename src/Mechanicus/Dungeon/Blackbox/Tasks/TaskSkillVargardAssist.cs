@@ -89,7 +89,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
         GridNode FindGridNode()
         {
-            IList<INodeDestroyable> enemies = SearchINodeDestroyableFactory.GetAllEnemyActiveAlive(item as INodeDestroyable);
+            IList<INodeDestroyable> enemies = (item as INodeDestroyable).GetAllEnemyActiveAlive();
             Vector3 center = Vector3.zero;
             foreach (INodeDestroyable enemy in enemies)
             {
@@ -118,7 +118,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
         ZenveVik.Utils.BFS.IBFSNode<GridNode> FindGridNodeNearCryptek()
         {
-            IList<INodeControllable> allies = SearchINodeControllableFactory.GetAllAllyActiveAlive(item.GetPlayer());
+            IList<INodeControllable> allies = item.GetPlayer().GetAllAllyActiveAlive();
             // Grid tiles of allied crypteks. Without a cryptek the caller falls back to
             // FindGridNode.
             List<GridNode> crypteks = allies.ToList().FindAll(n => n is NodeNecronCryptek).ConvertAll(n => n.GridNode);
@@ -158,7 +158,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             // Keeps the tile whose nearest enemy is farthest. A tie keeps the earlier tile. With
             // no enemies every distance stays at float.MaxValue, so the first tile is chosen.
             float min = 0;
-            IList<INodeControllable> enemies = SearchINodeControllableFactory.GetAllEnemyActiveAlive(item.GetPlayer());
+            IList<INodeControllable> enemies = item.GetPlayer().GetAllEnemyActiveAlive();
             foreach(GridNode gridNode in nodes)
             {
                 float distance = float.MaxValue;
