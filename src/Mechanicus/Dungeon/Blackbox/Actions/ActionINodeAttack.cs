@@ -150,7 +150,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
             var pos = list.FindCentroid();
 
             AppendStep(new StepCameraCenter(BattleManager.engine3D.containerCamera,
-                    Vector3.Lerp(item.GetCenterPosition(), pos, 0.6f), tolerance: 0).SetWaitTime(0.8f));
+                    Vector3.Lerp(item.GetCenterPosition(), pos, 0.6f)).SetWaitTime(0.8f));
         }
         
         public void EndCenterCamera()
