@@ -18,7 +18,7 @@ namespace Mechanicus.Dungeon.Helpers
 
 			if (!freeMove)
 			{
-				// Any info other than EMPTY_INFO means the skill reports a reason it cannot run.
+				// Any error other than ERROR.NONE means the skill reports a reason it cannot run.
 				if (skill.GetInfo().CanExecute() != Config.ActionErrorConfig.ERROR.NONE)
 				{
 					return false;

@@ -5,7 +5,7 @@ namespace Mechanicus.Dungeon.Helpers
 	public static class SearchISkillConstraints
 	{
 		/// <summary>
-		/// Passive skills are never usable; others need CanUse to report EMPTY_INFO.
+		/// Passive skills are never usable; others need CanUse to report ERROR.NONE.
 		/// </summary>
 		public static bool Usable(this ISkill skill)
 		{

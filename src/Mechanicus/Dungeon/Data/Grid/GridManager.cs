@@ -77,7 +77,7 @@ namespace Mechanicus.Dungeon.Data.Grid
             Vector2 minCoord = BattleManager.room.GetMinCoord();
             Vector2 maxCoord = BattleManager.room.GetMaxCoord();
             Vector2 centerCoord = (minCoord + maxCoord) / 2.0f;
-            // Only x is scaled by BATTLE_UNIT_DIMENSION. The graph is centred on the room's
+            // Only x is scaled by NODE_SIZE. The graph is centred on the room's
             // midpoint.
             Vector3 center = new Vector3(centerCoord.x * 10 * Config.GridConfig.NODE_SIZE, 0f, centerCoord.y * 10);
             // Sits half a unit down, and it is shared by both graphs.
