@@ -11,6 +11,5 @@ namespace Mechanicus.ArkMechanicus.Libraries
     {
         public Color mainColor = Color.white;
         public Color secondaryColor = Color.white;
-        public Color highlightColor = Color.white;
     }
 }
