@@ -9,6 +9,7 @@ using UnityEngine.StandIn;
 using UnityEngine.UI;
 using UnityEngine.Video;
 using ZenveVik.AssetLibrary;
+using ZenveVik.Engine3D;
 
 /// <summary>
 /// The scenes' entry objects, built when the game loads a scene by name (the scene files and their art are not here).
@@ -20,6 +21,10 @@ public static class Scenes
         Host.RegisterScene("Initialize", Initialize);
         Host.RegisterScene("Config", Config);
         Host.RegisterScene("MainMenu", MainMenu);
+        // The project's layers (its layer settings are not here): the names the engine config asks for, on the user layers from 8.
+        int layer = 8;
+        foreach (var name in Enum.GetNames(typeof(EngineConfig.ENVIRONMENT)).Skip(1).Concat(Enum.GetNames(typeof(EngineConfig.UNITY_LAYERS))))
+            if (LayerMask.NameToLayer(name) < 0) Host.NameLayer(layer++, name);
     }
 
     /// <summary>GameInitialize with its logo and its video player (a RawImage and an AudioSource beside it).</summary>

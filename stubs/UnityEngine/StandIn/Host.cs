@@ -41,6 +41,9 @@ namespace UnityEngine.StandIn
         /// <summary>Resources.Load/LoadAll answer what is registered here (path without extension; LoadAll by folder prefix).</summary>
         public static void RegisterResource(string path, Object asset) => Resources.Register(path, asset);
 
+        /// <summary>Names a layer as the project's layer settings do (LayerMask.NameToLayer, LayerToName and GetMask answer it); kept across Reset.</summary>
+        public static void NameLayer(int layer, string name) => LayerMask.SetName(layer, name);
+
         public static void SetKey(KeyCode key, bool down) => Input.SetKey(key, down);
         public static void SetMouseButton(int button, bool down) => Input.SetKey(KeyCode.Mouse0 + button, down);
         public static void SetMousePosition(Vector3 position) => Input.mousePosition = position;
