@@ -3,12 +3,10 @@ using System.Linq;
 using Mechanicus.Dungeon.Blackbox.Tasks;
 using Mechanicus.Dungeon.Data.Grid;
 using Mechanicus.Dungeon.Data.Level;
-using Mechanicus.Dungeon.Entities;
 using UnityEngine;
 using Xunit;
 using ZenveVik.Engine3D;
 using ZenveVik.FOV;
-using ZenveVik.Interfaces.Triggers;
 using ZenveVik.PathFinding;
 using ZenveVik.Utils.BFS;
 
