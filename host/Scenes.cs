@@ -56,6 +56,7 @@ public static class Scenes
                 Blank.AddOne(mechanicus, "techpriestInfos", root);
             }
         }
+        Blank.Child(root, "I2LocalizationConfig").AddComponent<Mechanicus.Config.I2Localization.I2LocalizationConfig>();
         var loading = Blank.Child(root, "UILoading").AddComponent<UILoading>();
         Blank.Fill(loading, loading.gameObject);
     }

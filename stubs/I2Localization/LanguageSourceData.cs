@@ -1,6 +1,8 @@
 // Stand-in for I2 Localization's I2.Loc.LanguageSourceData / TermData (not the library): a table of terms
-// with one translation per language, as LocalizationManager looks terms up in it.
+// with one translation per language, as LocalizationManager looks terms up in it; filled from a CSV table.
 using System.Collections.Generic;
+using System.IO;
+using Microsoft.VisualBasic.FileIO;
 
 namespace I2.Loc
 {
@@ -52,6 +54,33 @@ namespace I2.Loc
                 mTerms.Add(data);
             }
             return data;
+        }
+
+        /// <summary>
+        /// Adds the terms of a CSV table: a header row "Key" then one language name a column, then one row a term with
+        /// its translation in each language (the language codes are those GoogleLanguages gives the names).
+        /// </summary>
+        public void ImportCSV(string csv)
+        {
+            using (var parser = new TextFieldParser(new StringReader(csv)) { HasFieldsEnclosedInQuotes = true, TrimWhiteSpace = false })
+            {
+                parser.SetDelimiters(",");
+                if (parser.EndOfData) return;
+                var header = parser.ReadFields();
+                var indices = new int[header.Length];
+                for (int column = 1; column < header.Length; column++)
+                {
+                    AddLanguage(header[column], GoogleLanguages.GetLanguageCode(header[column]));
+                    indices[column] = GetLanguageIndex(header[column]);
+                }
+                while (!parser.EndOfData)
+                {
+                    var row = parser.ReadFields();
+                    var term = AddTerm(row[0]);
+                    for (int column = 1; column < row.Length && column < header.Length; column++)
+                        term.Languages[indices[column]] = row[column];
+                }
+            }
         }
 
         /// <summary>An empty translation counts as missing.</summary>

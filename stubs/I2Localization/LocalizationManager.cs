@@ -1,5 +1,6 @@
 // Stand-in for I2 Localization's I2.Loc.LocalizationManager (not the library): the current language and
-// term lookup over the language sources it holds; an unknown term comes back as the term itself.
+// term lookup over the language sources it holds; an unknown term comes back as the term itself. The game's global
+// source is the resource "I2Languages", read the first time a language is set or a term looked up.
 using System.Collections.Generic;
 using System.Text;
 
@@ -9,6 +10,7 @@ namespace I2.Loc
     {
         private static string currentLanguage = "English";
         private static string currentLanguageCode = "en";
+        private static bool globalSourceLoaded;
 
         /// <summary>The language sources terms are looked up in, first match wins.</summary>
         public static List<LanguageSourceData> Sources = new List<LanguageSourceData>();
@@ -25,6 +27,7 @@ namespace I2.Loc
             get { return currentLanguage; }
             set
             {
+                LoadGlobalSource();
                 currentLanguage = value;
                 string code = null;
                 foreach (var source in Sources)
@@ -52,6 +55,7 @@ namespace I2.Loc
         {
             Translation = null;
             if (string.IsNullOrEmpty(Term)) return false;
+            LoadGlobalSource();
             foreach (var source in Sources)
             {
                 if (source.TryGetTranslation(Term, out Translation, overrideLanguage ?? currentLanguage))
@@ -61,6 +65,18 @@ namespace I2.Loc
                 }
             }
             return false;
+        }
+
+        /// <summary>Adds the global source, a CSV table in the resource "I2Languages" (see LanguageSourceData.ImportCSV), once.</summary>
+        private static void LoadGlobalSource()
+        {
+            if (globalSourceLoaded) return;
+            globalSourceLoaded = true;
+            var asset = UnityEngine.Resources.Load<UnityEngine.TextAsset>("I2Languages");
+            if (asset == null) return;
+            var source = new LanguageSourceData();
+            source.ImportCSV(asset.text);
+            Sources.Add(source);
         }
 
         /// <summary>Replaces each {[NAME]} with the first non-null value a parameter manager gives; others stay.</summary>

@@ -1,6 +1,8 @@
-// Stand-in for Unity's UnityEngine.Resources (not the engine): Load/LoadAll answer the assets the host registered (UnityEngine.StandIn.Host.RegisterResource).
+// Stand-in for Unity's UnityEngine.Resources (not the engine): Load/LoadAll answer the assets the host registered (UnityEngine.StandIn.Host.RegisterResource);
+// Load also reads a text file shipped in the Resources folder beside the program as a TextAsset.
 using System;
 using System.Collections.Generic;
+using System.IO;
 
 namespace UnityEngine
 {
@@ -17,6 +19,17 @@ namespace UnityEngine
         {
             var p = Norm(path);
             foreach (var kv in s_Assets) if (kv.Key == p && kv.Value && systemTypeInstance.IsInstanceOfType(Pick(kv.Value, systemTypeInstance))) return Pick(kv.Value, systemTypeInstance);
+            return systemTypeInstance.IsAssignableFrom(typeof(TextAsset)) ? LoadText(p) : null;
+        }
+
+        /// <summary>A file of the game's Resources folders (copied beside the program as Resources/), any extension.</summary>
+        static TextAsset LoadText(string path)
+        {
+            var folder = Path.Combine(AppContext.BaseDirectory, "Resources", Path.GetDirectoryName(path));
+            if (!Directory.Exists(folder)) return null;
+            foreach (var file in Directory.GetFiles(folder, Path.GetFileName(path) + ".*"))
+                if (Path.GetFileNameWithoutExtension(file) == Path.GetFileName(path))
+                    return new TextAsset(File.ReadAllText(file)) { name = Path.GetFileName(path) };
             return null;
         }
         static Object Pick(Object o, Type t) => !t.IsInstanceOfType(o) && o is GameObject g && typeof(Component).IsAssignableFrom(t) ? g.GetComponent(t) : o;
