@@ -9,15 +9,17 @@ using UnityEngine.StandIn;
 
 /// <summary>
 /// Plays Unity's part for the start: loads the Initialize scene (Mechanicus.Game.GameInitialize), steps frames and
-/// prints each scene loaded; ends a while after the main menu is up, or after a bounded number of frames.
+/// prints each scene loaded; ends a while after the main menu is up, or after a bounded number of frames. With the
+/// name of a tool scene (AnimationViewer, PropsViewer), starts that scene instead (see ToolScenes).
 /// </summary>
 public static class Program
 {
     const int MaxFrames = 60 * 60;
     const int FramesInMainMenu = 120;
 
-    public static int Main()
+    public static int Main(string[] args)
     {
+        if (args.Length > 0) return ToolScenes.Run(args[0]);
         Scenes.Register();
         SceneManager.sceneLoaded += (scene, mode) => Console.WriteLine($"host: frame {Time.frameCount}: scene {scene.name} loaded ({mode})");
         SceneManager.sceneUnloaded += scene => Console.WriteLine($"host: frame {Time.frameCount}: scene {scene.name} unloaded");
