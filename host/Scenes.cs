@@ -67,6 +67,7 @@ public static class Scenes
             }
             if (c is StoryLibrary story) IntroScenes.Dialogues(story);
         }
+        Blank.Child(root, "I2LocalizationConfig").AddComponent<Mechanicus.Config.I2Localization.I2LocalizationConfig>();
         var loading = Blank.Child(root, "UILoading").AddComponent<UILoading>();
         Blank.Fill(loading, loading.gameObject);
     }
