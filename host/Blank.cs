@@ -93,6 +93,7 @@ public static class Blank
         {
             var child = owner == null ? Host.Prefab(name) : Child(owner, name);
             var c = type == typeof(Transform) ? child.transform : child.GetComponent(type) ?? child.AddComponent(type);
+            if (c is Renderer renderer) renderer.sharedMaterial = new Material((Shader)null) { name = name };
             Fill(c, child, depth - 1);
             return c;
         }

@@ -46,10 +46,10 @@ namespace UnityEngine.Rendering.PostProcessing
         {
             get
             {
-                if (m_Instance == null && sharedProfile != null)
+                if (m_Instance == null)
                 {
                     m_Instance = ScriptableObject.CreateInstance<PostProcessProfile>();
-                    foreach (var s in sharedProfile.settings) m_Instance.settings.Add(s != null ? Instantiate(s) : null);
+                    if (sharedProfile != null) foreach (var s in sharedProfile.settings) m_Instance.settings.Add(s != null ? Instantiate(s) : null);
                 }
                 return m_Instance;
             }

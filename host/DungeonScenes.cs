@@ -1,0 +1,234 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Mechanicus.ArkMechanicus.Libraries;
+using Mechanicus.ArkMechanicus.UI;
+using Mechanicus.Data.Canticles;
+using Mechanicus.Data.Customizations;
+using Mechanicus.Data.DungeonEvents;
+using Mechanicus.Data.Entities;
+using Mechanicus.Data.Libraries;
+using Mechanicus.Data.Missions;
+using Mechanicus.Dungeon.Blackbox;
+using Mechanicus.Dungeon.Data.Level;
+using Mechanicus.Dungeon.Data.Libraries;
+using Mechanicus.Dungeon.Data.Skills;
+using Mechanicus.Dungeon.Entities;
+using Mechanicus.Dungeon.UI;
+using Mechanicus.Saves;
+using Mechanicus.UI.Window;
+using UnityEngine;
+using UnityEngine.StandIn;
+using ZenveVik.Engine3D;
+
+/// <summary>
+/// The dungeon's scenes (Exploration, BattleConfig, DungeonUI, the endings) and the plainest data their jobs need.
+/// </summary>
+public static class DungeonScenes
+{
+    public static void Register()
+    {
+        Host.RegisterScene("Exploration", Exploration);
+        Host.RegisterScene("BattleConfig", BattleConfig);
+        Host.RegisterScene("DungeonUI", DungeonUI);
+        foreach (var ending in new[] { "Szaregon_Victorious", "Szaregon_Defeated", "Scaevola_Victorious", "Videx_Victorious" })
+            Host.RegisterScene("Ending_Illustration_" + ending, () => Ending(ending));
+    }
+
+    /// <summary>BlackboxManager, and DungeonManager with its 3D engine, its map container (a root of its own:
+    /// DungeonManager.Awake switches its own object off) and its table.</summary>
+    static void Exploration()
+    {
+        var root = new GameObject("Exploration");
+        var blackbox = root.AddComponent<BlackboxManager>();
+        var dungeonObject = new GameObject("DungeonManager");
+        var dungeon = dungeonObject.AddComponent<DungeonManager>();
+        Blank.Set(dungeon, "refEngine3D", Engine(dungeonObject));
+        Blank.Set(dungeon, "refMapContainer", new GameObject("MapContainer").transform);
+        dungeon.table = Blank.Child(dungeonObject, "Table");
+        Blank.Fill(dungeon, dungeonObject);
+        Blank.Fill(blackbox, root);
+    }
+
+    /// <summary>An Engine3D whose camera container holds the main and line cameras and the pivot.</summary>
+    static Engine3D Engine(GameObject parent)
+    {
+        var engine = Blank.Child(parent, "Engine3D").AddComponent<Engine3D>();
+        var cameras = Blank.Child(engine.gameObject, "CameraContainer").AddComponent<CameraContainer>();
+        var pivot = Blank.Child(cameras.gameObject, "Pivot");
+        Blank.Set(cameras, "pivot", pivot.transform);
+        cameras.mainCamera = Blank.Child(pivot, "MainCamera").AddComponent<Camera>();
+        cameras.lineCamera = Blank.Child(pivot, "LineCamera").AddComponent<Camera>();
+        engine.containerCamera = cameras;
+        Blank.Fill(cameras, cameras.gameObject);
+        Blank.Fill(engine, engine.gameObject);
+        return engine;
+    }
+
+    /// <summary>What exploration needs of the battle's scene before a battle.</summary>
+    static void BattleConfig()
+    {
+        new GameObject("BattleConfig");
+    }
+
+    /// <summary>The dungeon elements that UIManager.GetUI looks up.</summary>
+    static readonly Type[] Elements =
+    {
+        typeof(UIBattleDefeat), typeof(UIBattleDeploy), typeof(UIBattleVictory), typeof(UIBgMachineSpirit), typeof(UIBtnDelay),
+        typeof(UIBtnEndTurn), typeof(UIBtnMenu), typeof(UIBtnReinforcement), typeof(UIBuffInfoContainer), typeof(UICanticleActive),
+        typeof(UICanticleOpen), typeof(UICanticles), typeof(UICharacs), typeof(UICharacters), typeof(UICinematic),
+        typeof(UICognitionGaugeBattle), typeof(UICognitionGaugeExplo), typeof(UIContainerBattle), typeof(UIContainerCommon),
+        typeof(UIContainerExplo), typeof(UIControl), typeof(UIDungeonDialogStoryManager), typeof(UIDungeonStoryManager),
+        typeof(UIErrorMessage), typeof(UIErrorMessageMiddle), typeof(UIExploCanticle), typeof(UIExploControl), typeof(UIExploDeploy),
+        typeof(UIExploEvent), typeof(UIExploEventEnd), typeof(UIExploEventsPreview), typeof(UIExploInitiative),
+        typeof(UIExploMissionStart), typeof(UIExploTeamIndicator), typeof(UIMeta), typeof(UIMouseInfo), typeof(UINecronAwakening),
+        typeof(UIObjectiveStart), typeof(UIObjectives), typeof(UIPostFX), typeof(UIPostFXBattle), typeof(UIPostFXHurtNecron),
+        typeof(UIPostFXNecrons), typeof(UIResourceBlackstone), typeof(UISkillInfoContainer), typeof(UISkillsDungeon), typeof(UITurn),
+        typeof(UITurnEntities),
+    };
+
+    /// <summary>
+    /// UIManager on a Canvas, with its HUD containers, cameras, the dungeon's UI elements, the tutorial popups, and its
+    /// window manager holding the pause, save, load, settings and warning windows.
+    /// </summary>
+    static void DungeonUI()
+    {
+        var root = new GameObject("DungeonUI");
+        root.AddComponent<Canvas>();
+        var ui = root.AddComponent<UIManager>();
+        foreach (var type in Elements)
+        {
+            var element = Blank.Child(root, type.Name).AddComponent(type);
+            element.gameObject.AddComponent<RectTransform>();
+            Prefabs(element);
+            Blank.Fill(element, element.gameObject);
+        }
+        var tutorials = Blank.Child(root, "UITutoStoryManager").AddComponent<UITutoStoryManager>();
+        Blank.Fill(tutorials, tutorials.gameObject);
+        Blank.Fill(ui, root);
+
+        var container = (Component)Blank.Get(Blank.Get(ui, "refWindowManager"), "windowContainer");
+        foreach (var window in new[] { typeof(UIWindowMenuPauseDungeon), typeof(UIWindowSaveGame), typeof(UIWindowLoadGame), typeof(UIWindowSettings), typeof(UIWindowWarning) })
+        {
+            var w = Blank.Child(container.gameObject, window.Name).AddComponent(window);
+            Blank.Fill(w, w.gameObject);
+        }
+    }
+
+    /// <summary>An element's prefabs (fields named pr... or ...prefab...): prefabs with their component, not children
+    /// (a child element would be one more element for UIManager). A cognition point shows an image.</summary>
+    static void Prefabs(Component element)
+    {
+        for (var t = element.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
+            foreach (var f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+            {
+                if (!typeof(Component).IsAssignableFrom(f.FieldType) || !(f.Name.StartsWith("pr") || f.Name.ToLower().Contains("prefab"))) continue;
+                var prefab = Host.Prefab(f.Name, f.FieldType);
+                if (f.FieldType == typeof(UICognitionItem)) prefab.AddComponent<UnityEngine.UI.Image>();
+                Blank.Fill(prefab.GetComponent(f.FieldType), prefab);
+                f.SetValue(element, prefab.GetComponent(f.FieldType));
+            }
+    }
+
+    /// <summary>An ending illustration: nothing in the code names its objects, so it loads with a note.</summary>
+    static void Ending(string name)
+    {
+        new GameObject("Ending_Illustration_" + name);
+        Console.WriteLine("host: the ending " + name + " is an illustration; no code of the game runs in it");
+    }
+
+    static T Library<T>(GameObject config) where T : Component => config.transform.Find(typeof(T).Name).GetComponent<T>();
+
+    /// <summary>
+    /// The dungeon's data in the Config scene's libraries: the two sides, the map's shapes and tiles, the mission
+    /// events (start, opened door, a fight), the mission's primary objective, the techpriests' skills, one canticle.
+    /// </summary>
+    public static void Data(GameObject config)
+    {
+        var mission = ProvisionalHubData(config);
+
+        var mechanicus = Host.Asset<Faction>("Mechanicus", f => f.type = Faction.TYPE.MECHANICUS);
+        var necron = Host.Asset<Faction>("Necron", f => f.type = Faction.TYPE.NECRON);
+        mechanicus.relations = new[] { Relation(mechanicus, Faction.RELATION_TYPE.SAME), Relation(necron, Faction.RELATION_TYPE.HOSTILE) };
+        necron.relations = new[] { Relation(necron, Faction.RELATION_TYPE.SAME), Relation(mechanicus, Faction.RELATION_TYPE.HOSTILE) };
+        Library<DungeonLibrary>(config).players = new List<Player>
+        {
+            Host.Asset<Player>("Mechanicus", p => { Blank.Set(p, "faction", mechanicus); p.isControllable = true; }),
+            Host.Asset<Player>("Necron", p => Blank.Set(p, "faction", necron)),
+        };
+
+        var map = Library<MapLibrary>(config);
+        var shape = (RoomShape)Blank.AddOne(map, "roomShapes", null);
+        shape.cells = new List<Vector2> { new Vector2(0, 0), new Vector2(1, 0), new Vector2(0, 1), new Vector2(1, 1) };
+        Mesh(shape.prefabShape);
+        foreach (var part in new[] { "meshArea", "meshBorders", "meshWalls" }) Mesh(((Component)Blank.Get(map.roomTile, part)).gameObject);
+        Blank.AddOne(map, "columnShapes", null);
+        Blank.AddOne(map, "gridTiles", null);
+
+        var events = Library<MissionLibrary>(config).events;
+        ((List<DungeonEvent>)Blank.Get(events, "startEvents")).Add(Event("Start", DungeonEvent.TYPE.EMPTY, typeof(NodeDungeonEventDefault)));
+        Blank.Set(events, "openedDoorEvent", Event("OpenedDoor", DungeonEvent.TYPE.DOOR, typeof(NodeDungeonEventDoor)));
+        ((List<DungeonEvent>)Blank.Get(events, "fightEvents")).Add(Event("Fight", DungeonEvent.TYPE.FIGHT, typeof(NodeDungeonEventDefault)));
+
+        mission.primaryObjective = new MissionObjective { completeSpecificsEvents = new ObjectiveCompleteSpecificsEvents { dungeonEvents = new List<DungeonEvent>() } };
+
+        Library<UILibrary>(config).prefabHudEntityLife.gameObject.AddComponent<RectTransform>();
+        var exploration = Library<ExplorationLibrary>(config);
+        exploration.roomIcoFight = Host.Prefab("RoomIcoFight", typeof(RoomTilePreviewIcon));
+        Blank.Fill(exploration.roomIcoFight.GetComponent<RoomTilePreviewIcon>(), exploration.roomIcoFight);
+
+        var mechanicusLibrary = Library<MechanicusLibrary>(config);
+        mechanicusLibrary.techpriestDefaultData.prefabEntity = Host.Prefab("Techpriest", typeof(NodeTechpriest), typeof(UniqueId));
+        foreach (var c in mechanicusLibrary.techpriestDefaultData.prefabEntity.GetComponents<MonoBehaviour>()) Blank.Fill(c, mechanicusLibrary.techpriestDefaultData.prefabEntity);
+        foreach (var techpriest in mechanicusLibrary.newGameTechpriests.Append(mechanicusLibrary.techpriestDefaultData))
+        {
+            foreach (var skill in (List<Skill>)Blank.Get(techpriest, "skills")) Info(skill);
+            Info((Skill)Blank.Get(techpriest, "skillMove"));
+        }
+    }
+
+    /// <summary>A mesh and its renderer, with a material.</summary>
+    static void Mesh(GameObject go)
+    {
+        go.AddComponent<MeshFilter>();
+        go.AddComponent<MeshRenderer>().sharedMaterial = new Material((Shader)null) { name = go.name };
+    }
+
+    static Faction.FactionRelation Relation(Faction other, Faction.RELATION_TYPE relation) => new Faction.FactionRelation { otherFaction = other, relation = relation };
+
+    static DungeonEvent Event(string name, DungeonEvent.TYPE type, Type node) => Host.Asset<DungeonEvent>(name, e =>
+    {
+        e.type = type;
+        var prefab = Host.Prefab(name, node, typeof(Node), typeof(UniqueId));
+        foreach (var c in prefab.GetComponents<MonoBehaviour>()) Blank.Fill(c, prefab);
+        e.node = (INodeDungeonEvent)prefab.GetComponent(node);
+    });
+
+    /// <summary>A skill's rules: the default ones.</summary>
+    static void Info(Skill skill) => ((SkillBehaviourInfo)Blank.Get(skill, "info")).info = new SkillInfoDefault();
+
+    /// <summary>
+    /// PROVISIONAL hub data, until the hub's data is merged (the lead folds it in there): the mission that the
+    /// deployment launches, with its seed, and the techpriest model that the customization builds.
+    /// </summary>
+    static Mission ProvisionalHubData(GameObject config)
+    {
+        var mission = Host.Asset<Mission>("Mission", m =>
+        {
+            m.missionName = "Mission";
+            m.minNbRooms = 4;
+            m.overrideSeed = true;
+            m.seed = 7;
+        });
+        ((List<Mission>)Blank.Get(Library<MissionLibrary>(config).missions, "missions")).Add(mission);
+
+        var model = Host.Prefab("TechpriestModel").AddComponent<CustomizationTechpriestModel>();
+        Blank.Fill(model, model.gameObject);
+        foreach (var (slot, part) in new[] { (SLOT.HEAD, "head"), (SLOT.ARMS, "arm"), (SLOT.TORSO, "torso"), (SLOT.LEGS, "leg"), (SLOT.HANDS, "hands"),
+            (SLOT.TENTACLE_LEFT, "tentacleLeft"), (SLOT.TENTACLE_RIGHT, "tentacleRight"), (SLOT.WEAPON_LEFT, "weaponLeft"), (SLOT.WEAPON_RIGHT, "weaponRight") })
+            ((CustomizationTechpriestModelSlot)Blank.Get(model, part)).slot = slot;
+        Blank.Set(Library<MechanicusLibrary>(config).customizationTechpriest, "templates",
+            new Dictionary<CustomizationTechpriest.MODEL, CustomizationTechpriestModel> { { CustomizationTechpriest.MODEL.NORMAL, model } });
+        return mission;
+    }
+}
