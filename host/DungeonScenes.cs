@@ -65,10 +65,12 @@ public static class DungeonScenes
         return engine;
     }
 
-    /// <summary>What exploration needs of the battle's scene before a battle.</summary>
+    /// <summary>What exploration needs of the battle's scene before a battle: BattleManager with its 3D engine.</summary>
     static void BattleConfig()
     {
-        new GameObject("BattleConfig");
+        var battle = new GameObject("BattleConfig").AddComponent<BattleManager>();
+        Blank.Set(battle, "refEngine3D", Engine(battle.gameObject));
+        Blank.Fill(battle, battle.gameObject);
     }
 
     /// <summary>The dungeon elements that UIManager.GetUI looks up.</summary>
@@ -104,7 +106,7 @@ public static class DungeonScenes
             Blank.Fill(element, element.gameObject);
         }
         var tutorials = Blank.Child(root, "UITutoStoryManager").AddComponent<UITutoStoryManager>();
-        Blank.Fill(tutorials, tutorials.gameObject);
+        Blank.Fill(tutorials, tutorials.gameObject, 4);
         Blank.Fill(ui, root);
 
         var container = (Component)Blank.Get(Blank.Get(ui, "refWindowManager"), "windowContainer");
@@ -125,6 +127,7 @@ public static class DungeonScenes
                 if (!typeof(Component).IsAssignableFrom(f.FieldType) || !(f.Name.StartsWith("pr") || f.Name.ToLower().Contains("prefab"))) continue;
                 var prefab = Host.Prefab(f.Name, f.FieldType);
                 if (f.FieldType == typeof(UICognitionItem)) prefab.AddComponent<UnityEngine.UI.Image>();
+                if (f.FieldType == typeof(UIExploEventPreview)) prefab.AddComponent<UnityEngine.UI.Button>();
                 Blank.Fill(prefab.GetComponent(f.FieldType), prefab);
                 f.SetValue(element, prefab.GetComponent(f.FieldType));
             }
@@ -151,7 +154,7 @@ public static class DungeonScenes
         var necron = Host.Asset<Faction>("Necron", f => f.type = Faction.TYPE.NECRON);
         mechanicus.relations = new[] { Relation(mechanicus, Faction.RELATION_TYPE.SAME), Relation(necron, Faction.RELATION_TYPE.HOSTILE) };
         necron.relations = new[] { Relation(necron, Faction.RELATION_TYPE.SAME), Relation(mechanicus, Faction.RELATION_TYPE.HOSTILE) };
-        Library<DungeonLibrary>(config).players = new List<Player>
+        var players = Library<DungeonLibrary>(config).players = new List<Player>
         {
             Host.Asset<Player>("Mechanicus", p => { Blank.Set(p, "faction", mechanicus); p.isControllable = true; }),
             Host.Asset<Player>("Necron", p => Blank.Set(p, "faction", necron)),
@@ -178,13 +181,20 @@ public static class DungeonScenes
         Blank.Fill(exploration.roomIcoFight.GetComponent<RoomTilePreviewIcon>(), exploration.roomIcoFight);
 
         var mechanicusLibrary = Library<MechanicusLibrary>(config);
-        mechanicusLibrary.techpriestDefaultData.prefabEntity = Host.Prefab("Techpriest", typeof(NodeTechpriest), typeof(UniqueId));
-        foreach (var c in mechanicusLibrary.techpriestDefaultData.prefabEntity.GetComponents<MonoBehaviour>()) Blank.Fill(c, mechanicusLibrary.techpriestDefaultData.prefabEntity);
+        // The techpriest's entity, with its HUD: health and buffs.
+        var entity = mechanicusLibrary.techpriestDefaultData.prefabEntity = Host.Prefab("Techpriest", typeof(NodeTechpriest), typeof(UniqueId), typeof(NodeHUDBattle));
+        Blank.Child(entity, "HUDEntityLife").AddComponent<Mechanicus.Dungeon.HUD.HUDEntityLife>();
+        Blank.Child(entity, "HUDBuffList").AddComponent<Mechanicus.Dungeon.HUD.HUDBuffList>();
+        Blank.Set(entity.GetComponent<NodeTechpriest>(), "player", players[0]);
+        foreach (var c in entity.GetComponentsInChildren<MonoBehaviour>(true)) if (!(c is NodeHUD)) Blank.Fill(c, c.gameObject);
         foreach (var techpriest in mechanicusLibrary.newGameTechpriests.Append(mechanicusLibrary.techpriestDefaultData))
         {
             foreach (var skill in (List<Skill>)Blank.Get(techpriest, "skills")) Info(skill);
             Info((Skill)Blank.Get(techpriest, "skillMove"));
         }
+        SaveTable(config, new UnityEngine.Object[] { mission, shape, mechanicusLibrary.techpriestDefaultData, (Skill)Blank.Get(mechanicusLibrary.techpriestDefaultData, "skillMove") }
+            .Concat(players).Concat(new[] { GetEvent(events, "startEvents"), (DungeonEvent)Blank.Get(events, "openedDoorEvent"), GetEvent(events, "fightEvents") })
+            .Concat(mechanicusLibrary.newGameTechpriests).Concat((IEnumerable<UnityEngine.Object>)Blank.Get(mechanicusLibrary, "techpriestInfos")));
     }
 
     /// <summary>A mesh and its renderer, with a material.</summary>
@@ -193,6 +203,15 @@ public static class DungeonScenes
         go.AddComponent<MeshFilter>();
         go.AddComponent<MeshRenderer>().sharedMaterial = new Material((Shader)null) { name = go.name };
     }
+
+    /// <summary>The scene's asset table, that saves name these assets through.</summary>
+    static void SaveTable(GameObject config, IEnumerable<UnityEngine.Object> assets)
+    {
+        var table = Blank.Child(config, "SaveDataBaseObject").AddComponent<SaveDataBaseObject>();
+        Blank.Set(table, "refObjects", assets.Select((a, i) => new SaveDataBaseObject.RefObject { guid = "dungeon-" + i, refObj = a, type = a.GetType().ToString() }).ToList());
+    }
+
+    static DungeonEvent GetEvent(DungeonEventConfig events, string list) => ((List<DungeonEvent>)Blank.Get(events, list))[0];
 
     static Faction.FactionRelation Relation(Faction other, Faction.RELATION_TYPE relation) => new Faction.FactionRelation { otherFaction = other, relation = relation };
 
@@ -227,6 +246,9 @@ public static class DungeonScenes
         foreach (var (slot, part) in new[] { (SLOT.HEAD, "head"), (SLOT.ARMS, "arm"), (SLOT.TORSO, "torso"), (SLOT.LEGS, "leg"), (SLOT.HANDS, "hands"),
             (SLOT.TENTACLE_LEFT, "tentacleLeft"), (SLOT.TENTACLE_RIGHT, "tentacleRight"), (SLOT.WEAPON_LEFT, "weaponLeft"), (SLOT.WEAPON_RIGHT, "weaponRight") })
             ((CustomizationTechpriestModelSlot)Blank.Get(model, part)).slot = slot;
+        var backpack = Blank.Get(model, "backpack");
+        foreach (var (slot, part) in new[] { (SLOT.BACKPACK_1, "backpack1"), (SLOT.BACKPACK_2, "backpack2"), (SLOT.BACKPACK_3, "backpack3") })
+            ((CustomizationTechpriestModelBackpackItem)Blank.Get(backpack, part)).backpackNumber = slot;
         Blank.Set(Library<MechanicusLibrary>(config).customizationTechpriest, "templates",
             new Dictionary<CustomizationTechpriest.MODEL, CustomizationTechpriestModel> { { CustomizationTechpriest.MODEL.NORMAL, model } });
         return mission;

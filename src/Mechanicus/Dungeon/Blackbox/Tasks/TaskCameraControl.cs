@@ -77,9 +77,9 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
         void ITaskActive.Activate()
         {
-            // Switches input to the camera-control context so the interpreters subscribed below
-            // deliver their events.
-            AppendStep(new StepInputContext<InputContextControlCamera>());
+            // Switches input layer 1 to the camera-control context so the interpreters subscribed
+            // below deliver their events; layer 0 keeps the running task's own context.
+            AppendStep(new StepInputContext<InputContextControlCamera>(1));
 
             InputManager.Get<InputContextControlCamera, InputInterpreterCameraDragAndDrop>().OnDragStarted += EnableControlCamera;
             InputManager.Get<InputContextControlCamera, InputInterpreterCameraDragAndDrop>().OnDragEnded += DisableControlCamera;
@@ -105,7 +105,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
         void ITaskActive.Deactivate()
         {
-            AppendStep(new StepInputContext<InputContextNone>());
+            AppendStep(new StepInputContext<InputContextNone>(1));
 
             InputManager.Get<InputContextControlCamera, InputInterpreterCameraDragAndDrop>().OnDragStarted -= EnableControlCamera;
             InputManager.Get<InputContextControlCamera, InputInterpreterCameraDragAndDrop>().OnDragEnded -= DisableControlCamera;
