@@ -58,6 +58,7 @@ public static class DungeonScenes
         var pivot = Blank.Child(cameras.gameObject, "Pivot");
         Blank.Set(cameras, "pivot", pivot.transform);
         cameras.mainCamera = Blank.Child(pivot, "MainCamera").AddComponent<Camera>();
+        cameras.mainCamera.gameObject.tag = "MainCamera";
         cameras.lineCamera = Blank.Child(pivot, "LineCamera").AddComponent<Camera>();
         engine.containerCamera = cameras;
         Blank.Fill(cameras, cameras.gameObject);
@@ -114,6 +115,14 @@ public static class DungeonScenes
         {
             var w = Blank.Child(container.gameObject, window.Name).AddComponent(window);
             Blank.Fill(w, w.gameObject);
+        }
+        // The pause menu's buttons: the game's one kind of button.
+        var pause = container.GetComponentInChildren<UIWindowMenuPauseDungeon>(true);
+        foreach (var name in new[] { "btnSkipTutorial", "btnBackShip", "btnSkipBattle" })
+        {
+            var button = Blank.Child(pause.gameObject, name).AddComponent<UIButtonGreen>();
+            Blank.Fill(button, button.gameObject);
+            Blank.Set(pause, name, button);
         }
     }
 

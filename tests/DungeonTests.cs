@@ -11,7 +11,10 @@ using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Input;
 using Mechanicus.Dungeon.UI;
 using Mechanicus.Saves;
+using Mechanicus.UI.Window;
+using UnityEngine;
 using UnityEngine.SceneManagement;
+using UnityEngine.StandIn;
 using Xunit;
 using ZenveVik.AssetLibrary;
 using ZenveVik.Inputs;
@@ -33,7 +36,8 @@ public class DungeonTests
         var troops = SaveManager.Get().dataArk.team.techpriestsData.ConvertAll(t => (EntityData)t);
         SaveManager.Get().dataArk.currentDeployment = new Deployment(troops, canticles ?? new List<Canticle>(), mission);
         UILoading.Instance.GoTo(GameStateConfig.dungeon);
-        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploIdle && InputManager.GetAllContexts()[0] is InputContextExploIdle), "exploration idle not reached");
+        var loading = ((GameObject)Blank.Get(UILoading.Instance, "container"));
+        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploIdle && InputManager.GetAllContexts()[0] is InputContextExploIdle && !loading.activeSelf), "exploration idle not reached");
         return mission;
     }
 
@@ -48,5 +52,25 @@ public class DungeonTests
         Assert.Equal(SaveManager.Get().dataArk.team.techpriestsData.Count, team.Count);
         Assert.Equal(DungeonManager.map.GetStartRoom().GetPosition(), DungeonManager.GetMechanicus().data.room);
         Assert.True(SceneManager.GetSceneByName("DungeonUI").isLoaded);
+    }
+
+    [Fact]
+    public void Evacuation_from_the_pause_menu_returns_to_the_ship_with_the_failed_mission_saved()
+    {
+        ToDungeon();
+        Host.SetKey(KeyCode.Escape, true);
+        Game.Steps(1);
+        Host.SetKey(KeyCode.Escape, false);
+        Game.Steps(30);
+        var pause = UIManager.windowManager.GetWindow<UIWindowMenuPauseDungeon>();
+        Assert.True(pause.gameObject.activeSelf);
+        pause.BtnBackShip();
+        Game.Steps(30);
+        UIManager.windowManager.GetWindow<UIWindowWarning>().BtnValidate();
+
+        Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("ArkGlobal").isLoaded));
+        Assert.False(SceneManager.GetSceneByName("Exploration").isLoaded);
+        Assert.True(SaveManager.Get().IsState(SaveState.Data.STATE.ARK_MECHANICUS));
+        Assert.Equal(MissionData.MISSION_STATE.FAILED, SaveManager.Get().dataArk.currentDeployment.missionState);
     }
 }
