@@ -20,6 +20,7 @@ public static class Game
         DOTween.KillAll();
         if (!keepSaves && Directory.Exists(DataPath)) Directory.Delete(DataPath, true);
         Mechanicus.Config.GameStateConfig.Current = Mechanicus.Config.GameStateConfig.mainMenu;
+        Mechanicus.Dungeon.Data.Level.DungeonManager.Clean();
         Scenes.Register();
     }
 
