@@ -103,9 +103,13 @@ public static class DungeonScenes
         {
             var element = Blank.Child(root, type.Name).AddComponent(type);
             element.gameObject.AddComponent<RectTransform>();
+            if (type == typeof(UINecronAwakening)) element.gameObject.AddComponent<UIPanel>();
             Prefabs(element);
             Blank.Fill(element, element.gameObject);
         }
+        // The awakening popup writes its modifier out progressively.
+        var description = ((Component)Blank.Get(root.GetComponentInChildren<UINecronAwakening>(), "txtBuffDescription")).gameObject;
+        Blank.Fill(description.AddComponent<UIArkMechProgressiveTextMeshPro>(), description);
         var tutorials = Blank.Child(root, "UITutoStoryManager").AddComponent<UITutoStoryManager>();
         Blank.Fill(tutorials, tutorials.gameObject, 4);
         Blank.Fill(ui, root);
@@ -157,7 +161,7 @@ public static class DungeonScenes
     /// </summary>
     public static void Data(GameObject config)
     {
-        var mission = ProvisionalHubData(config);
+        var missions = ProvisionalHubData(config);
 
         var mechanicus = Host.Asset<Faction>("Mechanicus", f => f.type = Faction.TYPE.MECHANICUS);
         var necron = Host.Asset<Faction>("Necron", f => f.type = Faction.TYPE.NECRON);
@@ -174,15 +178,31 @@ public static class DungeonScenes
         shape.cells = new List<Vector2> { new Vector2(0, 0), new Vector2(1, 0), new Vector2(0, 1), new Vector2(1, 1) };
         Mesh(shape.prefabShape);
         foreach (var part in new[] { "meshArea", "meshBorders", "meshWalls" }) Mesh(((Component)Blank.Get(map.roomTile, part)).gameObject);
+        Blank.Child(map.roomTile.gameObject, "Trigger").AddComponent<RoomTrigger>();
         Blank.AddOne(map, "columnShapes", null);
         Blank.AddOne(map, "gridTiles", null);
 
         var events = Library<MissionLibrary>(config).events;
         ((List<DungeonEvent>)Blank.Get(events, "startEvents")).Add(Event("Start", DungeonEvent.TYPE.EMPTY, typeof(NodeDungeonEventDefault)));
-        Blank.Set(events, "openedDoorEvent", Event("OpenedDoor", DungeonEvent.TYPE.DOOR, typeof(NodeDungeonEventDoor)));
+        // The door leads on at once: no dialog, its one action takes the team through.
+        var door = Event("OpenedDoor", DungeonEvent.TYPE.DOOR, typeof(NodeDungeonEventDoor));
+        door.noDialog = true;
+        door.noDialogActions.Add(new DungeonEventDialogActionDoor());
+        Blank.Set(events, "openedDoorEvent", door);
         ((List<DungeonEvent>)Blank.Get(events, "fightEvents")).Add(Event("Fight", DungeonEvent.TYPE.FIGHT, typeof(NodeDungeonEventDefault)));
 
-        mission.primaryObjective = new MissionObjective { completeSpecificsEvents = new ObjectiveCompleteSpecificsEvents { dungeonEvents = new List<DungeonEvent>() } };
+        // The objective: an event that plays on entering its room; its one choice wakes the necrons a level up, then ends it.
+        var cache = Event("Cache", DungeonEvent.TYPE.GENERIC, typeof(NodeDungeonEventDefault));
+        cache.autoExecute = true;
+        var wake = new DungeonEventDialogActionRewardIncreaseAwakening();
+        Blank.Set(wake, "overrideAwakening", true);
+        Blank.Set(wake, "overridedAwakening", 5);
+        cache.startDialog = new DungeonEventDialog { descriptions = new List<DungeonEventDialogDescription>() };
+        cache.startDialog.choices.Add(new DungeonEventDialogChoice { choiceName = "Search", actions = new List<DungeonEventDialogAction> { wake, new DungeonEventDialogActionEnd() } });
+        // What the necrons' first awakening level brings.
+        Blank.Set(Library<MissionLibrary>(config).modifiers, "modifiers", new Dictionary<AWAKE_LEVEL, List<DungeonModifier>> { { AWAKE_LEVEL.LEVEL_1, new List<DungeonModifier> { Host.Asset<DungeonModifier>("Awakening") } } });
+        foreach (var mission in missions)
+            mission.primaryObjective = new MissionObjective { completeSpecificsEvents = new ObjectiveCompleteSpecificsEvents { dungeonEvents = new List<DungeonEvent> { cache } } };
 
         Library<UILibrary>(config).prefabHudEntityLife.gameObject.AddComponent<RectTransform>();
         var exploration = Library<ExplorationLibrary>(config);
@@ -201,9 +221,9 @@ public static class DungeonScenes
             foreach (var skill in (List<Skill>)Blank.Get(techpriest, "skills")) Info(skill);
             Info((Skill)Blank.Get(techpriest, "skillMove"));
         }
-        SaveTable(config, new UnityEngine.Object[] { mission, shape, mechanicusLibrary.techpriestDefaultData, (Skill)Blank.Get(mechanicusLibrary.techpriestDefaultData, "skillMove") }
-            .Concat(players).Concat(new[] { GetEvent(events, "startEvents"), (DungeonEvent)Blank.Get(events, "openedDoorEvent"), GetEvent(events, "fightEvents") })
-            .Concat(mechanicusLibrary.newGameTechpriests).Concat((IEnumerable<UnityEngine.Object>)Blank.Get(mechanicusLibrary, "techpriestInfos")));
+        SaveTable(config, new UnityEngine.Object[] { shape, mechanicusLibrary.techpriestDefaultData, (Skill)Blank.Get(mechanicusLibrary.techpriestDefaultData, "skillMove") }
+            .Concat(players).Concat(new[] { GetEvent(events, "startEvents"), door, GetEvent(events, "fightEvents"), cache })
+            .Concat(missions).Concat(mechanicusLibrary.newGameTechpriests).Concat((IEnumerable<UnityEngine.Object>)Blank.Get(mechanicusLibrary, "techpriestInfos")));
     }
 
     /// <summary>A mesh and its renderer, with a material.</summary>
@@ -239,16 +259,25 @@ public static class DungeonScenes
     /// PROVISIONAL hub data, until the hub's data is merged (the lead folds it in there): the mission that the
     /// deployment launches, with its seed, and the techpriest model that the customization builds.
     /// </summary>
-    static Mission ProvisionalHubData(GameObject config)
+    static List<Mission> ProvisionalHubData(GameObject config)
     {
-        var mission = Host.Asset<Mission>("Mission", m =>
-        {
-            m.missionName = "Mission";
-            m.minNbRooms = 4;
-            m.overrideSeed = true;
-            m.seed = 7;
-        });
-        ((List<Mission>)Blank.Get(Library<MissionLibrary>(config).missions, "missions")).Add(mission);
+        // The first mission and the story's last one, the same dungeon.
+        var missions = (List<Mission>)Blank.Get(Library<MissionLibrary>(config).missions, "missions");
+        foreach (var name in new[] { "Mission", "LordSzaregon" })
+            missions.Add(Host.Asset<Mission>(name, m =>
+            {
+                m.missionName = name;
+                m.missionSuccess = "Success";
+                m.missionFail = "Fail";
+                m.minNbRooms = 4;
+                m.overrideSeed = true;
+                m.seed = 7;
+            }));
+        Library<StoryLibrary>(config).lordSzaregonMission = missions[1];
+
+        // The missions' sector, with its pictures.
+        var sector = Host.Asset<SectorConfig>("Sector", c => c.sectorBanner = c.sectorIllustration = Sprite.Create(new Texture2D(1, 1), new Rect(0, 0, 1, 1), Vector2.zero));
+        ((List<SectorConfig>)Blank.Get(Library<MechanicusLibrary>(config), "sectorConfigs")).Add(sector);
 
         var model = Host.Prefab("TechpriestModel").AddComponent<CustomizationTechpriestModel>();
         Blank.Fill(model, model.gameObject);
@@ -260,6 +289,6 @@ public static class DungeonScenes
             ((CustomizationTechpriestModelBackpackItem)Blank.Get(backpack, part)).backpackNumber = slot;
         Blank.Set(Library<MechanicusLibrary>(config).customizationTechpriest, "templates",
             new Dictionary<CustomizationTechpriest.MODEL, CustomizationTechpriestModel> { { CustomizationTechpriest.MODEL.NORMAL, model } });
-        return mission;
+        return missions;
     }
 }

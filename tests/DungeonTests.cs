@@ -8,6 +8,7 @@ using Mechanicus.Data.Missions;
 using Mechanicus.Dungeon.Blackbox;
 using Mechanicus.Dungeon.Blackbox.Tasks;
 using Mechanicus.Dungeon.Data.Level;
+using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Input;
 using Mechanicus.Dungeon.UI;
 using Mechanicus.Saves;
@@ -27,12 +28,12 @@ public class DungeonTests
     /// New game, then what the hub's launch does (until the hub is merged): the team and the chosen canticles deployed
     /// on the first mission, written into the save, then the loading screen goes to the dungeon; steps until idle.
     /// </summary>
-    static Mission ToDungeon(List<Canticle> canticles = null)
+    static Mission ToDungeon(Mission mission = null, List<Canticle> canticles = null)
     {
         Game.ToMainMenu();
         Game.Click("NewGame");
         Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("01_Intro").isLoaded));
-        var mission = AssetLibrary.Get<MissionLibrary>().missions.GetFirstMission();
+        mission = mission ?? AssetLibrary.Get<MissionLibrary>().missions.GetFirstMission();
         var troops = SaveManager.Get().dataArk.team.techpriestsData.ConvertAll(t => (EntityData)t);
         SaveManager.Get().dataArk.currentDeployment = new Deployment(troops, canticles ?? new List<Canticle>(), mission);
         UILoading.Instance.GoTo(GameStateConfig.dungeon);
@@ -72,5 +73,40 @@ public class DungeonTests
         Assert.False(SceneManager.GetSceneByName("Exploration").isLoaded);
         Assert.True(SaveManager.Get().IsState(SaveState.Data.STATE.ARK_MECHANICUS));
         Assert.Equal(MissionData.MISSION_STATE.FAILED, SaveManager.Get().dataArk.currentDeployment.missionState);
+    }
+
+    /// <summary>Clicks the room the team can go to; its event opens; the player takes its first choice.</summary>
+    static RoomTile EnterNextRoomAndChoose()
+    {
+        var next = DungeonManager.map.GetRoomTiles().Single(r => r.CanInteract());
+        var trigger = next.GetComponentInChildren<RoomTrigger>();
+        trigger.OnMouseDown();
+        trigger.OnMouseUpAsButton();
+        Assert.True(Game.StepUntil(() => Object.FindObjectsOfType<UIExploEventActionText>().Length > 0), "the room's event did not open");
+        Assert.Equal(next.GetPosition(), DungeonManager.GetMechanicus().data.room);
+        var choice = Object.FindObjectsOfType<UIExploEventActionText>().Single();
+        var click = new UnityEngine.EventSystems.PointerEventData(null);
+        choice.OnPointerEnter(click);
+        choice.OnPointerDown(click);
+        choice.OnPointerUp(click);
+        return next;
+    }
+
+    [Fact]
+    public void Exploration_goes_to_the_next_room_plays_its_event_and_its_choice_wakes_the_necrons()
+    {
+        ToDungeon();
+        var start = DungeonManager.map.GetStartRoom();
+        var room = EnterNextRoomAndChoose();
+        Assert.Contains(room.GetPosition(), DungeonManager.GetMechanicus().data.visitedRooms);
+        Assert.True(Game.StepUntil(() => InputManager.GetAllContexts()[0] is InputContextUINecronAwakening), "no awakening");
+        Assert.Equal(2 + 5, DungeonManager.dungeonAwakeGauge.GetAwakeValue());
+        Assert.Equal(AWAKE_LEVEL.LEVEL_1, DungeonManager.dungeonAwakeGauge.GetCurrentAlarmLevel());
+        Assert.NotNull(DungeonManager.GetDungeonModifier(AWAKE_LEVEL.LEVEL_1));
+
+        UIManager.GetUI<UINecronAwakening>().OnClickContinue();
+        // The event was the mission's objective: the mission is won.
+        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploVictory));
+        Assert.NotEqual(start.GetPosition(), DungeonManager.GetMechanicus().data.room);
     }
 }
