@@ -28,12 +28,12 @@ public class DungeonTests
     /// New game, then what the hub's launch does (until the hub is merged): the team and the chosen canticles deployed
     /// on the first mission, written into the save, then the loading screen goes to the dungeon; steps until idle.
     /// </summary>
-    static Mission ToDungeon(Mission mission = null, List<Canticle> canticles = null)
+    static Mission ToDungeon(bool lastMission = false, List<Canticle> canticles = null)
     {
         Game.ToMainMenu();
         Game.Click("NewGame");
         Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("01_Intro").isLoaded));
-        mission = mission ?? AssetLibrary.Get<MissionLibrary>().missions.GetFirstMission();
+        var mission = lastMission ? AssetLibrary.Get<StoryLibrary>().lordSzaregonMission : AssetLibrary.Get<MissionLibrary>().missions.GetFirstMission();
         var troops = SaveManager.Get().dataArk.team.techpriestsData.ConvertAll(t => (EntityData)t);
         SaveManager.Get().dataArk.currentDeployment = new Deployment(troops, canticles ?? new List<Canticle>(), mission);
         UILoading.Instance.GoTo(GameStateConfig.dungeon);
@@ -108,5 +108,23 @@ public class DungeonTests
         // The event was the mission's objective: the mission is won.
         Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploVictory));
         Assert.NotEqual(start.GetPosition(), DungeonManager.GetMechanicus().data.room);
+    }
+
+    [Fact]
+    public void Winning_the_last_mission_plays_its_ending()
+    {
+        ToDungeon(lastMission: true);
+        EnterNextRoomAndChoose();
+        Assert.True(Game.StepUntil(() => InputManager.GetAllContexts()[0] is InputContextUINecronAwakening));
+        UIManager.GetUI<UINecronAwakening>().OnClickContinue();
+        Assert.True(Game.StepUntil(() => Object.FindObjectsOfType<UIExploEventActionTextEnd>().Length > 0), "no mission end message");
+        var end = Object.FindObjectsOfType<UIExploEventActionTextEnd>().Single();
+        var click = new UnityEngine.EventSystems.PointerEventData(null);
+        end.OnPointerEnter(click);
+        end.OnPointerDown(click);
+        end.OnPointerUp(click);
+
+        Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("Ending_Illustration_Scaevola_Victorious").isLoaded), "no ending");
+        Assert.False(SceneManager.GetSceneByName("Exploration").isLoaded);
     }
 }
