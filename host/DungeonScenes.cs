@@ -105,7 +105,7 @@ public static class DungeonScenes
             element.gameObject.AddComponent<RectTransform>();
             if (type == typeof(UINecronAwakening)) element.gameObject.AddComponent<UIPanel>();
             Prefabs(element);
-            Blank.Fill(element, element.gameObject);
+            foreach (var c in element.GetComponents<MonoBehaviour>()) Blank.Fill(c, element.gameObject);
         }
         // The awakening popup writes its modifier out progressively.
         var description = ((Component)Blank.Get(root.GetComponentInChildren<UINecronAwakening>(), "txtBuffDescription")).gameObject;
@@ -205,6 +205,9 @@ public static class DungeonScenes
             mission.primaryObjective = new MissionObjective { completeSpecificsEvents = new ObjectiveCompleteSpecificsEvents { dungeonEvents = new List<DungeonEvent> { cache } } };
 
         Library<UILibrary>(config).prefabHudEntityLife.gameObject.AddComponent<RectTransform>();
+        // The canticle a new game owns.
+        ((List<Canticle>)Blank.Get(Library<MechanicusLibrary>(config).canticleConfig, "canticles")).Add(
+            Host.Asset<Canticle>("LitanyOfLife", c => { c.type = CANTICLE.LITANY_OF_LIFE; c.level = CANTICLE_LEVEL.LVL_1; c.canticleName = "LitanyOfLife"; }));
         var exploration = Library<ExplorationLibrary>(config);
         exploration.roomIcoFight = Host.Prefab("RoomIcoFight", typeof(RoomTilePreviewIcon));
         Blank.Fill(exploration.roomIcoFight.GetComponent<RoomTilePreviewIcon>(), exploration.roomIcoFight);
@@ -223,7 +226,7 @@ public static class DungeonScenes
         }
         SaveTable(config, new UnityEngine.Object[] { shape, mechanicusLibrary.techpriestDefaultData, (Skill)Blank.Get(mechanicusLibrary.techpriestDefaultData, "skillMove") }
             .Concat(players).Concat(new[] { GetEvent(events, "startEvents"), door, GetEvent(events, "fightEvents"), cache })
-            .Concat(missions).Concat(mechanicusLibrary.newGameTechpriests).Concat((IEnumerable<UnityEngine.Object>)Blank.Get(mechanicusLibrary, "techpriestInfos")));
+            .Concat(missions).Concat(mechanicusLibrary.canticleConfig.GetAllCanticles()).Concat(mechanicusLibrary.newGameTechpriests).Concat((IEnumerable<UnityEngine.Object>)Blank.Get(mechanicusLibrary, "techpriestInfos")));
     }
 
     /// <summary>A mesh and its renderer, with a material.</summary>

@@ -25,17 +25,18 @@ public class DungeonTests
     public DungeonTests() => Game.Reset();
 
     /// <summary>
-    /// New game, then what the hub's launch does (until the hub is merged): the team and the chosen canticles deployed
-    /// on the first mission, written into the save, then the loading screen goes to the dungeon; steps until idle.
+    /// New game, then what the hub's launch does (until the hub is merged): the team and the owned canticles deployed
+    /// on the first mission (or the last), written into the save, then the loading screen goes to the dungeon; steps until idle.
     /// </summary>
-    static Mission ToDungeon(bool lastMission = false, List<Canticle> canticles = null)
+    static Mission ToDungeon(bool lastMission = false)
     {
         Game.ToMainMenu();
         Game.Click("NewGame");
         Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("01_Intro").isLoaded));
         var mission = lastMission ? AssetLibrary.Get<StoryLibrary>().lordSzaregonMission : AssetLibrary.Get<MissionLibrary>().missions.GetFirstMission();
         var troops = SaveManager.Get().dataArk.team.techpriestsData.ConvertAll(t => (EntityData)t);
-        SaveManager.Get().dataArk.currentDeployment = new Deployment(troops, canticles ?? new List<Canticle>(), mission);
+        var canticles = SaveManager.Get().dataArk.canticles.owneds.ToList();
+        SaveManager.Get().dataArk.currentDeployment = new Deployment(troops, canticles, mission);
         UILoading.Instance.GoTo(GameStateConfig.dungeon);
         var loading = ((GameObject)Blank.Get(UILoading.Instance, "container"));
         Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploIdle && InputManager.GetAllContexts()[0] is InputContextExploIdle && !loading.activeSelf), "exploration idle not reached");
@@ -126,5 +127,25 @@ public class DungeonTests
 
         Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("Ending_Illustration_Scaevola_Victorious").isLoaded), "no ending");
         Assert.False(SceneManager.GetSceneByName("Exploration").isLoaded);
+    }
+
+    [Fact]
+    public void The_deployed_canticle_is_offered_from_the_exploration_and_the_view_closes_back_to_idle()
+    {
+        ToDungeon();
+        var canticle = Assert.Single(DungeonManager.canticles);
+        Assert.Equal(CANTICLE.LITANY_OF_LIFE, canticle.type);
+        var open = Object.FindObjectsOfType<UIExploCanticle>().Single().GetComponent<UIStateButton>();
+        var click = new UnityEngine.EventSystems.PointerEventData(null);
+        open.OnPointerEnter(click);
+        open.OnPointerDown(click);
+        open.OnPointerUp(click);
+        Assert.True(Game.StepUntil(() => Object.FindObjectsOfType<UICanticlesBtnChoose>().Length > 0), "no canticle offered");
+        Assert.Equal(canticle, Blank.Get(Object.FindObjectsOfType<UICanticlesBtnChoose>().Single(), "canticle"));
+        Assert.IsType<TaskExploCanticleView>(BlackboxManager.GetCurrentTask());
+
+        ((UICanticlesBtnToggleVisibility)Blank.Get(UIManager.GetUI<UICanticles>(), "btnClose")).OnClick();
+        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploIdle && InputManager.GetAllContexts()[0] is InputContextExploIdle));
+        Assert.Empty(DungeonManager.canticlesUsed);
     }
 }
