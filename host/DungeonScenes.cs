@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Mechanicus.ArkMechanicus.Libraries;
 using Mechanicus.ArkMechanicus.UI;
 using Mechanicus.Data.Canticles;
@@ -135,7 +136,7 @@ public static class DungeonScenes
     static void Prefabs(Component element)
     {
         for (var t = element.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
-            foreach (var f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+            foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
             {
                 if (!typeof(Component).IsAssignableFrom(f.FieldType) || !(f.Name.StartsWith("pr") || f.Name.ToLower().Contains("prefab"))) continue;
                 var prefab = Host.Prefab(f.Name, f.FieldType);
@@ -157,7 +158,8 @@ public static class DungeonScenes
 
     /// <summary>
     /// The dungeon's data in the Config scene's libraries: the two sides, the map's shapes and tiles, the mission
-    /// events (start, opened door, a fight), the mission's primary objective, the techpriests' skills, one canticle.
+    /// events (start, opened door, a fight, the objective's), the missions' primary objective, what the first awakening
+    /// level brings, one canticle, the techpriest's entity and skills; and the asset table that saves name them through.
     /// </summary>
     public static void Data(GameObject config)
     {
@@ -259,8 +261,9 @@ public static class DungeonScenes
     static void Info(Skill skill) => ((SkillBehaviourInfo)Blank.Get(skill, "info")).info = new SkillInfoDefault();
 
     /// <summary>
-    /// PROVISIONAL hub data, until the hub's data is merged (the lead folds it in there): the mission that the
-    /// deployment launches, with its seed, and the techpriest model that the customization builds.
+    /// PROVISIONAL hub data, until the hub's data is merged (the lead folds it in there): the missions that a deployment
+    /// launches (the first one and the story's last one), with their seed, their sector, and the techpriest model that
+    /// the customization builds.
     /// </summary>
     static List<Mission> ProvisionalHubData(GameObject config)
     {
