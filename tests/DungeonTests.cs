@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Linq;
 using Mechanicus.ArkMechanicus.Entities;
 using Mechanicus.Config;
@@ -26,7 +25,7 @@ public class DungeonTests
 
     /// <summary>
     /// New game, then what the hub's launch does (until the hub is merged): the team and the owned canticles deployed
-    /// on the first mission (or the last), written into the save, then the loading screen goes to the dungeon; steps until idle.
+    /// on the first mission (or the last), then the loading screen goes to the dungeon; steps until idle.
     /// </summary>
     static Mission ToDungeon(bool lastMission = false)
     {
@@ -38,7 +37,7 @@ public class DungeonTests
         var canticles = SaveManager.Get().dataArk.canticles.owneds.ToList();
         SaveManager.Get().dataArk.currentDeployment = new Deployment(troops, canticles, mission);
         UILoading.Instance.GoTo(GameStateConfig.dungeon);
-        var loading = ((GameObject)Blank.Get(UILoading.Instance, "container"));
+        var loading = (GameObject)Blank.Get(UILoading.Instance, "container");
         Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploIdle && InputManager.GetAllContexts()[0] is InputContextExploIdle && !loading.activeSelf), "exploration idle not reached");
         return mission;
     }
