@@ -26,6 +26,7 @@ public static class Scenes
         int layer = 8;
         foreach (var name in Enum.GetNames(typeof(EngineConfig.ENVIRONMENT)).Skip(1).Concat(Enum.GetNames(typeof(EngineConfig.UNITY_LAYERS))))
             if (LayerMask.NameToLayer(name) < 0) Host.NameLayer(layer++, name);
+        DungeonScenes.Register();
     }
 
     /// <summary>
@@ -68,6 +69,7 @@ public static class Scenes
             if (c is StoryLibrary story) IntroScenes.Dialogues(story);
         }
         Blank.Child(root, "I2LocalizationConfig").AddComponent<Mechanicus.Config.I2Localization.I2LocalizationConfig>();
+        DungeonScenes.Data(root);
         var loading = Blank.Child(root, "UILoading").AddComponent<UILoading>();
         Blank.Fill(loading, loading.gameObject);
     }

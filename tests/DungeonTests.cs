@@ -1,0 +1,150 @@
+using System.Linq;
+using Mechanicus.ArkMechanicus.Entities;
+using Mechanicus.Config;
+using Mechanicus.Data.Canticles;
+using Mechanicus.Data.Libraries;
+using Mechanicus.Data.Missions;
+using Mechanicus.Dungeon.Blackbox;
+using Mechanicus.Dungeon.Blackbox.Tasks;
+using Mechanicus.Dungeon.Data.Level;
+using Mechanicus.Dungeon.Entities;
+using Mechanicus.Dungeon.Input;
+using Mechanicus.Dungeon.UI;
+using Mechanicus.Saves;
+using Mechanicus.UI.Window;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.StandIn;
+using Xunit;
+using ZenveVik.AssetLibrary;
+using ZenveVik.Inputs;
+
+public class DungeonTests
+{
+    public DungeonTests() => Game.Reset();
+
+    /// <summary>
+    /// New game, then what the hub's launch does (until the hub is merged): the team and the owned canticles deployed
+    /// on the first mission (or the last), then the loading screen goes to the dungeon; steps until idle.
+    /// </summary>
+    static Mission ToDungeon(bool lastMission = false)
+    {
+        Game.ToMainMenu();
+        Game.Click("NewGame");
+        Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("01_Intro").isLoaded));
+        var mission = lastMission ? AssetLibrary.Get<StoryLibrary>().lordSzaregonMission : AssetLibrary.Get<MissionLibrary>().missions.GetFirstMission();
+        var troops = SaveManager.Get().dataArk.team.techpriestsData.ConvertAll(t => (EntityData)t);
+        var canticles = SaveManager.Get().dataArk.canticles.owneds.ToList();
+        SaveManager.Get().dataArk.currentDeployment = new Deployment(troops, canticles, mission);
+        UILoading.Instance.GoTo(GameStateConfig.dungeon);
+        var loading = (GameObject)Blank.Get(UILoading.Instance, "container");
+        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploIdle && InputManager.GetAllContexts()[0] is InputContextExploIdle && !loading.activeSelf), "exploration idle not reached");
+        return mission;
+    }
+
+    [Fact]
+    public void Launch_generates_the_seeded_dungeon_spawns_the_team_in_the_start_room_and_waits_for_the_player()
+    {
+        var mission = ToDungeon();
+        Assert.Equal(mission, DungeonManager.mission);
+        Assert.Equal(mission.seed, DungeonManager.missionSeed);
+        Assert.Equal(mission.minNbRooms, DungeonManager.map.GetRoomTiles().Count());
+        var team = DungeonManager.GetAllMechanicusPlayableNotDead().ToList();
+        Assert.Equal(SaveManager.Get().dataArk.team.techpriestsData.Count, team.Count);
+        Assert.Equal(DungeonManager.map.GetStartRoom().GetPosition(), DungeonManager.GetMechanicus().data.room);
+        Assert.True(SceneManager.GetSceneByName("DungeonUI").isLoaded);
+    }
+
+    [Fact]
+    public void Evacuation_from_the_pause_menu_returns_to_the_ship_with_the_failed_mission_saved()
+    {
+        ToDungeon();
+        Host.SetKey(KeyCode.Escape, true);
+        Game.Steps(1);
+        Host.SetKey(KeyCode.Escape, false);
+        Game.Steps(30);
+        var pause = UIManager.windowManager.GetWindow<UIWindowMenuPauseDungeon>();
+        Assert.True(pause.gameObject.activeSelf);
+        pause.BtnBackShip();
+        Game.Steps(30);
+        UIManager.windowManager.GetWindow<UIWindowWarning>().BtnValidate();
+
+        Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("ArkGlobal").isLoaded));
+        Assert.False(SceneManager.GetSceneByName("Exploration").isLoaded);
+        Assert.True(SaveManager.Get().IsState(SaveState.Data.STATE.ARK_MECHANICUS));
+        Assert.Equal(MissionData.MISSION_STATE.FAILED, SaveManager.Get().dataArk.currentDeployment.missionState);
+    }
+
+    /// <summary>Clicks the room the team can go to; its event opens; the player takes its first choice.</summary>
+    static RoomTile EnterNextRoomAndChoose()
+    {
+        var next = DungeonManager.map.GetRoomTiles().Single(r => r.CanInteract());
+        var trigger = next.GetComponentInChildren<RoomTrigger>();
+        trigger.OnMouseDown();
+        trigger.OnMouseUpAsButton();
+        Assert.True(Game.StepUntil(() => Object.FindObjectsOfType<UIExploEventActionText>().Length > 0), "the room's event did not open");
+        Assert.Equal(next.GetPosition(), DungeonManager.GetMechanicus().data.room);
+        var choice = Object.FindObjectsOfType<UIExploEventActionText>().Single();
+        var click = new UnityEngine.EventSystems.PointerEventData(null);
+        choice.OnPointerEnter(click);
+        choice.OnPointerDown(click);
+        choice.OnPointerUp(click);
+        return next;
+    }
+
+    [Fact]
+    public void Exploration_goes_to_the_next_room_plays_its_event_and_its_choice_wakes_the_necrons()
+    {
+        ToDungeon();
+        var start = DungeonManager.map.GetStartRoom();
+        var room = EnterNextRoomAndChoose();
+        Assert.Contains(room.GetPosition(), DungeonManager.GetMechanicus().data.visitedRooms);
+        Assert.True(Game.StepUntil(() => InputManager.GetAllContexts()[0] is InputContextUINecronAwakening), "no awakening");
+        Assert.Equal(2 + 5, DungeonManager.dungeonAwakeGauge.GetAwakeValue());
+        Assert.Equal(AWAKE_LEVEL.LEVEL_1, DungeonManager.dungeonAwakeGauge.GetCurrentAlarmLevel());
+        Assert.NotNull(DungeonManager.GetDungeonModifier(AWAKE_LEVEL.LEVEL_1));
+
+        UIManager.GetUI<UINecronAwakening>().OnClickContinue();
+        // The event was the mission's objective: the mission is won.
+        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploVictory));
+        Assert.NotEqual(start.GetPosition(), DungeonManager.GetMechanicus().data.room);
+    }
+
+    [Fact]
+    public void Winning_the_last_mission_plays_its_ending()
+    {
+        ToDungeon(lastMission: true);
+        EnterNextRoomAndChoose();
+        Assert.True(Game.StepUntil(() => InputManager.GetAllContexts()[0] is InputContextUINecronAwakening));
+        UIManager.GetUI<UINecronAwakening>().OnClickContinue();
+        Assert.True(Game.StepUntil(() => Object.FindObjectsOfType<UIExploEventActionTextEnd>().Length > 0), "no mission end message");
+        var end = Object.FindObjectsOfType<UIExploEventActionTextEnd>().Single();
+        var click = new UnityEngine.EventSystems.PointerEventData(null);
+        end.OnPointerEnter(click);
+        end.OnPointerDown(click);
+        end.OnPointerUp(click);
+
+        Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("Ending_Illustration_Scaevola_Victorious").isLoaded), "no ending");
+        Assert.False(SceneManager.GetSceneByName("Exploration").isLoaded);
+    }
+
+    [Fact]
+    public void The_deployed_canticle_is_offered_from_the_exploration_and_the_view_closes_back_to_idle()
+    {
+        ToDungeon();
+        var canticle = Assert.Single(DungeonManager.canticles);
+        Assert.Equal(CANTICLE.LITANY_OF_LIFE, canticle.type);
+        var open = Object.FindObjectsOfType<UIExploCanticle>().Single().GetComponent<UIStateButton>();
+        var click = new UnityEngine.EventSystems.PointerEventData(null);
+        open.OnPointerEnter(click);
+        open.OnPointerDown(click);
+        open.OnPointerUp(click);
+        Assert.True(Game.StepUntil(() => Object.FindObjectsOfType<UICanticlesBtnChoose>().Length > 0), "no canticle offered");
+        Assert.Equal(canticle, Blank.Get(Object.FindObjectsOfType<UICanticlesBtnChoose>().Single(), "canticle"));
+        Assert.IsType<TaskExploCanticleView>(BlackboxManager.GetCurrentTask());
+
+        ((UICanticlesBtnToggleVisibility)Blank.Get(UIManager.GetUI<UICanticles>(), "btnClose")).OnClick();
+        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploIdle && InputManager.GetAllContexts()[0] is InputContextExploIdle));
+        Assert.Empty(DungeonManager.canticlesUsed);
+    }
+}
