@@ -19,6 +19,8 @@ namespace UnityEngine
         {
             if (m_Instanced) return;
             m_Instanced = true;
+            // A renderer whose material the scene would have set gets the default material's instance.
+            if (m_Shared.Length == 0) m_Shared = new[] { new Material((Shader)null) { name = "Default-Material" } };
             for (int i = 0; i < m_Shared.Length; i++)
                 if (m_Shared[i] != null) m_Shared[i] = new Material(m_Shared[i]) { name = m_Shared[i].name + " (Instance)" };
         }

@@ -1,0 +1,210 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Mechanicus.ArkMechanicus;
+using Mechanicus.ArkMechanicus.UI;
+using Mechanicus.Data.Customizations;
+using Mechanicus.Data.Libraries;
+using Mechanicus.Data.Missions;
+using Mechanicus.Dungeon.UI;
+using Mechanicus.Saves;
+using Mechanicus.UI.Window;
+using UnityEngine;
+using UnityEngine.StandIn;
+using UnityEngine.UI;
+using ZenveVik.AssetLibrary;
+using Object = UnityEngine.Object;
+
+/// <summary>
+/// The hub's scenes (ArkGlobal: the ship's four sectors; ArkUI: the hub's windows and pop-ups) and the plainest hub
+/// data in the Config scene's libraries: one mission with its giver, its sector, a techpriest model, an XP table.
+/// </summary>
+public static class HubScenes
+{
+    public static void Register()
+    {
+        Host.RegisterScene("ArkGlobal", ArkGlobal);
+        Host.RegisterScene("ArkUI", ArkUI);
+    }
+
+    static T Add<T>(GameObject parent, string name) where T : Component => Blank.Child(parent, name).AddComponent<T>();
+
+    /// <summary>Blank.Fill on every component under the roots, so components added by Fill get their fields too.</summary>
+    static void FillAll(params GameObject[] roots)
+    {
+        for (int pass = 0; pass < 3; pass++)
+            foreach (var root in roots)
+                foreach (var c in root.GetComponentsInChildren<MonoBehaviour>(true)) Blank.Fill(c, c.gameObject);
+    }
+
+    /// <summary>ArkMechanicusManager (with its AudioSource) and its four sectors, each with its camera.</summary>
+    static void ArkGlobal()
+    {
+        var root = new GameObject("ArkMechanicus");
+        root.AddComponent<AudioSource>();
+        root.AddComponent<ArkMechanicusManager>();
+        var mission = Add<ArkMechSectorMission>(root, "SectorMission");
+        var cameras = Blank.Child(mission.gameObject, "CameraContainer");
+        Blank.Child(cameras, "Camera").AddComponent<Camera>();
+        Blank.Set(mission, "goCameraContainer", cameras);
+        var hologram = Add<HUDArkMechMissionHologram>(mission.gameObject, "Hologram");
+        var planet = Blank.Child(hologram.gameObject, "planet");
+        planet.AddComponent<MeshRenderer>();
+        Blank.Set(hologram, "planet", planet);
+        Add<HUDArkMechMissionArvusLighter>(mission.gameObject, "ArvusLighter");
+        var team = Add<ArkMechSectorTeam>(root, "SectorTeam");
+        foreach (var sector in new Component[] { Add<ArkMechSectorShop>(root, "SectorShop"), team, Add<ArkMechSectorCustomization>(root, "SectorCustomization") })
+            Blank.Child(sector.gameObject, "Camera").AddComponent<Camera>();
+        for (int i = 0; i < 4; i++)
+        {
+            var slot = Add<ArkMechTeamSlot>(team.gameObject, "TeamSlot" + i);
+            Add<HUDArkMechTeamSlotButton>(slot.gameObject, "SlotButton");
+            team.teamSlots.Add(slot);
+        }
+        FillAll(root);
+    }
+
+    /// <summary>
+    /// UIArkMechanicus with its sector windows (the mission window with its giver button and deployment window), its nav
+    /// under the HUD (a pause button beside it), story manager, tutorial launcher, camera, resources, techpriest bar and
+    /// awakening gauge; the tutorial story pop-up; UIArkMechanicusWindow with its window manager's windows.
+    /// </summary>
+    static void ArkUI()
+    {
+        var root = new GameObject("UIArkMechanicus");
+        var ui = root.AddComponent<UIArkMechanicus>();
+        var hud = new GameObject("HUD");
+        Blank.Set(ui, "HUD", hud);
+
+        var missionWindow = Add<UIArkMechWindowMission>(root, "WindowMission");
+        var giverButton = new GameObject("GiverButton", typeof(RectTransform)).AddComponent<UIArkMechMissionGiverButton>();
+        giverButton.transform.SetParent(missionWindow.transform, false);
+        giverButton.missionGiver = AssetLibrary.Get<MissionLibrary>().missions.GetFirstMission().missionGiver;
+        Blank.Set(missionWindow, "missionGiverButtons", new List<UIArkMechMissionGiverButton> { giverButton });
+        var giverText = Add<TMPro.TextMeshProUGUI>(missionWindow.gameObject, "CharacterText");
+        giverText.gameObject.AddComponent<UIArkMechProgressiveTextMeshPro>();
+        Blank.Set(missionWindow, "uiCharacterText", giverText);
+        var deployment = missionWindow.deploymentWindow = Add<UIArkMechWindowDeployment>(missionWindow.gameObject, "Deployment");
+        Add<UIArkMechDeployMissionPreview>(deployment.gameObject, "MissionPreview");
+        var info = Add<UIPanel>(deployment.gameObject, "EntityInfoPanel");
+        info.gameObject.AddComponent<UIArkMechEntityInfo>();
+        info.gameObject.AddComponent<UIArkMechTroopInfo>();
+        Blank.Set(deployment, "entityInfoPanel", info);
+        info.gameObject.SetActive(false); // closed until an entity is shown
+        Add<UIArkMechWindowShop>(root, "WindowShop");
+        Add<UIArkMechWindowTeam>(root, "WindowTeam");
+        Add<UIArkMechWindowCustomization>(root, "WindowCustomization");
+
+        // The nav sits under the HUD: UIArkMechanicus's Start hides its own direct children.
+        var nav = Add<UIArkMechNav>(hud, "Nav");
+        nav.btnMission = NavButton(nav.gameObject, UIArkMechNav.NAV_SECTOR.MISSION);
+        nav.btnShop = NavButton(nav.gameObject, UIArkMechNav.NAV_SECTOR.SHOP);
+        nav.btnTeam = NavButton(nav.gameObject, UIArkMechNav.NAV_SECTOR.TEAM);
+        Blank.Set(ui, "refUiNav", nav);
+        Blank.Set(ui, "navButtonDefault", nav.btnMission);
+
+        var storyManager = Add<UIArkMechStoryManager>(root, "StoryManager");
+        Story(storyManager.gameObject, typeof(StoryManager));
+        Blank.Set(ui, "refStoryManager", storyManager);
+        Blank.Set(ui, "refTutoLauncher", Add<TutoLauncher>(root, "TutoLauncher"));
+        var camera = Add<UIArkMechCamera>(root, "UICamera");
+        camera.gameObject.AddComponent<UIPostFX>();
+        Blank.Set(ui, "refUiCamera", camera);
+        Blank.Set(ui, "refUiResources", Add<UIArkMechResources>(root, "Resources"));
+        Blank.Set(ui, "refUiTechpriestMission", Add<UIArkMechTechpriestMission>(root, "TechpriestMission"));
+        Blank.Set(ui, "awakeningGauge", Add<UIArkMechAwakeningGauge>(root, "AwakeningGauge"));
+
+        var tuto = new GameObject("UITutoStory");
+        Story(tuto, typeof(UITutoStoryManager));
+
+        var popupsRoot = new GameObject("UIArkMechanicusWindow");
+        var popups = popupsRoot.AddComponent<UIArkMechanicusWindow>();
+        Blank.Fill(popups, popupsRoot);
+        var container = (Component)Blank.Get(popups.windowManager, "windowContainer");
+        foreach (var w in new[] { typeof(UIWindowMenuPause), typeof(UIWindowSaveGame), typeof(UIWindowLoadGame), typeof(UIWindowSettings), typeof(UIArkMechRewardWindow),
+                                  typeof(UIWindowSector), typeof(UIWindowCanticleUnlock), typeof(UIWindowWarning), typeof(UIWindowInfo) })
+            Blank.Child(container.gameObject, w.Name).AddComponent(w);
+        var pause = Blank.Child(hud, "PauseButton").AddComponent<Button>();
+        pause.onClick.AddListener(popups.OpenMenuPause);
+
+        FillAll(root, hud, tuto, popupsRoot);
+        // A blueprint tile shows the blueprint its window hands it, none before.
+        foreach (var tile in popupsRoot.GetComponentsInChildren<UIBlueprint>(true).Concat(root.GetComponentsInChildren<UIBlueprint>(true))) tile.Blueprint = null;
+    }
+
+    static UIArkMechNavButton NavButton(GameObject nav, UIArkMechNav.NAV_SECTOR sector)
+    {
+        var go = Blank.Child(nav, sector.ToString());
+        Blank.Child(go, "Rollover").AddComponent<Image>();
+        Blank.Child(go, "Label").AddComponent<TMPro.TextMeshProUGUI>().text = sector.ToString();
+        var button = go.AddComponent<UIArkMechNavButton>();
+        button.navSector = sector;
+        return button;
+    }
+
+    /// <summary>A story manager of that type with its message (a progressive text) and its continue button, which validates.</summary>
+    static StoryManager Story(GameObject owner, Type type)
+    {
+        var go = Blank.Child(owner, type.Name);
+        var story = (StoryManager)go.AddComponent(type);
+        var message = Add<UIStoryMessage>(go, "UIStoryMessage");
+        message.text = Add<UIArkMechProgressiveTextMeshPro>(message.gameObject, "Text");
+        Blank.Set(story, "uiStoryMessage", message);
+        var button = Add<Button>(go, "btnContinue");
+        button.onClick.AddListener(story.Validate);
+        Blank.Set(story, "btnContinue", button);
+        return story;
+    }
+
+    /// <summary>
+    /// The plainest hub data, in the libraries the Config scene holds: one mission given by one character, with a seed
+    /// (EKROPIS, whose sector config is in the pool), ...
+    /// </summary>
+    public static void Data(GameObject config)
+    {
+        var missions = config.GetComponentInChildren<MissionLibrary>(true);
+        var mechanicus = config.GetComponentInChildren<MechanicusLibrary>(true);
+        var story = config.GetComponentInChildren<StoryLibrary>(true);
+
+        var giver = Host.Asset<Character>("Giver", c => Blank.Fill(c, null));
+        var mission = Host.Asset<Mission>("Mission", m => { Blank.Fill(m, null); m.missionGiver = giver; m.tileset = Mechanicus.Dungeon.Data.Level.Room.TILESET.EKROPIS; m.overrideSeed = true; m.seed = 1; });
+        ((IList)Blank.Get(missions.missions, "missions")).Add(mission);
+        mechanicus.ekropisSector.sector = mission.tileset;
+        ((IList)Blank.Get(mechanicus, "sectorConfigs")).Add(mechanicus.ekropisSector);
+        ((IList)Blank.Get(mechanicus.techpriestXpConfig, "values")).Add(100);
+
+        // The techpriest model: a prefab with an Animator, each slot and backpack under its own SLOT, none with items.
+        var model = Host.Prefab("TechpriestModel", typeof(Animator)).AddComponent<CustomizationTechpriestModel>();
+        Blank.Fill(model, null);
+        foreach (var (field, slot) in new[] { ("head", SLOT.HEAD), ("arm", SLOT.ARMS), ("torso", SLOT.TORSO), ("leg", SLOT.LEGS), ("tentacleLeft", SLOT.TENTACLE_LEFT),
+                                             ("tentacleRight", SLOT.TENTACLE_RIGHT), ("weaponLeft", SLOT.WEAPON_LEFT), ("weaponRight", SLOT.WEAPON_RIGHT), ("hands", SLOT.HANDS) })
+            ((CustomizationTechpriestModelSlot)Blank.Get(model, field)).slot = slot;
+        var backpack = Blank.Get(model, "backpack");
+        foreach (var (field, slot) in new[] { ("backpack1", SLOT.BACKPACK_1), ("backpack2", SLOT.BACKPACK_2), ("backpack3", SLOT.BACKPACK_3) })
+            ((CustomizationTechpriestModelBackpackItem)Blank.Get(backpack, field)).backpackNumber = slot;
+        ((IDictionary)Blank.Get(mechanicus.customizationTechpriest, "templates"))[CustomizationTechpriest.MODEL.NORMAL] = model;
+
+        foreach (var dialog in new[] { story.arkMech01Intro, story.arkMech02Intro })
+            dialog.messages.Add(new StoryManager.StoryMessage { character = giver, name = giver.name, text = dialog.name });
+
+        // The asset registry that saves refer to their assets by: every data asset the libraries reach, by a guid.
+        var registry = Blank.Child(config, "SaveDataBaseObject").AddComponent<SaveDataBaseObject>();
+        var refs = (List<SaveDataBaseObject.RefObject>)Blank.Get(registry, "refObjects");
+        var seen = new HashSet<object>(ReferenceEqualityComparer.Instance);
+        foreach (var library in config.GetComponentsInChildren<AssetLibrary>(true)) Reach(library, seen, refs);
+    }
+
+    static void Reach(object value, HashSet<object> seen, List<SaveDataBaseObject.RefObject> refs)
+    {
+        if (value == null || value is string || value.GetType().IsPrimitive || value.GetType().IsEnum || value is Object o && o == null || !seen.Add(value)) return;
+        if (value is ScriptableObject asset)
+            refs.Add(new SaveDataBaseObject.RefObject { guid = refs.Count.ToString(), path = asset.name, type = asset.GetType().ToString(), refObj = asset });
+        else if (value is Object && !(value is AssetLibrary)) return;
+        if (value is IEnumerable items && !(value is IDictionary)) { foreach (var item in items) Reach(item, seen, refs); return; }
+        for (var t = value.GetType(); t != null && t.Assembly != typeof(Object).Assembly && t != typeof(object); t = t.BaseType)
+            foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                if (!f.FieldType.IsValueType) Reach(f.GetValue(value), seen, refs);
+    }
+}
