@@ -4,10 +4,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using Mechanicus.ArkMechanicus;
+using Mechanicus.ArkMechanicus.Libraries;
 using Mechanicus.ArkMechanicus.UI;
 using Mechanicus.Data.Customizations;
 using Mechanicus.Data.Libraries;
 using Mechanicus.Data.Missions;
+using Mechanicus.Dungeon.Data.Skills;
+using Mechanicus.Dungeon.HUD;
 using Mechanicus.Dungeon.UI;
 using Mechanicus.Saves;
 using Mechanicus.UI.Window;
@@ -92,6 +95,11 @@ public static class HubScenes
         info.gameObject.AddComponent<UIArkMechEntityInfo>();
         info.gameObject.AddComponent<UIArkMechTroopInfo>();
         Blank.Set(deployment, "entityInfoPanel", info);
+        var deployButton = Add<Button>(deployment.gameObject, "DeployButton").gameObject.AddComponent<UIButtonGreen>();
+        Blank.Set(deployment, "deployButton", deployButton);
+        var army = Add<UIPrefabContainer>(deployment.gameObject, "Army"); // the bar of deployed units
+        for (int i = 0; i < 8; i++) Add<UIArkMechWindowDeployUnit>(army.gameObject, "Unit" + i);
+        Blank.Set(deployment, "armyContainer", army);
         info.gameObject.SetActive(false); // closed until an entity is shown
         Add<UIArkMechWindowShop>(root, "WindowShop");
         Add<UIArkMechWindowTeam>(root, "WindowTeam");
@@ -105,11 +113,13 @@ public static class HubScenes
         Blank.Set(ui, "refUiNav", nav);
         Blank.Set(ui, "navButtonDefault", nav.btnMission);
 
-        var storyManager = Add<UIArkMechStoryManager>(root, "StoryManager");
+        // The story manager, tutorial launcher and camera, which UIArkMechanicus's Awake switches on, sit beside it.
+        var overlay = new GameObject("UIArkMechOverlay");
+        var storyManager = Add<UIArkMechStoryManager>(overlay, "StoryManager");
         Story(storyManager.gameObject, typeof(StoryManager));
         Blank.Set(ui, "refStoryManager", storyManager);
-        Blank.Set(ui, "refTutoLauncher", Add<TutoLauncher>(root, "TutoLauncher"));
-        var camera = Add<UIArkMechCamera>(root, "UICamera");
+        Blank.Set(ui, "refTutoLauncher", Add<TutoLauncher>(overlay, "TutoLauncher"));
+        var camera = Add<UIArkMechCamera>(overlay, "UICamera");
         camera.gameObject.AddComponent<UIPostFX>();
         Blank.Set(ui, "refUiCamera", camera);
         Blank.Set(ui, "refUiResources", Add<UIArkMechResources>(root, "Resources"));
@@ -129,7 +139,12 @@ public static class HubScenes
         var pause = Blank.Child(hud, "PauseButton").AddComponent<Button>();
         pause.onClick.AddListener(popups.OpenMenuPause);
 
-        FillAll(root, hud, tuto, popupsRoot);
+        FillAll(root, hud, overlay, tuto, popupsRoot);
+        // The scene's button events: a giver's portrait shows its missions, the mission detail's button opens the
+        // deployment, the deployment's button deploys.
+        giverButton.PressedEvent.AddListener(() => missionWindow.SelectMissionGiver(giverButton.missionGiver));
+        ((UIStateButton)Blank.Get(missionWindow.missionWindow, "missionSelectButton")).PressedEvent.AddListener(missionWindow.OpenDeploymentWindow);
+        deployButton.Button.onClick.AddListener(deployment.Deploy);
         // A blueprint tile shows the blueprint its window hands it, none before.
         foreach (var tile in popupsRoot.GetComponentsInChildren<UIBlueprint>(true).Concat(root.GetComponentsInChildren<UIBlueprint>(true))) tile.Blueprint = null;
     }
@@ -174,6 +189,18 @@ public static class HubScenes
         mechanicus.ekropisSector.sector = mission.tileset;
         ((IList)Blank.Get(mechanicus, "sectorConfigs")).Add(mechanicus.ekropisSector);
         ((IList)Blank.Get(mechanicus.techpriestXpConfig, "values")).Add(100);
+        // The new-game techpriest knows two skills (one alone counts as naked, who may not deploy).
+        for (int i = 0; i < 2; i++)
+            ((IList)Blank.Get(mechanicus.newGameTechpriests[0], "skills")).Add(Host.Asset<Skill>("Skill" + i, skill =>
+            {
+                Blank.Fill(skill, null);
+                ((SkillBehaviourInfo)Blank.Get(skill, "info")).info = new SkillInfoDefault();
+            }));
+
+        // A deployed unit's life bar: a UI prefab, with its RectTransform.
+        var life = Host.Prefab("prefabHudEntityLife", typeof(RectTransform)).AddComponent<HUDEntityLife>();
+        Blank.Fill(life, null);
+        config.GetComponentInChildren<UILibrary>(true).prefabHudEntityLife = life;
 
         // The techpriest model: a prefab with an Animator, each slot and backpack under its own SLOT, none with items.
         var model = Host.Prefab("TechpriestModel", typeof(Animator)).AddComponent<CustomizationTechpriestModel>();

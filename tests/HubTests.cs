@@ -13,11 +13,14 @@ public class HubTests
 {
     public HubTests() => Game.Reset();
 
-    /// <summary>From the start to the hub through Continue, with a hub save the game wrote (the tutorial skipped unless asked).</summary>
+    /// <summary>
+    /// From the start to the hub through Continue, with the save that New game made, written by the game (the tutorial
+    /// skipped, as the dungeon's skip does, unless asked).
+    /// </summary>
     static void ToHub(bool tutorial = false)
     {
         Game.ToMainMenu();
-        SaveManager.New();
+        Game.Click("NewGame");
         if (!tutorial) SaveManager.Get().dataArk.SkipTutorial();
         SaveManager.Save(SaveState.SAVE_DATA.ARK_MECHANICUS, SaveState.Data.TYPE.NORMAL);
         SaveManager.Unload();
@@ -28,11 +31,13 @@ public class HubTests
         Game.Steps(120);
     }
 
-    static void Click(Component c) => ExecuteClick(c.gameObject);
-    static void ExecuteClick(GameObject go)
+    /// <summary>A left click on the object, as the event system sends it: down, up, click.</summary>
+    static void Click(Component c)
     {
-        foreach (var h in go.GetComponents<IPointerClickHandler>())
-            h.OnPointerClick(new PointerEventData(null) { button = PointerEventData.InputButton.Left });
+        var e = new PointerEventData(null) { button = PointerEventData.InputButton.Left };
+        foreach (var h in c.GetComponents<IPointerDownHandler>()) h.OnPointerDown(e);
+        foreach (var h in c.GetComponents<IPointerUpHandler>()) h.OnPointerUp(e);
+        foreach (var h in c.GetComponents<IPointerClickHandler>()) h.OnPointerClick(e);
     }
 
     [Fact]
@@ -52,5 +57,23 @@ public class HubTests
             Assert.True(UIArkMechanicus.currentWindow.GetGameObject().activeInHierarchy);
             Assert.Equal(new[] { sector }, ArkMechanicusManager.GetSector<ArkMechSectorMission>().transform.parent.GetComponentsInChildren<IArkMechSector>().Where(s => s.GetGameObject().activeSelf));
         }
+    }
+
+    [Fact]
+    public void The_chosen_mission_deploys_the_techpriest_and_launches_the_dungeon()
+    {
+        ToHub();
+        var window = UIArkMechanicus.GetWindow<UIArkMechWindowMission>();
+        Click(window.GetComponentInChildren<UIArkMechMissionGiverButton>());
+        Game.Steps(30);
+        Click((Component)Blank.Get(window.missionWindow, "missionSelectButton"));
+        Game.Steps(30);
+        var techpriest = window.deploymentWindow.GetComponentsInChildren<UIArkMechDeployTechpriest>().First(t => t.Data != null);
+        Click(techpriest);
+        Click((Component)Blank.Get(window.deploymentWindow, "deployButton"));
+        Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("Exploration").isLoaded));
+        var deployment = SaveManager.Get().dataArk.currentDeployment;
+        Assert.Equal(ZenveVik.AssetLibrary.AssetLibrary.Get<Mechanicus.Data.Libraries.MissionLibrary>().missions.GetFirstMission(), deployment.Mission);
+        Assert.Equal(SaveManager.Get().dataArk.team.techpriestsData[0], deployment.Troops.Single());
     }
 }
