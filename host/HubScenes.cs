@@ -9,6 +9,7 @@ using Mechanicus.ArkMechanicus.UI;
 using Mechanicus.Data.Customizations;
 using Mechanicus.Data.Libraries;
 using Mechanicus.Data.Missions;
+using Mechanicus.Dungeon.Data.Equipments;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.HUD;
 using Mechanicus.Dungeon.UI;
@@ -101,7 +102,15 @@ public static class HubScenes
         for (int i = 0; i < 8; i++) Add<UIArkMechWindowDeployUnit>(army.gameObject, "Unit" + i);
         Blank.Set(deployment, "armyContainer", army);
         info.gameObject.SetActive(false); // closed until an entity is shown
-        Add<UIArkMechWindowShop>(root, "WindowShop");
+        // The shop: the research tiles (one weapon blueprint; the DLC's arc scourge) and the popup that buys one.
+        var shop = Add<UIArkMechWindowShop>(root, "WindowShop");
+        shop.weaponTech = Blank.Child(shop.gameObject, "WeaponTech");
+        var research = Add<UIBlueprint>(shop.weaponTech, "Blueprint");
+        shop.arcScourgeItem = Blank.Child(shop.gameObject, "ArcScourge");
+        var arcScourge = Add<UIBlueprint>(shop.arcScourgeItem, "Blueprint");
+        var popup = Add<UIArkMechShopBlueprintPopup>(shop.gameObject, "BlueprintPopup");
+        popup.buttonBuy = Add<Button>(popup.gameObject, "Buy").gameObject.AddComponent<UIButtonGreen>();
+        popup.buttonBuy.Button.onClick.AddListener(popup.OnClickBtnBuy);
         Add<UIArkMechWindowTeam>(root, "WindowTeam");
         Add<UIArkMechWindowCustomization>(root, "WindowCustomization");
 
@@ -147,6 +156,9 @@ public static class HubScenes
         deployButton.Button.onClick.AddListener(deployment.Deploy);
         // A blueprint tile shows the blueprint its window hands it, none before.
         foreach (var tile in popupsRoot.GetComponentsInChildren<UIBlueprint>(true).Concat(root.GetComponentsInChildren<UIBlueprint>(true))) tile.Blueprint = null;
+        foreach (var gauge in root.GetComponentsInChildren<UIArkMechTechpriestCustomizationGauge>(true)) gauge.prefabPlot = Plot();
+        research.Blueprint = AssetLibrary.Get<MechanicusLibrary>().weaponBlueprints[0];
+        arcScourge.Blueprint = AssetLibrary.Get<MechanicusLibrary>().arcScourgeBlueprint;
     }
 
     static UIArkMechNavButton NavButton(GameObject nav, UIArkMechNav.NAV_SECTOR sector)
@@ -157,6 +169,13 @@ public static class HubScenes
         var button = go.AddComponent<UIArkMechNavButton>();
         button.navSector = sector;
         return button;
+    }
+
+    static GameObject Plot()
+    {
+        var plot = Host.Prefab("Plot");
+        Blank.Child(plot, "Dot").AddComponent<Image>();
+        return plot;
     }
 
     /// <summary>A story manager of that type with its message (a progressive text) and its continue button, which validates.</summary>
@@ -196,6 +215,19 @@ public static class HubScenes
                 Blank.Fill(skill, null);
                 ((SkillBehaviourInfo)Blank.Get(skill, "info")).info = new SkillInfoDefault();
             }));
+
+        // One research item to buy, and the DLC's blueprint: their equipment with its behaviours (the icon a shop tile
+        // shows, the plug cost its infos show), which the library's blank fill does not reach.
+        var blueprint = Host.Asset<Blueprint>("Research", b => { Blank.Fill(b, null); b.cost = 50; b.requireBlueprint = null; });
+        mechanicus.weaponBlueprints.Add(blueprint);
+        foreach (var b in new[] { blueprint, mechanicus.arcScourgeBlueprint })
+        {
+            Blank.Set(b.GetEquipment(), "modelCustomize", new EquipmentBehaviourModelCustomizeTechpriest());
+            Blank.Fill(b.GetEquipment(), null);
+        }
+
+        // The plot an energy gauge draws one of per point: a dot with its image.
+        config.GetComponentInChildren<UILibrary>(true).prEquipmentInfos.customizationGauge.prefabPlot = Plot();
 
         // A deployed unit's life bar: a UI prefab, with its RectTransform.
         var life = Host.Prefab("prefabHudEntityLife", typeof(RectTransform)).AddComponent<HUDEntityLife>();

@@ -76,4 +76,25 @@ public class HubTests
         Assert.Equal(ZenveVik.AssetLibrary.AssetLibrary.Get<Mechanicus.Data.Libraries.MissionLibrary>().missions.GetFirstMission(), deployment.Mission);
         Assert.Equal(SaveManager.Get().dataArk.team.techpriestsData[0], deployment.Troops.Single());
     }
+
+    [Fact]
+    public void Buying_a_research_item_spends_the_resource_and_unlocks_it_and_the_DLC_item_stays_locked()
+    {
+        ToHub();
+        Click(((UIArkMechNav)Blank.Get(UIArkMechanicus.instance, "refUiNav")).btnShop);
+        Game.Steps(60);
+        var shop = UIArkMechanicus.GetWindow<UIArkMechWindowShop>();
+        var tile = shop.weaponTech.GetComponentInChildren<UIBlueprint>();
+        var owned = Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.ResourceDataOwned;
+        Assert.False(tile.Blueprint.IsUnlocked());
+        Click(tile);
+        Game.Steps(10);
+        var popup = shop.GetComponentInChildren<UIArkMechShopBlueprintPopup>();
+        Click(popup.buttonBuy);
+        Game.Steps(10);
+        Assert.True(tile.Blueprint.IsUnlocked());
+        Assert.Equal(owned - tile.Blueprint.cost, Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.ResourceDataOwned);
+        Assert.False(shop.arcScourgeItem.activeSelf);
+        Assert.False(shop.arcScourgeItem.GetComponentInChildren<UIBlueprint>(true).Blueprint.IsUnlocked());
+    }
 }

@@ -122,6 +122,7 @@ namespace Mechanicus.ArkMechanicus.UI
                 c.Initialize();
                 c.onPointerEnter = (Blueprint t) => PreviewBlueprint(t);
                 c.onPointerExit = () => UnPreviewBlueprint();
+                c.onClick = GetComponentInChildren<UIArkMechShopBlueprintPopup>(true).Show;
             }
 
             IPlatform platform = Platform.Get();
