@@ -28,6 +28,7 @@ public static class Scenes
     {
         var root = new GameObject("GameInitialize");
         var init = root.AddComponent<GameInitialize>();
+        root.AddComponent<ZenveVik.Utils.DontDestroyOnLoad>();
         var logo = Blank.Child(root, "Logo").AddComponent<GameInitializeLogo>();
         var videoObject = Blank.Child(root, "Video");
         var video = videoObject.AddComponent<GameInitializeVideo>();

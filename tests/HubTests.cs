@@ -17,11 +17,12 @@ public class HubTests
     /// From the start to the hub through Continue, with the save that New game made, written by the game (the tutorial
     /// skipped, as the dungeon's skip does, unless asked).
     /// </summary>
-    static void ToHub(bool tutorial = false)
+    static void ToHub(bool tutorial = false, System.Action play = null)
     {
         Game.ToMainMenu();
         Game.Click("NewGame");
         if (!tutorial) SaveManager.Get().dataArk.SkipTutorial();
+        play?.Invoke();
         SaveManager.Save(SaveState.SAVE_DATA.ARK_MECHANICUS, SaveState.Data.TYPE.NORMAL);
         SaveManager.Unload();
         Game.Reset(keepSaves: true);
@@ -96,5 +97,47 @@ public class HubTests
         Assert.Equal(owned - tile.Blueprint.cost, Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.ResourceDataOwned);
         Assert.False(shop.arcScourgeItem.activeSelf);
         Assert.False(shop.arcScourgeItem.GetComponentInChildren<UIBlueprint>(true).Blueprint.IsUnlocked());
+    }
+
+    [Fact]
+    public void The_pause_menu_saves_a_new_save_and_deletes_it_after_its_warning()
+    {
+        ToHub();
+        Click(GameObject.Find("HUD").transform.Find("PauseButton").GetComponent<UnityEngine.UI.Button>());
+        Game.Steps(30);
+        var windows = UIArkMechanicusWindow.instance.windowManager;
+        Assert.True(windows.GetWindow<UIWindowMenuPause>().gameObject.activeSelf);
+        windows.GetWindow<UIWindowMenuPause>().BtnSaveGame();
+        Game.Steps(30);
+        var saveWindow = windows.GetWindow<UIWindowSaveGame>();
+        Assert.True(saveWindow.gameObject.activeSelf);
+        saveWindow.OpenNewSavePopup();
+        saveWindow.saveStateNameInputField.text = "Before the mission";
+        saveWindow.saveStateNameInputField.onEndEdit.Invoke("Before the mission");
+        saveWindow.NewSave();
+        var saved = SaveManager.GetAllSaveStates().Single(s => s.data.saveStateName == "Before the mission");
+        Assert.True(System.IO.Directory.Exists(SaveUtils.GetProfilePath(saved.data.index)));
+
+        Game.Steps(5);
+        var row = ((Transform)Blank.Get(saveWindow, "containerItems")).GetComponentsInChildren<UIWindowSaveGameItem>().Single(r => Blank.Get(r, "saveState") == saved);
+        row.BtnDelete();
+        Game.Steps(30);
+        var warning = windows.GetWindow<UIWindowWarning>();
+        Assert.True(warning.gameObject.activeSelf);
+        warning.BtnValidate();
+        Game.Steps(30);
+        Assert.DoesNotContain(SaveManager.GetAllSaveStates(), s => s.data.saveStateName == "Before the mission");
+        Assert.False(System.IO.Directory.Exists(SaveUtils.GetProfilePath(saved.data.index)));
+        Assert.True(saveWindow.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void After_the_main_menu_an_achievement_unlocked_in_the_hub_reaches_the_store_client()
+    {
+        Steamworks.StoreClient.ClearAchievement(Mechanicus.Config.AchievementConfig.ACH_BASE_9.identifier);
+        // The necron countdown, which missions raise, stands at 50 in the save: the hub's return queue unlocks ACH_BASE_9.
+        ToHub(play: () => Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.OverallNecronCountdown = 50);
+        Assert.True(Steamworks.StoreClient.IsRunning);
+        Assert.True(Steamworks.StoreClient.GetAchievement(Mechanicus.Config.AchievementConfig.ACH_BASE_9.identifier));
     }
 }
