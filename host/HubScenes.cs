@@ -144,7 +144,7 @@ public static class HubScenes
         var container = (Component)Blank.Get(popups.windowManager, "windowContainer");
         foreach (var w in new[] { typeof(UIWindowMenuPause), typeof(UIWindowSaveGame), typeof(UIWindowLoadGame), typeof(UIWindowSettings), typeof(UIArkMechRewardWindow),
                                   typeof(UIWindowSector), typeof(UIWindowCanticleUnlock), typeof(UIWindowWarning), typeof(UIWindowInfo) })
-            Blank.Child(container.gameObject, w.Name).AddComponent(w);
+            Blank.Child(container.gameObject, w.Name).AddComponent(w).gameObject.AddComponent<CanvasGroup>();
         var pause = Blank.Child(hud, "PauseButton").AddComponent<Button>();
         pause.onClick.AddListener(popups.OpenMenuPause);
 
@@ -189,6 +189,8 @@ public static class HubScenes
         var button = Add<Button>(go, "btnContinue");
         button.onClick.AddListener(story.Validate);
         Blank.Set(story, "btnContinue", button);
+        // How long a sentence lasts in the language the game speaks.
+        Blank.Set(story, "config", Host.Asset<StoryMessageConfig>("StoryMessageConfig", c => c.languageSentenceLength = new Dictionary<string, float> { [I2.Loc.LocalizationManager.CurrentLanguage] = 1f }));
         return story;
     }
 

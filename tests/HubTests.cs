@@ -140,4 +140,36 @@ public class HubTests
         Assert.True(Steamworks.StoreClient.IsRunning);
         Assert.True(Steamworks.StoreClient.GetAchievement(Mechanicus.Config.AchievementConfig.ACH_BASE_9.identifier));
     }
+
+    /// <summary>The message the story manager shows, once written out; then its continue button, clicked until that message is gone.</summary>
+    static string ReadAndContinue(StoryManager story)
+    {
+        var message = (UIStoryMessage)Blank.Get(story, "uiStoryMessage");
+        Assert.True(Game.StepUntil(() => story.InProgress() && message.text.GetComponent<TMPro.TextMeshProUGUI>().text != "" && !message.InProgress()));
+        var text = message.text.GetComponent<TMPro.TextMeshProUGUI>().text;
+        var button = (UnityEngine.UI.Button)Blank.Get(story, "btnContinue");
+        Assert.True(Game.StepUntil(() => { Click(button); Game.Steps(10); return message.text.GetComponent<TMPro.TextMeshProUGUI>().text != text || !story.InProgress(); }));
+        return text;
+    }
+
+    [Fact]
+    public void A_first_visit_plays_the_hub_tutorial_dialogues_then_deploys_to_the_tutorial_mission()
+    {
+        ToHub(tutorial: true);
+        var story = UIArkMechanicus.storyManager.GetComponentInChildren<StoryManager>();
+        var library = ZenveVik.AssetLibrary.AssetLibrary.Get<Mechanicus.Data.Libraries.StoryLibrary>();
+        Assert.Equal(library.arkMech01Intro.messages[0].text, ReadAndContinue(story));
+
+        var sector = UIArkMechanicusWindow.GetWindow<UIWindowSector>();
+        Assert.True(Game.StepUntil(() => sector.gameObject.activeSelf));
+        Game.Steps(60);
+        Host.SetKey(KeyCode.Escape, true);
+        Game.Steps(1);
+        Host.SetKey(KeyCode.Escape, false);
+        Assert.Equal(library.arkMech02Intro.messages[0].text, ReadAndContinue(story));
+
+        Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("Exploration").isLoaded));
+        Assert.True(SaveManager.Get().dataArk.story.IsIntroTutorialEnded());
+        Assert.Equal(library.tutorialDungeon.mission, SaveManager.Get().dataArk.currentDeployment.Mission);
+    }
 }
