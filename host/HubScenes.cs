@@ -6,6 +6,7 @@ using System.Reflection;
 using Mechanicus.ArkMechanicus;
 using Mechanicus.ArkMechanicus.Libraries;
 using Mechanicus.ArkMechanicus.UI;
+using Mechanicus.Data.Canticles;
 using Mechanicus.Data.Customizations;
 using Mechanicus.Data.Libraries;
 using Mechanicus.Data.Missions;
@@ -206,9 +207,15 @@ public static class HubScenes
 
         var giver = Host.Asset<Character>("Giver", c => Blank.Fill(c, null));
         var mission = Host.Asset<Mission>("Mission", m => { Blank.Fill(m, null); m.missionGiver = giver; m.tileset = Mechanicus.Dungeon.Data.Level.Room.TILESET.EKROPIS; m.overrideSeed = true; m.seed = 1; });
+        // The mission it leads to, in a sector of its own, which unlocks once the first is done.
+        var next = Host.Asset<Mission>("Mission2", m => { Blank.Fill(m, null); m.missionGiver = giver; m.tileset = Mechanicus.Dungeon.Data.Level.Room.TILESET.UBJAO; m.requiredMissions.Add(mission); });
         ((IList)Blank.Get(missions.missions, "missions")).Add(mission);
+        ((IList)Blank.Get(missions.missions, "missions")).Add(next);
         mechanicus.ekropisSector.sector = mission.tileset;
         ((IList)Blank.Get(mechanicus, "sectorConfigs")).Add(mechanicus.ekropisSector);
+        ((IList)Blank.Get(mechanicus, "sectorConfigs")).Add(Host.Asset<SectorConfig>("UbjaoSector", c => { Blank.Fill(c, null); c.sector = next.tileset; }));
+        // A canticle that a mission's first steps unlock.
+        ((IList)Blank.Get(mechanicus.canticleConfig, "canticles")).Add(Host.Asset<Canticle>("Canticle", c => { Blank.Fill(c, null); c.unlockObjective = new CanticleUnlockObjectiveMove(); }));
         ((IList)Blank.Get(mechanicus.techpriestXpConfig, "values")).Add(100);
         // The new-game techpriest knows two skills (one alone counts as naked, who may not deploy).
         for (int i = 0; i < 2; i++)
@@ -249,6 +256,9 @@ public static class HubScenes
 
         foreach (var dialog in new[] { story.arkMech01Intro, story.arkMech02Intro })
             dialog.messages.Add(new StoryManager.StoryMessage { character = giver, name = giver.name, text = dialog.name });
+
+        // The delays the game's queues wait on (TimeManager.Delay), run by the one TimeManager the Config scene keeps.
+        Blank.Child(config, "TimeManager").AddComponent<ZenveVik.TimeManager.TimeManager>();
 
         // The asset registry that saves refer to their assets by: every data asset the libraries reach, by a guid.
         var registry = Blank.Child(config, "SaveDataBaseObject").AddComponent<SaveDataBaseObject>();

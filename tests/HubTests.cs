@@ -60,10 +60,9 @@ public class HubTests
         }
     }
 
-    [Fact]
-    public void The_chosen_mission_deploys_the_techpriest_and_launches_the_dungeon()
+    /// <summary>In the hub: the giver's mission chosen, the deployment opened, the first techpriest deployed; the launch.</summary>
+    static void Launch()
     {
-        ToHub();
         var window = UIArkMechanicus.GetWindow<UIArkMechWindowMission>();
         Click(window.GetComponentInChildren<UIArkMechMissionGiverButton>());
         Game.Steps(30);
@@ -73,6 +72,13 @@ public class HubTests
         Click(techpriest);
         Click((Component)Blank.Get(window.deploymentWindow, "deployButton"));
         Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("Exploration").isLoaded));
+    }
+
+    [Fact]
+    public void The_chosen_mission_deploys_the_techpriest_and_launches_the_dungeon()
+    {
+        ToHub();
+        Launch();
         var deployment = SaveManager.Get().dataArk.currentDeployment;
         Assert.Equal(ZenveVik.AssetLibrary.AssetLibrary.Get<Mechanicus.Data.Libraries.MissionLibrary>().missions.GetFirstMission(), deployment.Mission);
         Assert.Equal(SaveManager.Get().dataArk.team.techpriestsData[0], deployment.Troops.Single());
@@ -171,5 +177,43 @@ public class HubTests
         Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("Exploration").isLoaded));
         Assert.True(SaveManager.Get().dataArk.story.IsIntroTutorialEnded());
         Assert.Equal(library.tutorialDungeon.mission, SaveManager.Get().dataArk.currentDeployment.Mission);
+    }
+
+    [Fact]
+    public void Back_from_a_mission_the_reward_window_records_it_then_the_next_sector_and_a_canticle_unlock_and_the_hub_autosaves()
+    {
+        ToHub();
+        Launch();
+        // The end of the mission, as the dungeon's TaskExploGoToArkMechanicus saves it (results, stats, dungeon data
+        // dropped) and its StepUILoadingGoToArkMechanicus goes back to the hub.
+        var deployment = SaveManager.Get().dataArk.currentDeployment;
+        deployment.missionState = Mechanicus.Data.Missions.MissionData.MISSION_STATE.SUCCESS;
+        deployment.dataEarned = 40;
+        deployment.awakeGauge = new Mechanicus.Dungeon.Data.Level.DungeonAwakeGauge();
+        deployment.stats = new StatsContainer { steps = 12, discoveredRooms = 3 };
+        SaveManager.Get().dataDungeon = null;
+        Mechanicus.Dungeon.UI.UILoading.Instance.GoTo(Mechanicus.Config.GameStateConfig.meta, null);
+        Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("ArkUI").isLoaded));
+        var story = SaveManager.Get().dataArk.story;
+
+        Assert.True(Game.StepUntil(() => UIArkMechanicusWindow.instance != null && UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>() != null && UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>().gameObject.activeSelf));
+        var reward = UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>();
+        Game.Steps(300);
+        reward.Validate();
+        Assert.True(Game.StepUntil(() => !reward.gameObject.activeSelf));
+        Assert.Equal(deployment.Mission, story.GetMissionsDone().Single().mission);
+        Assert.Equal("Mission2", story.GetPendingMissions().Single().mission.name);
+
+        var canticle = UIArkMechanicusWindow.GetWindow<UIWindowCanticleUnlock>();
+        Assert.True(Game.StepUntil(() => canticle.gameObject.activeSelf));
+        Assert.Contains(SaveManager.Get().dataArk.canticles.owneds, c => c != null && c.name == "Canticle");
+        canticle.BtnValidate();
+        var sector = UIArkMechanicusWindow.GetWindow<UIWindowSector>();
+        Assert.True(Game.StepUntil(() => sector.gameObject.activeSelf));
+        sector.BtnValidate();
+        Assert.True(Game.StepUntil(() => !sector.gameObject.activeSelf));
+        Assert.Contains(story.GetUnlockedSectors(), c => c.name == "UbjaoSector");
+
+        Assert.True(Game.StepUntil(() => SaveManager.GetAllSaveStates().Any(s => s.data.type == SaveState.Data.TYPE.AUTOSAVE)));
     }
 }
