@@ -88,6 +88,8 @@ public static class Blank
         if (type.IsGenericType && (type.GetGenericTypeDefinition() == typeof(List<>) || type.GetGenericTypeDefinition() == typeof(Dictionary<,>)))
             return Activator.CreateInstance(type);
         if (type.IsAbstract || type.IsInterface || type.ContainsGenericParameters || depth == 0) return null;
+        // A field named for a prefab refers to an asset, not to a child (a container clears its children).
+        if (name.Contains("prefab", StringComparison.OrdinalIgnoreCase) || name.Length > 2 && name.StartsWith("pr") && char.IsUpper(name[2])) owner = null;
         if (type == typeof(GameObject)) return owner == null ? Host.Prefab(name) : Child(owner, name);
         if (typeof(Component).IsAssignableFrom(type))
         {

@@ -39,9 +39,9 @@ public static class HubScenes
     /// <summary>Blank.Fill on every component under the roots, so components added by Fill get their fields too.</summary>
     static void FillAll(params GameObject[] roots)
     {
-        for (int pass = 0; pass < 3; pass++)
+        for (int pass = 0; pass < 5; pass++)
             foreach (var root in roots)
-                foreach (var c in root.GetComponentsInChildren<MonoBehaviour>(true)) Blank.Fill(c, c.gameObject);
+                foreach (var c in root.GetComponentsInChildren<MonoBehaviour>(true)) Blank.Fill(c, c.gameObject, 4);
     }
 
     /// <summary>ArkMechanicusManager (with its AudioSource) and its four sectors, each with its camera.</summary>
@@ -113,7 +113,28 @@ public static class HubScenes
         popup.buttonBuy = Add<Button>(popup.gameObject, "Buy").gameObject.AddComponent<UIButtonGreen>();
         popup.buttonBuy.Button.onClick.AddListener(popup.OnClickBtnBuy);
         Add<UIArkMechWindowTeam>(root, "WindowTeam");
-        Add<UIArkMechWindowCustomization>(root, "WindowCustomization");
+        // The customization window's skill tree: one branch of one node, and the popup that learns a node's skill.
+        var customization = Add<UIArkMechWindowCustomization>(root, "WindowCustomization");
+        var tree = customization.skillTree = Add<UIArkMechSkillTree>(customization.gameObject, "SkillTree");
+        var branch = Add<UIFixedItemContainer>(tree.gameObject, "Branch");
+        branch.items = new List<UIPrefabItemContainer> { Add<UIPrefabItemContainer>(branch.gameObject, "Node") };
+        tree.branches = new List<UIFixedItemContainer> { branch };
+        // Its skills panel: each weapon slot with the button that shows the slot's skill.
+        customization.skills = Add<UISkillsMeta>(customization.gameObject, "Skills");
+        foreach (var slot in typeof(UISkills).GetFields().Where(f => f.FieldType == typeof(UIWeapon)))
+        {
+            var weapon = Add<UIWeapon>(customization.skills.gameObject, slot.Name);
+            Add<UISkillButton>(weapon.gameObject, "Button").gameObject.AddComponent<UIBtnSkillWeapon>();
+            slot.SetValue(customization.skills, weapon);
+        }
+        // A node's button: a UI prefab whose look swaps with its state.
+        var node = Host.Prefab("SkillNode", typeof(RectTransform), typeof(UISkillButton), typeof(UIStateButtonSpriteSwapEffect)).GetComponent<UISkillButton>();
+        Blank.Fill(node, null);
+        Blank.Fill(node.GetComponent<UIStateButtonSpriteSwapEffect>(), null);
+        Blank.Set(tree, "skillNodePrefab", node);
+        var learn = Add<UIPanel>(tree.gameObject, "PopupPanel");
+        Blank.Set(tree, "skillTreePopupPanel", learn);
+        Blank.Set(tree, "skillTreePopup", Add<UIArkMechSkillTreePopup>(learn.gameObject, "Popup"));
 
         // The nav sits under the HUD: UIArkMechanicus's Start hides its own direct children.
         var nav = Add<UIArkMechNav>(hud, "Nav");
@@ -158,6 +179,8 @@ public static class HubScenes
         // A blueprint tile shows the blueprint its window hands it, none before.
         foreach (var tile in popupsRoot.GetComponentsInChildren<UIBlueprint>(true).Concat(root.GetComponentsInChildren<UIBlueprint>(true))) tile.Blueprint = null;
         foreach (var gauge in root.GetComponentsInChildren<UIArkMechTechpriestCustomizationGauge>(true)) gauge.prefabPlot = Plot();
+        // A point of the cognition gauge is an image.
+        customization.skills.cognitionGauge.prCognitionItem = Host.Prefab("CognitionItem", typeof(Image)).AddComponent<UICognitionItem>();
         research.Blueprint = AssetLibrary.Get<MechanicusLibrary>().weaponBlueprints[0];
         arcScourge.Blueprint = AssetLibrary.Get<MechanicusLibrary>().arcScourgeBlueprint;
     }
@@ -171,6 +194,12 @@ public static class HubScenes
         button.navSector = sector;
         return button;
     }
+
+    static Skill Skill(string name) => Host.Asset<Skill>(name, skill =>
+    {
+        Blank.Fill(skill, null);
+        ((SkillBehaviourInfo)Blank.Get(skill, "info")).info = new SkillInfoDefault();
+    });
 
     static GameObject Plot()
     {
@@ -217,13 +246,11 @@ public static class HubScenes
         // A canticle that a mission's first steps unlock.
         ((IList)Blank.Get(mechanicus.canticleConfig, "canticles")).Add(Host.Asset<Canticle>("Canticle", c => { Blank.Fill(c, null); c.unlockObjective = new CanticleUnlockObjectiveMove(); }));
         ((IList)Blank.Get(mechanicus.techpriestXpConfig, "values")).Add(100);
-        // The new-game techpriest knows two skills (one alone counts as naked, who may not deploy).
-        for (int i = 0; i < 2; i++)
-            ((IList)Blank.Get(mechanicus.newGameTechpriests[0], "skills")).Add(Host.Asset<Skill>("Skill" + i, skill =>
-            {
-                Blank.Fill(skill, null);
-                ((SkillBehaviourInfo)Blank.Get(skill, "info")).info = new SkillInfoDefault();
-            }));
+        // The new-game techpriest knows two skills (one alone counts as naked, who may not deploy); the skill tree has
+        // one branch whose one node teaches a third.
+        for (int i = 0; i < 2; i++) ((IList)Blank.Get(mechanicus.newGameTechpriests[0], "skills")).Add(Skill("Skill" + i));
+        mechanicus.skillTreeConfig.branches.Add(new SkillTreeBranch { nodes = { new SkillTreeNodeSkill() } });
+        Blank.Set(mechanicus.skillTreeConfig.branches[0].nodes[0], "skill", Skill("TreeSkill"));
 
         // One research item to buy, and the DLC's blueprint: their equipment with its behaviours (the icon a shop tile
         // shows, the plug cost its infos show), which the library's blank fill does not reach.
@@ -235,13 +262,16 @@ public static class HubScenes
             Blank.Fill(b.GetEquipment(), null);
         }
 
-        // The plot an energy gauge draws one of per point: a dot with its image.
-        config.GetComponentInChildren<UILibrary>(true).prEquipmentInfos.customizationGauge.prefabPlot = Plot();
+        // The plot an energy gauge draws one of per point: a dot with its image; a skill's button.
+        var ui = config.GetComponentInChildren<UILibrary>(true);
+        ui.prEquipmentInfos.customizationGauge.prefabPlot = Plot();
+        ui.prBtnSkill = Host.Prefab("BtnSkill", typeof(UISkillButton), typeof(UIBtnSkillWeapon));
+        foreach (var c in ui.prBtnSkill.GetComponents<MonoBehaviour>()) Blank.Fill(c, ui.prBtnSkill);
 
         // A deployed unit's life bar: a UI prefab, with its RectTransform.
         var life = Host.Prefab("prefabHudEntityLife", typeof(RectTransform)).AddComponent<HUDEntityLife>();
         Blank.Fill(life, null);
-        config.GetComponentInChildren<UILibrary>(true).prefabHudEntityLife = life;
+        ui.prefabHudEntityLife = life;
 
         // The techpriest model: a prefab with an Animator, each slot and backpack under its own SLOT, none with items.
         var model = Host.Prefab("TechpriestModel", typeof(Animator)).AddComponent<CustomizationTechpriestModel>();

@@ -216,4 +216,39 @@ public class HubTests
 
         Assert.True(Game.StepUntil(() => SaveManager.GetAllSaveStates().Any(s => s.data.type == SaveState.Data.TYPE.AUTOSAVE)));
     }
+
+    [Fact]
+    public void A_team_slot_opens_the_customization_window_where_the_techpriest_is_renamed_and_learns_a_skill()
+    {
+        ToHub();
+        Click(((UIArkMechNav)Blank.Get(UIArkMechanicus.instance, "refUiNav")).btnTeam);
+        Game.Steps(60);
+        // Unity's message to a collider clicked with the mouse.
+        var slot = ArkMechanicusManager.GetSector<ArkMechSectorTeam>().teamSlots[0].GetComponentInChildren<HUDArkMechTeamSlotButton>();
+        typeof(HUDArkMechTeamSlotButton).GetMethod("OnMouseUpAsButton", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(slot, null);
+        Game.Steps(60);
+        var window = UIArkMechanicus.GetWindow<UIArkMechWindowCustomization>();
+        Assert.Same(window, UIArkMechanicus.currentWindow);
+        var techpriest = SaveManager.Get().dataArk.team.techpriestsData[0];
+        Assert.Same(techpriest, window.techpriestData);
+
+        var rename = window.GetComponentInChildren<UIArkMechEntityRename>();
+        rename.OnClickBtnEdit();
+        rename.inputField.text = "Faustinius";
+        rename.OnClickBtnEditValidate();
+        Assert.Equal("Faustinius", techpriest.lastname);
+        Assert.Equal(techpriest.GetName(), rename.textName.text);
+
+        window.OpenSkillTree();
+        Game.Steps(30);
+        var skills = ((System.Collections.IList)Blank.Get(techpriest, "skillsData")).Count;
+        var level = techpriest.level;
+        Click(window.skillTree.branches[0].GetComponentInChildren<UISkillButton>());
+        Game.Steps(30);
+        window.skillTree.GetComponentInChildren<UIArkMechSkillTreePopup>().OnClickBtnBuy();
+        Game.Steps(30);
+        Assert.Equal(skills + 1, ((System.Collections.IList)Blank.Get(techpriest, "skillsData")).Count);
+        Assert.Equal(1, techpriest.SkillTreeData.GetBranchData(0).GetNodeData(0).pointSpent);
+        Assert.Equal(level + 1, techpriest.level);
+    }
 }
