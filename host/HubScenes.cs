@@ -97,12 +97,13 @@ public static class HubScenes
         info.gameObject.AddComponent<UIArkMechEntityInfo>();
         info.gameObject.AddComponent<UIArkMechTroopInfo>();
         Blank.Set(deployment, "entityInfoPanel", info);
+        info.gameObject.SetActive(false); // closed until an entity is shown
         var deployButton = Add<Button>(deployment.gameObject, "DeployButton").gameObject.AddComponent<UIButtonGreen>();
         Blank.Set(deployment, "deployButton", deployButton);
         var army = Add<UIPrefabContainer>(deployment.gameObject, "Army"); // the bar of deployed units
         for (int i = 0; i < 8; i++) Add<UIArkMechWindowDeployUnit>(army.gameObject, "Unit" + i);
         Blank.Set(deployment, "armyContainer", army);
-        info.gameObject.SetActive(false); // closed until an entity is shown
+
         // The shop: the research tiles (one weapon blueprint; the DLC's arc scourge) and the popup that buys one.
         var shop = Add<UIArkMechWindowShop>(root, "WindowShop");
         shop.weaponTech = Blank.Child(shop.gameObject, "WeaponTech");
@@ -113,6 +114,7 @@ public static class HubScenes
         popup.buttonBuy = Add<Button>(popup.gameObject, "Buy").gameObject.AddComponent<UIButtonGreen>();
         popup.buttonBuy.Button.onClick.AddListener(popup.OnClickBtnBuy);
         Add<UIArkMechWindowTeam>(root, "WindowTeam");
+
         // The customization window's skill tree: one branch of one node, and the popup that learns a node's skill.
         var customization = Add<UIArkMechWindowCustomization>(root, "WindowCustomization");
         var tree = customization.skillTree = Add<UIArkMechSkillTree>(customization.gameObject, "SkillTree");
@@ -176,7 +178,7 @@ public static class HubScenes
         giverButton.PressedEvent.AddListener(() => missionWindow.SelectMissionGiver(giverButton.missionGiver));
         ((UIStateButton)Blank.Get(missionWindow.missionWindow, "missionSelectButton")).PressedEvent.AddListener(missionWindow.OpenDeploymentWindow);
         deployButton.Button.onClick.AddListener(deployment.Deploy);
-        // A blueprint tile shows the blueprint its window hands it, none before.
+        // A blueprint tile shows the blueprint its window hands it, none before; the shop's tiles show theirs.
         foreach (var tile in popupsRoot.GetComponentsInChildren<UIBlueprint>(true).Concat(root.GetComponentsInChildren<UIBlueprint>(true))) tile.Blueprint = null;
         foreach (var gauge in root.GetComponentsInChildren<UIArkMechTechpriestCustomizationGauge>(true)) gauge.prefabPlot = Plot();
         // A point of the cognition gauge is an image.
@@ -225,8 +227,10 @@ public static class HubScenes
     }
 
     /// <summary>
-    /// The plainest hub data, in the libraries the Config scene holds: one mission given by one character, with a seed
-    /// (EKROPIS, whose sector config is in the pool), ...
+    /// The plainest hub data, in the libraries the Config scene holds: one mission (seeded, in EKROPIS, whose sector
+    /// config is in the pool) given by one character, and the mission it leads to; a canticle to unlock; the XP table;
+    /// the new-game techpriest's skills, its skill tree and model; a research item to buy; one message in each hub
+    /// tutorial dialogue. Beside them the Config scene's TimeManager and the asset registry that saves refer by.
     /// </summary>
     public static void Data(GameObject config)
     {
@@ -303,7 +307,7 @@ public static class HubScenes
         if (value is ScriptableObject asset)
             refs.Add(new SaveDataBaseObject.RefObject { guid = refs.Count.ToString(), path = asset.name, type = asset.GetType().ToString(), refObj = asset });
         else if (value is Object && !(value is AssetLibrary)) return;
-        if (value is IEnumerable items && !(value is IDictionary)) { foreach (var item in items) Reach(item, seen, refs); return; }
+        if (value is IEnumerable items) { foreach (var item in items) Reach(item, seen, refs); return; }
         for (var t = value.GetType(); t != null && t.Assembly != typeof(Object).Assembly && t != typeof(object); t = t.BaseType)
             foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 if (!f.FieldType.IsValueType) Reach(f.GetValue(value), seen, refs);
