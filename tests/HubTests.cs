@@ -106,6 +106,42 @@ public class HubTests
     }
 
     [Fact]
+    public void A_research_item_costing_more_than_the_blackstone_owned_is_not_bought()
+    {
+        ToHub(play: () => Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.ResourceDataOwned = 10);
+        Click(((UIArkMechNav)Blank.Get(UIArkMechanicus.instance, "refUiNav")).btnShop);
+        Game.Steps(60);
+        var shop = UIArkMechanicus.GetWindow<UIArkMechWindowShop>();
+        var tile = shop.weaponTech.GetComponentInChildren<UIBlueprint>();
+        Click(tile);
+        Game.Steps(10);
+        var popup = shop.GetComponentInChildren<UIArkMechShopBlueprintPopup>();
+        Assert.True(popup.containerGameObject.activeSelf);
+        Assert.False(popup.buttonBuy.Button.interactable);
+        Click(popup.buttonBuy);
+        Game.Steps(10);
+        Assert.False(tile.Blueprint.IsUnlocked());
+        Assert.Equal(10, Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.ResourceDataOwned);
+    }
+
+    [Fact]
+    public void With_no_techpriest_chosen_the_deploy_button_is_disabled_and_nothing_launches()
+    {
+        ToHub();
+        var window = UIArkMechanicus.GetWindow<UIArkMechWindowMission>();
+        Click(window.GetComponentInChildren<UIArkMechMissionGiverButton>());
+        Game.Steps(30);
+        Click((Component)Blank.Get(window.missionWindow, "missionSelectButton"));
+        Game.Steps(30);
+        var deploy = (UIButton)Blank.Get(window.deploymentWindow, "deployButton");
+        Assert.False(deploy.Button.interactable);
+        Click(deploy);
+        Game.Steps(120);
+        Assert.Null(SaveManager.Get().dataArk.currentDeployment);
+        Assert.False(SceneManager.GetSceneByName("Exploration").isLoaded);
+    }
+
+    [Fact]
     public void The_pause_menu_saves_a_new_save_and_deletes_it_after_its_warning()
     {
         ToHub();
