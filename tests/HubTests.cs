@@ -15,14 +15,14 @@ public class HubTests
 
     /// <summary>
     /// From the start to the hub through Continue, with the save that New game made, written by the game (the tutorial
-    /// skipped, as the dungeon's skip does, unless asked).
+    /// skipped, as the dungeon's skip does, unless asked; what was played before it was written, if given).
     /// </summary>
-    static void ToHub(bool tutorial = false, System.Action play = null)
+    static void ToHub(bool tutorial = false, System.Action played = null)
     {
         Game.ToMainMenu();
         Game.Click("NewGame");
         if (!tutorial) SaveManager.Get().dataArk.SkipTutorial();
-        play?.Invoke();
+        played?.Invoke();
         SaveManager.Save(SaveState.SAVE_DATA.ARK_MECHANICUS, SaveState.Data.TYPE.NORMAL);
         SaveManager.Unload();
         Game.Reset(keepSaves: true);
@@ -108,7 +108,7 @@ public class HubTests
     [Fact]
     public void A_research_item_costing_more_than_the_blackstone_owned_is_not_bought()
     {
-        ToHub(play: () => Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.ResourceDataOwned = 10);
+        ToHub(played: () => Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.ResourceDataOwned = 10);
         Click(((UIArkMechNav)Blank.Get(UIArkMechanicus.instance, "refUiNav")).btnShop);
         Game.Steps(60);
         var shop = UIArkMechanicus.GetWindow<UIArkMechWindowShop>();
@@ -178,7 +178,7 @@ public class HubTests
     {
         Steamworks.StoreClient.ClearAchievement(Mechanicus.Config.AchievementConfig.ACH_BASE_9.identifier);
         // The necron countdown, which missions raise, stands at 50 in the save: the hub's return queue unlocks ACH_BASE_9.
-        ToHub(play: () => Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.OverallNecronCountdown = 50);
+        ToHub(played: () => Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.OverallNecronCountdown = 50);
         Assert.True(Steamworks.StoreClient.IsRunning);
         Assert.True(Steamworks.StoreClient.GetAchievement(Mechanicus.Config.AchievementConfig.ACH_BASE_9.identifier));
     }
@@ -216,7 +216,7 @@ public class HubTests
     }
 
     [Fact]
-    public void Back_from_a_mission_the_reward_window_records_it_then_the_next_sector_and_a_canticle_unlock_and_the_hub_autosaves()
+    public void Back_from_a_mission_the_reward_window_records_it_then_the_next_sector_and_a_canticle_unlock_and_the_hub_autosaves_as_its_pause_menu_lists()
     {
         ToHub();
         Launch();
@@ -251,6 +251,14 @@ public class HubTests
         Assert.Contains(story.GetUnlockedSectors(), c => c.name == "UbjaoSector");
 
         Assert.True(Game.StepUntil(() => SaveManager.GetAllSaveStates().Any(s => s.data.type == SaveState.Data.TYPE.AUTOSAVE)));
+        // The pause menu's save window lists the autosave, which the player may not overwrite.
+        Click(GameObject.Find("HUD").transform.Find("PauseButton").GetComponent<UnityEngine.UI.Button>());
+        Game.Steps(30);
+        UIArkMechanicusWindow.GetWindow<UIWindowMenuPause>().BtnSaveGame();
+        Game.Steps(30);
+        var row = ((Transform)Blank.Get(UIArkMechanicusWindow.GetWindow<UIWindowSaveGame>(), "containerItems")).GetComponentsInChildren<UIWindowSaveGameItem>()
+            .Single(r => ((SaveState)Blank.Get(r, "saveState")).data.type == SaveState.Data.TYPE.AUTOSAVE);
+        Assert.False(((GameObject)Blank.Get(row, "btnSave")).activeSelf);
     }
 
     [Fact]
