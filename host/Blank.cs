@@ -88,6 +88,8 @@ public static class Blank
         if (type.IsGenericType && (type.GetGenericTypeDefinition() == typeof(List<>) || type.GetGenericTypeDefinition() == typeof(Dictionary<,>)))
             return Activator.CreateInstance(type);
         if (type.IsAbstract || type.IsInterface || type.ContainsGenericParameters || depth == 0) return null;
+        // A field named for a prefab refers to an asset, not to a child (a container clears its children).
+        if (name.Contains("prefab", StringComparison.OrdinalIgnoreCase) || name.Length > 2 && name.StartsWith("pr") && char.IsUpper(name[2])) owner = null;
         if (type == typeof(GameObject)) return owner == null ? Host.Prefab(name) : Child(owner, name);
         if (typeof(Component).IsAssignableFrom(type))
         {
@@ -104,6 +106,7 @@ public static class Blank
             Fill(so, null, depth - 1);
             return so;
         }
+        if (type == typeof(Material)) return new Material((Shader)null) { name = name };
         if (typeof(Object).IsAssignableFrom(type))
         {
             try { var a = (Object)Activator.CreateInstance(type, true); a.name = name; return a; } catch { return null; }

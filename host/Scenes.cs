@@ -27,6 +27,7 @@ public static class Scenes
         foreach (var name in Enum.GetNames(typeof(EngineConfig.ENVIRONMENT)).Skip(1).Concat(Enum.GetNames(typeof(EngineConfig.UNITY_LAYERS))))
             if (LayerMask.NameToLayer(name) < 0) Host.NameLayer(layer++, name);
         DungeonScenes.Register();
+        HubScenes.Register();
     }
 
     /// <summary>
@@ -69,6 +70,7 @@ public static class Scenes
             if (c is StoryLibrary story) IntroScenes.Dialogues(story);
         }
         Blank.Child(root, "I2LocalizationConfig").AddComponent<Mechanicus.Config.I2Localization.I2LocalizationConfig>();
+        HubScenes.Data(root);
         DungeonScenes.Data(root);
         var loading = Blank.Child(root, "UILoading").AddComponent<UILoading>();
         Blank.Fill(loading, loading.gameObject);

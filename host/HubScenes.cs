@@ -1,0 +1,315 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Mechanicus.ArkMechanicus;
+using Mechanicus.ArkMechanicus.Libraries;
+using Mechanicus.ArkMechanicus.UI;
+using Mechanicus.Data.Canticles;
+using Mechanicus.Data.Customizations;
+using Mechanicus.Data.Libraries;
+using Mechanicus.Data.Missions;
+using Mechanicus.Dungeon.Data.Equipments;
+using Mechanicus.Dungeon.Data.Skills;
+using Mechanicus.Dungeon.HUD;
+using Mechanicus.Dungeon.UI;
+using Mechanicus.Saves;
+using Mechanicus.UI.Window;
+using UnityEngine;
+using UnityEngine.StandIn;
+using UnityEngine.UI;
+using ZenveVik.AssetLibrary;
+using Object = UnityEngine.Object;
+
+/// <summary>
+/// The hub's scenes (ArkGlobal: the ship's four sectors; ArkUI: the hub's windows and pop-ups) and the plainest hub
+/// data in the Config scene's libraries: one mission with its giver, its sector, a techpriest model, an XP table.
+/// </summary>
+public static class HubScenes
+{
+    public static void Register()
+    {
+        Host.RegisterScene("ArkGlobal", ArkGlobal);
+        Host.RegisterScene("ArkUI", ArkUI);
+    }
+
+    static T Add<T>(GameObject parent, string name) where T : Component => Blank.Child(parent, name).AddComponent<T>();
+
+    /// <summary>Blank.Fill on every component under the roots, so components added by Fill get their fields too.</summary>
+    static void FillAll(params GameObject[] roots)
+    {
+        for (int pass = 0; pass < 5; pass++)
+            foreach (var root in roots)
+                foreach (var c in root.GetComponentsInChildren<MonoBehaviour>(true)) Blank.Fill(c, c.gameObject, 4);
+    }
+
+    /// <summary>ArkMechanicusManager (with its AudioSource) and its four sectors, each with its camera.</summary>
+    static void ArkGlobal()
+    {
+        var root = new GameObject("ArkMechanicus");
+        root.AddComponent<AudioSource>();
+        root.AddComponent<ArkMechanicusManager>();
+        var mission = Add<ArkMechSectorMission>(root, "SectorMission");
+        var cameras = Blank.Child(mission.gameObject, "CameraContainer");
+        Blank.Child(cameras, "Camera").AddComponent<Camera>();
+        Blank.Set(mission, "goCameraContainer", cameras);
+        var hologram = Add<HUDArkMechMissionHologram>(mission.gameObject, "Hologram");
+        var planet = Blank.Child(hologram.gameObject, "planet");
+        planet.AddComponent<MeshRenderer>();
+        Blank.Set(hologram, "planet", planet);
+        Add<HUDArkMechMissionArvusLighter>(mission.gameObject, "ArvusLighter");
+        var team = Add<ArkMechSectorTeam>(root, "SectorTeam");
+        foreach (var sector in new Component[] { Add<ArkMechSectorShop>(root, "SectorShop"), team, Add<ArkMechSectorCustomization>(root, "SectorCustomization") })
+            Blank.Child(sector.gameObject, "Camera").AddComponent<Camera>();
+        for (int i = 0; i < 4; i++)
+        {
+            var slot = Add<ArkMechTeamSlot>(team.gameObject, "TeamSlot" + i);
+            Add<HUDArkMechTeamSlotButton>(slot.gameObject, "SlotButton");
+            team.teamSlots.Add(slot);
+        }
+        FillAll(root);
+    }
+
+    /// <summary>
+    /// UIArkMechanicus with its sector windows (the mission window with its giver button and deployment window), its nav
+    /// under the HUD (a pause button beside it), story manager, tutorial launcher, camera, resources, techpriest bar and
+    /// awakening gauge; the tutorial story pop-up; UIArkMechanicusWindow with its window manager's windows.
+    /// </summary>
+    static void ArkUI()
+    {
+        var root = new GameObject("UIArkMechanicus");
+        var ui = root.AddComponent<UIArkMechanicus>();
+        var hud = new GameObject("HUD");
+        Blank.Set(ui, "HUD", hud);
+
+        var missionWindow = Add<UIArkMechWindowMission>(root, "WindowMission");
+        var giverButton = new GameObject("GiverButton", typeof(RectTransform)).AddComponent<UIArkMechMissionGiverButton>();
+        giverButton.transform.SetParent(missionWindow.transform, false);
+        giverButton.missionGiver = AssetLibrary.Get<MissionLibrary>().missions.GetFirstMission().missionGiver;
+        Blank.Set(missionWindow, "missionGiverButtons", new List<UIArkMechMissionGiverButton> { giverButton });
+        var giverText = Add<TMPro.TextMeshProUGUI>(missionWindow.gameObject, "CharacterText");
+        giverText.gameObject.AddComponent<UIArkMechProgressiveTextMeshPro>();
+        Blank.Set(missionWindow, "uiCharacterText", giverText);
+        var deployment = missionWindow.deploymentWindow = Add<UIArkMechWindowDeployment>(missionWindow.gameObject, "Deployment");
+        Add<UIArkMechDeployMissionPreview>(deployment.gameObject, "MissionPreview");
+        var info = Add<UIPanel>(deployment.gameObject, "EntityInfoPanel");
+        info.gameObject.AddComponent<UIArkMechEntityInfo>();
+        info.gameObject.AddComponent<UIArkMechTroopInfo>();
+        Blank.Set(deployment, "entityInfoPanel", info);
+        info.gameObject.SetActive(false); // closed until an entity is shown
+        var deployButton = Add<Button>(deployment.gameObject, "DeployButton").gameObject.AddComponent<UIButtonGreen>();
+        Blank.Set(deployment, "deployButton", deployButton);
+        var army = Add<UIPrefabContainer>(deployment.gameObject, "Army"); // the bar of deployed units
+        for (int i = 0; i < 8; i++) Add<UIArkMechWindowDeployUnit>(army.gameObject, "Unit" + i);
+        Blank.Set(deployment, "armyContainer", army);
+
+        // The shop: the research tiles (one weapon blueprint; the DLC's arc scourge) and the popup that buys one.
+        var shop = Add<UIArkMechWindowShop>(root, "WindowShop");
+        shop.weaponTech = Blank.Child(shop.gameObject, "WeaponTech");
+        var research = Add<UIBlueprint>(shop.weaponTech, "Blueprint");
+        shop.arcScourgeItem = Blank.Child(shop.gameObject, "ArcScourge");
+        var arcScourge = Add<UIBlueprint>(shop.arcScourgeItem, "Blueprint");
+        var popup = Add<UIArkMechShopBlueprintPopup>(shop.gameObject, "BlueprintPopup");
+        popup.buttonBuy = Add<Button>(popup.gameObject, "Buy").gameObject.AddComponent<UIButtonGreen>();
+        popup.buttonBuy.Button.onClick.AddListener(popup.OnClickBtnBuy);
+        Add<UIArkMechWindowTeam>(root, "WindowTeam");
+
+        // The customization window's skill tree: one branch of one node, and the popup that learns a node's skill.
+        var customization = Add<UIArkMechWindowCustomization>(root, "WindowCustomization");
+        var tree = customization.skillTree = Add<UIArkMechSkillTree>(customization.gameObject, "SkillTree");
+        var branch = Add<UIFixedItemContainer>(tree.gameObject, "Branch");
+        branch.items = new List<UIPrefabItemContainer> { Add<UIPrefabItemContainer>(branch.gameObject, "Node") };
+        tree.branches = new List<UIFixedItemContainer> { branch };
+        // Its skills panel: each weapon slot with the button that shows the slot's skill.
+        customization.skills = Add<UISkillsMeta>(customization.gameObject, "Skills");
+        foreach (var slot in typeof(UISkills).GetFields().Where(f => f.FieldType == typeof(UIWeapon)))
+        {
+            var weapon = Add<UIWeapon>(customization.skills.gameObject, slot.Name);
+            Add<UISkillButton>(weapon.gameObject, "Button").gameObject.AddComponent<UIBtnSkillWeapon>();
+            slot.SetValue(customization.skills, weapon);
+        }
+        // A node's button: a UI prefab whose look swaps with its state.
+        var node = Host.Prefab("SkillNode", typeof(RectTransform), typeof(UISkillButton), typeof(UIStateButtonSpriteSwapEffect)).GetComponent<UISkillButton>();
+        Blank.Fill(node, null);
+        Blank.Fill(node.GetComponent<UIStateButtonSpriteSwapEffect>(), null);
+        Blank.Set(tree, "skillNodePrefab", node);
+        var learn = Add<UIPanel>(tree.gameObject, "PopupPanel");
+        Blank.Set(tree, "skillTreePopupPanel", learn);
+        Blank.Set(tree, "skillTreePopup", Add<UIArkMechSkillTreePopup>(learn.gameObject, "Popup"));
+
+        // The nav sits under the HUD: UIArkMechanicus's Start hides its own direct children.
+        var nav = Add<UIArkMechNav>(hud, "Nav");
+        nav.btnMission = NavButton(nav.gameObject, UIArkMechNav.NAV_SECTOR.MISSION);
+        nav.btnShop = NavButton(nav.gameObject, UIArkMechNav.NAV_SECTOR.SHOP);
+        nav.btnTeam = NavButton(nav.gameObject, UIArkMechNav.NAV_SECTOR.TEAM);
+        Blank.Set(ui, "refUiNav", nav);
+        Blank.Set(ui, "navButtonDefault", nav.btnMission);
+
+        // The story manager, tutorial launcher and camera, which UIArkMechanicus's Awake switches on, sit beside it.
+        var overlay = new GameObject("UIArkMechOverlay");
+        var storyManager = Add<UIArkMechStoryManager>(overlay, "StoryManager");
+        Story(storyManager.gameObject, typeof(StoryManager));
+        Blank.Set(ui, "refStoryManager", storyManager);
+        Blank.Set(ui, "refTutoLauncher", Add<TutoLauncher>(overlay, "TutoLauncher"));
+        var camera = Add<UIArkMechCamera>(overlay, "UICamera");
+        camera.gameObject.AddComponent<UIPostFX>();
+        Blank.Set(ui, "refUiCamera", camera);
+        Blank.Set(ui, "refUiResources", Add<UIArkMechResources>(root, "Resources"));
+        Blank.Set(ui, "refUiTechpriestMission", Add<UIArkMechTechpriestMission>(root, "TechpriestMission"));
+        Blank.Set(ui, "awakeningGauge", Add<UIArkMechAwakeningGauge>(root, "AwakeningGauge"));
+
+        var tuto = new GameObject("UITutoStory");
+        Story(tuto, typeof(UITutoStoryManager));
+
+        var popupsRoot = new GameObject("UIArkMechanicusWindow");
+        var popups = popupsRoot.AddComponent<UIArkMechanicusWindow>();
+        Blank.Fill(popups, popupsRoot);
+        var container = (Component)Blank.Get(popups.windowManager, "windowContainer");
+        foreach (var w in new[] { typeof(UIWindowMenuPause), typeof(UIWindowSaveGame), typeof(UIWindowLoadGame), typeof(UIWindowSettings), typeof(UIArkMechRewardWindow),
+                                  typeof(UIWindowSector), typeof(UIWindowCanticleUnlock), typeof(UIWindowWarning), typeof(UIWindowInfo) })
+            Blank.Child(container.gameObject, w.Name).AddComponent(w).gameObject.AddComponent<CanvasGroup>();
+        var pause = Blank.Child(hud, "PauseButton").AddComponent<Button>();
+        pause.onClick.AddListener(popups.OpenMenuPause);
+
+        FillAll(root, hud, overlay, tuto, popupsRoot);
+        // The scene's button events: a giver's portrait shows its missions, the mission detail's button opens the
+        // deployment, the deployment's button deploys.
+        giverButton.PressedEvent.AddListener(() => missionWindow.SelectMissionGiver(giverButton.missionGiver));
+        ((UIStateButton)Blank.Get(missionWindow.missionWindow, "missionSelectButton")).PressedEvent.AddListener(missionWindow.OpenDeploymentWindow);
+        deployButton.Button.onClick.AddListener(deployment.Deploy);
+        // A blueprint tile shows the blueprint its window hands it, none before; the shop's tiles show theirs.
+        foreach (var tile in popupsRoot.GetComponentsInChildren<UIBlueprint>(true).Concat(root.GetComponentsInChildren<UIBlueprint>(true))) tile.Blueprint = null;
+        foreach (var gauge in root.GetComponentsInChildren<UIArkMechTechpriestCustomizationGauge>(true)) gauge.prefabPlot = Plot();
+        // A point of the cognition gauge is an image.
+        customization.skills.cognitionGauge.prCognitionItem = Host.Prefab("CognitionItem", typeof(Image)).AddComponent<UICognitionItem>();
+        research.Blueprint = AssetLibrary.Get<MechanicusLibrary>().weaponBlueprints[0];
+        arcScourge.Blueprint = AssetLibrary.Get<MechanicusLibrary>().arcScourgeBlueprint;
+    }
+
+    static UIArkMechNavButton NavButton(GameObject nav, UIArkMechNav.NAV_SECTOR sector)
+    {
+        var go = Blank.Child(nav, sector.ToString());
+        Blank.Child(go, "Rollover").AddComponent<Image>();
+        Blank.Child(go, "Label").AddComponent<TMPro.TextMeshProUGUI>().text = sector.ToString();
+        var button = go.AddComponent<UIArkMechNavButton>();
+        button.navSector = sector;
+        return button;
+    }
+
+    static Skill Skill(string name) => Host.Asset<Skill>(name, skill =>
+    {
+        Blank.Fill(skill, null);
+        ((SkillBehaviourInfo)Blank.Get(skill, "info")).info = new SkillInfoDefault();
+    });
+
+    static GameObject Plot()
+    {
+        var plot = Host.Prefab("Plot");
+        Blank.Child(plot, "Dot").AddComponent<Image>();
+        return plot;
+    }
+
+    /// <summary>A story manager of that type with its message (a progressive text) and its continue button, which validates.</summary>
+    static StoryManager Story(GameObject owner, Type type)
+    {
+        var go = Blank.Child(owner, type.Name);
+        var story = (StoryManager)go.AddComponent(type);
+        var message = Add<UIStoryMessage>(go, "UIStoryMessage");
+        message.text = Add<UIArkMechProgressiveTextMeshPro>(message.gameObject, "Text");
+        Blank.Set(story, "uiStoryMessage", message);
+        var button = Add<Button>(go, "btnContinue");
+        button.onClick.AddListener(story.Validate);
+        Blank.Set(story, "btnContinue", button);
+        // How long a sentence lasts in the language the game speaks.
+        Blank.Set(story, "config", Host.Asset<StoryMessageConfig>("StoryMessageConfig", c => c.languageSentenceLength = new Dictionary<string, float> { [I2.Loc.LocalizationManager.CurrentLanguage] = 1f }));
+        return story;
+    }
+
+    /// <summary>
+    /// The plainest hub data, in the libraries the Config scene holds: one mission (seeded, in EKROPIS, whose sector
+    /// config is in the pool) given by one character, and the mission it leads to; a canticle to unlock; the XP table;
+    /// the new-game techpriest's skills, its skill tree and model; a research item to buy; one message in each hub
+    /// tutorial dialogue. Beside them the Config scene's TimeManager and the asset registry that saves refer by.
+    /// </summary>
+    public static void Data(GameObject config)
+    {
+        var missions = config.GetComponentInChildren<MissionLibrary>(true);
+        var mechanicus = config.GetComponentInChildren<MechanicusLibrary>(true);
+        var story = config.GetComponentInChildren<StoryLibrary>(true);
+
+        var giver = Host.Asset<Character>("Giver", c => Blank.Fill(c, null));
+        var mission = Host.Asset<Mission>("Mission", m => { Blank.Fill(m, null); m.missionGiver = giver; m.tileset = Mechanicus.Dungeon.Data.Level.Room.TILESET.EKROPIS; m.overrideSeed = true; m.seed = 1; });
+        // The mission it leads to, in a sector of its own, which unlocks once the first is done.
+        var next = Host.Asset<Mission>("Mission2", m => { Blank.Fill(m, null); m.missionGiver = giver; m.tileset = Mechanicus.Dungeon.Data.Level.Room.TILESET.UBJAO; m.requiredMissions.Add(mission); });
+        ((IList)Blank.Get(missions.missions, "missions")).Add(mission);
+        ((IList)Blank.Get(missions.missions, "missions")).Add(next);
+        mechanicus.ekropisSector.sector = mission.tileset;
+        ((IList)Blank.Get(mechanicus, "sectorConfigs")).Add(mechanicus.ekropisSector);
+        ((IList)Blank.Get(mechanicus, "sectorConfigs")).Add(Host.Asset<SectorConfig>("UbjaoSector", c => { Blank.Fill(c, null); c.sector = next.tileset; }));
+        // A canticle that a mission's first steps unlock.
+        ((IList)Blank.Get(mechanicus.canticleConfig, "canticles")).Add(Host.Asset<Canticle>("Canticle", c => { Blank.Fill(c, null); c.unlockObjective = new CanticleUnlockObjectiveMove(); }));
+        ((IList)Blank.Get(mechanicus.techpriestXpConfig, "values")).Add(100);
+        // The new-game techpriest knows two skills (one alone counts as naked, who may not deploy); the skill tree has
+        // one branch whose one node teaches a third.
+        for (int i = 0; i < 2; i++) ((IList)Blank.Get(mechanicus.newGameTechpriests[0], "skills")).Add(Skill("Skill" + i));
+        mechanicus.skillTreeConfig.branches.Add(new SkillTreeBranch { nodes = { new SkillTreeNodeSkill() } });
+        Blank.Set(mechanicus.skillTreeConfig.branches[0].nodes[0], "skill", Skill("TreeSkill"));
+
+        // One research item to buy, and the DLC's blueprint: their equipment with its behaviours (the icon a shop tile
+        // shows, the plug cost its infos show), which the library's blank fill does not reach.
+        var blueprint = Host.Asset<Blueprint>("Research", b => { Blank.Fill(b, null); b.cost = 50; b.requireBlueprint = null; });
+        mechanicus.weaponBlueprints.Add(blueprint);
+        foreach (var b in new[] { blueprint, mechanicus.arcScourgeBlueprint })
+        {
+            Blank.Set(b.GetEquipment(), "modelCustomize", new EquipmentBehaviourModelCustomizeTechpriest());
+            Blank.Fill(b.GetEquipment(), null);
+        }
+
+        // The plot an energy gauge draws one of per point: a dot with its image; a skill's button.
+        var ui = config.GetComponentInChildren<UILibrary>(true);
+        ui.prEquipmentInfos.customizationGauge.prefabPlot = Plot();
+        ui.prBtnSkill = Host.Prefab("BtnSkill", typeof(UISkillButton), typeof(UIBtnSkillWeapon));
+        foreach (var c in ui.prBtnSkill.GetComponents<MonoBehaviour>()) Blank.Fill(c, ui.prBtnSkill);
+
+        // A deployed unit's life bar: a UI prefab, with its RectTransform.
+        var life = Host.Prefab("prefabHudEntityLife", typeof(RectTransform)).AddComponent<HUDEntityLife>();
+        Blank.Fill(life, null);
+        ui.prefabHudEntityLife = life;
+
+        // The techpriest model: a prefab with an Animator, each slot and backpack under its own SLOT, none with items.
+        var model = Host.Prefab("TechpriestModel", typeof(Animator)).AddComponent<CustomizationTechpriestModel>();
+        Blank.Fill(model, null);
+        foreach (var (field, slot) in new[] { ("head", SLOT.HEAD), ("arm", SLOT.ARMS), ("torso", SLOT.TORSO), ("leg", SLOT.LEGS), ("tentacleLeft", SLOT.TENTACLE_LEFT),
+                                             ("tentacleRight", SLOT.TENTACLE_RIGHT), ("weaponLeft", SLOT.WEAPON_LEFT), ("weaponRight", SLOT.WEAPON_RIGHT), ("hands", SLOT.HANDS) })
+            ((CustomizationTechpriestModelSlot)Blank.Get(model, field)).slot = slot;
+        var backpack = Blank.Get(model, "backpack");
+        foreach (var (field, slot) in new[] { ("backpack1", SLOT.BACKPACK_1), ("backpack2", SLOT.BACKPACK_2), ("backpack3", SLOT.BACKPACK_3) })
+            ((CustomizationTechpriestModelBackpackItem)Blank.Get(backpack, field)).backpackNumber = slot;
+        ((IDictionary)Blank.Get(mechanicus.customizationTechpriest, "templates"))[CustomizationTechpriest.MODEL.NORMAL] = model;
+
+        foreach (var dialog in new[] { story.arkMech01Intro, story.arkMech02Intro })
+            dialog.messages.Add(new StoryManager.StoryMessage { character = giver, name = giver.name, text = dialog.name });
+
+        // The delays the game's queues wait on (TimeManager.Delay), run by the one TimeManager the Config scene keeps.
+        Blank.Child(config, "TimeManager").AddComponent<ZenveVik.TimeManager.TimeManager>();
+
+        // The asset registry that saves refer to their assets by: every data asset the libraries reach, by a guid.
+        var registry = Blank.Child(config, "SaveDataBaseObject").AddComponent<SaveDataBaseObject>();
+        var refs = (List<SaveDataBaseObject.RefObject>)Blank.Get(registry, "refObjects");
+        var seen = new HashSet<object>(ReferenceEqualityComparer.Instance);
+        foreach (var library in config.GetComponentsInChildren<AssetLibrary>(true)) Reach(library, seen, refs);
+    }
+
+    static void Reach(object value, HashSet<object> seen, List<SaveDataBaseObject.RefObject> refs)
+    {
+        if (value == null || value is string || value.GetType().IsPrimitive || value.GetType().IsEnum || value is Object o && o == null || !seen.Add(value)) return;
+        if (value is ScriptableObject asset)
+            refs.Add(new SaveDataBaseObject.RefObject { guid = refs.Count.ToString(), path = asset.name, type = asset.GetType().ToString(), refObj = asset });
+        else if (value is Object && !(value is AssetLibrary)) return;
+        if (value is IEnumerable items) { foreach (var item in items) Reach(item, seen, refs); return; }
+        for (var t = value.GetType(); t != null && t.Assembly != typeof(Object).Assembly && t != typeof(object); t = t.BaseType)
+            foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                if (!f.FieldType.IsValueType) Reach(f.GetValue(value), seen, refs);
+    }
+}

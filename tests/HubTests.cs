@@ -1,0 +1,298 @@
+using System.Linq;
+using Mechanicus.ArkMechanicus;
+using Mechanicus.ArkMechanicus.UI;
+using Mechanicus.Saves;
+using Mechanicus.UI.Window;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.SceneManagement;
+using UnityEngine.StandIn;
+using Xunit;
+
+public class HubTests
+{
+    public HubTests() => Game.Reset();
+
+    /// <summary>
+    /// From the start to the hub through Continue, with the save that New game made, written by the game (the tutorial
+    /// skipped, as the dungeon's skip does, unless asked; what was played before it was written, if given).
+    /// </summary>
+    static void ToHub(bool tutorial = false, System.Action played = null)
+    {
+        Game.ToMainMenu();
+        Game.Click("NewGame");
+        if (!tutorial) SaveManager.Get().dataArk.SkipTutorial();
+        played?.Invoke();
+        SaveManager.Save(SaveState.SAVE_DATA.ARK_MECHANICUS, SaveState.Data.TYPE.NORMAL);
+        SaveManager.Unload();
+        Game.Reset(keepSaves: true);
+        Game.ToMainMenu();
+        Game.Click("Continue");
+        Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("ArkUI").isLoaded));
+        Game.Steps(120);
+    }
+
+    /// <summary>A left click on the object, as the event system sends it: down, up, click.</summary>
+    static void Click(Component c)
+    {
+        var e = new PointerEventData(null) { button = PointerEventData.InputButton.Left };
+        foreach (var h in c.GetComponents<IPointerDownHandler>()) h.OnPointerDown(e);
+        foreach (var h in c.GetComponents<IPointerUpHandler>()) h.OnPointerUp(e);
+        foreach (var h in c.GetComponents<IPointerClickHandler>()) h.OnPointerClick(e);
+    }
+
+    [Fact]
+    public void Nav_buttons_move_between_the_mission_shop_and_team_sectors()
+    {
+        ToHub();
+        var nav = (UIArkMechNav)Blank.Get(UIArkMechanicus.instance, "refUiNav");
+        Assert.IsType<UIArkMechWindowMission>(UIArkMechanicus.currentWindow);
+        foreach (var (button, window, sector) in new (UIArkMechNavButton, System.Type, IArkMechSector)[] {
+            (nav.btnShop, typeof(UIArkMechWindowShop), ArkMechanicusManager.GetSector<ArkMechSectorShop>()),
+            (nav.btnTeam, typeof(UIArkMechWindowTeam), ArkMechanicusManager.GetSector<ArkMechSectorTeam>()),
+            (nav.btnMission, typeof(UIArkMechWindowMission), ArkMechanicusManager.GetSector<ArkMechSectorMission>()) })
+        {
+            Click(button);
+            Game.Steps(60);
+            Assert.IsType(window, UIArkMechanicus.currentWindow);
+            Assert.True(UIArkMechanicus.currentWindow.GetGameObject().activeInHierarchy);
+            Assert.Equal(new[] { sector }, ArkMechanicusManager.GetSector<ArkMechSectorMission>().transform.parent.GetComponentsInChildren<IArkMechSector>().Where(s => s.GetGameObject().activeSelf));
+        }
+    }
+
+    /// <summary>In the hub: the giver's mission chosen, the deployment opened, the first techpriest deployed; the launch.</summary>
+    static void Launch()
+    {
+        var window = UIArkMechanicus.GetWindow<UIArkMechWindowMission>();
+        Click(window.GetComponentInChildren<UIArkMechMissionGiverButton>());
+        Game.Steps(30);
+        Click((Component)Blank.Get(window.missionWindow, "missionSelectButton"));
+        Game.Steps(30);
+        var techpriest = window.deploymentWindow.GetComponentsInChildren<UIArkMechDeployTechpriest>().First(t => t.Data != null);
+        Click(techpriest);
+        Click((Component)Blank.Get(window.deploymentWindow, "deployButton"));
+        Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("Exploration").isLoaded));
+    }
+
+    [Fact]
+    public void The_chosen_mission_deploys_the_techpriest_and_launches_the_dungeon()
+    {
+        ToHub();
+        Launch();
+        var deployment = SaveManager.Get().dataArk.currentDeployment;
+        Assert.Equal(ZenveVik.AssetLibrary.AssetLibrary.Get<Mechanicus.Data.Libraries.MissionLibrary>().missions.GetFirstMission(), deployment.Mission);
+        Assert.Equal(SaveManager.Get().dataArk.team.techpriestsData[0], deployment.Troops.Single());
+    }
+
+    [Fact]
+    public void Buying_a_research_item_spends_the_resource_and_unlocks_it_and_the_DLC_item_stays_locked()
+    {
+        ToHub();
+        Click(((UIArkMechNav)Blank.Get(UIArkMechanicus.instance, "refUiNav")).btnShop);
+        Game.Steps(60);
+        var shop = UIArkMechanicus.GetWindow<UIArkMechWindowShop>();
+        var tile = shop.weaponTech.GetComponentInChildren<UIBlueprint>();
+        var owned = Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.ResourceDataOwned;
+        Assert.False(tile.Blueprint.IsUnlocked());
+        Click(tile);
+        Game.Steps(10);
+        var popup = shop.GetComponentInChildren<UIArkMechShopBlueprintPopup>();
+        Click(popup.buttonBuy);
+        Game.Steps(10);
+        Assert.True(tile.Blueprint.IsUnlocked());
+        Assert.Equal(owned - tile.Blueprint.cost, Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.ResourceDataOwned);
+        Assert.False(shop.arcScourgeItem.activeSelf);
+        Assert.False(shop.arcScourgeItem.GetComponentInChildren<UIBlueprint>(true).Blueprint.IsUnlocked());
+    }
+
+    [Fact]
+    public void A_research_item_costing_more_than_the_blackstone_owned_is_not_bought()
+    {
+        ToHub(played: () => Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.ResourceDataOwned = 10);
+        Click(((UIArkMechNav)Blank.Get(UIArkMechanicus.instance, "refUiNav")).btnShop);
+        Game.Steps(60);
+        var shop = UIArkMechanicus.GetWindow<UIArkMechWindowShop>();
+        var tile = shop.weaponTech.GetComponentInChildren<UIBlueprint>();
+        Click(tile);
+        Game.Steps(10);
+        var popup = shop.GetComponentInChildren<UIArkMechShopBlueprintPopup>();
+        Assert.True(popup.containerGameObject.activeSelf);
+        Assert.False(popup.buttonBuy.Button.interactable);
+        Click(popup.buttonBuy);
+        Game.Steps(10);
+        Assert.False(tile.Blueprint.IsUnlocked());
+        Assert.Equal(10, Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.ResourceDataOwned);
+    }
+
+    [Fact]
+    public void With_no_techpriest_chosen_the_deploy_button_is_disabled_and_nothing_launches()
+    {
+        ToHub();
+        var window = UIArkMechanicus.GetWindow<UIArkMechWindowMission>();
+        Click(window.GetComponentInChildren<UIArkMechMissionGiverButton>());
+        Game.Steps(30);
+        Click((Component)Blank.Get(window.missionWindow, "missionSelectButton"));
+        Game.Steps(30);
+        var deploy = (UIButton)Blank.Get(window.deploymentWindow, "deployButton");
+        Assert.False(deploy.Button.interactable);
+        Click(deploy);
+        Game.Steps(120);
+        Assert.Null(SaveManager.Get().dataArk.currentDeployment);
+        Assert.False(SceneManager.GetSceneByName("Exploration").isLoaded);
+    }
+
+    [Fact]
+    public void The_pause_menu_saves_a_new_save_and_deletes_it_after_its_warning()
+    {
+        ToHub();
+        Click(GameObject.Find("HUD").transform.Find("PauseButton").GetComponent<UnityEngine.UI.Button>());
+        Game.Steps(30);
+        var windows = UIArkMechanicusWindow.instance.windowManager;
+        Assert.True(windows.GetWindow<UIWindowMenuPause>().gameObject.activeSelf);
+        windows.GetWindow<UIWindowMenuPause>().BtnSaveGame();
+        Game.Steps(30);
+        var saveWindow = windows.GetWindow<UIWindowSaveGame>();
+        Assert.True(saveWindow.gameObject.activeSelf);
+        saveWindow.OpenNewSavePopup();
+        saveWindow.saveStateNameInputField.text = "Before the mission";
+        saveWindow.saveStateNameInputField.onEndEdit.Invoke("Before the mission");
+        saveWindow.NewSave();
+        var saved = SaveManager.GetAllSaveStates().Single(s => s.data.saveStateName == "Before the mission");
+        Assert.True(System.IO.Directory.Exists(SaveUtils.GetProfilePath(saved.data.index)));
+
+        Game.Steps(5);
+        var row = ((Transform)Blank.Get(saveWindow, "containerItems")).GetComponentsInChildren<UIWindowSaveGameItem>().Single(r => Blank.Get(r, "saveState") == saved);
+        row.BtnDelete();
+        Game.Steps(30);
+        var warning = windows.GetWindow<UIWindowWarning>();
+        Assert.True(warning.gameObject.activeSelf);
+        warning.BtnValidate();
+        Game.Steps(30);
+        Assert.DoesNotContain(SaveManager.GetAllSaveStates(), s => s.data.saveStateName == "Before the mission");
+        Assert.False(System.IO.Directory.Exists(SaveUtils.GetProfilePath(saved.data.index)));
+        Assert.True(saveWindow.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void After_the_main_menu_an_achievement_unlocked_in_the_hub_reaches_the_store_client()
+    {
+        Steamworks.StoreClient.ClearAchievement(Mechanicus.Config.AchievementConfig.ACH_BASE_9.identifier);
+        // The necron countdown, which missions raise, stands at 50 in the save: the hub's return queue unlocks ACH_BASE_9.
+        ToHub(played: () => Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.OverallNecronCountdown = 50);
+        Assert.True(Steamworks.StoreClient.IsRunning);
+        Assert.True(Steamworks.StoreClient.GetAchievement(Mechanicus.Config.AchievementConfig.ACH_BASE_9.identifier));
+    }
+
+    /// <summary>The message the story manager shows, once written out; then its continue button, clicked until that message is gone.</summary>
+    static string ReadAndContinue(StoryManager story)
+    {
+        var message = (UIStoryMessage)Blank.Get(story, "uiStoryMessage");
+        Assert.True(Game.StepUntil(() => story.InProgress() && message.text.GetComponent<TMPro.TextMeshProUGUI>().text != "" && !message.InProgress()));
+        var text = message.text.GetComponent<TMPro.TextMeshProUGUI>().text;
+        var button = (UnityEngine.UI.Button)Blank.Get(story, "btnContinue");
+        Assert.True(Game.StepUntil(() => { Click(button); Game.Steps(10); return message.text.GetComponent<TMPro.TextMeshProUGUI>().text != text || !story.InProgress(); }));
+        return text;
+    }
+
+    [Fact]
+    public void A_first_visit_plays_the_hub_tutorial_dialogues_then_deploys_to_the_tutorial_mission()
+    {
+        ToHub(tutorial: true);
+        var story = UIArkMechanicus.storyManager.GetComponentInChildren<StoryManager>();
+        var library = ZenveVik.AssetLibrary.AssetLibrary.Get<Mechanicus.Data.Libraries.StoryLibrary>();
+        Assert.Equal(library.arkMech01Intro.messages[0].text, ReadAndContinue(story));
+
+        var sector = UIArkMechanicusWindow.GetWindow<UIWindowSector>();
+        Assert.True(Game.StepUntil(() => sector.gameObject.activeSelf));
+        Game.Steps(60);
+        Host.SetKey(KeyCode.Escape, true);
+        Game.Steps(1);
+        Host.SetKey(KeyCode.Escape, false);
+        Assert.Equal(library.arkMech02Intro.messages[0].text, ReadAndContinue(story));
+
+        Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("Exploration").isLoaded));
+        Assert.True(SaveManager.Get().dataArk.story.IsIntroTutorialEnded());
+        Assert.Equal(library.tutorialDungeon.mission, SaveManager.Get().dataArk.currentDeployment.Mission);
+    }
+
+    [Fact]
+    public void Back_from_a_mission_the_reward_window_records_it_then_the_next_sector_and_a_canticle_unlock_and_the_hub_autosaves_as_its_pause_menu_lists()
+    {
+        ToHub();
+        Launch();
+        // The end of the mission, as the dungeon's TaskExploGoToArkMechanicus saves it (results, stats, dungeon data
+        // dropped) and its StepUILoadingGoToArkMechanicus goes back to the hub.
+        var deployment = SaveManager.Get().dataArk.currentDeployment;
+        deployment.missionState = Mechanicus.Data.Missions.MissionData.MISSION_STATE.SUCCESS;
+        deployment.dataEarned = 40;
+        deployment.awakeGauge = new Mechanicus.Dungeon.Data.Level.DungeonAwakeGauge();
+        deployment.stats = new StatsContainer { steps = 12, discoveredRooms = 3 };
+        SaveManager.Get().dataDungeon = null;
+        Mechanicus.Dungeon.UI.UILoading.Instance.GoTo(Mechanicus.Config.GameStateConfig.meta, null);
+        Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("ArkUI").isLoaded));
+        var story = SaveManager.Get().dataArk.story;
+
+        Assert.True(Game.StepUntil(() => UIArkMechanicusWindow.instance != null && UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>() != null && UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>().gameObject.activeSelf));
+        var reward = UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>();
+        Game.Steps(300);
+        reward.Validate();
+        Assert.True(Game.StepUntil(() => !reward.gameObject.activeSelf));
+        Assert.Equal(deployment.Mission, story.GetMissionsDone().Single().mission);
+        Assert.Equal("Mission2", story.GetPendingMissions().Single().mission.name);
+
+        var canticle = UIArkMechanicusWindow.GetWindow<UIWindowCanticleUnlock>();
+        Assert.True(Game.StepUntil(() => canticle.gameObject.activeSelf));
+        Assert.Contains(SaveManager.Get().dataArk.canticles.owneds, c => c != null && c.name == "Canticle");
+        canticle.BtnValidate();
+        var sector = UIArkMechanicusWindow.GetWindow<UIWindowSector>();
+        Assert.True(Game.StepUntil(() => sector.gameObject.activeSelf));
+        sector.BtnValidate();
+        Assert.True(Game.StepUntil(() => !sector.gameObject.activeSelf));
+        Assert.Contains(story.GetUnlockedSectors(), c => c.name == "UbjaoSector");
+
+        Assert.True(Game.StepUntil(() => SaveManager.GetAllSaveStates().Any(s => s.data.type == SaveState.Data.TYPE.AUTOSAVE)));
+        // The pause menu's save window lists the autosave, which the player may not overwrite.
+        Click(GameObject.Find("HUD").transform.Find("PauseButton").GetComponent<UnityEngine.UI.Button>());
+        Game.Steps(30);
+        UIArkMechanicusWindow.GetWindow<UIWindowMenuPause>().BtnSaveGame();
+        Game.Steps(30);
+        var row = ((Transform)Blank.Get(UIArkMechanicusWindow.GetWindow<UIWindowSaveGame>(), "containerItems")).GetComponentsInChildren<UIWindowSaveGameItem>()
+            .Single(r => ((SaveState)Blank.Get(r, "saveState")).data.type == SaveState.Data.TYPE.AUTOSAVE);
+        Assert.False(((GameObject)Blank.Get(row, "btnSave")).activeSelf);
+    }
+
+    [Fact]
+    public void A_team_slot_opens_the_customization_window_where_the_techpriest_is_renamed_and_learns_a_skill()
+    {
+        ToHub();
+        Click(((UIArkMechNav)Blank.Get(UIArkMechanicus.instance, "refUiNav")).btnTeam);
+        Game.Steps(60);
+        // Unity's message to a collider clicked with the mouse.
+        var slot = ArkMechanicusManager.GetSector<ArkMechSectorTeam>().teamSlots[0].GetComponentInChildren<HUDArkMechTeamSlotButton>();
+        typeof(HUDArkMechTeamSlotButton).GetMethod("OnMouseUpAsButton", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(slot, null);
+        Game.Steps(60);
+        var window = UIArkMechanicus.GetWindow<UIArkMechWindowCustomization>();
+        Assert.Same(window, UIArkMechanicus.currentWindow);
+        var techpriest = SaveManager.Get().dataArk.team.techpriestsData[0];
+        Assert.Same(techpriest, window.techpriestData);
+
+        var rename = window.GetComponentInChildren<UIArkMechEntityRename>();
+        rename.OnClickBtnEdit();
+        rename.inputField.text = "Faustinius";
+        rename.OnClickBtnEditValidate();
+        Assert.Equal("Faustinius", techpriest.lastname);
+        Assert.Equal(techpriest.GetName(), rename.textName.text);
+
+        window.OpenSkillTree();
+        Game.Steps(30);
+        var skills = ((System.Collections.IList)Blank.Get(techpriest, "skillsData")).Count;
+        var level = techpriest.level;
+        Click(window.skillTree.branches[0].GetComponentInChildren<UISkillButton>());
+        Game.Steps(30);
+        window.skillTree.GetComponentInChildren<UIArkMechSkillTreePopup>().OnClickBtnBuy();
+        Game.Steps(30);
+        Assert.Equal(skills + 1, ((System.Collections.IList)Blank.Get(techpriest, "skillsData")).Count);
+        Assert.Equal(1, techpriest.SkillTreeData.GetBranchData(0).GetNodeData(0).pointSpent);
+        Assert.Equal(level + 1, techpriest.level);
+    }
+}
