@@ -5,7 +5,6 @@ using System.Reflection;
 using Mechanicus.ArkMechanicus.Libraries;
 using Mechanicus.ArkMechanicus.UI;
 using Mechanicus.Data.Canticles;
-using Mechanicus.Data.Customizations;
 using Mechanicus.Data.DungeonEvents;
 using Mechanicus.Data.Entities;
 using Mechanicus.Data.Libraries;
@@ -159,11 +158,11 @@ public static class DungeonScenes
     /// <summary>
     /// The dungeon's data in the Config scene's libraries: the two sides, the map's shapes and tiles, the mission
     /// events (start, opened door, a fight, the objective's), the missions' primary objective, what the first awakening
-    /// level brings, one canticle, the techpriest's entity and skills; and the asset table that saves name them through.
+    /// level brings, one canticle, the techpriest's entity and skills. The missions themselves are the hub's (HubScenes.Data).
     /// </summary>
     public static void Data(GameObject config)
     {
-        var missions = ProvisionalHubData(config);
+        var missions = (List<Mission>)Blank.Get(Library<MissionLibrary>(config).missions, "missions");
 
         var mechanicus = Host.Asset<Faction>("Mechanicus", f => f.type = Faction.TYPE.MECHANICUS);
         var necron = Host.Asset<Faction>("Necron", f => f.type = Faction.TYPE.NECRON);
@@ -204,9 +203,13 @@ public static class DungeonScenes
         // What the necrons' first awakening level brings.
         Blank.Set(Library<MissionLibrary>(config).modifiers, "modifiers", new Dictionary<AWAKE_LEVEL, List<DungeonModifier>> { { AWAKE_LEVEL.LEVEL_1, new List<DungeonModifier> { Host.Asset<DungeonModifier>("Awakening") } } });
         foreach (var mission in missions)
-            mission.primaryObjective = new MissionObjective { completeSpecificsEvents = new ObjectiveCompleteSpecificsEvents { dungeonEvents = new List<DungeonEvent> { cache } } };
+        {
+            // The objective's name, which the hub's mission detail lists.
+            var objective = new ObjectiveCompleteSpecificsEvents { dungeonEvents = new List<DungeonEvent> { cache } };
+            Blank.Set(objective, "objectiveName", "Cache");
+            mission.primaryObjective = new MissionObjective { completeSpecificsEvents = objective };
+        }
 
-        Library<UILibrary>(config).prefabHudEntityLife.gameObject.AddComponent<RectTransform>();
         // The canticle a new game owns.
         ((List<Canticle>)Blank.Get(Library<MechanicusLibrary>(config).canticleConfig, "canticles")).Add(
             Host.Asset<Canticle>("LitanyOfLife", c => { c.type = CANTICLE.LITANY_OF_LIFE; c.level = CANTICLE_LEVEL.LVL_1; c.canticleName = "LitanyOfLife"; }));
@@ -226,9 +229,6 @@ public static class DungeonScenes
             foreach (var skill in (List<Skill>)Blank.Get(techpriest, "skills")) Info(skill);
             Info((Skill)Blank.Get(techpriest, "skillMove"));
         }
-        SaveTable(config, new UnityEngine.Object[] { shape, mechanicusLibrary.techpriestDefaultData, (Skill)Blank.Get(mechanicusLibrary.techpriestDefaultData, "skillMove") }
-            .Concat(players).Concat(new[] { GetEvent(events, "startEvents"), door, GetEvent(events, "fightEvents"), cache })
-            .Concat(missions).Concat(mechanicusLibrary.canticleConfig.GetAllCanticles()).Concat(mechanicusLibrary.newGameTechpriests).Concat((IEnumerable<UnityEngine.Object>)Blank.Get(mechanicusLibrary, "techpriestInfos")));
     }
 
     /// <summary>A mesh and its renderer, with a material.</summary>
@@ -237,15 +237,6 @@ public static class DungeonScenes
         go.AddComponent<MeshFilter>();
         go.AddComponent<MeshRenderer>().sharedMaterial = new Material((Shader)null) { name = go.name };
     }
-
-    /// <summary>The scene's asset table, that saves name these assets through.</summary>
-    static void SaveTable(GameObject config, IEnumerable<UnityEngine.Object> assets)
-    {
-        var table = Blank.Child(config, "SaveDataBaseObject").AddComponent<SaveDataBaseObject>();
-        Blank.Set(table, "refObjects", assets.Select((a, i) => new SaveDataBaseObject.RefObject { guid = "dungeon-" + i, refObj = a, type = a.GetType().ToString() }).ToList());
-    }
-
-    static DungeonEvent GetEvent(DungeonEventConfig events, string list) => ((List<DungeonEvent>)Blank.Get(events, list))[0];
 
     static Faction.FactionRelation Relation(Faction other, Faction.RELATION_TYPE relation) => new Faction.FactionRelation { otherFaction = other, relation = relation };
 
@@ -259,42 +250,4 @@ public static class DungeonScenes
 
     /// <summary>A skill's rules: the default ones.</summary>
     static void Info(Skill skill) => ((SkillBehaviourInfo)Blank.Get(skill, "info")).info = new SkillInfoDefault();
-
-    /// <summary>
-    /// PROVISIONAL hub data, until the hub's data is merged (the lead folds it in there): the missions that a deployment
-    /// launches (the first one and the story's last one), with their seed, their sector, and the techpriest model that
-    /// the customization builds.
-    /// </summary>
-    static List<Mission> ProvisionalHubData(GameObject config)
-    {
-        // The first mission and the story's last one, the same dungeon.
-        var missions = (List<Mission>)Blank.Get(Library<MissionLibrary>(config).missions, "missions");
-        foreach (var name in new[] { "Mission", "LordSzaregon" })
-            missions.Add(Host.Asset<Mission>(name, m =>
-            {
-                m.missionName = name;
-                m.missionSuccess = "Success";
-                m.missionFail = "Fail";
-                m.minNbRooms = 4;
-                m.overrideSeed = true;
-                m.seed = 7;
-            }));
-        Library<StoryLibrary>(config).lordSzaregonMission = missions[1];
-
-        // The missions' sector, with its pictures.
-        var sector = Host.Asset<SectorConfig>("Sector", c => c.sectorBanner = c.sectorIllustration = Sprite.Create(new Texture2D(1, 1), new Rect(0, 0, 1, 1), Vector2.zero));
-        ((List<SectorConfig>)Blank.Get(Library<MechanicusLibrary>(config), "sectorConfigs")).Add(sector);
-
-        var model = Host.Prefab("TechpriestModel").AddComponent<CustomizationTechpriestModel>();
-        Blank.Fill(model, model.gameObject);
-        foreach (var (slot, part) in new[] { (SLOT.HEAD, "head"), (SLOT.ARMS, "arm"), (SLOT.TORSO, "torso"), (SLOT.LEGS, "leg"), (SLOT.HANDS, "hands"),
-            (SLOT.TENTACLE_LEFT, "tentacleLeft"), (SLOT.TENTACLE_RIGHT, "tentacleRight"), (SLOT.WEAPON_LEFT, "weaponLeft"), (SLOT.WEAPON_RIGHT, "weaponRight") })
-            ((CustomizationTechpriestModelSlot)Blank.Get(model, part)).slot = slot;
-        var backpack = Blank.Get(model, "backpack");
-        foreach (var (slot, part) in new[] { (SLOT.BACKPACK_1, "backpack1"), (SLOT.BACKPACK_2, "backpack2"), (SLOT.BACKPACK_3, "backpack3") })
-            ((CustomizationTechpriestModelBackpackItem)Blank.Get(backpack, part)).backpackNumber = slot;
-        Blank.Set(Library<MechanicusLibrary>(config).customizationTechpriest, "templates",
-            new Dictionary<CustomizationTechpriest.MODEL, CustomizationTechpriestModel> { { CustomizationTechpriest.MODEL.NORMAL, model } });
-        return missions;
-    }
 }

@@ -203,6 +203,19 @@ public static class HubScenes
         ((SkillBehaviourInfo)Blank.Get(skill, "info")).info = new SkillInfoDefault();
     });
 
+    static Mission Mission(string name, Character giver, Mechanicus.Dungeon.Data.Level.Room.TILESET tileset) => Host.Asset<Mission>(name, m =>
+    {
+        Blank.Fill(m, null);
+        m.missionName = name;
+        m.missionGiver = giver;
+        m.tileset = tileset;
+        m.missionSuccess = "Success";
+        m.missionFail = "Fail";
+        m.minNbRooms = 4;
+        m.overrideSeed = true;
+        m.seed = 7;
+    });
+
     static GameObject Plot()
     {
         var plot = Host.Prefab("Plot");
@@ -230,7 +243,7 @@ public static class HubScenes
     /// The plainest hub data, in the libraries the Config scene holds: one mission (seeded, in EKROPIS, whose sector
     /// config is in the pool) given by one character, and the mission it leads to; a canticle to unlock; the XP table;
     /// the new-game techpriest's skills, its skill tree and model; a research item to buy; one message in each hub
-    /// tutorial dialogue. Beside them the Config scene's TimeManager and the asset registry that saves refer by.
+    /// tutorial dialogue. Beside them the Config scene's TimeManager.
     /// </summary>
     public static void Data(GameObject config)
     {
@@ -239,11 +252,16 @@ public static class HubScenes
         var story = config.GetComponentInChildren<StoryLibrary>(true);
 
         var giver = Host.Asset<Character>("Giver", c => Blank.Fill(c, null));
-        var mission = Host.Asset<Mission>("Mission", m => { Blank.Fill(m, null); m.missionGiver = giver; m.tileset = Mechanicus.Dungeon.Data.Level.Room.TILESET.EKROPIS; m.overrideSeed = true; m.seed = 1; });
-        // The mission it leads to, in a sector of its own, which unlocks once the first is done.
-        var next = Host.Asset<Mission>("Mission2", m => { Blank.Fill(m, null); m.missionGiver = giver; m.tileset = Mechanicus.Dungeon.Data.Level.Room.TILESET.UBJAO; m.requiredMissions.Add(mission); });
-        ((IList)Blank.Get(missions.missions, "missions")).Add(mission);
-        ((IList)Blank.Get(missions.missions, "missions")).Add(next);
+        // The first mission; the one it leads to, in a sector of its own, which unlocks once the first is done; the
+        // story's last one (Lord Szaregon's), which only a necron countdown of 100 makes available. All in a seeded
+        // dungeon of 4 rooms.
+        var mission = Mission("Mission", giver, Mechanicus.Dungeon.Data.Level.Room.TILESET.EKROPIS);
+        var next = Mission("Mission2", giver, Mechanicus.Dungeon.Data.Level.Room.TILESET.UBJAO);
+        next.requiredMissions.Add(mission);
+        var last = story.lordSzaregonMission = Mission("LordSzaregon", giver, mission.tileset);
+        last.necronAwakeningRequirement = 100;
+        foreach (var m in new[] { mission, next, last }) ((IList)Blank.Get(missions.missions, "missions")).Add(m);
+        // One sector config per tileset.
         mechanicus.ekropisSector.sector = mission.tileset;
         ((IList)Blank.Get(mechanicus, "sectorConfigs")).Add(mechanicus.ekropisSector);
         ((IList)Blank.Get(mechanicus, "sectorConfigs")).Add(Host.Asset<SectorConfig>("UbjaoSector", c => { Blank.Fill(c, null); c.sector = next.tileset; }));
@@ -293,23 +311,5 @@ public static class HubScenes
 
         // The delays the game's queues wait on (TimeManager.Delay), run by the one TimeManager the Config scene keeps.
         Blank.Child(config, "TimeManager").AddComponent<ZenveVik.TimeManager.TimeManager>();
-
-        // The asset registry that saves refer to their assets by: every data asset the libraries reach, by a guid.
-        var registry = Blank.Child(config, "SaveDataBaseObject").AddComponent<SaveDataBaseObject>();
-        var refs = (List<SaveDataBaseObject.RefObject>)Blank.Get(registry, "refObjects");
-        var seen = new HashSet<object>(ReferenceEqualityComparer.Instance);
-        foreach (var library in config.GetComponentsInChildren<AssetLibrary>(true)) Reach(library, seen, refs);
-    }
-
-    static void Reach(object value, HashSet<object> seen, List<SaveDataBaseObject.RefObject> refs)
-    {
-        if (value == null || value is string || value.GetType().IsPrimitive || value.GetType().IsEnum || value is Object o && o == null || !seen.Add(value)) return;
-        if (value is ScriptableObject asset)
-            refs.Add(new SaveDataBaseObject.RefObject { guid = refs.Count.ToString(), path = asset.name, type = asset.GetType().ToString(), refObj = asset });
-        else if (value is Object && !(value is AssetLibrary)) return;
-        if (value is IEnumerable items) { foreach (var item in items) Reach(item, seen, refs); return; }
-        for (var t = value.GetType(); t != null && t.Assembly != typeof(Object).Assembly && t != typeof(object); t = t.BaseType)
-            foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                if (!f.FieldType.IsValueType) Reach(f.GetValue(value), seen, refs);
     }
 }

@@ -1,8 +1,12 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Mechanicus.Data.Libraries;
 using Mechanicus.Dungeon.UI;
 using Mechanicus.Game;
+using Mechanicus.Saves;
 using Mechanicus.UI.Window;
 using UnityEngine;
 using UnityEngine.StandIn;
@@ -10,6 +14,7 @@ using UnityEngine.UI;
 using UnityEngine.Video;
 using ZenveVik.AssetLibrary;
 using ZenveVik.Engine3D;
+using Object = UnityEngine.Object;
 
 /// <summary>
 /// The scenes' entry objects, built when the game loads a scene by name (the scene files and their art are not here).
@@ -51,7 +56,7 @@ public static class Scenes
         foreach (var c in new Component[] { init, logo, video }) Blank.Fill(c, c.gameObject);
     }
 
-    /// <summary>Every asset library of the game (blank data), and UILoading.</summary>
+    /// <summary>Every asset library of the game (blank data, the hub's and the dungeon's), the asset registry, and UILoading.</summary>
     static void Config()
     {
         var root = new GameObject("Config");
@@ -72,6 +77,11 @@ public static class Scenes
         Blank.Child(root, "I2LocalizationConfig").AddComponent<Mechanicus.Config.I2Localization.I2LocalizationConfig>();
         HubScenes.Data(root);
         DungeonScenes.Data(root);
+        // The asset registry that saves refer to their assets by: every data asset the libraries reach, by a guid.
+        var registry = Blank.Child(root, "SaveDataBaseObject").AddComponent<SaveDataBaseObject>();
+        var refs = (List<SaveDataBaseObject.RefObject>)Blank.Get(registry, "refObjects");
+        var seen = new HashSet<object>(ReferenceEqualityComparer.Instance);
+        foreach (var l in root.GetComponentsInChildren<AssetLibrary>(true)) Reach(l, seen, refs);
         var loading = Blank.Child(root, "UILoading").AddComponent<UILoading>();
         Blank.Fill(loading, loading.gameObject);
     }
@@ -112,5 +122,17 @@ public static class Scenes
         var button = entry.AddComponent<Button>();
         button.onClick.AddListener(hook(entry));
         return button;
+    }
+
+    static void Reach(object value, HashSet<object> seen, List<SaveDataBaseObject.RefObject> refs)
+    {
+        if (value == null || value is string || value.GetType().IsPrimitive || value.GetType().IsEnum || value is Object o && o == null || !seen.Add(value)) return;
+        if (value is ScriptableObject asset)
+            refs.Add(new SaveDataBaseObject.RefObject { guid = refs.Count.ToString(), path = asset.name, type = asset.GetType().ToString(), refObj = asset });
+        else if (value is Object && !(value is AssetLibrary)) return;
+        if (value is IEnumerable items) { foreach (var item in items) Reach(item, seen, refs); return; }
+        for (var t = value.GetType(); t != null && t.Assembly != typeof(Object).Assembly && t != typeof(object); t = t.BaseType)
+            foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                if (!f.FieldType.IsValueType) Reach(f.GetValue(value), seen, refs);
     }
 }

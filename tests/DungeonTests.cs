@@ -24,21 +24,17 @@ public class DungeonTests
     public DungeonTests() => Game.Reset();
 
     /// <summary>
-    /// New game, then what the hub's launch does (until the hub is merged): the team and the owned canticles deployed
-    /// on the first mission (or the last), then the loading screen goes to the dungeon; steps until idle.
+    /// From the start to the hub, then the hub's launch: the giver's mission (the story's last one, when the necron
+    /// countdown stands at 100) deployed with the first techpriest; steps until exploration is idle.
     /// </summary>
-    static Mission ToDungeon(bool lastMission = false)
+    internal static Mission ToDungeon(bool lastMission = false)
     {
-        Game.ToMainMenu();
-        Game.Click("NewGame");
-        Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("01_Intro").isLoaded));
-        var mission = lastMission ? AssetLibrary.Get<StoryLibrary>().lordSzaregonMission : AssetLibrary.Get<MissionLibrary>().missions.GetFirstMission();
-        var troops = SaveManager.Get().dataArk.team.techpriestsData.ConvertAll(t => (EntityData)t);
-        var canticles = SaveManager.Get().dataArk.canticles.owneds.ToList();
-        SaveManager.Get().dataArk.currentDeployment = new Deployment(troops, canticles, mission);
-        UILoading.Instance.GoTo(GameStateConfig.dungeon);
+        HubTests.ToHub(played: lastMission ? () => Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.OverallNecronCountdown = 100 : null);
+        HubTests.Launch();
         var loading = (GameObject)Blank.Get(UILoading.Instance, "container");
         Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploIdle && InputManager.GetAllContexts()[0] is InputContextExploIdle && !loading.activeSelf), "exploration idle not reached");
+        var mission = SaveManager.Get().dataArk.currentDeployment.Mission;
+        Assert.Equal(lastMission ? AssetLibrary.Get<StoryLibrary>().lordSzaregonMission : AssetLibrary.Get<MissionLibrary>().missions.GetFirstMission(), mission);
         return mission;
     }
 

@@ -17,7 +17,7 @@ public class HubTests
     /// From the start to the hub through Continue, with the save that New game made, written by the game (the tutorial
     /// skipped, as the dungeon's skip does, unless asked; what was played before it was written, if given).
     /// </summary>
-    static void ToHub(bool tutorial = false, System.Action played = null)
+    internal static void ToHub(bool tutorial = false, System.Action played = null)
     {
         Game.ToMainMenu();
         Game.Click("NewGame");
@@ -61,7 +61,7 @@ public class HubTests
     }
 
     /// <summary>In the hub: the giver's mission chosen, the deployment opened, the first techpriest deployed; the launch.</summary>
-    static void Launch()
+    internal static void Launch()
     {
         var window = UIArkMechanicus.GetWindow<UIArkMechWindowMission>();
         Click(window.GetComponentInChildren<UIArkMechMissionGiverButton>());
