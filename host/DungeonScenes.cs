@@ -91,8 +91,9 @@ public static class DungeonScenes
     };
 
     /// <summary>
-    /// UIManager on a Canvas, with its HUD containers, cameras, the dungeon's UI elements, the tutorial popups, and its
-    /// window manager holding the pause, save, load, settings and warning windows.
+    /// UIManager on a Canvas, with its HUD containers, cameras, the dungeon's UI elements, the tutorial popups (the story
+    /// managers with their sentence config), and its window manager holding the pause, save, load, settings and warning
+    /// windows.
     /// </summary>
     static void DungeonUI()
     {
@@ -112,6 +113,7 @@ public static class DungeonScenes
         Blank.Fill(description.AddComponent<UIArkMechProgressiveTextMeshPro>(), description);
         var tutorials = Blank.Child(root, "UITutoStoryManager").AddComponent<UITutoStoryManager>();
         Blank.Fill(tutorials, tutorials.gameObject, 4);
+        foreach (var story in root.GetComponentsInChildren<StoryManager>(true)) Blank.Set(story, "config", Scenes.SentenceConfig());
         Blank.Fill(ui, root);
 
         var container = (Component)Blank.Get(Blank.Get(ui, "refWindowManager"), "windowContainer");

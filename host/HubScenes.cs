@@ -234,8 +234,7 @@ public static class HubScenes
         var button = Add<Button>(go, "btnContinue");
         button.onClick.AddListener(story.Validate);
         Blank.Set(story, "btnContinue", button);
-        // How long a sentence lasts in the language the game speaks.
-        Blank.Set(story, "config", Host.Asset<StoryMessageConfig>("StoryMessageConfig", c => c.languageSentenceLength = new Dictionary<string, float> { [I2.Loc.LocalizationManager.CurrentLanguage] = 1f }));
+        Blank.Set(story, "config", Scenes.SentenceConfig());
         return story;
     }
 

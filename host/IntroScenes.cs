@@ -87,7 +87,7 @@ public static class IntroScenes
         return fader;
     }
 
-    /// <summary>A dialogue clip's StoryManager: its message shows in a UIArkMechProgressiveTextMeshPro.</summary>
+    /// <summary>A dialogue clip's StoryManager: its message shows in a UIArkMechProgressiveTextMeshPro; its sentence config.</summary>
     static void Dialogue(Component clip)
     {
         var story = Blank.Child(clip.gameObject, "StoryManager").AddComponent<StoryManager>();
@@ -97,6 +97,7 @@ public static class IntroScenes
         next.onClick.AddListener(story.Validate);
         Blank.Set(story, "uiStoryMessage", message);
         Blank.Set(story, "btnContinue", next);
+        Blank.Set(story, "config", Scenes.SentenceConfig());
         Blank.Set(clip, "storyManager", story);
     }
 }

@@ -124,6 +124,13 @@ public static class Scenes
         return button;
     }
 
+    /// <summary>
+    /// The story managers' sentence config: how long a sentence lasts in the language the game speaks (each story
+    /// manager's Start makes its config the one every character's dialogue sound reads).
+    /// </summary>
+    public static Mechanicus.ArkMechanicus.UI.StoryMessageConfig SentenceConfig() => Host.Asset<Mechanicus.ArkMechanicus.UI.StoryMessageConfig>("StoryMessageConfig",
+        c => c.languageSentenceLength = new Dictionary<string, float> { [I2.Loc.LocalizationManager.CurrentLanguage] = 1f });
+
     static void Reach(object value, HashSet<object> seen, List<SaveDataBaseObject.RefObject> refs)
     {
         if (value == null || value is string || value.GetType().IsPrimitive || value.GetType().IsEnum || value is Object o && o == null || !seen.Add(value)) return;
