@@ -264,8 +264,8 @@ public static class HubScenes
         mechanicus.ekropisSector.sector = mission.tileset;
         ((IList)Blank.Get(mechanicus, "sectorConfigs")).Add(mechanicus.ekropisSector);
         ((IList)Blank.Get(mechanicus, "sectorConfigs")).Add(Host.Asset<SectorConfig>("UbjaoSector", c => { Blank.Fill(c, null); c.sector = next.tileset; }));
-        // A canticle that a mission's first steps unlock.
-        ((IList)Blank.Get(mechanicus.canticleConfig, "canticles")).Add(Host.Asset<Canticle>("Canticle", c => { Blank.Fill(c, null); c.unlockObjective = new CanticleUnlockObjectiveMove(); }));
+        // A canticle that a mission won without a canticle unlocks.
+        ((IList)Blank.Get(mechanicus.canticleConfig, "canticles")).Add(Host.Asset<Canticle>("Canticle", c => { Blank.Fill(c, null); c.unlockObjective = new CanticleUnlockObjectiveCompleteMissionWithoutCanticle(); }));
         ((IList)Blank.Get(mechanicus.techpriestXpConfig, "values")).Add(100);
         // The new-game techpriest knows two skills (one alone counts as naked, who may not deploy); the skill tree has
         // one branch whose one node teaches a third.

@@ -106,10 +106,9 @@ public class DungeonTests
         Assert.NotEqual(start.GetPosition(), DungeonManager.GetMechanicus().data.room);
     }
 
-    [Fact]
-    public void Winning_the_last_mission_plays_its_ending()
+    /// <summary>In exploration: the next room's event chosen, the awakening popup closed, the mission's end message dismissed.</summary>
+    internal static void WinMission()
     {
-        ToDungeon(lastMission: true);
         EnterNextRoomAndChoose();
         Assert.True(Game.StepUntil(() => InputManager.GetAllContexts()[0] is InputContextUINecronAwakening));
         UIManager.GetUI<UINecronAwakening>().OnClickContinue();
@@ -119,7 +118,13 @@ public class DungeonTests
         end.OnPointerEnter(click);
         end.OnPointerDown(click);
         end.OnPointerUp(click);
+    }
 
+    [Fact]
+    public void Winning_the_last_mission_plays_its_ending()
+    {
+        ToDungeon(lastMission: true);
+        WinMission();
         Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("Ending_Illustration_Scaevola_Victorious").isLoaded), "no ending");
         Assert.False(SceneManager.GetSceneByName("Exploration").isLoaded);
     }

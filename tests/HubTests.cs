@@ -218,17 +218,9 @@ public class HubTests
     [Fact]
     public void Back_from_a_mission_the_reward_window_records_it_then_the_next_sector_and_a_canticle_unlock_and_the_hub_autosaves_as_its_pause_menu_lists()
     {
-        ToHub();
-        Launch();
-        // The end of the mission, as the dungeon's TaskExploGoToArkMechanicus saves it (results, stats, dungeon data
-        // dropped) and its StepUILoadingGoToArkMechanicus goes back to the hub.
-        var deployment = SaveManager.Get().dataArk.currentDeployment;
-        deployment.missionState = Mechanicus.Data.Missions.MissionData.MISSION_STATE.SUCCESS;
-        deployment.dataEarned = 40;
-        deployment.awakeGauge = new Mechanicus.Dungeon.Data.Level.DungeonAwakeGauge();
-        deployment.stats = new StatsContainer { steps = 12, discoveredRooms = 3 };
-        SaveManager.Get().dataDungeon = null;
-        Mechanicus.Dungeon.UI.UILoading.Instance.GoTo(Mechanicus.Config.GameStateConfig.meta, null);
+        // The first mission launched from the hub and won in the dungeon, which goes back to the hub.
+        var mission = DungeonTests.ToDungeon();
+        DungeonTests.WinMission();
         Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("ArkUI").isLoaded));
         var story = SaveManager.Get().dataArk.story;
 
@@ -237,7 +229,7 @@ public class HubTests
         Game.Steps(300);
         reward.Validate();
         Assert.True(Game.StepUntil(() => !reward.gameObject.activeSelf));
-        Assert.Equal(deployment.Mission, story.GetMissionsDone().Single().mission);
+        Assert.Equal(mission, story.GetMissionsDone().Single().mission);
         Assert.Equal("Mission2", story.GetPendingMissions().Single().mission.name);
 
         var canticle = UIArkMechanicusWindow.GetWindow<UIWindowCanticleUnlock>();
