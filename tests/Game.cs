@@ -21,6 +21,8 @@ public static class Game
         if (!keepSaves && Directory.Exists(DataPath)) Directory.Delete(DataPath, true);
         Mechanicus.Config.GameStateConfig.Current = Mechanicus.Config.GameStateConfig.mainMenu;
         Mechanicus.Dungeon.Data.Level.DungeonManager.Clean();
+        // No dungeon event is open (a test may stop while one is, before its hide step runs).
+        Mechanicus.Dungeon.UI.UIExploEvent.isDisplayed = false;
         Scenes.Register();
     }
 

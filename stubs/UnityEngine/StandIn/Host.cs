@@ -54,9 +54,11 @@ namespace UnityEngine.StandIn
         /// <summary>True once Application.Quit was called.</summary>
         public static bool QuitRequested => Application.s_QuitRequested;
 
-        /// <summary>Forgets all objects, scenes, registrations, input and clocks (for tests); persistentDataPath and PlayerPrefs are read again from UNITY_PERSISTENT_DATA_PATH.</summary>
+        /// <summary>Ends the player as Unity quits (each scene's objects destroyed, the latest loaded first), then forgets all
+        /// objects, scenes, registrations, input and clocks (for tests); persistentDataPath and PlayerPrefs are read again from UNITY_PERSISTENT_DATA_PATH.</summary>
         public static void Reset()
         {
+            Scenes.DestroyAll();
             Runtime.Reset();
             Coroutines.Reset();
             Scenes.Reset();

@@ -127,6 +127,17 @@ namespace UnityEngine.StandIn
             SceneManager.RaiseLoaded(new Scene(sd), mode);
         }
 
+        /// <summary>The end of the player as Unity quits: each loaded scene's objects destroyed (OnDisable, OnDestroy), the
+        /// latest loaded first, the DontDestroyOnLoad objects last; no load or unload event is raised.</summary>
+        internal static void DestroyAll()
+        {
+            var scenes = new List<SceneData>(s_Loaded);
+            scenes.Reverse();
+            if (s_DontDestroy != null) scenes.Add(s_DontDestroy);
+            foreach (var sd in scenes)
+                foreach (var g in Roots(sd)) Runtime.DestroyNow(g);
+        }
+
         internal static void Reset()
         {
             s_Loaded.Clear(); s_Builders.Clear(); s_BuildOrder.Clear(); s_Queue.Clear();
