@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using Mechanicus.ArkMechanicus.Libraries;
 using Mechanicus.ArkMechanicus.UI;
 using Mechanicus.Data.Canticles;
 using Mechanicus.Data.DungeonEvents;

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using Mechanicus.ArkMechanicus;
 using Mechanicus.ArkMechanicus.Libraries;
 using Mechanicus.ArkMechanicus.UI;
@@ -14,17 +13,15 @@ using Mechanicus.Dungeon.Data.Equipments;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.HUD;
 using Mechanicus.Dungeon.UI;
-using Mechanicus.Saves;
 using Mechanicus.UI.Window;
 using UnityEngine;
 using UnityEngine.StandIn;
 using UnityEngine.UI;
 using ZenveVik.AssetLibrary;
-using Object = UnityEngine.Object;
 
 /// <summary>
 /// The hub's scenes (ArkGlobal: the ship's four sectors; ArkUI: the hub's windows and pop-ups) and the plainest hub
-/// data in the Config scene's libraries: one mission with its giver, its sector, a techpriest model, an XP table.
+/// data in the Config scene's libraries: the missions with their giver and sectors, a techpriest model, an XP table.
 /// </summary>
 public static class HubScenes
 {
@@ -239,8 +236,8 @@ public static class HubScenes
     }
 
     /// <summary>
-    /// The plainest hub data, in the libraries the Config scene holds: one mission (seeded, in EKROPIS, whose sector
-    /// config is in the pool) given by one character, and the mission it leads to; a canticle to unlock; the XP table;
+    /// The plainest hub data, in the libraries the Config scene holds: one character's missions (the first, in EKROPIS,
+    /// the one it leads to, the story's last; one sector config per tileset); a canticle to unlock; the XP table;
     /// the new-game techpriest's skills, its skill tree and model; a research item to buy; one message in each hub
     /// tutorial dialogue. Beside them the Config scene's TimeManager.
     /// </summary>

@@ -1,6 +1,4 @@
 using System.Linq;
-using Mechanicus.ArkMechanicus.Entities;
-using Mechanicus.Config;
 using Mechanicus.Data.Canticles;
 using Mechanicus.Data.Libraries;
 using Mechanicus.Data.Missions;
