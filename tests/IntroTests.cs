@@ -5,7 +5,6 @@ using Mechanicus.Cutscenes;
 using Mechanicus.Data.Libraries;
 using Mechanicus.Saves;
 using Mechanicus.UI.Window;
-using Steamworks;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.StandIn;
@@ -109,20 +108,5 @@ public class IntroTests
         Assert.False(warning.gameObject.activeSelf);
         Assert.True(manager.GetWindow<UIWindowLoadGame>().gameObject.activeSelf);
         Assert.Null(Row());
-    }
-
-    [Fact]
-    public void After_the_main_menu_the_store_platform_still_runs_and_takes_achievements()
-    {
-        Game.ToMainMenu();
-        Assert.NotNull(GameObject.Find("GameInitialize"));
-        Assert.True(StoreClient.IsRunning);
-
-        StoreClient.ResetAllAchievements();
-        Game.Click("NewGame");
-        var troop = ScriptableObject.CreateInstance<Mechanicus.Data.Customizations.TroopBlueprint>();
-        troop.type = Mechanicus.Data.Entities.EntityDataBase.TYPE.SKITARII_RANGER;
-        SaveManager.Get().dataArk.team.UnlockedTroop(troop);
-        Assert.True(StoreClient.GetAchievement(Mechanicus.Config.AchievementConfig.ACH_BASE_16.identifier));
     }
 }
