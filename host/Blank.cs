@@ -103,6 +103,7 @@ public static class Blank
             Fill(so, null, depth - 1);
             return so;
         }
+        if (type == typeof(Material)) return new Material((Shader)null) { name = name };
         if (typeof(Object).IsAssignableFrom(type))
         {
             try { var a = (Object)Activator.CreateInstance(type, true); a.name = name; return a; } catch { return null; }

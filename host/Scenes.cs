@@ -20,6 +20,7 @@ public static class Scenes
         Host.RegisterScene("Initialize", Initialize);
         Host.RegisterScene("Config", Config);
         Host.RegisterScene("MainMenu", MainMenu);
+        BattleScenes.Register();
     }
 
     /// <summary>GameInitialize with its logo and its video player (a RawImage and an AudioSource beside it).</summary>
@@ -56,6 +57,7 @@ public static class Scenes
                 Blank.AddOne(mechanicus, "techpriestInfos", root);
             }
         }
+        BattleScenes.Data();
         var loading = Blank.Child(root, "UILoading").AddComponent<UILoading>();
         Blank.Fill(loading, loading.gameObject);
     }

@@ -1,0 +1,95 @@
+using System.Collections.Generic;
+using Mechanicus.Data.Entities;
+using Mechanicus.Data.Missions;
+using Mechanicus.Dungeon.Blackbox;
+using Mechanicus.Dungeon.Data.Grid;
+using Mechanicus.Dungeon.Data.Level;
+using Mechanicus.Dungeon.Entities;
+using UnityEngine;
+using UnityEngine.StandIn;
+using ZenveVik.Engine3D;
+
+/// <summary>
+/// The battle's scenes: what BattleConfig holds for a fight (the grid and turn managers, the servoskull points),
+/// and one fight room, a scene named by its RoomData under Resources "Rooms/": the room's cell, walls that
+/// block, the team's deployment tiles and one spawn tile for an enemy.
+/// </summary>
+public static class BattleScenes
+{
+    public const string RoomName = "Room_Fight";
+
+    public static void Register()
+    {
+        Host.RegisterScene("BattleConfig", BattleConfig);
+        Host.RegisterScene(RoomName, Room);
+    }
+
+    static void BattleConfig()
+    {
+        var root = new GameObject("BattleConfig");
+        var manager = root.AddComponent<BattleManager>();
+        var engine = Blank.Child(root, "Engine3D").AddComponent<Engine3D>();
+        var cameras = Blank.Child(engine.gameObject, "CameraContainer").AddComponent<CameraContainer>();
+        cameras.mainCamera = Blank.Child(cameras.gameObject, "MainCamera").AddComponent<Camera>();
+        cameras.lineCamera = Blank.Child(cameras.gameObject, "LineCamera").AddComponent<Camera>();
+        engine.containerCamera = cameras;
+        Blank.Set(manager, "refEngine3D", engine);
+        Battle(manager);
+    }
+
+    /// <summary>
+    /// What the battle adds to BattleConfig: the grid manager under the battle manager (its objects are
+    /// initialized when a battle starts), the turn manager and the A* graphs beside it, the servoskull points.
+    /// </summary>
+    public static void Battle(BattleManager manager)
+    {
+        var root = manager.gameObject;
+        Blank.Child(root, "GridManager").AddComponent<GridManager>();
+        new GameObject("TurnManager").AddComponent<TurnManager>();
+        new GameObject("AstarPath").AddComponent<AstarPath>();
+        Blank.Set(manager, "refServoskullDefaultPoints", Blank.Child(root, "ServoskullPoints").AddComponent<NodeServoskullPoints>());
+        Blank.Fill(manager, root);
+    }
+
+    /// <summary>
+    /// The fight room: one cell (10 by 10 tiles around the origin), a wall across the middle with a gap at one end,
+    /// the team's deployment tiles on one side, the enemy's spawn tile on the other.
+    /// </summary>
+    static void Room()
+    {
+        var root = new GameObject("Room");
+        var room = root.AddComponent<Room>();
+        room.type = Mechanicus.Dungeon.Data.Level.Room.TYPE.FIGHT;
+        room.roomData = Resources.Load<RoomData>("Rooms/" + RoomName);
+        room.cells = new List<Vector2> { Vector2.zero };
+        var template = Blank.Child(root, "Template_1").AddComponent<RoomTemplate>();
+        template.data = new RoomTemplateData { objectives = new List<ObjectiveBattle> { new ObjectiveKillAllEnemies() } };
+        room.defaultEntityContainer = Blank.Child(root, "Entities").AddComponent<RoomDefaultEntityContainer>();
+        var bounds = Blank.Child(root, "CameraBounds").AddComponent<RoomCameraBounds>();
+        bounds.SetBounds(new Vector3(-5, 0, -5), new Vector3(5, 0, 5));
+        room.cameraFloorPositionBounds = bounds;
+
+        // The team deploys on the three tiles at the south-west; the enemy spawns to the north-east.
+        var deployment = Blank.Child(template.gameObject, "Deployment").AddComponent<AreaSpawnDataMb>();
+        var tiles = Blank.Child(deployment.gameObject, "Bounds");
+        var cube = Blank.Child(tiles, "Cube");
+        cube.AddComponent<MeshRenderer>();
+        cube.transform.position = new Vector3(-3.5f, 0, -4f);
+        cube.transform.localScale = new Vector3(3, 1, 2);
+        Blank.Set(deployment, "boundsContainer", tiles);
+        Blank.Child(deployment.gameObject, "AreaSpawn").AddComponent<AreaSpawn>();
+        var spawn = Blank.Child(template.gameObject, "SpawnEnemy").AddComponent<AreaSpawnEnemy>();
+        spawn.transform.position = new Vector3(2.5f, 0, 3.5f);
+    }
+
+    /// <summary>The fight room's data, found by the dungeon library under Resources "Rooms/".</summary>
+    public static void Data()
+    {
+        var roomData = Host.Asset<RoomData>(RoomName, r =>
+        {
+            r.type = Mechanicus.Dungeon.Data.Level.Room.TYPE.FIGHT;
+            r.templates.Add(new RoomTemplateData { template = RoomTemplateData.TEMPLATE.TEMPLATE_1, objectives = new List<ObjectiveBattle>() });
+        });
+        Host.RegisterResource("Rooms/" + RoomName, roomData);
+    }
+}
