@@ -1,10 +1,16 @@
 using System.Collections.Generic;
+using BehaviorDesigner.Runtime;
+using Mechanicus.Data.Customizations;
 using Mechanicus.Data.Entities;
 using Mechanicus.Data.Missions;
 using Mechanicus.Dungeon.Blackbox;
+using Mechanicus.Dungeon.Data.Equipments;
 using Mechanicus.Dungeon.Data.Grid;
 using Mechanicus.Dungeon.Data.Level;
+using Mechanicus.Dungeon.Data.Libraries;
+using Mechanicus.Dungeon.Data.RandomSpawns;
 using Mechanicus.Dungeon.Entities;
+using Mechanicus.Saves;
 using UnityEngine;
 using UnityEngine.StandIn;
 using ZenveVik.Engine3D;
@@ -33,6 +39,8 @@ public static class BattleScenes
         cameras.mainCamera = Blank.Child(cameras.gameObject, "MainCamera").AddComponent<Camera>();
         cameras.lineCamera = Blank.Child(cameras.gameObject, "LineCamera").AddComponent<Camera>();
         engine.containerCamera = cameras;
+        Blank.Fill(cameras, cameras.gameObject);
+        Blank.Fill(engine, engine.gameObject);
         Blank.Set(manager, "refEngine3D", engine);
         Battle(manager);
     }
@@ -52,7 +60,7 @@ public static class BattleScenes
     }
 
     /// <summary>
-    /// The fight room: one cell (10 by 10 tiles around the origin), a wall across the middle with a gap at one end,
+    /// The fight room: one cell (10 by 10 tiles around the origin), a wall across the middle with a gap at its east end,
     /// the team's deployment tiles on one side, the enemy's spawn tile on the other.
     /// </summary>
     static void Room()
@@ -69,6 +77,15 @@ public static class BattleScenes
         bounds.SetBounds(new Vector3(-5, 0, -5), new Vector3(5, 0, 5));
         room.cameraFloorPositionBounds = bounds;
 
+        // The wall: on the layer that cuts grid links, and on the highest obstacle layer, that blocks line of sight.
+        foreach (var layer in new[] { "NotWalkable", "Obstacle4" })
+        {
+            var wall = Blank.Child(template.gameObject, "Wall" + layer);
+            wall.layer = LayerMask.NameToLayer(layer);
+            wall.transform.position = new Vector3(-1, 1, 0);
+            wall.AddComponent<BoxCollider>().size = new Vector3(8, 2, 0.2f);
+        }
+
         // The team deploys on the three tiles at the south-west; the enemy spawns to the north-east.
         var deployment = Blank.Child(template.gameObject, "Deployment").AddComponent<AreaSpawnDataMb>();
         var tiles = Blank.Child(deployment.gameObject, "Bounds");
@@ -82,8 +99,11 @@ public static class BattleScenes
         spawn.transform.position = new Vector3(2.5f, 0, 3.5f);
     }
 
-    /// <summary>The fight room's data, found by the dungeon library under Resources "Rooms/".</summary>
-    public static void Data()
+    /// <summary>
+    /// The fight room's data, found by the dungeon library under Resources "Rooms/", and the enemy the dungeon
+    /// library's spawn configuration deploys on the room's spawn tile: one necron warrior with its behaviour tree.
+    /// </summary>
+    public static void Data(GameObject config)
     {
         var roomData = Host.Asset<RoomData>(RoomName, r =>
         {
@@ -91,5 +111,32 @@ public static class BattleScenes
             r.templates.Add(new RoomTemplateData { template = RoomTemplateData.TEMPLATE.TEMPLATE_1, objectives = new List<ObjectiveBattle>() });
         });
         Host.RegisterResource("Rooms/" + RoomName, roomData);
+
+        var library = config.GetComponentInChildren<DungeonLibrary>(true);
+        var deployment = Host.Asset<RandomSpawnDeployment>("Deployment");
+        deployment.entitiesData.Add(new RandomSpawnEntityData { point = 1, weight = 1, min = 1, max = 1, entity = Enemy(library) });
+        var spawns = (RandomSpawnConfig)Blank.Get(library, "defaultRandomSpawnConfig");
+        spawns.deployments.Add(deployment);
+    }
+
+    static NecronWarrior Enemy(DungeonLibrary library)
+    {
+        var prefab = Host.Prefab("NecronWarrior", typeof(NodeNecronWarrior), typeof(UniqueId), typeof(BehaviorTree));
+        Blank.Child(prefab, "Traversal").AddComponent<NodeTraversalProvider>();
+        Blank.Set(prefab.GetComponent<NodeNecronWarrior>(), "player", library.players.Find(p => p.name == "Necron"));
+        var data = Host.Asset<NecronWarriorDataBase>("NecronWarrior", d =>
+        {
+            d.prefabEntity = prefab;
+            d.unitName = "NecronWarrior";
+            d.life = new EntityLife(4, 0, 0);
+            d.damage = 1;
+            d.initiative = 10;
+            d.movementRangeMax = 3;
+            d.aiNbActionMax = 2;
+            Blank.Set(d, "slotEquipments", new Dictionary<SLOT, Equipment>());
+        });
+        var warrior = new NecronWarrior();
+        Blank.Set(warrior, "refData", data);
+        return warrior;
     }
 }

@@ -62,7 +62,8 @@ public static class Scenes
                 Blank.AddOne(mechanicus, "techpriestInfos", root);
             }
         }
-        BattleScenes.Data();
+        BattleScenes.Data(root);
+        Blank.Child(root, "FmodConfig").AddComponent<ZenveVik.Utils.Fmod.FmodConfig>();
         var loading = Blank.Child(root, "UILoading").AddComponent<UILoading>();
         Blank.Fill(loading, loading.gameObject);
     }

@@ -67,6 +67,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 			yield return Execute(new TaskBattleObjectivesCheck(true));
 			//launch
 			yield return Execute(new TaskBattleStart());
+			BlackboxManager.StartCleanTask(new TaskBattleTurnEntityNext());
 		}
 	}
 }
