@@ -16,9 +16,9 @@ using UnityEngine.StandIn;
 using ZenveVik.Engine3D;
 
 /// <summary>
-/// The battle's scenes: what BattleConfig holds for a fight (the grid and turn managers, the servoskull points),
-/// and one fight room, a scene named by its RoomData under Resources "Rooms/": the room's cell, walls that
-/// block, the team's deployment tiles and one spawn tile for an enemy.
+/// The battle's scenes: what BattleConfig holds for a fight (the dungeon's BattleConfig builder calls Battle), and one
+/// fight room, a scene named by its RoomData under Resources "Rooms/": the room's cell, a wall that blocks, the
+/// team's deployment tiles and one spawn tile for an enemy.
 /// </summary>
 public static class BattleScenes
 {
@@ -26,23 +26,7 @@ public static class BattleScenes
 
     public static void Register()
     {
-        Host.RegisterScene("BattleConfig", BattleConfig);
         Host.RegisterScene(RoomName, Room);
-    }
-
-    static void BattleConfig()
-    {
-        var root = new GameObject("BattleConfig");
-        var manager = root.AddComponent<BattleManager>();
-        var engine = Blank.Child(root, "Engine3D").AddComponent<Engine3D>();
-        var cameras = Blank.Child(engine.gameObject, "CameraContainer").AddComponent<CameraContainer>();
-        cameras.mainCamera = Blank.Child(cameras.gameObject, "MainCamera").AddComponent<Camera>();
-        cameras.lineCamera = Blank.Child(cameras.gameObject, "LineCamera").AddComponent<Camera>();
-        engine.containerCamera = cameras;
-        Blank.Fill(cameras, cameras.gameObject);
-        Blank.Fill(engine, engine.gameObject);
-        Blank.Set(manager, "refEngine3D", engine);
-        Battle(manager);
     }
 
     /// <summary>
@@ -56,7 +40,6 @@ public static class BattleScenes
         new GameObject("TurnManager").AddComponent<TurnManager>();
         new GameObject("AstarPath").AddComponent<AstarPath>();
         Blank.Set(manager, "refServoskullDefaultPoints", Blank.Child(root, "ServoskullPoints").AddComponent<NodeServoskullPoints>());
-        Blank.Fill(manager, root);
     }
 
     /// <summary>
@@ -121,7 +104,9 @@ public static class BattleScenes
 
     static NecronWarrior Enemy(DungeonLibrary library)
     {
-        var prefab = Host.Prefab("NecronWarrior", typeof(NodeNecronWarrior), typeof(UniqueId), typeof(BehaviorTree));
+        var prefab = Host.Prefab("NecronWarrior", typeof(NodeNecronWarrior), typeof(UniqueId), typeof(NodeHUDBattle), typeof(BehaviorTree));
+        Blank.Child(prefab, "HUDEntityLife").AddComponent<Mechanicus.Dungeon.HUD.HUDEntityLife>();
+        Blank.Child(prefab, "HUDBuffList").AddComponent<Mechanicus.Dungeon.HUD.HUDBuffList>();
         Blank.Child(prefab, "Traversal").AddComponent<NodeTraversalProvider>();
         Blank.Set(prefab.GetComponent<NodeNecronWarrior>(), "player", library.players.Find(p => p.name == "Necron"));
         var data = Host.Asset<NecronWarriorDataBase>("NecronWarrior", d =>

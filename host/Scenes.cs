@@ -21,6 +21,7 @@ public static class Scenes
         Host.RegisterScene("Initialize", Initialize);
         Host.RegisterScene("Config", Config);
         Host.RegisterScene("MainMenu", MainMenu);
+        DungeonScenes.Register();
         BattleScenes.Register();
         // The project's layers (its layer settings are not here): the names the engine config asks for, on the user layers from 8.
         int layer = 8;
@@ -62,6 +63,7 @@ public static class Scenes
                 Blank.AddOne(mechanicus, "techpriestInfos", root);
             }
         }
+        DungeonScenes.Data(root);
         BattleScenes.Data(root);
         Blank.Child(root, "FmodConfig").AddComponent<ZenveVik.Utils.Fmod.FmodConfig>();
         var loading = Blank.Child(root, "UILoading").AddComponent<UILoading>();
