@@ -65,8 +65,8 @@ public static class BattleScenes
         {
             var wall = Blank.Child(template.gameObject, "Wall" + layer);
             wall.layer = LayerMask.NameToLayer(layer);
-            wall.transform.position = new Vector3(-1, 1, 0);
-            wall.AddComponent<BoxCollider>().size = new Vector3(8, 2, 0.2f);
+            wall.transform.position = new Vector3(-1, 0.5f, 0);
+            wall.AddComponent<BoxCollider>().size = new Vector3(8, 3, 0.2f);
         }
 
         // The team deploys on the three tiles at the south-west; the enemy spawns to the north-east.
@@ -115,7 +115,7 @@ public static class BattleScenes
             d.unitName = "NecronWarrior";
             d.life = new EntityLife(4, 0, 0);
             d.damage = 1;
-            d.initiative = 10;
+            d.initiative = -20;
             d.movementRangeMax = 3;
             d.aiNbActionMax = 2;
             Blank.Set(d, "slotEquipments", new Dictionary<SLOT, Equipment>());

@@ -24,7 +24,7 @@ public class DungeonTests
     /// New game, then what the hub's launch does (until the hub is merged): the team and the chosen canticles deployed
     /// on the first mission, written into the save, then the loading screen goes to the dungeon; steps until idle.
     /// </summary>
-    static Mission ToDungeon(List<Canticle> canticles = null)
+    internal static Mission ToDungeon(List<Canticle> canticles = null)
     {
         Game.ToMainMenu();
         Game.Click("NewGame");
