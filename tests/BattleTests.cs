@@ -5,11 +5,13 @@ using Mechanicus.Dungeon.Data.Grid;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
+using Mechanicus.Dungeon.Input;
 using Mechanicus.Dungeon.UI;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
 using Xunit;
+using ZenveVik.Inputs;
 
 public class BattleTests
 {
@@ -23,8 +25,7 @@ public class BattleTests
     {
         DungeonTests.ToDungeon();
         BlackboxManager.StartBlackboxRoutine(BlackboxManager.Execute(new TaskEventActionLaunchFight(), "fight event"));
-        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskBattleDeployMechanicusEntities, 2400), "deployment not reached");
-        Game.Steps(60);
+        Assert.True(Game.StepUntil(() => InputManager.GetAllContexts()[0] is InputContextDeployMechanicusEntities, 2400), "deployment not reached");
     }
 
     static INodeControllable Unit<T>() => SearchINodeControllableFactory.GetAllActive().Single(n => n is T);
