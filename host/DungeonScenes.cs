@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Mechanicus.ArkMechanicus.Libraries;
 using Mechanicus.ArkMechanicus.UI;
 using Mechanicus.Data.Canticles;
@@ -58,6 +59,7 @@ public static class DungeonScenes
         var pivot = Blank.Child(cameras.gameObject, "Pivot");
         Blank.Set(cameras, "pivot", pivot.transform);
         cameras.mainCamera = Blank.Child(pivot, "MainCamera").AddComponent<Camera>();
+        cameras.mainCamera.gameObject.tag = "MainCamera";
         cameras.lineCamera = Blank.Child(pivot, "LineCamera").AddComponent<Camera>();
         engine.containerCamera = cameras;
         Blank.Fill(cameras, cameras.gameObject);
@@ -103,9 +105,13 @@ public static class DungeonScenes
         {
             var element = Blank.Child(root, type.Name).AddComponent(type);
             element.gameObject.AddComponent<RectTransform>();
+            if (type == typeof(UINecronAwakening)) element.gameObject.AddComponent<UIPanel>();
             Prefabs(element);
-            Blank.Fill(element, element.gameObject);
+            foreach (var c in element.GetComponents<MonoBehaviour>()) Blank.Fill(c, element.gameObject);
         }
+        // The awakening popup writes its modifier out progressively.
+        var description = ((Component)Blank.Get(root.GetComponentInChildren<UINecronAwakening>(), "txtBuffDescription")).gameObject;
+        Blank.Fill(description.AddComponent<UIArkMechProgressiveTextMeshPro>(), description);
         var tutorials = Blank.Child(root, "UITutoStoryManager").AddComponent<UITutoStoryManager>();
         Blank.Fill(tutorials, tutorials.gameObject, 4);
         Blank.Fill(ui, root);
@@ -116,6 +122,14 @@ public static class DungeonScenes
             var w = Blank.Child(container.gameObject, window.Name).AddComponent(window);
             Blank.Fill(w, w.gameObject);
         }
+        // The pause menu's buttons: the game's one kind of button.
+        var pause = container.GetComponentInChildren<UIWindowMenuPauseDungeon>(true);
+        foreach (var name in new[] { "btnSkipTutorial", "btnBackShip", "btnSkipBattle" })
+        {
+            var button = Blank.Child(pause.gameObject, name).AddComponent<UIButtonGreen>();
+            Blank.Fill(button, button.gameObject);
+            Blank.Set(pause, name, button);
+        }
     }
 
     /// <summary>An element's prefabs (fields named pr... or ...prefab...): prefabs with their component, not children
@@ -123,7 +137,7 @@ public static class DungeonScenes
     static void Prefabs(Component element)
     {
         for (var t = element.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
-            foreach (var f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+            foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
             {
                 if (!typeof(Component).IsAssignableFrom(f.FieldType) || !(f.Name.StartsWith("pr") || f.Name.ToLower().Contains("prefab"))) continue;
                 var prefab = Host.Prefab(f.Name, f.FieldType);
@@ -145,11 +159,12 @@ public static class DungeonScenes
 
     /// <summary>
     /// The dungeon's data in the Config scene's libraries: the two sides, the map's shapes and tiles, the mission
-    /// events (start, opened door, a fight), the mission's primary objective, the techpriests' skills, one canticle.
+    /// events (start, opened door, a fight, the objective's), the missions' primary objective, what the first awakening
+    /// level brings, one canticle, the techpriest's entity and skills; and the asset table that saves name them through.
     /// </summary>
     public static void Data(GameObject config)
     {
-        var mission = ProvisionalHubData(config);
+        var missions = ProvisionalHubData(config);
 
         var mechanicus = Host.Asset<Faction>("Mechanicus", f => f.type = Faction.TYPE.MECHANICUS);
         var necron = Host.Asset<Faction>("Necron", f => f.type = Faction.TYPE.NECRON);
@@ -166,17 +181,36 @@ public static class DungeonScenes
         shape.cells = new List<Vector2> { new Vector2(0, 0), new Vector2(1, 0), new Vector2(0, 1), new Vector2(1, 1) };
         Mesh(shape.prefabShape);
         foreach (var part in new[] { "meshArea", "meshBorders", "meshWalls" }) Mesh(((Component)Blank.Get(map.roomTile, part)).gameObject);
+        Blank.Child(map.roomTile.gameObject, "Trigger").AddComponent<RoomTrigger>();
         Blank.AddOne(map, "columnShapes", null);
         Blank.AddOne(map, "gridTiles", null);
 
         var events = Library<MissionLibrary>(config).events;
         ((List<DungeonEvent>)Blank.Get(events, "startEvents")).Add(Event("Start", DungeonEvent.TYPE.EMPTY, typeof(NodeDungeonEventDefault)));
-        Blank.Set(events, "openedDoorEvent", Event("OpenedDoor", DungeonEvent.TYPE.DOOR, typeof(NodeDungeonEventDoor)));
+        // The door leads on at once: no dialog, its one action takes the team through.
+        var door = Event("OpenedDoor", DungeonEvent.TYPE.DOOR, typeof(NodeDungeonEventDoor));
+        door.noDialog = true;
+        door.noDialogActions.Add(new DungeonEventDialogActionDoor());
+        Blank.Set(events, "openedDoorEvent", door);
         ((List<DungeonEvent>)Blank.Get(events, "fightEvents")).Add(Event("Fight", DungeonEvent.TYPE.FIGHT, typeof(NodeDungeonEventDefault)));
 
-        mission.primaryObjective = new MissionObjective { completeSpecificsEvents = new ObjectiveCompleteSpecificsEvents { dungeonEvents = new List<DungeonEvent>() } };
+        // The objective: an event that plays on entering its room; its one choice wakes the necrons a level up, then ends it.
+        var cache = Event("Cache", DungeonEvent.TYPE.GENERIC, typeof(NodeDungeonEventDefault));
+        cache.autoExecute = true;
+        var wake = new DungeonEventDialogActionRewardIncreaseAwakening();
+        Blank.Set(wake, "overrideAwakening", true);
+        Blank.Set(wake, "overridedAwakening", 5);
+        cache.startDialog = new DungeonEventDialog { descriptions = new List<DungeonEventDialogDescription>() };
+        cache.startDialog.choices.Add(new DungeonEventDialogChoice { choiceName = "Search", actions = new List<DungeonEventDialogAction> { wake, new DungeonEventDialogActionEnd() } });
+        // What the necrons' first awakening level brings.
+        Blank.Set(Library<MissionLibrary>(config).modifiers, "modifiers", new Dictionary<AWAKE_LEVEL, List<DungeonModifier>> { { AWAKE_LEVEL.LEVEL_1, new List<DungeonModifier> { Host.Asset<DungeonModifier>("Awakening") } } });
+        foreach (var mission in missions)
+            mission.primaryObjective = new MissionObjective { completeSpecificsEvents = new ObjectiveCompleteSpecificsEvents { dungeonEvents = new List<DungeonEvent> { cache } } };
 
         Library<UILibrary>(config).prefabHudEntityLife.gameObject.AddComponent<RectTransform>();
+        // The canticle a new game owns.
+        ((List<Canticle>)Blank.Get(Library<MechanicusLibrary>(config).canticleConfig, "canticles")).Add(
+            Host.Asset<Canticle>("LitanyOfLife", c => { c.type = CANTICLE.LITANY_OF_LIFE; c.level = CANTICLE_LEVEL.LVL_1; c.canticleName = "LitanyOfLife"; }));
         var exploration = Library<ExplorationLibrary>(config);
         exploration.roomIcoFight = Host.Prefab("RoomIcoFight", typeof(RoomTilePreviewIcon));
         Blank.Fill(exploration.roomIcoFight.GetComponent<RoomTilePreviewIcon>(), exploration.roomIcoFight);
@@ -193,9 +227,9 @@ public static class DungeonScenes
             foreach (var skill in (List<Skill>)Blank.Get(techpriest, "skills")) Info(skill);
             Info((Skill)Blank.Get(techpriest, "skillMove"));
         }
-        SaveTable(config, new UnityEngine.Object[] { mission, shape, mechanicusLibrary.techpriestDefaultData, (Skill)Blank.Get(mechanicusLibrary.techpriestDefaultData, "skillMove") }
-            .Concat(players).Concat(new[] { GetEvent(events, "startEvents"), (DungeonEvent)Blank.Get(events, "openedDoorEvent"), GetEvent(events, "fightEvents") })
-            .Concat(mechanicusLibrary.newGameTechpriests).Concat((IEnumerable<UnityEngine.Object>)Blank.Get(mechanicusLibrary, "techpriestInfos")));
+        SaveTable(config, new UnityEngine.Object[] { shape, mechanicusLibrary.techpriestDefaultData, (Skill)Blank.Get(mechanicusLibrary.techpriestDefaultData, "skillMove") }
+            .Concat(players).Concat(new[] { GetEvent(events, "startEvents"), door, GetEvent(events, "fightEvents"), cache })
+            .Concat(missions).Concat(mechanicusLibrary.canticleConfig.GetAllCanticles()).Concat(mechanicusLibrary.newGameTechpriests).Concat((IEnumerable<UnityEngine.Object>)Blank.Get(mechanicusLibrary, "techpriestInfos")));
     }
 
     /// <summary>A mesh and its renderer, with a material.</summary>
@@ -228,19 +262,29 @@ public static class DungeonScenes
     static void Info(Skill skill) => ((SkillBehaviourInfo)Blank.Get(skill, "info")).info = new SkillInfoDefault();
 
     /// <summary>
-    /// PROVISIONAL hub data, until the hub's data is merged (the lead folds it in there): the mission that the
-    /// deployment launches, with its seed, and the techpriest model that the customization builds.
+    /// PROVISIONAL hub data, until the hub's data is merged (the lead folds it in there): the missions that a deployment
+    /// launches (the first one and the story's last one), with their seed, their sector, and the techpriest model that
+    /// the customization builds.
     /// </summary>
-    static Mission ProvisionalHubData(GameObject config)
+    static List<Mission> ProvisionalHubData(GameObject config)
     {
-        var mission = Host.Asset<Mission>("Mission", m =>
-        {
-            m.missionName = "Mission";
-            m.minNbRooms = 4;
-            m.overrideSeed = true;
-            m.seed = 7;
-        });
-        ((List<Mission>)Blank.Get(Library<MissionLibrary>(config).missions, "missions")).Add(mission);
+        // The first mission and the story's last one, the same dungeon.
+        var missions = (List<Mission>)Blank.Get(Library<MissionLibrary>(config).missions, "missions");
+        foreach (var name in new[] { "Mission", "LordSzaregon" })
+            missions.Add(Host.Asset<Mission>(name, m =>
+            {
+                m.missionName = name;
+                m.missionSuccess = "Success";
+                m.missionFail = "Fail";
+                m.minNbRooms = 4;
+                m.overrideSeed = true;
+                m.seed = 7;
+            }));
+        Library<StoryLibrary>(config).lordSzaregonMission = missions[1];
+
+        // The missions' sector, with its pictures.
+        var sector = Host.Asset<SectorConfig>("Sector", c => c.sectorBanner = c.sectorIllustration = Sprite.Create(new Texture2D(1, 1), new Rect(0, 0, 1, 1), Vector2.zero));
+        ((List<SectorConfig>)Blank.Get(Library<MechanicusLibrary>(config), "sectorConfigs")).Add(sector);
 
         var model = Host.Prefab("TechpriestModel").AddComponent<CustomizationTechpriestModel>();
         Blank.Fill(model, model.gameObject);
@@ -252,6 +296,6 @@ public static class DungeonScenes
             ((CustomizationTechpriestModelBackpackItem)Blank.Get(backpack, part)).backpackNumber = slot;
         Blank.Set(Library<MechanicusLibrary>(config).customizationTechpriest, "templates",
             new Dictionary<CustomizationTechpriest.MODEL, CustomizationTechpriestModel> { { CustomizationTechpriest.MODEL.NORMAL, model } });
-        return mission;
+        return missions;
     }
 }
