@@ -10,6 +10,7 @@ using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Data.RandomSpawns;
 using Mechanicus.Dungeon.Entities;
+using Mechanicus.Dungeon.UI;
 using Mechanicus.Saves;
 using UnityEngine;
 using UnityEngine.StandIn;
@@ -31,7 +32,8 @@ public static class BattleScenes
 
     /// <summary>
     /// What the battle adds to BattleConfig: the grid manager under the battle manager (its objects are
-    /// initialized when a battle starts), the turn manager and the A* graphs beside it, the servoskull points.
+    /// initialized when a battle starts), the turn manager and the A* graphs beside it, the servoskull points, the
+    /// main camera's tag.
     /// </summary>
     public static void Battle(BattleManager manager)
     {
@@ -40,6 +42,20 @@ public static class BattleScenes
         new GameObject("TurnManager").AddComponent<TurnManager>();
         new GameObject("AstarPath").AddComponent<AstarPath>();
         Blank.Set(manager, "refServoskullDefaultPoints", Blank.Child(root, "ServoskullPoints").AddComponent<NodeServoskullPoints>());
+        // The battle's camera is the main camera that sounds are attached to.
+        ((Engine3D)Blank.Get(manager, "refEngine3D")).containerCamera.mainCamera.gameObject.tag = "MainCamera";
+    }
+
+    /// <summary>
+    /// What the battle's buttons hold in DungeonUI: the delay button's separate end turn button is the end turn
+    /// element, and its label is a text info.
+    /// </summary>
+    public static void UI(GameObject dungeonUI)
+    {
+        var delay = dungeonUI.GetComponentInChildren<UIBtnDelay>(true);
+        delay.btnEndTurn = dungeonUI.GetComponentInChildren<UIBtnEndTurn>(true).gameObject;
+        var label = Blank.Child(delay.gameObject, "TextInfo").AddComponent<Mechanicus.Dungeon.HUD.HUDTextInfo>();
+        Blank.Fill(label, label.gameObject);
     }
 
     /// <summary>

@@ -114,6 +114,7 @@ public static class DungeonScenes
         Blank.Fill(description.AddComponent<UIArkMechProgressiveTextMeshPro>(), description);
         var tutorials = Blank.Child(root, "UITutoStoryManager").AddComponent<UITutoStoryManager>();
         Blank.Fill(tutorials, tutorials.gameObject, 4);
+        BattleScenes.UI(root);
         Blank.Fill(ui, root);
 
         var container = (Component)Blank.Get(Blank.Get(ui, "refWindowManager"), "windowContainer");
