@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using BehaviorDesigner.Runtime;
+using BehaviorDesigner.Runtime.Mechanicus;
+using BehaviorDesigner.Runtime.Tasks;
 using Mechanicus.Data.Customizations;
 using Mechanicus.Data.Entities;
 using Mechanicus.Data.Missions;
@@ -124,6 +126,8 @@ public static class BattleScenes
         Blank.Child(prefab, "HUDEntityLife").AddComponent<Mechanicus.Dungeon.HUD.HUDEntityLife>();
         Blank.Child(prefab, "HUDBuffList").AddComponent<Mechanicus.Dungeon.HUD.HUDBuffList>();
         Blank.Child(prefab, "Traversal").AddComponent<NodeTraversalProvider>();
+        // The tree runs when the warrior's turn enables it, not when the warrior spawns.
+        prefab.GetComponent<BehaviorTree>().StartWhenEnabled = false;
         Blank.Set(prefab.GetComponent<NodeNecronWarrior>(), "player", library.players.Find(p => p.name == "Necron"));
         var data = Host.Asset<NecronWarriorDataBase>("NecronWarrior", d =>
         {
@@ -135,9 +139,28 @@ public static class BattleScenes
             d.movementRangeMax = 3;
             d.aiNbActionMax = 2;
             Blank.Set(d, "slotEquipments", new Dictionary<SLOT, Equipment>());
+            d.behaviors.Add(new EntityControllableBehaviorInfo { behaviorTree = Behaviour() });
         });
         var warrior = new NecronWarrior();
         Blank.Set(warrior, "refData", data);
         return warrior;
+    }
+
+    /// <summary>The warrior's behaviour: it lists its enemies, takes the furthest as its target, and ends its turn.</summary>
+    static ExternalBehaviorTree Behaviour()
+    {
+        var root = new Sequence();
+        root.AddChild(new UnitTargetGetAllActiveEnemies { activeEnemies = Shared(new SharedListINodeDestroyable(), "targets") });
+        root.AddChild(new UnitTargetSortTargetListByDistance { activeEnemies = Shared(new SharedListINodeDestroyable(), "targets") });
+        root.AddChild(new UnitTargetPopTargetFromTargetList { targetList = Shared(new SharedListINodeDestroyable(), "targets"), selectedTarget = Shared(new SharedTargetAction(), "target") });
+        root.AddChild(new ActionINodeControllableEndTurn());
+        return Host.Asset<ExternalBehaviorTree>("NecronWarrior", b => b.BehaviorSource.RootTask = root);
+    }
+
+    static T Shared<T>(T variable, string name) where T : SharedVariable
+    {
+        variable.Name = name;
+        variable.IsShared = true;
+        return variable;
     }
 }

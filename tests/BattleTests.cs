@@ -1,4 +1,7 @@
 using System.Linq;
+using BehaviorDesigner.Runtime;
+using BehaviorDesigner.Runtime.Mechanicus;
+using Mechanicus.Dungeon;
 using Mechanicus.Dungeon.Blackbox;
 using Mechanicus.Dungeon.Blackbox.Tasks;
 using Mechanicus.Dungeon.Data.Grid;
@@ -25,7 +28,7 @@ public class BattleTests
     {
         DungeonTests.ToDungeon();
         BlackboxManager.StartBlackboxRoutine(BlackboxManager.Execute(new TaskEventActionLaunchFight(), "fight event"));
-        Assert.True(Game.StepUntil(() => InputManager.GetAllContexts()[0] is InputContextDeployMechanicusEntities, 2400), "deployment not reached");
+        Assert.True(Game.StepUntil(() => InputManager.GetAllContexts()[0] is InputContextDeployMechanicusEntities, 2400), "deployment not reached: " + BlackboxManager.GetCurrentTask() + " " + SceneManager.GetActiveScene().name);
     }
 
     static INodeControllable Unit<T>() => SearchINodeControllableFactory.GetAllActive().Single(n => n is T);
@@ -38,6 +41,25 @@ public class BattleTests
         button.OnPointerDown(click);
         button.OnPointerUp(click);
     }
+
+    static void Press<T>() where T : Component, IUIElement
+    {
+        var button = UIManager.GetUI<T>().GetComponent<UIStateButton>();
+        var click = new PointerEventData(null) { button = PointerEventData.InputButton.Left };
+        button.OnPointerDown(click);
+        button.OnPointerUp(click);
+    }
+
+    /// <summary>Into the battle, past the deployment, until the techpriest's turn.</summary>
+    static void ToTechpriestTurn()
+    {
+        ToBattle();
+        StartBattle();
+        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskINodeControllableControlMe && UIManager.GetUI<UIBtnEndTurn>().gameObject.activeInHierarchy), "the techpriest's turn did not begin");
+        Game.Steps(1);
+    }
+
+    static object Current() => ((TurnEntityControllable)BattleManager.TurnManager.GetCurrentTurnEntity()).NodeControllable;
 
     [Fact]
     public void Launch_loads_the_room_scans_its_grid_around_the_wall_and_deploys_the_team_on_the_deployment_tiles()
@@ -58,5 +80,38 @@ public class BattleTests
 
         StartBattle();
         Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskINodeControllableControlMe), "the techpriest's turn did not begin");
+    }
+
+    [Fact]
+    public void The_techpriests_turn_is_its_own_and_its_end_turn_button_hands_the_turn_on()
+    {
+        ToTechpriestTurn();
+        var techpriest = Unit<NodeTechpriest>();
+        Assert.Same(techpriest, Current());
+        Press<UIBtnEndTurn>();
+        Assert.True(Game.StepUntil(() => Current() != techpriest), "the turn stayed with the techpriest");
+        Assert.Same(Unit<NodeNecronWarrior>(), Current());
+    }
+
+    [Fact]
+    public void The_warriors_behaviour_tree_targets_the_techpriest_and_hands_the_turn_back()
+    {
+        ToTechpriestTurn();
+        Press<UIBtnEndTurn>();
+        var warrior = Unit<NodeNecronWarrior>();
+        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskBattleTurnPlayAi && Current() == warrior), "the warrior's turn did not begin");
+        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskINodeControllableControlMe), "the turn did not come back to the techpriest");
+        var target = ((SharedTargetAction)warrior.Get().GetComponent<BehaviorTree>().GetVariable("target")).Value.TargetDestroyableInfo.GetTarget();
+        Assert.Same(Unit<NodeTechpriest>(), target);
+    }
+
+    [Fact]
+    public void Rounds_advance_when_every_unit_has_played()
+    {
+        ToTechpriestTurn();
+        Assert.Equal(1, BattleManager.TurnManager.GetTurnNumber());
+        Press<UIBtnEndTurn>();
+        Assert.True(Game.StepUntil(() => BattleManager.TurnManager.GetTurnNumber() == 2 && BlackboxManager.GetCurrentTask() is TaskINodeControllableControlMe), "the second round did not begin");
+        Assert.Same(Unit<NodeTechpriest>(), Current());
     }
 }
