@@ -5,7 +5,12 @@ using BehaviorDesigner.Runtime.Tasks;
 using Mechanicus.Data.Customizations;
 using Mechanicus.Data.Entities;
 using Mechanicus.Data.Missions;
+using Mechanicus.Data.Constants;
 using Mechanicus.Dungeon.Blackbox;
+using Mechanicus.Dungeon.Blackbox.Actions;
+using Mechanicus.Dungeon.Blackbox.Tasks;
+using Mechanicus.Dungeon.Data.Skills;
+using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Data.Equipments;
 using Mechanicus.Dungeon.Data.Grid;
 using Mechanicus.Dungeon.Data.Level;
@@ -17,6 +22,7 @@ using Mechanicus.Saves;
 using UnityEngine;
 using UnityEngine.StandIn;
 using ZenveVik.Engine3D;
+using ZenveVik.Utils;
 
 /// <summary>
 /// The battle's scenes: what BattleConfig holds for a fight (the dungeon's BattleConfig builder calls Battle), and one
@@ -118,14 +124,25 @@ public static class BattleScenes
         deployment.entitiesData.Add(new RandomSpawnEntityData { point = 1, weight = 1, min = 1, max = 1, entity = Enemy(library) });
         var spawns = (RandomSpawnConfig)Blank.Get(library, "defaultRandomSpawnConfig");
         spawns.deployments.Add(deployment);
+        // The techpriest's renderer holds the points that shots aim at and start from (PROVISIONAL: the techpriest's
+        // entity is the dungeon's).
+        var techpriest = config.GetComponentInChildren<Mechanicus.Data.Libraries.MechanicusLibrary>(true).techpriestDefaultData.prefabEntity;
+        techpriest.AddComponent<NodeRenderer3D>();
+        SearchPoint(techpriest);
     }
 
     static NecronWarrior Enemy(DungeonLibrary library)
     {
-        var prefab = Host.Prefab("NecronWarrior", typeof(NodeNecronWarrior), typeof(UniqueId), typeof(NodeHUDBattle), typeof(BehaviorTree));
+        var prefab = Host.Prefab("NecronWarrior", typeof(NodeNecronWarrior), typeof(UniqueId), typeof(NodeHUDBattle), typeof(BehaviorTree), typeof(NodeRenderer3D));
         Blank.Child(prefab, "HUDEntityLife").AddComponent<Mechanicus.Dungeon.HUD.HUDEntityLife>();
         Blank.Child(prefab, "HUDBuffList").AddComponent<Mechanicus.Dungeon.HUD.HUDBuffList>();
-        Blank.Child(prefab, "Traversal").AddComponent<NodeTraversalProvider>();
+        var traversal = Blank.Child(prefab, "Traversal");
+        traversal.AddComponent<NodeTraversalProvider>();
+        traversal.AddComponent<Pathfinding.Seeker>();
+        SearchPoint(prefab);
+        prefab.GetComponent<Node>().pivot = Blank.Child(prefab, "Pivot").transform;
+        // The model's animator plays nothing here: no animation event comes, which a disabled animator tells.
+        Blank.Child(prefab, "Model").AddComponent<Animator>().enabled = false;
         // The tree runs when the warrior's turn enables it, not when the warrior spawns.
         prefab.GetComponent<BehaviorTree>().StartWhenEnabled = false;
         Blank.Set(prefab.GetComponent<NodeNecronWarrior>(), "player", library.players.Find(p => p.name == "Necron"));
@@ -136,23 +153,78 @@ public static class BattleScenes
             d.life = new EntityLife(4, 0, 0);
             d.damage = 1;
             d.initiative = -20;
-            d.movementRangeMax = 3;
+            d.movementRangeMax = 12;
+            d.movementSpeed = 6;
             d.aiNbActionMax = 2;
             Blank.Set(d, "slotEquipments", new Dictionary<SLOT, Equipment>());
             d.behaviors.Add(new EntityControllableBehaviorInfo { behaviorTree = Behaviour() });
+            Blank.Set(d, "skillMove", Skill("Move", SkillBehaviourTag.TAG.MOVE));
+            ((List<Skill>)Blank.Get(d, "skills")).Add(GaussFlayer());
         });
         var warrior = new NecronWarrior();
         Blank.Set(warrior, "refData", data);
         return warrior;
     }
 
-    /// <summary>The warrior's behaviour: it lists its enemies, takes the furthest as its target, and ends its turn.</summary>
+    /// <summary>The point at eye height that a unit's line of sight starts from.</summary>
+    static void SearchPoint(GameObject unit) => Blank.Child(unit, "POINT_SEARCH_0").transform.localPosition = new Vector3(0, 1.1f, 0);
+
+    /// <summary>A skill with the default rules and its tag.</summary>
+    static Skill Skill(string name, SkillBehaviourTag.TAG tag)
+    {
+        var skill = Host.Asset<Skill>(name);
+        Blank.Fill(skill, null);
+        ((SkillBehaviourInfo)Blank.Get(skill, "info")).info = new SkillInfoDefault();
+        Blank.Set(Blank.Get(skill, "tag"), "tags", new List<SkillBehaviourTag.TAG> { tag });
+        return skill;
+    }
+
+    /// <summary>
+    /// The warrior's gauss flayer: a ranged attack on one hostile unit in sight (the highest obstacle layer blocks
+    /// it) within 12 tiles, for 2 damage.
+    /// </summary>
+    static Skill GaussFlayer()
+    {
+        var skill = Skill("GaussFlayer", SkillBehaviourTag.TAG.GAUSS_FLAYER);
+        Blank.Set(Blank.Get(skill, "type"), "types", new List<SkillBehaviourType.TYPE> { SkillBehaviourType.TYPE.ATTACK_RANGE });
+        var task = Blank.Get(skill, "task");
+        Blank.Set(task, "executeAttack", new TaskSkillAttackSingleTargetExecute());
+        Blank.Set(task, "actionAttack", new ActionNodeNecronWarriorAttackGaussFlayer());
+        var area = new AreaRangeCircle();
+        Blank.Set(area, "range", new ValueRangeFloat(0, 12));
+        var damage = new SkillBehaviourTargetInfoValue();
+        Blank.Set(damage, "value", new ValueRangeInt(2, 2));
+        var target = new SkillBehaviourTargetInfo();
+        Blank.Set(target, "fovLevel", ZenveVik.Engine3D.EngineConfig.ENVIRONMENT.Obstacle1);
+        Blank.Set(target, "constraints", new List<TargetSearchConstraint>());
+        Blank.Set(target, "hitBehaviours", new List<DamageConstant.HIT_BEHAVIOURS>());
+        Blank.Set(target, "targetRelations", new List<Faction.RELATION_TYPE> { Faction.RELATION_TYPE.HOSTILE });
+        Blank.Set(target, "areaRange", area);
+        ((List<SkillBehaviourTargetInfoValue>)Blank.Get(target, "values")).Add(damage);
+        Blank.Set(Blank.Get(skill, "target"), "targetInfos", new List<SkillBehaviourTargetInfo> { target });
+        return skill;
+    }
+
+    /// <summary>
+    /// The warrior's behaviour: it looks for a place within its move from where its gauss flayer has the techpriest in
+    /// sight, takes the closest target and the closest such place and moves there; with nothing in sight it stays; its
+    /// turn then ends.
+    /// </summary>
     static ExternalBehaviorTree Behaviour()
     {
+        const SkillBehaviourTag.TAG gauss = SkillBehaviourTag.TAG.GAUSS_FLAYER;
+        var attack = new Sequence();
+        attack.AddChild(new GetTargetsInRangeWithMoveSkill { skillTag = gauss, sharedTargetActions = Shared(new SharedListTargetAction { Value = new List<TargetAction>() }, "actions") });
+        attack.AddChild(new SelectClosestTargetAndClosestMove { sharedTargetActions = Shared(new SharedListTargetAction { Value = new List<TargetAction>() }, "actions"), sharedTargetActionSelected = Shared(new SharedTargetAction(), "target") });
+        var move = new Selector();
+        move.AddChild(new ActionSkillMove { skillTag = SkillBehaviourTag.TAG.MOVE, sharedTargetAction = Shared(new SharedTargetAction(), "target") });
+        move.AddChild(new ActionEndTurn());
+        attack.AddChild(move);
+        var act = new Selector();
+        act.AddChild(attack);
+        act.AddChild(new ActionEndTurn());
         var root = new Sequence();
-        root.AddChild(new UnitTargetGetAllActiveEnemies { activeEnemies = Shared(new SharedListINodeDestroyable(), "targets") });
-        root.AddChild(new UnitTargetSortTargetListByDistance { activeEnemies = Shared(new SharedListINodeDestroyable(), "targets") });
-        root.AddChild(new UnitTargetPopTargetFromTargetList { targetList = Shared(new SharedListINodeDestroyable(), "targets"), selectedTarget = Shared(new SharedTargetAction(), "target") });
+        root.AddChild(act);
         root.AddChild(new ActionINodeControllableEndTurn());
         return Host.Asset<ExternalBehaviorTree>("NecronWarrior", b => b.BehaviorSource.RootTask = root);
     }

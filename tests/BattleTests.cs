@@ -94,13 +94,16 @@ public class BattleTests
     }
 
     [Fact]
-    public void The_warriors_behaviour_tree_targets_the_techpriest_and_hands_the_turn_back()
+    public void The_warriors_behaviour_tree_walks_around_the_wall_to_see_the_techpriest_and_hands_the_turn_back()
     {
         ToTechpriestTurn();
         Press<UIBtnEndTurn>();
         var warrior = Unit<NodeNecronWarrior>();
         Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskBattleTurnPlayAi && Current() == warrior), "the warrior's turn did not begin");
         Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskINodeControllableControlMe), "the turn did not come back to the techpriest");
+        // From its tile north of the wall the wall hides the techpriest: it went through the gap to the south side.
+        Assert.True(warrior.GridNode.Position.z < 0, "the warrior stayed behind the wall");
+        Assert.True(warrior.Get().transform.position == warrior.GridNode.Position, "the warrior's model did not walk there");
         var target = ((SharedTargetAction)warrior.Get().GetComponent<BehaviorTree>().GetVariable("target")).Value.TargetDestroyableInfo.GetTarget();
         Assert.Same(Unit<NodeTechpriest>(), target);
     }
