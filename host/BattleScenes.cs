@@ -126,7 +126,10 @@ public static class BattleScenes
         spawns.deployments.Add(deployment);
         // The techpriest's renderer holds the points that shots aim at and start from (PROVISIONAL: the techpriest's
         // entity is the dungeon's).
-        var techpriest = config.GetComponentInChildren<Mechanicus.Data.Libraries.MechanicusLibrary>(true).techpriestDefaultData.prefabEntity;
+        var mechanicus = config.GetComponentInChildren<Mechanicus.Data.Libraries.MechanicusLibrary>(true);
+        // The new game's techpriest stands two of the warrior's shots (PROVISIONAL: the techpriest's data is the hub's).
+        Blank.Set(mechanicus.newGameTechpriests[0].life, "hpMax", 3);
+        var techpriest = mechanicus.techpriestDefaultData.prefabEntity;
         techpriest.AddComponent<NodeRenderer3D>();
         SearchPoint(techpriest);
     }
@@ -194,6 +197,7 @@ public static class BattleScenes
         Blank.Set(area, "range", new ValueRangeFloat(0, 12));
         var damage = new SkillBehaviourTargetInfoValue();
         Blank.Set(damage, "value", new ValueRangeInt(2, 2));
+        Blank.Set(damage, "type", DamageConstant.DAMAGE_TYPE.HEALTH);
         var target = new SkillBehaviourTargetInfo();
         Blank.Set(target, "fovLevel", ZenveVik.Engine3D.EngineConfig.ENVIRONMENT.Obstacle1);
         Blank.Set(target, "constraints", new List<TargetSearchConstraint>());
@@ -220,6 +224,7 @@ public static class BattleScenes
         move.AddChild(new ActionSkillMove { skillTag = SkillBehaviourTag.TAG.MOVE, sharedTargetAction = Shared(new SharedTargetAction(), "target") });
         move.AddChild(new ActionEndTurn());
         attack.AddChild(move);
+        attack.AddChild(new ActionSkillAttack { skillTag = gauss, sharedTargetAction = Shared(new SharedTargetAction(), "target") });
         var act = new Selector();
         act.AddChild(attack);
         act.AddChild(new ActionEndTurn());

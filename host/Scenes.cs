@@ -66,6 +66,7 @@ public static class Scenes
         DungeonScenes.Data(root);
         BattleScenes.Data(root);
         Blank.Child(root, "FmodConfig").AddComponent<ZenveVik.Utils.Fmod.FmodConfig>();
+        Blank.Child(root, "TimeManager").AddComponent<ZenveVik.TimeManager.TimeManager>(); // PROVISIONAL: the hub's Config data adds the same
         var loading = Blank.Child(root, "UILoading").AddComponent<UILoading>();
         Blank.Fill(loading, loading.gameObject);
     }

@@ -1,6 +1,7 @@
 using System.Linq;
 using BehaviorDesigner.Runtime;
 using BehaviorDesigner.Runtime.Mechanicus;
+using Mechanicus.Data.Entities;
 using Mechanicus.Dungeon;
 using Mechanicus.Dungeon.Blackbox;
 using Mechanicus.Dungeon.Blackbox.Tasks;
@@ -55,8 +56,15 @@ public class BattleTests
     {
         ToBattle();
         StartBattle();
-        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskINodeControllableControlMe && UIManager.GetUI<UIBtnEndTurn>().gameObject.activeInHierarchy), "the techpriest's turn did not begin");
+        Assert.True(Game.StepUntil(TechpriestPlays), "the techpriest's turn did not begin");
         Game.Steps(1);
+    }
+
+    /// <summary>The techpriest's turn, its end turn button shown and enabled.</summary>
+    static bool TechpriestPlays()
+    {
+        var button = UIManager.GetUI<UIBtnEndTurn>();
+        return BlackboxManager.GetCurrentTask() is TaskINodeControllableControlMe && button.gameObject.activeInHierarchy && button.GetComponent<UIStateButton>().state != UIStateButton.STATE.DISABLE;
     }
 
     static object Current() => ((TurnEntityControllable)BattleManager.TurnManager.GetCurrentTurnEntity()).NodeControllable;
@@ -93,28 +101,39 @@ public class BattleTests
         Assert.Same(Unit<NodeNecronWarrior>(), Current());
     }
 
+    static int Health(INodeControllable unit) => ((INodeDestroyable)unit).GetLife().Get(EntityLife.TYPE.HEALTH);
+
     [Fact]
-    public void The_warriors_behaviour_tree_walks_around_the_wall_to_see_the_techpriest_and_hands_the_turn_back()
+    public void The_warriors_behaviour_tree_walks_around_the_wall_shoots_the_techpriest_and_hands_the_turn_back()
     {
         ToTechpriestTurn();
+        var techpriest = Unit<NodeTechpriest>();
+        var health = Health(techpriest);
         Press<UIBtnEndTurn>();
         var warrior = Unit<NodeNecronWarrior>();
         Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskBattleTurnPlayAi && Current() == warrior), "the warrior's turn did not begin");
-        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskINodeControllableControlMe), "the turn did not come back to the techpriest");
+        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskINodeControllableControlMe, 2400), "the turn did not come back to the techpriest");
         // From its tile north of the wall the wall hides the techpriest: it went through the gap to the south side.
         Assert.True(warrior.GridNode.Position.z < 0, "the warrior stayed behind the wall");
         Assert.True(warrior.Get().transform.position == warrior.GridNode.Position, "the warrior's model did not walk there");
         var target = ((SharedTargetAction)warrior.Get().GetComponent<BehaviorTree>().GetVariable("target")).Value.TargetDestroyableInfo.GetTarget();
-        Assert.Same(Unit<NodeTechpriest>(), target);
+        Assert.Same(techpriest, target);
+        Assert.Equal(health - 2, Health(techpriest));
     }
 
     [Fact]
-    public void Rounds_advance_when_every_unit_has_played()
+    public void Rounds_advance_and_losing_the_team_loses_the_battle_back_in_exploration()
     {
         ToTechpriestTurn();
         Assert.Equal(1, BattleManager.TurnManager.GetTurnNumber());
         Press<UIBtnEndTurn>();
-        Assert.True(Game.StepUntil(() => BattleManager.TurnManager.GetTurnNumber() == 2 && BlackboxManager.GetCurrentTask() is TaskINodeControllableControlMe), "the second round did not begin");
+        Assert.True(Game.StepUntil(() => BattleManager.TurnManager.GetTurnNumber() == 2 && TechpriestPlays(), 2400), "the second round did not begin");
         Assert.Same(Unit<NodeTechpriest>(), Current());
+        Game.Steps(1);
+        Press<UIBtnEndTurn>();
+        // The warrior's second shot kills the techpriest, the last of the team.
+        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploDefeat, 3000), "the battle was not lost");
+        Assert.Equal("Exploration", SceneManager.GetActiveScene().name);
+        Assert.False(SceneManager.GetSceneByName(BattleScenes.RoomName).isLoaded);
     }
 }
