@@ -2,21 +2,21 @@ using System.Collections.Generic;
 using BehaviorDesigner.Runtime;
 using BehaviorDesigner.Runtime.Mechanicus;
 using BehaviorDesigner.Runtime.Tasks;
+using Mechanicus.Data.Constants;
 using Mechanicus.Data.Customizations;
 using Mechanicus.Data.Entities;
 using Mechanicus.Data.Missions;
-using Mechanicus.Data.Constants;
 using Mechanicus.Dungeon.Blackbox;
 using Mechanicus.Dungeon.Blackbox.Actions;
 using Mechanicus.Dungeon.Blackbox.Tasks;
-using Mechanicus.Dungeon.Data.Skills;
-using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Data.Equipments;
 using Mechanicus.Dungeon.Data.Grid;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Data.Libraries;
 using Mechanicus.Dungeon.Data.RandomSpawns;
+using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
+using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.UI;
 using Mechanicus.Saves;
 using UnityEngine;
@@ -124,11 +124,11 @@ public static class BattleScenes
         deployment.entitiesData.Add(new RandomSpawnEntityData { point = 1, weight = 1, min = 1, max = 1, entity = Enemy(library) });
         var spawns = (RandomSpawnConfig)Blank.Get(library, "defaultRandomSpawnConfig");
         spawns.deployments.Add(deployment);
-        // The techpriest's renderer holds the points that shots aim at and start from (PROVISIONAL: the techpriest's
-        // entity is the dungeon's).
         var mechanicus = config.GetComponentInChildren<Mechanicus.Data.Libraries.MechanicusLibrary>(true);
         // The new game's techpriest stands two of the warrior's shots (PROVISIONAL: the techpriest's data is the hub's).
         Blank.Set(mechanicus.newGameTechpriests[0].life, "hpMax", 3);
+        // The techpriest's renderer holds the points that shots aim at and start from (PROVISIONAL: the techpriest's
+        // entity is the dungeon's).
         var techpriest = mechanicus.techpriestDefaultData.prefabEntity;
         techpriest.AddComponent<NodeRenderer3D>();
         SearchPoint(techpriest);
@@ -183,8 +183,8 @@ public static class BattleScenes
     }
 
     /// <summary>
-    /// The warrior's gauss flayer: a ranged attack on one hostile unit in sight (the highest obstacle layer blocks
-    /// it) within 12 tiles, for 2 damage.
+    /// The warrior's gauss flayer: a ranged attack on one hostile unit within 12 tiles and in sight (colliders on the
+    /// obstacle layers block it), for 2 health.
     /// </summary>
     static Skill GaussFlayer()
     {
@@ -199,7 +199,7 @@ public static class BattleScenes
         Blank.Set(damage, "value", new ValueRangeInt(2, 2));
         Blank.Set(damage, "type", DamageConstant.DAMAGE_TYPE.HEALTH);
         var target = new SkillBehaviourTargetInfo();
-        Blank.Set(target, "fovLevel", ZenveVik.Engine3D.EngineConfig.ENVIRONMENT.Obstacle1);
+        Blank.Set(target, "fovLevel", EngineConfig.ENVIRONMENT.Obstacle1);
         Blank.Set(target, "constraints", new List<TargetSearchConstraint>());
         Blank.Set(target, "hitBehaviours", new List<DamageConstant.HIT_BEHAVIOURS>());
         Blank.Set(target, "targetRelations", new List<Faction.RELATION_TYPE> { Faction.RELATION_TYPE.HOSTILE });
@@ -210,9 +210,9 @@ public static class BattleScenes
     }
 
     /// <summary>
-    /// The warrior's behaviour: it looks for a place within its move from where its gauss flayer has the techpriest in
-    /// sight, takes the closest target and the closest such place and moves there; with nothing in sight it stays; its
-    /// turn then ends.
+    /// The warrior's behaviour: it looks for the places within its move from where its gauss flayer has a target in
+    /// sight, takes the closest target and the closest such place, moves there (unless it stands there) and shoots;
+    /// with nothing in sight it stays; its turn then ends.
     /// </summary>
     static ExternalBehaviorTree Behaviour()
     {

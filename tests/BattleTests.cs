@@ -29,27 +29,22 @@ public class BattleTests
     {
         DungeonTests.ToDungeon();
         BlackboxManager.StartBlackboxRoutine(BlackboxManager.Execute(new TaskEventActionLaunchFight(), "fight event"));
-        Assert.True(Game.StepUntil(() => InputManager.GetAllContexts()[0] is InputContextDeployMechanicusEntities, 2400), "deployment not reached: " + BlackboxManager.GetCurrentTask() + " " + SceneManager.GetActiveScene().name);
+        Assert.True(Game.StepUntil(() => InputManager.GetAllContexts()[0] is InputContextDeployMechanicusEntities, 2400), "deployment not reached");
     }
 
     static INodeControllable Unit<T>() => SearchINodeControllableFactory.GetAllActive().Single(n => n is T);
 
-    /// <summary>Presses the deployment's start button.</summary>
-    static void StartBattle()
+    static void Click(UIStateButton button)
     {
-        var button = UIManager.GetUI<UIBattleDeploy>().startButton;
         var click = new PointerEventData(null) { button = PointerEventData.InputButton.Left };
         button.OnPointerDown(click);
         button.OnPointerUp(click);
     }
 
-    static void Press<T>() where T : Component, IUIElement
-    {
-        var button = UIManager.GetUI<T>().GetComponent<UIStateButton>();
-        var click = new PointerEventData(null) { button = PointerEventData.InputButton.Left };
-        button.OnPointerDown(click);
-        button.OnPointerUp(click);
-    }
+    /// <summary>Presses the deployment's start button.</summary>
+    static void StartBattle() => Click(UIManager.GetUI<UIBattleDeploy>().startButton);
+
+    static void Press<T>() where T : Component, IUIElement => Click(UIManager.GetUI<T>().GetComponent<UIStateButton>());
 
     /// <summary>Into the battle, past the deployment, until the techpriest's turn.</summary>
     static void ToTechpriestTurn()
