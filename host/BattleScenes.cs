@@ -50,16 +50,33 @@ public static class BattleScenes
         new GameObject("TurnManager").AddComponent<TurnManager>();
         new GameObject("AstarPath").AddComponent<AstarPath>();
         Blank.Set(manager, "refServoskullDefaultPoints", Blank.Child(root, "ServoskullPoints").AddComponent<NodeServoskullPoints>());
-        // The battle's camera is the main camera that sounds are attached to.
-        ((Engine3D)Blank.Get(manager, "refEngine3D")).containerCamera.mainCamera.gameObject.tag = "MainCamera";
+        // The battle's world HUD: the move's cancel and validate buttons.
+        var hud = Blank.Child(root, "HUDManager");
+        hud.AddComponent<NodeHUDBattle>();
+        var validation = Host.Prefab("HUDMoveValidation", typeof(Mechanicus.Dungeon.HUD.HUDMoveValidation));
+        foreach (var button in new[] { "btnCancel", "btnValidate" })
+            Blank.Set(validation.GetComponent<Mechanicus.Dungeon.HUD.HUDMoveValidation>(), button, Blank.Child(validation, button).AddComponent<UnityEngine.UI.Button>());
+        Blank.Set(hud.AddComponent<Mechanicus.Dungeon.HUD.HUDManager>(), "uiHuds", new List<Mechanicus.Dungeon.HUD.HUDElement> { validation.GetComponent<Mechanicus.Dungeon.HUD.HUDMoveValidation>() });
+        // The battle's camera is the main camera that sounds are attached to; it looks down on the room from 15 to 40
+        // units away, tilted 60 degrees.
+        var cameras = ((Engine3D)Blank.Get(manager, "refEngine3D")).containerCamera;
+        cameras.mainCamera.gameObject.tag = "MainCamera";
+        ((Transform)Blank.Get(cameras, "pivot")).localEulerAngles = new Vector3(60, 0, 0);
+        Blank.Set(cameras, "xRotationZoom", 60f);
+        Blank.Set(cameras, "zoomMin", -40f);
+        Blank.Set(cameras, "zoomMax", -15f);
     }
 
     /// <summary>
-    /// What the battle's buttons hold in DungeonUI: the delay button's separate end turn button is the end turn
-    /// element, and its label is a text info.
+    /// Where the battle's buttons stand in DungeonUI: in the control bar; the delay button's separate end turn button
+    /// is the end turn element, and its label is a text info.
     /// </summary>
     public static void UI(GameObject dungeonUI)
     {
+        // The control bar holds the end turn, delay and canticle buttons, that it shows.
+        var control = dungeonUI.GetComponentInChildren<UIControl>(true).transform;
+        foreach (var button in new Component[] { dungeonUI.GetComponentInChildren<UIBtnEndTurn>(true), dungeonUI.GetComponentInChildren<UIBtnDelay>(true), dungeonUI.GetComponentInChildren<UICanticleOpen>(true) })
+            button.transform.SetParent(control, false);
         var delay = dungeonUI.GetComponentInChildren<UIBtnDelay>(true);
         delay.btnEndTurn = dungeonUI.GetComponentInChildren<UIBtnEndTurn>(true).gameObject;
         var label = Blank.Child(delay.gameObject, "TextInfo").AddComponent<Mechanicus.Dungeon.HUD.HUDTextInfo>();
@@ -126,12 +143,20 @@ public static class BattleScenes
         spawns.deployments.Add(deployment);
         var mechanicus = config.GetComponentInChildren<Mechanicus.Data.Libraries.MechanicusLibrary>(true);
         // The new game's techpriest stands two of the warrior's shots (PROVISIONAL: the techpriest's data is the hub's).
-        Blank.Set(mechanicus.newGameTechpriests[0].life, "hpMax", 3);
-        // The techpriest's renderer holds the points that shots aim at and start from (PROVISIONAL: the techpriest's
-        // entity is the dungeon's).
+        var techpriestData = mechanicus.newGameTechpriests[0];
+        Blank.Set(techpriestData.life, "hpMax", 3);
+        techpriestData.movementRangeMax = 12;
+        foreach (var data in new[] { techpriestData, mechanicus.techpriestDefaultData })
+        {
+            data.movementSpeed = 6;
+            Blank.Set(Blank.Get(Blank.Get(data, "skillMove"), "tag"), "tags", new List<SkillBehaviourTag.TAG> { SkillBehaviourTag.TAG.MOVE });
+        }
+        // The techpriest's renderer holds the points that shots aim at and start from, and its pivot turns as it walks
+        // (PROVISIONAL: the techpriest's entity is the dungeon's).
         var techpriest = mechanicus.techpriestDefaultData.prefabEntity;
         techpriest.AddComponent<NodeRenderer3D>();
         SearchPoint(techpriest);
+        techpriest.GetComponent<Node>().pivot = Blank.Child(techpriest, "Pivot").transform;
     }
 
     static NecronWarrior Enemy(DungeonLibrary library)

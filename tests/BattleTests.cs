@@ -8,12 +8,14 @@ using Mechanicus.Dungeon.Blackbox.Tasks;
 using Mechanicus.Dungeon.Data.Grid;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
+using Mechanicus.Dungeon.HUD;
 using Mechanicus.Dungeon.Helpers;
 using Mechanicus.Dungeon.Input;
 using Mechanicus.Dungeon.UI;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
+using UnityEngine.StandIn;
 using Xunit;
 using ZenveVik.Inputs;
 
@@ -55,11 +57,17 @@ public class BattleTests
         Game.Steps(1);
     }
 
-    /// <summary>The techpriest's turn, its end turn button shown and enabled.</summary>
-    static bool TechpriestPlays()
+    /// <summary>
+    /// The techpriest's turn, its end turn handling active (the blackbox lists it), all its steps played, its end turn
+    /// button shown and enabled.
+    /// </summary>
+    static bool TechpriestPlays() => TechpriestPlays<UIBtnEndTurn>();
+
+    static bool TechpriestPlays<T>() where T : Component, IUIElement
     {
-        var button = UIManager.GetUI<UIBtnEndTurn>();
-        return BlackboxManager.GetCurrentTask() is TaskINodeControllableControlMe && button.gameObject.activeInHierarchy && button.GetComponent<UIStateButton>().state != UIStateButton.STATE.DISABLE;
+        var button = UIManager.GetUI<T>();
+        return BlackboxManager.GetCurrentTask() is TaskINodeControllableControlMe && BlackboxManager.LogTasks().Contains(nameof(TaskUIEndTurn)) && !WaitUntilTimelineEmpty.Default.keepWaiting
+            && button.gameObject.activeInHierarchy && button.GetComponent<UIStateButton>().state != UIStateButton.STATE.DISABLE;
     }
 
     static object Current() => ((TurnEntityControllable)BattleManager.TurnManager.GetCurrentTurnEntity()).NodeControllable;
@@ -85,13 +93,35 @@ public class BattleTests
         Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskINodeControllableControlMe), "the techpriest's turn did not begin");
     }
 
+    /// <summary>Points the mouse at a tile, as the battle's camera shows it, and clicks it.</summary>
+    static void ClickTile(float x, float z)
+    {
+        Host.SetMousePosition(BattleManager.engine3D.containerCamera.mainCamera.WorldToScreenPoint(new Vector3(x, 0, z)));
+        Game.Steps(5);
+        Host.SetMouseButton(0, true);
+        Game.Steps(1);
+        Host.SetMouseButton(0, false);
+        Game.Steps(1);
+    }
+
     [Fact]
-    public void The_techpriests_turn_is_its_own_and_its_end_turn_button_hands_the_turn_on()
+    public void The_techpriest_walks_around_the_wall_to_a_clicked_tile_and_its_end_turn_button_hands_the_turn_on()
     {
         ToTechpriestTurn();
         var techpriest = Unit<NodeTechpriest>();
         Assert.Same(techpriest, Current());
-        Press<UIBtnEndTurn>();
+        // North of the wall, past its east end: the straight line from the deployment crosses the wall.
+        ClickTile(3.5f, 0.5f);
+        Assert.True(Game.StepUntil(() => HUDManager.HUDWorld.GetHud<HUDMoveValidation>().gameObject.activeInHierarchy), "the move was not offered");
+        HUDManager.HUDWorld.GetHud<HUDMoveValidation>().BtnValidate();
+        var destination = new Vector3(3.5f, -0.5f, 0.5f);
+        Assert.True(Game.StepUntil(() => techpriest.Get().transform.position == destination), "the techpriest did not walk there");
+        Assert.True(techpriest.GridNode.Position == destination);
+
+        // Its move spent, no delay is left: the delay button ends the turn.
+        Assert.True(Game.StepUntil(TechpriestPlays<UIBtnDelay>), "the turn did not go on");
+        Game.Steps(1);
+        Press<UIBtnDelay>();
         Assert.True(Game.StepUntil(() => Current() != techpriest), "the turn stayed with the techpriest");
         Assert.Same(Unit<NodeNecronWarrior>(), Current());
     }
