@@ -70,6 +70,7 @@ public static class DungeonScenes
     {
         var battle = new GameObject("BattleConfig").AddComponent<BattleManager>();
         Blank.Set(battle, "refEngine3D", Engine(battle.gameObject));
+        BattleScenes.Battle(battle);
         Blank.Fill(battle, battle.gameObject);
     }
 
@@ -113,6 +114,7 @@ public static class DungeonScenes
         var tutorials = Blank.Child(root, "UITutoStoryManager").AddComponent<UITutoStoryManager>();
         Blank.Fill(tutorials, tutorials.gameObject, 4);
         foreach (var story in root.GetComponentsInChildren<StoryManager>(true)) Blank.Set(story, "config", Scenes.SentenceConfig());
+        BattleScenes.UI(root);
         Blank.Fill(ui, root);
 
         var container = (Component)Blank.Get(Blank.Get(ui, "refWindowManager"), "windowContainer");

@@ -33,6 +33,7 @@ public static class Scenes
             if (LayerMask.NameToLayer(name) < 0) Host.NameLayer(layer++, name);
         DungeonScenes.Register();
         HubScenes.Register();
+        BattleScenes.Register();
     }
 
     /// <summary>
@@ -77,6 +78,8 @@ public static class Scenes
         Blank.Child(root, "I2LocalizationConfig").AddComponent<Mechanicus.Config.I2Localization.I2LocalizationConfig>();
         HubScenes.Data(root);
         DungeonScenes.Data(root);
+        BattleScenes.Data(root);
+        Blank.Child(root, "FmodConfig").AddComponent<ZenveVik.Utils.Fmod.FmodConfig>();
         // The asset registry that saves refer to their assets by: every data asset the libraries reach, by a guid.
         var registry = Blank.Child(root, "SaveDataBaseObject").AddComponent<SaveDataBaseObject>();
         var refs = (List<SaveDataBaseObject.RefObject>)Blank.Get(registry, "refObjects");

@@ -1,0 +1,268 @@
+using System.Collections.Generic;
+using BehaviorDesigner.Runtime;
+using BehaviorDesigner.Runtime.Mechanicus;
+using BehaviorDesigner.Runtime.Tasks;
+using Mechanicus.Data.Constants;
+using Mechanicus.Data.Customizations;
+using Mechanicus.Data.Entities;
+using Mechanicus.Data.Missions;
+using Mechanicus.Dungeon.Blackbox;
+using Mechanicus.Dungeon.Blackbox.Actions;
+using Mechanicus.Dungeon.Blackbox.Tasks;
+using Mechanicus.Dungeon.Data.Equipments;
+using Mechanicus.Dungeon.Data.Grid;
+using Mechanicus.Dungeon.Data.Level;
+using Mechanicus.Dungeon.Data.Libraries;
+using Mechanicus.Dungeon.Data.RandomSpawns;
+using Mechanicus.Dungeon.Data.Skills;
+using Mechanicus.Dungeon.Entities;
+using Mechanicus.Dungeon.Helpers;
+using Mechanicus.Dungeon.UI;
+using Mechanicus.Saves;
+using UnityEngine;
+using UnityEngine.StandIn;
+using ZenveVik.Engine3D;
+using ZenveVik.Utils;
+
+/// <summary>
+/// The battle's scenes: what BattleConfig holds for a fight (the dungeon's BattleConfig builder calls Battle), and one
+/// fight room, a scene named by its RoomData under Resources "Rooms/": the room's cell, a wall that blocks, the
+/// team's deployment tiles and one spawn tile for an enemy.
+/// </summary>
+public static class BattleScenes
+{
+    public const string RoomName = "Room_Fight";
+
+    public static void Register()
+    {
+        Host.RegisterScene(RoomName, Room);
+    }
+
+    /// <summary>
+    /// What the battle adds to BattleConfig: the grid manager under the battle manager (its objects are
+    /// initialized when a battle starts), the turn manager and the A* graphs beside it, the servoskull points, the
+    /// main camera's tag.
+    /// </summary>
+    public static void Battle(BattleManager manager)
+    {
+        var root = manager.gameObject;
+        Blank.Child(root, "GridManager").AddComponent<GridManager>();
+        new GameObject("TurnManager").AddComponent<TurnManager>();
+        new GameObject("AstarPath").AddComponent<AstarPath>();
+        Blank.Set(manager, "refServoskullDefaultPoints", Blank.Child(root, "ServoskullPoints").AddComponent<NodeServoskullPoints>());
+        // The battle's world HUD: the move's cancel and validate buttons.
+        var hud = Blank.Child(root, "HUDManager");
+        hud.AddComponent<NodeHUDBattle>();
+        var validation = Host.Prefab("HUDMoveValidation", typeof(Mechanicus.Dungeon.HUD.HUDMoveValidation));
+        foreach (var button in new[] { "btnCancel", "btnValidate" })
+            Blank.Set(validation.GetComponent<Mechanicus.Dungeon.HUD.HUDMoveValidation>(), button, Blank.Child(validation, button).AddComponent<UnityEngine.UI.Button>());
+        Blank.Set(hud.AddComponent<Mechanicus.Dungeon.HUD.HUDManager>(), "uiHuds", new List<Mechanicus.Dungeon.HUD.HUDElement> { validation.GetComponent<Mechanicus.Dungeon.HUD.HUDMoveValidation>() });
+        // The battle's camera is the main camera that sounds are attached to; it looks down on the room from 15 to 40
+        // units away, tilted 60 degrees.
+        var cameras = ((Engine3D)Blank.Get(manager, "refEngine3D")).containerCamera;
+        cameras.mainCamera.gameObject.tag = "MainCamera";
+        ((Transform)Blank.Get(cameras, "pivot")).localEulerAngles = new Vector3(60, 0, 0);
+        Blank.Set(cameras, "xRotationZoom", 60f);
+        Blank.Set(cameras, "zoomMin", -40f);
+        Blank.Set(cameras, "zoomMax", -15f);
+    }
+
+    /// <summary>
+    /// Where the battle's buttons stand in DungeonUI: in the control bar; the delay button's separate end turn button
+    /// is the end turn element, and its label is a text info.
+    /// </summary>
+    public static void UI(GameObject dungeonUI)
+    {
+        // The control bar holds the end turn, delay and canticle buttons, that it shows.
+        var control = dungeonUI.GetComponentInChildren<UIControl>(true).transform;
+        foreach (var button in new Component[] { dungeonUI.GetComponentInChildren<UIBtnEndTurn>(true), dungeonUI.GetComponentInChildren<UIBtnDelay>(true), dungeonUI.GetComponentInChildren<UICanticleOpen>(true) })
+            button.transform.SetParent(control, false);
+        var delay = dungeonUI.GetComponentInChildren<UIBtnDelay>(true);
+        delay.btnEndTurn = dungeonUI.GetComponentInChildren<UIBtnEndTurn>(true).gameObject;
+        var label = Blank.Child(delay.gameObject, "TextInfo").AddComponent<Mechanicus.Dungeon.HUD.HUDTextInfo>();
+        Blank.Fill(label, label.gameObject);
+    }
+
+    /// <summary>
+    /// The fight room: one cell (10 by 10 tiles around the origin), a wall across the middle with a gap at its east end,
+    /// the team's deployment tiles on one side, the enemy's spawn tile on the other.
+    /// </summary>
+    static void Room()
+    {
+        var root = new GameObject("Room");
+        var room = root.AddComponent<Room>();
+        room.type = Mechanicus.Dungeon.Data.Level.Room.TYPE.FIGHT;
+        room.roomData = Resources.Load<RoomData>("Rooms/" + RoomName);
+        room.cells = new List<Vector2> { Vector2.zero };
+        var template = Blank.Child(root, "Template_1").AddComponent<RoomTemplate>();
+        template.data = new RoomTemplateData { objectives = new List<ObjectiveBattle> { new ObjectiveKillAllEnemies() } };
+        room.defaultEntityContainer = Blank.Child(root, "Entities").AddComponent<RoomDefaultEntityContainer>();
+        var bounds = Blank.Child(root, "CameraBounds").AddComponent<RoomCameraBounds>();
+        bounds.SetBounds(new Vector3(-5, 0, -5), new Vector3(5, 0, 5));
+        room.cameraFloorPositionBounds = bounds;
+
+        // The wall: on the layer that cuts grid links, and on the highest obstacle layer, that blocks line of sight.
+        foreach (var layer in new[] { "NotWalkable", "Obstacle4" })
+        {
+            var wall = Blank.Child(template.gameObject, "Wall" + layer);
+            wall.layer = LayerMask.NameToLayer(layer);
+            wall.transform.position = new Vector3(-1, 0.5f, 0);
+            wall.AddComponent<BoxCollider>().size = new Vector3(8, 3, 0.2f);
+        }
+
+        // The team deploys on the three tiles at the south-west; the enemy spawns to the north-east.
+        var deployment = Blank.Child(template.gameObject, "Deployment").AddComponent<AreaSpawnDataMb>();
+        var tiles = Blank.Child(deployment.gameObject, "Bounds");
+        var cube = Blank.Child(tiles, "Cube");
+        cube.AddComponent<MeshRenderer>();
+        cube.transform.position = new Vector3(-3.5f, 0, -4f);
+        cube.transform.localScale = new Vector3(3, 1, 2);
+        Blank.Set(deployment, "boundsContainer", tiles);
+        Blank.Child(deployment.gameObject, "AreaSpawn").AddComponent<AreaSpawn>();
+        var spawn = Blank.Child(template.gameObject, "SpawnEnemy").AddComponent<AreaSpawnEnemy>();
+        spawn.transform.position = new Vector3(2.5f, 0, 3.5f);
+    }
+
+    /// <summary>
+    /// The fight room's data, found by the dungeon library under Resources "Rooms/", and the enemy the dungeon
+    /// library's spawn configuration deploys on the room's spawn tile: one necron warrior with its behaviour tree.
+    /// </summary>
+    public static void Data(GameObject config)
+    {
+        var roomData = Host.Asset<RoomData>(RoomName, r =>
+        {
+            r.type = Mechanicus.Dungeon.Data.Level.Room.TYPE.FIGHT;
+            r.templates.Add(new RoomTemplateData { template = RoomTemplateData.TEMPLATE.TEMPLATE_1, objectives = new List<ObjectiveBattle>() });
+        });
+        Host.RegisterResource("Rooms/" + RoomName, roomData);
+
+        var library = config.GetComponentInChildren<DungeonLibrary>(true);
+        var deployment = Host.Asset<RandomSpawnDeployment>("Deployment");
+        deployment.entitiesData.Add(new RandomSpawnEntityData { point = 1, weight = 1, min = 1, max = 1, entity = Enemy(library) });
+        var spawns = (RandomSpawnConfig)Blank.Get(library, "defaultRandomSpawnConfig");
+        spawns.deployments.Add(deployment);
+        var mechanicus = config.GetComponentInChildren<Mechanicus.Data.Libraries.MechanicusLibrary>(true);
+        // The new game's techpriest stands two of the warrior's shots (PROVISIONAL: the techpriest's data is the hub's).
+        var techpriestData = mechanicus.newGameTechpriests[0];
+        Blank.Set(techpriestData.life, "hpMax", 3);
+        techpriestData.movementRangeMax = 12;
+        foreach (var data in new[] { techpriestData, mechanicus.techpriestDefaultData })
+        {
+            data.movementSpeed = 6;
+            Blank.Set(Blank.Get(Blank.Get(data, "skillMove"), "tag"), "tags", new List<SkillBehaviourTag.TAG> { SkillBehaviourTag.TAG.MOVE });
+        }
+        // The techpriest's renderer holds the points that shots aim at and start from, and its pivot turns as it walks
+        // (PROVISIONAL: the techpriest's entity is the dungeon's).
+        var techpriest = mechanicus.techpriestDefaultData.prefabEntity;
+        techpriest.AddComponent<NodeRenderer3D>();
+        SearchPoint(techpriest);
+        techpriest.GetComponent<Node>().pivot = Blank.Child(techpriest, "Pivot").transform;
+    }
+
+    static NecronWarrior Enemy(DungeonLibrary library)
+    {
+        var prefab = Host.Prefab("NecronWarrior", typeof(NodeNecronWarrior), typeof(UniqueId), typeof(NodeHUDBattle), typeof(BehaviorTree), typeof(NodeRenderer3D));
+        Blank.Child(prefab, "HUDEntityLife").AddComponent<Mechanicus.Dungeon.HUD.HUDEntityLife>();
+        Blank.Child(prefab, "HUDBuffList").AddComponent<Mechanicus.Dungeon.HUD.HUDBuffList>();
+        var traversal = Blank.Child(prefab, "Traversal");
+        traversal.AddComponent<NodeTraversalProvider>();
+        traversal.AddComponent<Pathfinding.Seeker>();
+        SearchPoint(prefab);
+        prefab.GetComponent<Node>().pivot = Blank.Child(prefab, "Pivot").transform;
+        // The model's animator plays nothing here: no animation event comes, which a disabled animator tells.
+        Blank.Child(prefab, "Model").AddComponent<Animator>().enabled = false;
+        // The tree runs when the warrior's turn enables it, not when the warrior spawns.
+        prefab.GetComponent<BehaviorTree>().StartWhenEnabled = false;
+        Blank.Set(prefab.GetComponent<NodeNecronWarrior>(), "player", library.players.Find(p => p.name == "Necron"));
+        var data = Host.Asset<NecronWarriorDataBase>("NecronWarrior", d =>
+        {
+            d.prefabEntity = prefab;
+            d.unitName = "NecronWarrior";
+            d.life = new EntityLife(4, 0, 0);
+            d.damage = 1;
+            d.initiative = -20;
+            d.movementRangeMax = 12;
+            d.movementSpeed = 6;
+            d.aiNbActionMax = 2;
+            Blank.Set(d, "slotEquipments", new Dictionary<SLOT, Equipment>());
+            d.behaviors.Add(new EntityControllableBehaviorInfo { behaviorTree = Behaviour() });
+            Blank.Set(d, "skillMove", Skill("Move", SkillBehaviourTag.TAG.MOVE));
+            ((List<Skill>)Blank.Get(d, "skills")).Add(GaussFlayer());
+        });
+        var warrior = new NecronWarrior();
+        Blank.Set(warrior, "refData", data);
+        return warrior;
+    }
+
+    /// <summary>The point at eye height that a unit's line of sight starts from.</summary>
+    static void SearchPoint(GameObject unit) => Blank.Child(unit, "POINT_SEARCH_0").transform.localPosition = new Vector3(0, 1.1f, 0);
+
+    /// <summary>A skill with the default rules and its tag.</summary>
+    static Skill Skill(string name, SkillBehaviourTag.TAG tag)
+    {
+        var skill = Host.Asset<Skill>(name);
+        Blank.Fill(skill, null);
+        ((SkillBehaviourInfo)Blank.Get(skill, "info")).info = new SkillInfoDefault();
+        Blank.Set(Blank.Get(skill, "tag"), "tags", new List<SkillBehaviourTag.TAG> { tag });
+        return skill;
+    }
+
+    /// <summary>
+    /// The warrior's gauss flayer: a ranged attack on one hostile unit within 12 tiles and in sight (colliders on the
+    /// obstacle layers block it), for 2 health.
+    /// </summary>
+    static Skill GaussFlayer()
+    {
+        var skill = Skill("GaussFlayer", SkillBehaviourTag.TAG.GAUSS_FLAYER);
+        Blank.Set(Blank.Get(skill, "type"), "types", new List<SkillBehaviourType.TYPE> { SkillBehaviourType.TYPE.ATTACK_RANGE });
+        var task = Blank.Get(skill, "task");
+        Blank.Set(task, "executeAttack", new TaskSkillAttackSingleTargetExecute());
+        Blank.Set(task, "actionAttack", new ActionNodeNecronWarriorAttackGaussFlayer());
+        var area = new AreaRangeCircle();
+        Blank.Set(area, "range", new ValueRangeFloat(0, 12));
+        var damage = new SkillBehaviourTargetInfoValue();
+        Blank.Set(damage, "value", new ValueRangeInt(2, 2));
+        Blank.Set(damage, "type", DamageConstant.DAMAGE_TYPE.HEALTH);
+        var target = new SkillBehaviourTargetInfo();
+        Blank.Set(target, "fovLevel", EngineConfig.ENVIRONMENT.Obstacle1);
+        Blank.Set(target, "constraints", new List<TargetSearchConstraint>());
+        Blank.Set(target, "hitBehaviours", new List<DamageConstant.HIT_BEHAVIOURS>());
+        Blank.Set(target, "targetRelations", new List<Faction.RELATION_TYPE> { Faction.RELATION_TYPE.HOSTILE });
+        Blank.Set(target, "areaRange", area);
+        ((List<SkillBehaviourTargetInfoValue>)Blank.Get(target, "values")).Add(damage);
+        Blank.Set(Blank.Get(skill, "target"), "targetInfos", new List<SkillBehaviourTargetInfo> { target });
+        return skill;
+    }
+
+    /// <summary>
+    /// The warrior's behaviour: it looks for the places within its move from where its gauss flayer has a target in
+    /// sight, takes the closest target and the closest such place, moves there (unless it stands there) and shoots;
+    /// with nothing in sight it stays; its turn then ends.
+    /// </summary>
+    static ExternalBehaviorTree Behaviour()
+    {
+        const SkillBehaviourTag.TAG gauss = SkillBehaviourTag.TAG.GAUSS_FLAYER;
+        var attack = new Sequence();
+        attack.AddChild(new GetTargetsInRangeWithMoveSkill { skillTag = gauss, sharedTargetActions = Shared(new SharedListTargetAction { Value = new List<TargetAction>() }, "actions") });
+        attack.AddChild(new SelectClosestTargetAndClosestMove { sharedTargetActions = Shared(new SharedListTargetAction { Value = new List<TargetAction>() }, "actions"), sharedTargetActionSelected = Shared(new SharedTargetAction(), "target") });
+        var move = new Selector();
+        move.AddChild(new ActionSkillMove { skillTag = SkillBehaviourTag.TAG.MOVE, sharedTargetAction = Shared(new SharedTargetAction(), "target") });
+        move.AddChild(new ActionEndTurn());
+        attack.AddChild(move);
+        attack.AddChild(new ActionSkillAttack { skillTag = gauss, sharedTargetAction = Shared(new SharedTargetAction(), "target") });
+        var act = new Selector();
+        act.AddChild(attack);
+        act.AddChild(new ActionEndTurn());
+        var root = new Sequence();
+        root.AddChild(act);
+        root.AddChild(new ActionINodeControllableEndTurn());
+        return Host.Asset<ExternalBehaviorTree>("NecronWarrior", b => b.BehaviorSource.RootTask = root);
+    }
+
+    static T Shared<T>(T variable, string name) where T : SharedVariable
+    {
+        variable.Name = name;
+        variable.IsShared = true;
+        return variable;
+    }
+}

@@ -1,0 +1,164 @@
+using System.Linq;
+using BehaviorDesigner.Runtime;
+using BehaviorDesigner.Runtime.Mechanicus;
+using Mechanicus.Data.Entities;
+using Mechanicus.Dungeon;
+using Mechanicus.Dungeon.Blackbox;
+using Mechanicus.Dungeon.Blackbox.Tasks;
+using Mechanicus.Dungeon.Data.Grid;
+using Mechanicus.Dungeon.Data.Level;
+using Mechanicus.Dungeon.Entities;
+using Mechanicus.Dungeon.HUD;
+using Mechanicus.Dungeon.Helpers;
+using Mechanicus.Dungeon.Input;
+using Mechanicus.Dungeon.UI;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.SceneManagement;
+using UnityEngine.StandIn;
+using Xunit;
+using ZenveVik.Inputs;
+
+public class BattleTests
+{
+    public BattleTests() => Game.Reset();
+
+    /// <summary>
+    /// From the start into exploration (DungeonTests.ToDungeon), then the fight the team's room holds, as its fight
+    /// event's action launches it; steps until the team waits on its deployment.
+    /// </summary>
+    static void ToBattle()
+    {
+        DungeonTests.ToDungeon();
+        BlackboxManager.StartBlackboxRoutine(BlackboxManager.Execute(new TaskEventActionLaunchFight(), "fight event"));
+        Assert.True(Game.StepUntil(() => InputManager.GetAllContexts()[0] is InputContextDeployMechanicusEntities, 2400), "deployment not reached");
+    }
+
+    static INodeControllable Unit<T>() => SearchINodeControllableFactory.GetAllActive().Single(n => n is T);
+
+    static void Click(UIStateButton button)
+    {
+        var click = new PointerEventData(null) { button = PointerEventData.InputButton.Left };
+        button.OnPointerDown(click);
+        button.OnPointerUp(click);
+    }
+
+    /// <summary>Presses the deployment's start button.</summary>
+    static void StartBattle() => Click(UIManager.GetUI<UIBattleDeploy>().startButton);
+
+    static void Press<T>() where T : Component, IUIElement => Click(UIManager.GetUI<T>().GetComponent<UIStateButton>());
+
+    /// <summary>Into the battle, past the deployment, until the techpriest's turn.</summary>
+    static void ToTechpriestTurn()
+    {
+        ToBattle();
+        StartBattle();
+        Assert.True(Game.StepUntil(TechpriestPlays), "the techpriest's turn did not begin");
+        Game.Steps(1);
+    }
+
+    /// <summary>
+    /// The techpriest's turn, its end turn handling active (the blackbox lists it), all its steps played, its end turn
+    /// button shown and enabled.
+    /// </summary>
+    static bool TechpriestPlays() => TechpriestPlays<UIBtnEndTurn>();
+
+    static bool TechpriestPlays<T>() where T : Component, IUIElement
+    {
+        var button = UIManager.GetUI<T>();
+        return BlackboxManager.GetCurrentTask() is TaskINodeControllableControlMe && BlackboxManager.LogTasks().Contains(nameof(TaskUIEndTurn)) && !WaitUntilTimelineEmpty.Default.keepWaiting
+            && button.gameObject.activeInHierarchy && button.GetComponent<UIStateButton>().state != UIStateButton.STATE.DISABLE;
+    }
+
+    static object Current() => ((TurnEntityControllable)BattleManager.TurnManager.GetCurrentTurnEntity()).NodeControllable;
+
+    [Fact]
+    public void Launch_loads_the_room_scans_its_grid_around_the_wall_and_deploys_the_team_on_the_deployment_tiles()
+    {
+        ToBattle();
+        Assert.Equal(BattleScenes.RoomName, SceneManager.GetActiveScene().name);
+        Assert.Equal(BattleScenes.RoomName, BattleManager.room.roomData.name);
+        var grid = BattleManager.GridManager.GetGrid(GridManager.GRID.Grid_1x1);
+        Assert.Equal(100, grid.GetNodes().Count());
+        // The wall cuts the link across it; its gap at the east end does not.
+        Assert.Null(grid.GetNode(new Vector3(-0.5f, 0, -0.5f)).GetNode(GridConfigSquare.top));
+        Assert.NotNull(grid.GetNode(new Vector3(4.5f, 0, -0.5f)).GetNode(GridConfigSquare.top));
+
+        var techpriest = Unit<NodeTechpriest>().GridNode.Position;
+        Assert.InRange(techpriest.x, -5f, -2f);
+        Assert.InRange(techpriest.z, -5f, -3f);
+        Assert.True(Unit<NodeNecronWarrior>().GridNode.Position == new Vector3(2.5f, -0.5f, 3.5f), "the enemy is not on its spawn tile");
+
+        StartBattle();
+        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskINodeControllableControlMe), "the techpriest's turn did not begin");
+    }
+
+    /// <summary>Points the mouse at a tile, as the battle's camera shows it, and clicks it.</summary>
+    static void ClickTile(float x, float z)
+    {
+        Host.SetMousePosition(BattleManager.engine3D.containerCamera.mainCamera.WorldToScreenPoint(new Vector3(x, 0, z)));
+        Game.Steps(5);
+        Host.SetMouseButton(0, true);
+        Game.Steps(1);
+        Host.SetMouseButton(0, false);
+        Game.Steps(1);
+    }
+
+    [Fact]
+    public void The_techpriest_walks_around_the_wall_to_a_clicked_tile_and_its_end_turn_button_hands_the_turn_on()
+    {
+        ToTechpriestTurn();
+        var techpriest = Unit<NodeTechpriest>();
+        Assert.Same(techpriest, Current());
+        // North of the wall, past its east end: the straight line from the deployment crosses the wall.
+        ClickTile(3.5f, 0.5f);
+        Assert.True(Game.StepUntil(() => HUDManager.HUDWorld.GetHud<HUDMoveValidation>().gameObject.activeInHierarchy), "the move was not offered");
+        HUDManager.HUDWorld.GetHud<HUDMoveValidation>().BtnValidate();
+        var destination = new Vector3(3.5f, -0.5f, 0.5f);
+        Assert.True(Game.StepUntil(() => techpriest.Get().transform.position == destination), "the techpriest did not walk there");
+        Assert.True(techpriest.GridNode.Position == destination);
+
+        // Its move spent, no delay is left: the delay button ends the turn.
+        Assert.True(Game.StepUntil(TechpriestPlays<UIBtnDelay>), "the turn did not go on");
+        Game.Steps(1);
+        Press<UIBtnDelay>();
+        Assert.True(Game.StepUntil(() => Current() != techpriest), "the turn stayed with the techpriest");
+        Assert.Same(Unit<NodeNecronWarrior>(), Current());
+    }
+
+    static int Health(INodeControllable unit) => ((INodeDestroyable)unit).GetLife().Get(EntityLife.TYPE.HEALTH);
+
+    [Fact]
+    public void The_warriors_behaviour_tree_walks_around_the_wall_shoots_the_techpriest_and_hands_the_turn_back()
+    {
+        ToTechpriestTurn();
+        var techpriest = Unit<NodeTechpriest>();
+        var health = Health(techpriest);
+        Press<UIBtnEndTurn>();
+        var warrior = Unit<NodeNecronWarrior>();
+        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskBattleTurnPlayAi && Current() == warrior), "the warrior's turn did not begin");
+        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskINodeControllableControlMe, 2400), "the turn did not come back to the techpriest");
+        // From its tile north of the wall the wall hides the techpriest: it went through the gap to the south side.
+        Assert.True(warrior.GridNode.Position.z < 0, "the warrior stayed behind the wall");
+        Assert.True(warrior.Get().transform.position == warrior.GridNode.Position, "the warrior's model did not walk there");
+        var target = ((SharedTargetAction)warrior.Get().GetComponent<BehaviorTree>().GetVariable("target")).Value.TargetDestroyableInfo.GetTarget();
+        Assert.Same(techpriest, target);
+        Assert.Equal(health - 2, Health(techpriest));
+    }
+
+    [Fact]
+    public void Rounds_advance_and_losing_the_team_loses_the_battle_back_in_exploration()
+    {
+        ToTechpriestTurn();
+        Assert.Equal(1, BattleManager.TurnManager.GetTurnNumber());
+        Press<UIBtnEndTurn>();
+        Assert.True(Game.StepUntil(() => BattleManager.TurnManager.GetTurnNumber() == 2 && TechpriestPlays(), 2400), "the second round did not begin");
+        Assert.Same(Unit<NodeTechpriest>(), Current());
+        Game.Steps(1);
+        Press<UIBtnEndTurn>();
+        // The warrior's second shot kills the techpriest, the last of the team.
+        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploDefeat, 3000), "the battle was not lost");
+        Assert.Equal("Exploration", SceneManager.GetActiveScene().name);
+        Assert.False(SceneManager.GetSceneByName(BattleScenes.RoomName).isLoaded);
+    }
+}
