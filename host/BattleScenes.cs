@@ -5,6 +5,7 @@ using BehaviorDesigner.Runtime.Tasks;
 using Mechanicus.Data.Constants;
 using Mechanicus.Data.Customizations;
 using Mechanicus.Data.Entities;
+using Mechanicus.Data.Libraries;
 using Mechanicus.Data.Missions;
 using Mechanicus.Dungeon.Blackbox;
 using Mechanicus.Dungeon.Blackbox.Actions;
@@ -132,6 +133,8 @@ public static class BattleScenes
         var roomData = Host.Asset<RoomData>(RoomName, r =>
         {
             r.type = Mechanicus.Dungeon.Data.Level.Room.TYPE.FIGHT;
+            // In the missions' sector.
+            r.tileset = ((List<Mission>)Blank.Get(config.GetComponentInChildren<MissionLibrary>(true).missions, "missions"))[0].tileset;
             r.templates.Add(new RoomTemplateData { template = RoomTemplateData.TEMPLATE.TEMPLATE_1, objectives = new List<ObjectiveBattle>() });
         });
         Host.RegisterResource("Rooms/" + RoomName, roomData);
@@ -141,22 +144,6 @@ public static class BattleScenes
         deployment.entitiesData.Add(new RandomSpawnEntityData { point = 1, weight = 1, min = 1, max = 1, entity = Enemy(library) });
         var spawns = (RandomSpawnConfig)Blank.Get(library, "defaultRandomSpawnConfig");
         spawns.deployments.Add(deployment);
-        var mechanicus = config.GetComponentInChildren<Mechanicus.Data.Libraries.MechanicusLibrary>(true);
-        // The new game's techpriest stands two of the warrior's shots (PROVISIONAL: the techpriest's data is the hub's).
-        var techpriestData = mechanicus.newGameTechpriests[0];
-        Blank.Set(techpriestData.life, "hpMax", 3);
-        techpriestData.movementRangeMax = 12;
-        foreach (var data in new[] { techpriestData, mechanicus.techpriestDefaultData })
-        {
-            data.movementSpeed = 6;
-            Blank.Set(Blank.Get(Blank.Get(data, "skillMove"), "tag"), "tags", new List<SkillBehaviourTag.TAG> { SkillBehaviourTag.TAG.MOVE });
-        }
-        // The techpriest's renderer holds the points that shots aim at and start from, and its pivot turns as it walks
-        // (PROVISIONAL: the techpriest's entity is the dungeon's).
-        var techpriest = mechanicus.techpriestDefaultData.prefabEntity;
-        techpriest.AddComponent<NodeRenderer3D>();
-        SearchPoint(techpriest);
-        techpriest.GetComponent<Node>().pivot = Blank.Child(techpriest, "Pivot").transform;
     }
 
     static NecronWarrior Enemy(DungeonLibrary library)

@@ -221,8 +221,11 @@ public static class DungeonScenes
         Blank.Fill(exploration.roomIcoFight.GetComponent<RoomTilePreviewIcon>(), exploration.roomIcoFight);
 
         var mechanicusLibrary = Library<MechanicusLibrary>(config);
-        // The techpriest's entity, with its HUD: health and buffs.
-        var entity = mechanicusLibrary.techpriestDefaultData.prefabEntity = Host.Prefab("Techpriest", typeof(NodeTechpriest), typeof(UniqueId), typeof(NodeHUDBattle));
+        // The techpriest's entity, with its HUD: health and buffs; its renderer holds the point at eye height that its
+        // line of sight starts from, and its pivot turns as it walks.
+        var entity = mechanicusLibrary.techpriestDefaultData.prefabEntity = Host.Prefab("Techpriest", typeof(NodeTechpriest), typeof(UniqueId), typeof(NodeHUDBattle), typeof(NodeRenderer3D));
+        Blank.Child(entity, "POINT_SEARCH_0").transform.localPosition = new Vector3(0, 1.1f, 0);
+        entity.GetComponent<Node>().pivot = Blank.Child(entity, "Pivot").transform;
         Blank.Child(entity, "HUDEntityLife").AddComponent<Mechanicus.Dungeon.HUD.HUDEntityLife>();
         Blank.Child(entity, "HUDBuffList").AddComponent<Mechanicus.Dungeon.HUD.HUDBuffList>();
         Blank.Set(entity.GetComponent<NodeTechpriest>(), "player", players[0]);
@@ -230,7 +233,10 @@ public static class DungeonScenes
         foreach (var techpriest in mechanicusLibrary.newGameTechpriests.Append(mechanicusLibrary.techpriestDefaultData))
         {
             foreach (var skill in (List<Skill>)Blank.Get(techpriest, "skills")) Info(skill);
+            // It walks 6 tiles a second with its move skill, which the battle finds by its tag.
+            techpriest.movementSpeed = 6;
             Info((Skill)Blank.Get(techpriest, "skillMove"));
+            Blank.Set(Blank.Get(Blank.Get(techpriest, "skillMove"), "tag"), "tags", new List<SkillBehaviourTag.TAG> { SkillBehaviourTag.TAG.MOVE });
         }
     }
 

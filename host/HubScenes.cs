@@ -211,6 +211,8 @@ public static class HubScenes
         m.minNbRooms = 4;
         m.overrideSeed = true;
         m.seed = 7;
+        // Its fights deploy the dungeon library's default spawn configuration.
+        Blank.Set(m, "randomSpawnConfig", null);
     });
 
     static GameObject Plot()
@@ -266,6 +268,9 @@ public static class HubScenes
         ((IList)Blank.Get(mechanicus.techpriestXpConfig, "values")).Add(100);
         // The new-game techpriest knows two skills (one alone counts as naked, who may not deploy); the skill tree has
         // one branch whose one node teaches a third.
+        // It stands two of the warrior's shots (3 health) and moves up to 12 tiles a turn.
+        Blank.Set(mechanicus.newGameTechpriests[0].life, "hpMax", 3);
+        mechanicus.newGameTechpriests[0].movementRangeMax = 12;
         for (int i = 0; i < 2; i++) ((IList)Blank.Get(mechanicus.newGameTechpriests[0], "skills")).Add(Skill("Skill" + i));
         mechanicus.skillTreeConfig.branches.Add(new SkillTreeBranch { nodes = { new SkillTreeNodeSkill() } });
         Blank.Set(mechanicus.skillTreeConfig.branches[0].nodes[0], "skill", Skill("TreeSkill"));

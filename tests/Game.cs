@@ -16,9 +16,6 @@ public static class Game
     public static void Reset(bool keepSaves = false)
     {
         Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", DataPath);
-        // The previous test's scenes end as the game's end would: their objects' OnDestroy clears the static state they registered.
-        for (int i = SceneManager.sceneCount - 1; i >= 0; i--) foreach (var root in SceneManager.GetSceneAt(i).GetRootGameObjects()) UnityEngine.Object.Destroy(root);
-        Host.Step();
         // What a test listed by hand, with no scene object whose OnDestroy would clear it: the searches.
         Mechanicus.Dungeon.Config.Search.Clear();
         Host.Reset();
