@@ -193,7 +193,12 @@ public static class DungeonScenes
         door.noDialog = true;
         door.noDialogActions.Add(new DungeonEventDialogActionDoor());
         Blank.Set(events, "openedDoorEvent", door);
-        ((List<DungeonEvent>)Blank.Get(events, "fightEvents")).Add(Event("Fight", DungeonEvent.TYPE.FIGHT, typeof(NodeDungeonEventDefault)));
+        // The fight: it plays on entering its room, and its one choice launches the room's battle.
+        var fight = Event("Fight", DungeonEvent.TYPE.FIGHT, typeof(NodeDungeonEventDefault));
+        fight.autoExecute = true;
+        fight.startDialog = new DungeonEventDialog { descriptions = new List<DungeonEventDialogDescription>() };
+        fight.startDialog.choices.Add(new DungeonEventDialogChoice { choiceName = "Fight", actions = new List<DungeonEventDialogAction> { new DungeonEventDialogActionFight() } });
+        ((List<DungeonEvent>)Blank.Get(events, "fightEvents")).Add(fight);
 
         // The objective: an event that plays on entering its room; its one choice wakes the necrons a level up, then ends it.
         var cache = Event("Cache", DungeonEvent.TYPE.GENERIC, typeof(NodeDungeonEventDefault));
