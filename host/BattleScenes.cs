@@ -82,6 +82,16 @@ public static class BattleScenes
         delay.btnEndTurn = dungeonUI.GetComponentInChildren<UIBtnEndTurn>(true).gameObject;
         var label = Blank.Child(delay.gameObject, "TextInfo").AddComponent<Mechanicus.Dungeon.HUD.HUDTextInfo>();
         Blank.Fill(label, label.gameObject);
+        // The skill bar's weapon slots each hold their button (keys 1 to 8 press them in turn).
+        var bar = dungeonUI.GetComponentInChildren<UISkillsDungeon>(true);
+        foreach (var slot in new[] { bar.weaponMelee, bar.weaponRangeLeft, bar.weaponRangeRight, bar.servoskull, bar.backpackItem2, bar.backpackItem3, bar.mechadendriteLeft, bar.mechadendriteRight })
+        {
+            var button = Blank.Child(slot.gameObject, "Button");
+            Blank.Set(button.AddComponent<UIBtnEquipmentWeapon>(), "uiWeapon", slot);
+            button.AddComponent<UISkillButton>();
+            button.AddComponent<UIStateButton>();
+            foreach (var c in button.GetComponents<MonoBehaviour>()) Blank.Fill(c, button);
+        }
     }
 
     /// <summary>
@@ -144,6 +154,24 @@ public static class BattleScenes
         deployment.entitiesData.Add(new RandomSpawnEntityData { point = 1, weight = 1, min = 1, max = 1, entity = Enemy(library) });
         var spawns = (RandomSpawnConfig)Blank.Get(library, "defaultRandomSpawnConfig");
         spawns.deployments.Add(deployment);
+
+        // The new-game techpriest (the hub's data) carries a gamma pistol in its left weapon slot, whose shot is the battle's:
+        // 4 health on a hostile unit within 12 tiles and in sight, enough to kill the warrior.
+        var pistol = Host.Asset<Equipment>("GammaPistol", e =>
+        {
+            Blank.Fill(e, null);
+            // No machine spirit, no part of the techpriest's model (the skill bar places it by its shot: a ranged base attack).
+            Blank.Set(e, "machineSpirit", null);
+            Blank.Set(e, "modelCustomize", null);
+            var shot = Shot("GammaPistolShot", SkillBehaviourTag.TAG.BASE_ATTACK, new ActionNodeTechpriestAttackGammaPistol(), 4);
+            // An action, that the skill bar shows.
+            ((List<SkillBehaviourType.TYPE>)Blank.Get(Blank.Get(shot, "type"), "types")).Add(SkillBehaviourType.TYPE.ACTION);
+            // The player prepares it (picks its target) before it executes.
+            Blank.Set(Blank.Get(shot, "task"), "prepare", new TaskSkillGammaPistolPrepare());
+            ((List<Skill>)Blank.Get(Blank.Get(e, "skills"), "skills")).Add(shot);
+        });
+        var techpriest = config.GetComponentInChildren<MechanicusLibrary>(true).newGameTechpriests[0];
+        ((Dictionary<Mechanicus.Data.Customizations.SLOT, Equipment>)Blank.Get(techpriest, "slotEquipments"))[Mechanicus.Data.Customizations.SLOT.WEAPON_LEFT] = pistol;
     }
 
     static NecronWarrior Enemy(DungeonLibrary library)
@@ -157,7 +185,12 @@ public static class BattleScenes
         SearchPoint(prefab);
         prefab.GetComponent<Node>().pivot = Blank.Child(prefab, "Pivot").transform;
         // The model's animator plays nothing here: no animation event comes, which a disabled animator tells.
-        Blank.Child(prefab, "Model").AddComponent<Animator>().enabled = false;
+        var model = Blank.Child(prefab, "Model");
+        model.AddComponent<Animator>().enabled = false;
+        // The model's body, that the pointer picks the warrior by.
+        var body = model.AddComponent<BoxCollider>();
+        body.center = new Vector3(0, 1, 0);
+        body.size = new Vector3(0.8f, 2, 0.8f);
         // The tree runs when the warrior's turn enables it, not when the warrior spawns.
         prefab.GetComponent<BehaviorTree>().StartWhenEnabled = false;
         Blank.Set(prefab.GetComponent<NodeNecronWarrior>(), "player", library.players.Find(p => p.name == "Necron"));
@@ -198,17 +231,20 @@ public static class BattleScenes
     /// The warrior's gauss flayer: a ranged attack on one hostile unit within 12 tiles and in sight (colliders on the
     /// obstacle layers block it), for 2 health.
     /// </summary>
-    static Skill GaussFlayer()
+    static Skill GaussFlayer() => Shot("GaussFlayer", SkillBehaviourTag.TAG.GAUSS_FLAYER, new ActionNodeNecronWarriorAttackGaussFlayer(), 2);
+
+    /// <summary>A ranged attack on one hostile unit within 12 tiles and in sight, for that much health.</summary>
+    static Skill Shot(string name, SkillBehaviourTag.TAG tag, object action, int health)
     {
-        var skill = Skill("GaussFlayer", SkillBehaviourTag.TAG.GAUSS_FLAYER);
+        var skill = Skill(name, tag);
         Blank.Set(Blank.Get(skill, "type"), "types", new List<SkillBehaviourType.TYPE> { SkillBehaviourType.TYPE.ATTACK_RANGE });
         var task = Blank.Get(skill, "task");
         Blank.Set(task, "executeAttack", new TaskSkillAttackSingleTargetExecute());
-        Blank.Set(task, "actionAttack", new ActionNodeNecronWarriorAttackGaussFlayer());
+        Blank.Set(task, "actionAttack", action);
         var area = new AreaRangeCircle();
         Blank.Set(area, "range", new ValueRangeFloat(0, 12));
         var damage = new SkillBehaviourTargetInfoValue();
-        Blank.Set(damage, "value", new ValueRangeInt(2, 2));
+        Blank.Set(damage, "value", new ValueRangeInt(health, health));
         Blank.Set(damage, "type", DamageConstant.DAMAGE_TYPE.HEALTH);
         var target = new SkillBehaviourTargetInfo();
         Blank.Set(target, "fovLevel", EngineConfig.ENVIRONMENT.Obstacle1);

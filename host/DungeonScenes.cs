@@ -69,7 +69,8 @@ public static class DungeonScenes
     static void BattleConfig()
     {
         var battle = new GameObject("BattleConfig").AddComponent<BattleManager>();
-        Blank.Set(battle, "refEngine3D", Engine(battle.gameObject));
+        // Its 3D engine is a root of its own (BattleManager.Awake switches its own object off), so its camera wakes.
+        Blank.Set(battle, "refEngine3D", Engine(new GameObject("BattleEngine")));
         BattleScenes.Battle(battle);
         Blank.Fill(battle, battle.gameObject);
     }
@@ -240,6 +241,8 @@ public static class DungeonScenes
             foreach (var skill in (List<Skill>)Blank.Get(techpriest, "skills")) Info(skill);
             // It walks 6 tiles a second with its move skill, which the battle finds by its tag.
             techpriest.movementSpeed = 6;
+            // Its actions in a turn are not limited (-1).
+            techpriest.aiNbActionMax = -1;
             Info((Skill)Blank.Get(techpriest, "skillMove"));
             Blank.Set(Blank.Get(Blank.Get(techpriest, "skillMove"), "tag"), "tags", new List<SkillBehaviourTag.TAG> { SkillBehaviourTag.TAG.MOVE });
         }

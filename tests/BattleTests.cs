@@ -96,7 +96,11 @@ public class BattleTests
     /// <summary>Points the mouse at a tile, as the battle's camera shows it, and clicks it.</summary>
     static void ClickTile(float x, float z)
     {
-        Host.SetMousePosition(BattleManager.engine3D.containerCamera.mainCamera.WorldToScreenPoint(new Vector3(x, 0, z)));
+        // Once the camera stands still.
+        var camera = BattleManager.engine3D.containerCamera.mainCamera;
+        var last = Vector3.zero;
+        Assert.True(Game.StepUntil(() => last == (last = camera.WorldToScreenPoint(new Vector3(x, 0, z)))), "the camera did not settle");
+        Host.SetMousePosition(last);
         Game.Steps(5);
         Host.SetMouseButton(0, true);
         Game.Steps(1);
@@ -158,6 +162,42 @@ public class BattleTests
         Press<UIBtnEndTurn>();
         // The warrior's second shot kills the techpriest, the last of the team.
         Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploDefeat, 3000), "the battle was not lost");
+        Assert.Equal("Exploration", SceneManager.GetActiveScene().name);
+        Assert.False(SceneManager.GetSceneByName(BattleScenes.RoomName).isLoaded);
+    }
+
+    /// <summary>Key 2 picks the skill of the skill bar's left weapon slot, the gamma pistol's shot; waits until it asks for a target.</summary>
+    static void AimPistol()
+    {
+        Host.SetKey(KeyCode.Alpha2, true);
+        Game.Steps(1);
+        Host.SetKey(KeyCode.Alpha2, false);
+        Assert.True(Game.StepUntil(() => InputManager.GetAllContexts()[0] is InputContextControlSkill && BlackboxManager.GetSubTask<TaskSkillGammaPistolPrepare>(false) != null, 900), "the shot was not picked");
+    }
+
+    [Fact]
+    public void The_techpriests_shot_through_the_wall_is_refused_and_killing_the_warrior_in_sight_wins_the_battle()
+    {
+        ToTechpriestTurn();
+        var warrior = Unit<NodeNecronWarrior>();
+        AimPistol();
+        // From the deployment the wall hides the warrior: the shot has no target, the click on it does nothing.
+        ClickTile(2.5f, 3.5f);
+        Game.Steps(60);
+        Assert.Equal(4, Health(warrior));
+        Assert.NotNull(BlackboxManager.GetSubTask<TaskSkillGammaPistolPrepare>(false));
+        // The right button puts the shot away; the turn ends, the warrior comes round the wall and shoots.
+        Host.SetMouseButton(1, true);
+        Game.Steps(1);
+        Host.SetMouseButton(1, false);
+        Game.Steps(30);
+        Press<UIBtnEndTurn>();
+        Assert.True(Game.StepUntil(() => BattleManager.TurnManager.GetTurnNumber() == 2 && TechpriestPlays(), 2400), "the second round did not begin");
+        AimPistol();
+        ClickTile(warrior.GridNode.Position.x, warrior.GridNode.Position.z);
+        Assert.True(Game.StepUntil(() => Health(warrior) == 0), "the shot did not kill the warrior");
+        // The last enemy dead, the battle is won and exploration goes on.
+        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploIdle, 3000), "the battle was not won");
         Assert.Equal("Exploration", SceneManager.GetActiveScene().name);
         Assert.False(SceneManager.GetSceneByName(BattleScenes.RoomName).isLoaded);
     }
