@@ -221,7 +221,14 @@ public static class DungeonScenes
 
         // The canticle a new game owns.
         ((List<Canticle>)Blank.Get(Library<MechanicusLibrary>(config).canticleConfig, "canticles")).Add(
-            Host.Asset<Canticle>("LitanyOfLife", c => { c.type = CANTICLE.LITANY_OF_LIFE; c.level = CANTICLE_LEVEL.LVL_1; c.canticleName = "LitanyOfLife"; }));
+            Host.Asset<Canticle>("LitanyOfLife", c =>
+            {
+                c.type = CANTICLE.LITANY_OF_LIFE;
+                c.level = CANTICLE_LEVEL.LVL_1;
+                c.canticleName = "LitanyOfLife";
+                // In battle it raises the mechanicus units' maximum health by 1.
+                Blank.Set(c, "buffs", new Dictionary<Faction.TYPE, List<Mechanicus.Dungeon.Data.Buffs.BuffPlayer>> { [Faction.TYPE.MECHANICUS] = new List<Mechanicus.Dungeon.Data.Buffs.BuffPlayer> { new Mechanicus.Dungeon.Data.Buffs.BuffPlayerUpdateHpMax { hp = 1 } } });
+            }));
         var exploration = Library<ExplorationLibrary>(config);
         exploration.roomIcoFight = Host.Prefab("RoomIcoFight", typeof(RoomTilePreviewIcon));
         Blank.Fill(exploration.roomIcoFight.GetComponent<RoomTilePreviewIcon>(), exploration.roomIcoFight);

@@ -201,4 +201,26 @@ public class BattleTests
         Assert.Equal("Exploration", SceneManager.GetActiveScene().name);
         Assert.False(SceneManager.GetSceneByName(BattleScenes.RoomName).isLoaded);
     }
+
+    [Fact]
+    public void The_deployed_canticle_chosen_in_battle_raises_the_techpriests_health()
+    {
+        ToTechpriestTurn();
+        var techpriest = Unit<NodeTechpriest>();
+        Assert.Equal(3, ((INodeDestroyable)techpriest).GetLife().GetMax(EntityLife.TYPE.HEALTH));
+        Press<UICanticleOpen>();
+        Assert.True(Game.StepUntil(() => Object.FindObjectsOfType<UICanticlesBtnChoose>().Length > 0 && InputManager.GetAllContexts()[0] is InputContextUICanticle), "no canticle offered");
+        // Once the card has popped in.
+        Game.Steps(60);
+        var choose = Object.FindObjectsOfType<UICanticlesBtnChoose>().Single();
+        var click = new PointerEventData(null) { button = PointerEventData.InputButton.Left };
+        choose.OnPointerEnter(click);
+        choose.OnPointerDown(click);
+        ((IPointerClickHandler)choose).OnPointerClick(click);
+        Assert.True(Game.StepUntil(() => DungeonManager.canticlesUsed.Count == 1 && BlackboxManager.GetCurrentTask() is TaskINodeControllableControlMe && !WaitUntilTimelineEmpty.Default.keepWaiting), "the turn did not go on");
+        Assert.Equal(DungeonManager.canticles, DungeonManager.canticlesUsed);
+        // The litany of life: one more health, to the top.
+        Assert.Equal(4, ((INodeDestroyable)techpriest).GetLife().GetMax(EntityLife.TYPE.HEALTH));
+        Assert.Equal(4, Health(techpriest));
+    }
 }
