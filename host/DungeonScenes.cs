@@ -194,16 +194,16 @@ public static class DungeonScenes
         door.noDialog = true;
         door.noDialogActions.Add(new DungeonEventDialogActionDoor());
         Blank.Set(events, "openedDoorEvent", door);
-        // The fight: it plays on entering its room, and its one choice launches the room's battle.
+        // The fight: it plays on entering its room, and its one choice launches the room's battle; the battle won ends it.
         var fight = Event("Fight", DungeonEvent.TYPE.FIGHT, typeof(NodeDungeonEventDefault));
         fight.autoExecute = true;
         fight.startDialog = new DungeonEventDialog { descriptions = new List<DungeonEventDialogDescription>() };
-        fight.startDialog.choices.Add(new DungeonEventDialogChoice { choiceName = "Fight", actions = new List<DungeonEventDialogAction> { new DungeonEventDialogActionFight() } });
+        fight.startDialog.choices.Add(new DungeonEventDialogChoice { choiceName = "Fight", actions = new List<DungeonEventDialogAction> { new DungeonEventDialogActionFight { victoryActions = { new DungeonEventDialogActionEnd() } } } });
         ((List<DungeonEvent>)Blank.Get(events, "fightEvents")).Add(fight);
 
-        // The objective: an event that plays on entering its room; its one choice wakes the necrons a level up, then ends it.
+        // The objective: an event that its room's event preview opens, so the team may pass on to the fight beyond; its
+        // one choice wakes the necrons a level up, then ends it.
         var cache = Event("Cache", DungeonEvent.TYPE.GENERIC, typeof(NodeDungeonEventDefault));
-        cache.autoExecute = true;
         var wake = new DungeonEventDialogActionRewardIncreaseAwakening();
         Blank.Set(wake, "overrideAwakening", true);
         Blank.Set(wake, "overridedAwakening", 5);

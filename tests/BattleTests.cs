@@ -24,13 +24,16 @@ public class BattleTests
     public BattleTests() => Game.Reset();
 
     /// <summary>
-    /// From the start into exploration (DungeonTests.ToDungeon), then the fight the team's room holds, as its fight
-    /// event's action launches it; steps until the team waits on its deployment.
+    /// From the start into exploration (DungeonTests.ToDungeon); the team goes to the objective's room, leaves its
+    /// event be, goes on to the fight's room, whose event opens, and takes its Fight choice; steps until the team
+    /// waits on its deployment.
     /// </summary>
     static void ToBattle()
     {
         DungeonTests.ToDungeon();
-        BlackboxManager.StartBlackboxRoutine(BlackboxManager.Execute(new TaskEventActionLaunchFight(), "fight event"));
+        DungeonTests.IdleWithPreviewIn(DungeonTests.ClickNextRoom());
+        Assert.True(DungeonTests.ClickNextRoom().IsFight());
+        DungeonTests.Choose();
         Assert.True(Game.StepUntil(() => InputManager.GetAllContexts()[0] is InputContextDeployMechanicusEntities, 2400), "deployment not reached");
     }
 
@@ -71,6 +74,13 @@ public class BattleTests
     }
 
     static object Current() => ((TurnEntityControllable)BattleManager.TurnManager.GetCurrentTurnEntity()).NodeControllable;
+
+    /// <summary>At the first round's end the necrons wake a level (the two rooms crossed, then the round): its popup is continued.</summary>
+    static void ContinueAwakening()
+    {
+        Assert.True(Game.StepUntil(() => InputManager.GetAllContexts()[0] is InputContextUINecronAwakening, 2400), "the necrons did not wake");
+        UIManager.GetUI<UINecronAwakening>().OnClickContinue();
+    }
 
     [Fact]
     public void Launch_loads_the_room_scans_its_grid_around_the_wall_and_deploys_the_team_on_the_deployment_tiles()
@@ -141,6 +151,7 @@ public class BattleTests
         Press<UIBtnEndTurn>();
         var warrior = Unit<NodeNecronWarrior>();
         Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskBattleTurnPlayAi && Current() == warrior), "the warrior's turn did not begin");
+        ContinueAwakening();
         Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskINodeControllableControlMe, 2400), "the turn did not come back to the techpriest");
         // From its tile north of the wall the wall hides the techpriest: it went through the gap to the south side.
         Assert.True(warrior.GridNode.Position.z < 0, "the warrior stayed behind the wall");
@@ -156,6 +167,7 @@ public class BattleTests
         ToTechpriestTurn();
         Assert.Equal(1, BattleManager.TurnManager.GetTurnNumber());
         Press<UIBtnEndTurn>();
+        ContinueAwakening();
         Assert.True(Game.StepUntil(() => BattleManager.TurnManager.GetTurnNumber() == 2 && TechpriestPlays(), 2400), "the second round did not begin");
         Assert.Same(Unit<NodeTechpriest>(), Current());
         Game.Steps(1);
@@ -192,6 +204,7 @@ public class BattleTests
         Host.SetMouseButton(1, false);
         Game.Steps(30);
         Press<UIBtnEndTurn>();
+        ContinueAwakening();
         Assert.True(Game.StepUntil(() => BattleManager.TurnManager.GetTurnNumber() == 2 && TechpriestPlays(), 2400), "the second round did not begin");
         AimPistol();
         ClickTile(warrior.GridNode.Position.x, warrior.GridNode.Position.z);

@@ -69,20 +69,41 @@ public class DungeonTests
         Assert.Equal(MissionData.MISSION_STATE.FAILED, SaveManager.Get().dataArk.currentDeployment.missionState);
     }
 
-    /// <summary>Clicks the room the team can go to; its event opens; the player takes its first choice.</summary>
-    static RoomTile EnterNextRoomAndChoose()
+    /// <summary>Clicks the room the team can go to and has not visited.</summary>
+    internal static RoomTile ClickNextRoom()
     {
-        var next = DungeonManager.map.GetRoomTiles().Single(r => r.CanInteract());
+        var next = DungeonManager.map.GetRoomTiles().Single(r => r.CanInteract() && !DungeonManager.GetMechanicus().data.visitedRooms.Contains(r.GetPosition()));
         var trigger = next.GetComponentInChildren<RoomTrigger>();
         trigger.OnMouseDown();
         trigger.OnMouseUpAsButton();
+        return next;
+    }
+
+    /// <summary>Steps until exploration is idle in that room with its event's preview shown.</summary>
+    internal static void IdleWithPreviewIn(RoomTile room) => Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploIdle
+        && InputManager.GetAllContexts()[0] is InputContextExploIdle && DungeonManager.GetMechanicus().data.room == room.GetPosition()
+        && Object.FindObjectsOfType<UIExploEventPreview>().Length > 0), "the room's event preview was not shown");
+
+    /// <summary>Once the open event's choices show, the player takes its first one.</summary>
+    internal static void Choose()
+    {
         Assert.True(Game.StepUntil(() => Object.FindObjectsOfType<UIExploEventActionText>().Length > 0), "the room's event did not open");
-        Assert.Equal(next.GetPosition(), DungeonManager.GetMechanicus().data.room);
         var choice = Object.FindObjectsOfType<UIExploEventActionText>().Single();
         var click = new UnityEngine.EventSystems.PointerEventData(null);
         choice.OnPointerEnter(click);
         choice.OnPointerDown(click);
         choice.OnPointerUp(click);
+    }
+
+    /// <summary>Clicks the room the team can go to, then its event's preview; its event opens; the player takes its first choice.</summary>
+    static RoomTile EnterNextRoomAndChoose()
+    {
+        var next = ClickNextRoom();
+        IdleWithPreviewIn(next);
+        Object.FindObjectsOfType<UIExploEventPreview>().Single().OnClick();
+        Assert.True(Game.StepUntil(() => Object.FindObjectsOfType<UIExploEventActionText>().Length > 0), "the room's event did not open");
+        Assert.Equal(next.GetPosition(), DungeonManager.GetMechanicus().data.room);
+        Choose();
         return next;
     }
 
