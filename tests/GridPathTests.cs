@@ -1,9 +1,7 @@
 using System.Linq;
 using Mechanicus.Dungeon.Data.Grid;
-using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
 using UnityEngine;
-using UnityEngine.StandIn;
 using Xunit;
 using ZenveVik.Engine3D;
 using ZenveVik.Interfaces.Triggers;
@@ -14,18 +12,8 @@ public class GridPathTests
     [Fact]
     public void A_walker_goes_around_a_wall_through_its_gap_and_finds_no_path_once_the_gap_closes()
     {
-        Game.Reset();
-        new GameObject("engine").AddComponent<Engine3D>();
-        new GameObject("A*").AddComponent<AstarPath>();
         // A one-cell battle room: a 10 by 10 tile grid.
-        var roomObject = new GameObject("room");
-        roomObject.SetActive(false);
-        BattleManager.room = roomObject.AddComponent<Room>();
-        BattleManager.room.cells.Add(Vector2.zero);
-        var gridManager = new GameObject("grids").AddComponent<GridManager>();
-        gridManager.StartCoroutine(gridManager.CreateGrids());
-        Game.Steps(10);
-        var grid = gridManager.GetGrid(GridManager.GRID.Grid_1x1);
+        var grid = PhysicsFovTests.Room();
 
         // A prepared unit: its traversal provider judges the cells.
         var unitObject = new GameObject("unit");

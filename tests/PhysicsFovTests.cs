@@ -22,7 +22,7 @@ public class PhysicsFovTests
     }
 
     // A one-cell battle room's 10 by 10 tile grid, built after the given walls are placed (tile (x, z) centres at x - 4.5, z - 4.5).
-    static ZenveVik.PathFinding.Grid Room(System.Action walls = null)
+    internal static ZenveVik.PathFinding.Grid Room(System.Action walls = null)
     {
         Game.Reset();
         new GameObject("engine").AddComponent<Engine3D>();
