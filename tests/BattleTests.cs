@@ -39,12 +39,7 @@ public class BattleTests
 
     static INodeControllable Unit<T>() => SearchINodeControllableFactory.GetAllActive().Single(n => n is T);
 
-    static void Click(UIStateButton button)
-    {
-        var click = new PointerEventData(null) { button = PointerEventData.InputButton.Left };
-        button.OnPointerDown(click);
-        button.OnPointerUp(click);
-    }
+    static void Click(UIStateButton button) => Game.Click(button);
 
     /// <summary>Presses the deployment's start button.</summary>
     static void StartBattle() => Click(UIManager.GetUI<UIBattleDeploy>().startButton);

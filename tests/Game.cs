@@ -3,6 +3,7 @@ using System.IO;
 using DG.Tweening;
 using Mechanicus.Saves;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
 using UnityEngine.StandIn;
 using Xunit;
@@ -38,10 +39,15 @@ public static class Game
     }
 
     /// <summary>Clicks the main menu's entry of that name, as the player would.</summary>
-    public static void Click(string entry)
+    public static void Click(string entry) => Click(GameObject.Find("MainMenu").transform.Find("Elements/" + entry));
+
+    /// <summary>A left click on the object, as the event system sends it: down, up, click.</summary>
+    public static void Click(Component c)
     {
-        var button = GameObject.Find("MainMenu").transform.Find("Elements/" + entry).GetComponent<UnityEngine.UI.Button>();
-        button.OnPointerClick(new UnityEngine.EventSystems.PointerEventData(null) { button = UnityEngine.EventSystems.PointerEventData.InputButton.Left });
+        var e = new PointerEventData(null) { button = PointerEventData.InputButton.Left };
+        foreach (var h in c.GetComponents<IPointerDownHandler>()) h.OnPointerDown(e);
+        foreach (var h in c.GetComponents<IPointerUpHandler>()) h.OnPointerUp(e);
+        foreach (var h in c.GetComponents<IPointerClickHandler>()) h.OnPointerClick(e);
     }
 
     public static bool StepUntil(Func<bool> done, int maxFrames = 1200)

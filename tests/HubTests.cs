@@ -4,7 +4,6 @@ using Mechanicus.ArkMechanicus.UI;
 using Mechanicus.Saves;
 using Mechanicus.UI.Window;
 using UnityEngine;
-using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
 using UnityEngine.StandIn;
 using Xunit;
@@ -32,14 +31,7 @@ public class HubTests
         Game.Steps(120);
     }
 
-    /// <summary>A left click on the object, as the event system sends it: down, up, click.</summary>
-    static void Click(Component c)
-    {
-        var e = new PointerEventData(null) { button = PointerEventData.InputButton.Left };
-        foreach (var h in c.GetComponents<IPointerDownHandler>()) h.OnPointerDown(e);
-        foreach (var h in c.GetComponents<IPointerUpHandler>()) h.OnPointerUp(e);
-        foreach (var h in c.GetComponents<IPointerClickHandler>()) h.OnPointerClick(e);
-    }
+    static void Click(Component c) => Game.Click(c);
 
     [Fact]
     public void Nav_buttons_move_between_the_mission_shop_and_team_sectors()

@@ -31,8 +31,7 @@ public class IntroTests
         {
             var shown = ((UIStoryMessage)Blank.Get(story, "uiStoryMessage")).text.GetComponent<TMPro.TextMeshProUGUI>().text;
             if (shown != "" && !messages.Contains(shown)) messages.Add(shown);
-            var next = (UnityEngine.UI.Button)Blank.Get(story, "btnContinue");
-            next.OnPointerClick(new UnityEngine.EventSystems.PointerEventData(null) { button = UnityEngine.EventSystems.PointerEventData.InputButton.Left });
+            Game.Click((UnityEngine.UI.Button)Blank.Get(story, "btnContinue"));
         }
         Host.Step();
     }

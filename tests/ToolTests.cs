@@ -52,8 +52,7 @@ public class ToolTests
         var approval = Path.GetFullPath(Path.Combine(Application.dataPath, "..", "PropsApproval"));
         if (Directory.Exists(approval)) Directory.Delete(approval, true);
         foreach (var category in new[] { "Generic", "Ekropis" }) Directory.CreateDirectory(Path.Combine(approval, category));
-        var export = GameObject.Find("UI").transform.Find("Export").GetComponent<UnityEngine.UI.Button>();
-        export.OnPointerClick(new UnityEngine.EventSystems.PointerEventData(null) { button = UnityEngine.EventSystems.PointerEventData.InputButton.Left });
+        Game.Click(GameObject.Find("UI").transform.Find("Export"));
         Assert.True(Game.StepUntil(() => File.Exists(Path.Combine(approval, "Props.csv"))));
         Assert.Equal(new[] { "Name,Category,Approved", "PR_00_Crate,Generic,", "PR_00_Pillar,Generic,", "PR_01_Wall,Ekropis," },
             File.ReadAllLines(Path.Combine(approval, "Props.csv")));
