@@ -50,6 +50,16 @@ public static class Game
         foreach (var h in c.GetComponents<IPointerClickHandler>()) h.OnPointerClick(e);
     }
 
+    /// <summary>The pointer enters the object, as a mouse moving over it does (a job that shows info on hover).</summary>
+    public static void Hover(Component c)
+    {
+        var e = new PointerEventData(null);
+        foreach (var h in c.GetComponents<IPointerEnterHandler>()) h.OnPointerEnter(e);
+    }
+
+    /// <summary>Nothing that the game's callbacks threw since the last Reset escaped (the game's logging is off).</summary>
+    public static void NothingThrown() => Assert.True(Host.Thrown.Count == 0, string.Join("\n\n", Host.Thrown));
+
     public static bool StepUntil(Func<bool> done, int maxFrames = 1200)
     {
         for (int i = 0; i < maxFrames; i++)

@@ -1,11 +1,20 @@
 // Stand-in for Unity's player host (not the engine): the API the host program and the tests call to play the engine's part (step frames, register scenes and resources, set input).
 using System;
+using System.Collections.Generic;
 using UnityEngine.SceneManagement;
 
 namespace UnityEngine.StandIn
 {
     public static class Host
     {
+        static readonly List<Exception> s_Thrown = new List<Exception>();
+
+        /// <summary>What the game's callbacks threw (messages, coroutines, events, scene and tween callbacks), kept whatever the logging; cleared by Reset.</summary>
+        public static IReadOnlyList<Exception> Thrown => s_Thrown;
+
+        /// <summary>Keeps what a game callback threw, then hands it to Debug.LogException as Unity does.</summary>
+        internal static void Caught(Exception e) { s_Thrown.Add(e); Debug.LogException(e); }
+
         /// <summary>Steps one frame: Time advances; pending Starts; FixedUpdate; Update; Frame; coroutines; LateUpdate; scene loads; end-of-frame coroutines; destroy queue.</summary>
         public static void Step(float deltaTime = 1f / 60f) => Runtime.Step(deltaTime);
 
@@ -70,6 +79,7 @@ namespace UnityEngine.StandIn
             Application.s_QuitRequested = false;
             Application.ResetPaths();
             PlayerPrefs.Reload();
+            s_Thrown.Clear();
         }
     }
 }
