@@ -119,19 +119,8 @@ public static class DungeonScenes
         Blank.Fill(ui, root);
 
         var container = (Component)Blank.Get(Blank.Get(ui, "refWindowManager"), "windowContainer");
-        foreach (var window in new[] { typeof(UIWindowMenuPauseDungeon), typeof(UIWindowSaveGame), typeof(UIWindowLoadGame), typeof(UIWindowSettings), typeof(UIWindowWarning) })
-        {
-            var w = Blank.Child(container.gameObject, window.Name).AddComponent(window);
-            Blank.Fill(w, w.gameObject);
-        }
-        // The pause menu's buttons: the game's one kind of button.
-        var pause = container.GetComponentInChildren<UIWindowMenuPauseDungeon>(true);
-        foreach (var name in new[] { "btnSkipTutorial", "btnBackShip", "btnSkipBattle" })
-        {
-            var button = Blank.Child(pause.gameObject, name).AddComponent<UIButtonGreen>();
-            Blank.Fill(button, button.gameObject);
-            Blank.Set(pause, name, button);
-        }
+        // The pause menu's save window tells of a save replaced in an info window.
+        Windows.Add(container.gameObject, typeof(UIWindowMenuPauseDungeon), typeof(UIWindowSaveGame), typeof(UIWindowLoadGame), typeof(UIWindowSettings), typeof(UIWindowWarning), typeof(UIWindowInfo));
     }
 
     /// <summary>An element's prefabs (fields named pr... or ...prefab...): prefabs with their component, not children

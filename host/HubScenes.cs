@@ -163,8 +163,8 @@ public static class HubScenes
         var popups = popupsRoot.AddComponent<UIArkMechanicusWindow>();
         Blank.Fill(popups, popupsRoot);
         var container = (Component)Blank.Get(popups.windowManager, "windowContainer");
-        foreach (var w in new[] { typeof(UIWindowMenuPause), typeof(UIWindowSaveGame), typeof(UIWindowLoadGame), typeof(UIWindowSettings), typeof(UIArkMechRewardWindow),
-                                  typeof(UIWindowSector), typeof(UIWindowCanticleUnlock), typeof(UIWindowWarning), typeof(UIWindowInfo) })
+        Windows.Add(container.gameObject, typeof(UIWindowMenuPause), typeof(UIWindowSaveGame), typeof(UIWindowLoadGame), typeof(UIWindowSettings), typeof(UIWindowWarning), typeof(UIWindowInfo));
+        foreach (var w in new[] { typeof(UIArkMechRewardWindow), typeof(UIWindowSector), typeof(UIWindowCanticleUnlock) })
             Blank.Child(container.gameObject, w.Name).AddComponent(w).gameObject.AddComponent<CanvasGroup>();
         var pause = Blank.Child(hud, "PauseButton").AddComponent<Button>();
         pause.onClick.AddListener(popups.OpenMenuPause);

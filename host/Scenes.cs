@@ -111,11 +111,7 @@ public static class Scenes
         Blank.Fill(menu, root);
 
         var container = (Component)Blank.Get(menu.windowManager, "windowContainer");
-        foreach (var window in new[] { typeof(UIWindowLoadGame), typeof(UIWindowCredits), typeof(UIWindowSettings), typeof(UIWindowWarning) })
-        {
-            var w = Blank.Child(container.gameObject, window.Name).AddComponent(window);
-            Blank.Fill(w, w.gameObject);
-        }
+        Windows.Add(container.gameObject, typeof(UIWindowLoadGame), typeof(UIWindowCredits), typeof(UIWindowSettings), typeof(UIWindowWarning));
     }
 
     static Button Entry(MainMenu menu, string name, Func<GameObject, UnityEngine.Events.UnityAction> hook)
