@@ -49,24 +49,67 @@ public class DungeonTests
         Assert.True(SceneManager.GetSceneByName("DungeonUI").isLoaded);
     }
 
-    [Fact]
-    public void Evacuation_from_the_pause_menu_returns_to_the_ship_with_the_failed_mission_saved()
+    /// <summary>Escape opens the dungeon's pause menu.</summary>
+    static UIWindowMenuPauseDungeon Pause()
     {
-        ToDungeon();
         Host.SetKey(KeyCode.Escape, true);
         Game.Steps(1);
         Host.SetKey(KeyCode.Escape, false);
         Game.Steps(30);
         var pause = UIManager.windowManager.GetWindow<UIWindowMenuPauseDungeon>();
         Assert.True(pause.gameObject.activeSelf);
-        pause.BtnBackShip();
+        return pause;
+    }
+
+    [Fact]
+    public void Evacuation_from_the_pause_menu_returns_to_the_ship_with_the_failed_mission_saved()
+    {
+        ToDungeon();
+        Game.Click((Component)Blank.Get(Pause(), "btnBackShip"));
         Game.Steps(30);
-        UIManager.windowManager.GetWindow<UIWindowWarning>().BtnValidate();
+        Game.Click(UIManager.windowManager.GetWindow<UIWindowWarning>().transform.Find("BtnValidate"));
 
         Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("ArkGlobal").isLoaded));
         Assert.False(SceneManager.GetSceneByName("Exploration").isLoaded);
         Assert.True(SaveManager.Get().IsState(SaveState.Data.STATE.ARK_MECHANICUS));
         Assert.Equal(MissionData.MISSION_STATE.FAILED, SaveManager.Get().dataArk.currentDeployment.missionState);
+        Game.NothingThrown();
+    }
+
+    [Fact]
+    public void The_pause_menu_saves_the_exploration_and_its_load_window_brings_the_team_back_to_that_room()
+    {
+        ToDungeon();
+        var start = DungeonManager.map.GetStartRoom().GetPosition();
+        var pause = Pause();
+        Game.Click(pause.transform.Find("BtnSaveGame"));
+        Game.Steps(30);
+        var saveWindow = UIManager.windowManager.GetWindow<UIWindowSaveGame>();
+        Assert.True(saveWindow.gameObject.activeSelf);
+        Game.Click(saveWindow.transform.Find("OpenNewSavePopup"));
+        saveWindow.saveStateNameInputField.onEndEdit.Invoke("In the start room");
+        Game.Click(saveWindow.newSavePanel.transform.Find("NewSave"));
+        var saved = SaveManager.GetAllSaveStates().Single(s => s.data.saveStateName == "In the start room");
+        Assert.True(saved.IsState(SaveState.Data.STATE.DUNGEON));
+        Game.Click(saveWindow.transform.Find("BtnClose"));
+        Game.Steps(30);
+        Assert.True(pause.gameObject.activeSelf);
+        Game.Click(pause.transform.Find("BtnBackGame"));
+        Game.Steps(30);
+
+        var next = ClickNextRoom();
+        IdleWithPreviewIn(next);
+        Game.Click(Pause().transform.Find("BtnLoadGame"));
+        Game.Steps(30);
+        var row = ((Transform)Blank.Get(UIManager.windowManager.GetWindow<UIWindowLoadGame>(), "containerItems")).GetComponentsInChildren<UIWindowLoadGameItem>()
+            .Single(r => ((SaveState)Blank.Get(r, "saveState")).data.index == saved.data.index);
+        Game.Click(row.transform.Find("BtnLoad"));
+        var loading = (GameObject)Blank.Get(UILoading.Instance, "container");
+        Assert.True(Game.StepUntil(() => loading.activeSelf));
+        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploIdle && !loading.activeSelf), "exploration idle not reached");
+        Assert.Equal(saved.data.index, SaveManager.Get().data.index);
+        Assert.Equal(start, DungeonManager.GetMechanicus().data.room);
+        Game.NothingThrown();
     }
 
     /// <summary>Clicks the room the team can go to and has not visited.</summary>

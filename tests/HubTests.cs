@@ -141,28 +141,29 @@ public class HubTests
         Game.Steps(30);
         var windows = UIArkMechanicusWindow.instance.windowManager;
         Assert.True(windows.GetWindow<UIWindowMenuPause>().gameObject.activeSelf);
-        windows.GetWindow<UIWindowMenuPause>().BtnSaveGame();
+        Click(windows.GetWindow<UIWindowMenuPause>().transform.Find("BtnSaveGame"));
         Game.Steps(30);
         var saveWindow = windows.GetWindow<UIWindowSaveGame>();
         Assert.True(saveWindow.gameObject.activeSelf);
-        saveWindow.OpenNewSavePopup();
+        Click(saveWindow.transform.Find("OpenNewSavePopup"));
         saveWindow.saveStateNameInputField.text = "Before the mission";
         saveWindow.saveStateNameInputField.onEndEdit.Invoke("Before the mission");
-        saveWindow.NewSave();
+        Click(saveWindow.newSavePanel.transform.Find("NewSave"));
         var saved = SaveManager.GetAllSaveStates().Single(s => s.data.saveStateName == "Before the mission");
         Assert.True(System.IO.Directory.Exists(SaveUtils.GetProfilePath(saved.data.index)));
 
         Game.Steps(5);
         var row = ((Transform)Blank.Get(saveWindow, "containerItems")).GetComponentsInChildren<UIWindowSaveGameItem>().Single(r => Blank.Get(r, "saveState") == saved);
-        row.BtnDelete();
+        Click(row.transform.Find("BtnDelete"));
         Game.Steps(30);
         var warning = windows.GetWindow<UIWindowWarning>();
         Assert.True(warning.gameObject.activeSelf);
-        warning.BtnValidate();
+        Click(warning.transform.Find("BtnValidate"));
         Game.Steps(30);
         Assert.DoesNotContain(SaveManager.GetAllSaveStates(), s => s.data.saveStateName == "Before the mission");
         Assert.False(System.IO.Directory.Exists(SaveUtils.GetProfilePath(saved.data.index)));
         Assert.True(saveWindow.gameObject.activeSelf);
+        Game.NothingThrown();
     }
 
     [Fact]
@@ -238,7 +239,7 @@ public class HubTests
         // The pause menu's save window lists the autosave, which the player may not overwrite.
         Click(GameObject.Find("HUD").transform.Find("PauseButton").GetComponent<UnityEngine.UI.Button>());
         Game.Steps(30);
-        UIArkMechanicusWindow.GetWindow<UIWindowMenuPause>().BtnSaveGame();
+        Click(UIArkMechanicusWindow.GetWindow<UIWindowMenuPause>().transform.Find("BtnSaveGame"));
         Game.Steps(30);
         var row = ((Transform)Blank.Get(UIArkMechanicusWindow.GetWindow<UIWindowSaveGame>(), "containerItems")).GetComponentsInChildren<UIWindowSaveGameItem>()
             .Single(r => ((SaveState)Blank.Get(r, "saveState")).data.type == SaveState.Data.TYPE.AUTOSAVE);

@@ -91,21 +91,22 @@ public class IntroTests
         UIWindowLoadGameItem Row() => ((Transform)Blank.Get(manager.GetWindow<UIWindowLoadGame>(), "containerItems")).GetComponentInChildren<UIWindowLoadGameItem>();
 
         var warning = manager.GetWindow<UIWindowWarning>();
-        Row().BtnDelete();
+        Game.Click(Row().transform.Find("BtnDelete"));
         Game.Steps(30);
         Assert.True(warning.gameObject.activeSelf);
-        warning.BtnCancel();
+        Game.Click(warning.transform.Find("BtnCancel"));
         Game.Steps(30);
         Assert.True(manager.GetWindow<UIWindowLoadGame>().gameObject.activeSelf);
         Assert.Single(SaveManager.GetAllSaveStates());
 
-        Row().BtnDelete();
+        Game.Click(Row().transform.Find("BtnDelete"));
         Game.Steps(30);
-        warning.BtnValidate();
+        Game.Click(warning.transform.Find("BtnValidate"));
         Game.Steps(30);
         Assert.Empty(SaveManager.GetAllSaveStates());
         Assert.False(warning.gameObject.activeSelf);
         Assert.True(manager.GetWindow<UIWindowLoadGame>().gameObject.activeSelf);
         Assert.Null(Row());
+        Game.NothingThrown();
     }
 }

@@ -102,10 +102,11 @@ public class MainMenuTests
         var rows = ((Transform)Blank.Get(window, "containerItems")).GetComponentsInChildren<UIWindowLoadGameItem>();
         Assert.Equal(new[] { newer.data.index, older.data.index }, rows.Select(r => ((SaveState)Blank.Get(r, "saveState")).data.index));
 
-        rows[1].BtnLoad();
+        Game.Click(rows[1].transform.Find("BtnLoad"));
         Assert.Equal(older.data.index, SaveManager.Get().data.index);
         Assert.True(SaveManager.Get().IsState(SaveState.Data.STATE.ARK_MECHANICUS));
         Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("ArkGlobal").isLoaded));
+        Game.NothingThrown();
     }
 
     [Fact]
@@ -118,12 +119,13 @@ public class MainMenuTests
         Assert.True(window.gameObject.activeSelf);
 
         ((UnityEngine.UI.Slider)Blank.Get(window, "sliderMasterVolume")).value = 0.25f;
-        ((UnityEngine.UI.Toggle)Blank.Get(window, "toggleFullscreen")).isOn = !GameConfigSettings.Fullscreen;
+        Game.Click((UnityEngine.UI.Toggle)Blank.Get(window, "toggleFullscreen"));
         var fullscreen = GameConfigSettings.Fullscreen;
-        window.BtnApply();
+        Game.Click(window.transform.Find("BtnApply"));
 
         Assert.Equal(0.25f, GameConfigSettings.VolumeMaster);
         Assert.Equal(0.25f, PlayerPrefs.GetFloat("Settings_Volume_Master"));
         Assert.Equal(fullscreen, Screen.fullScreen);
+        Game.NothingThrown();
     }
 }
