@@ -1,5 +1,5 @@
 // Stand-in for camera effect components (not the libraries): Amplify Bloom's AmplifyBloom.AmplifyBloomEffect,
-// the i-saint screen-space reflections Ist.ScreenSpaceReflections / Ist.GBufferUtils, and the HBAO asset's
+// a screen-space reflections library's Ist.ScreenSpaceReflections / Ist.GBufferUtils, and the HBAO asset's
 // HBAO_Integrated. They are switched on and off and draw nothing.
 using UnityEngine;
 
