@@ -1,9 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using Mechanicus.ArkMechanicus.UI;
 using Mechanicus.Data.Customizations;
+using Mechanicus.Data.Missions;
+using Mechanicus.Dungeon.Blackbox;
+using Mechanicus.Dungeon.Blackbox.Tasks;
+using Mechanicus.Dungeon.UI;
 using Mechanicus.Saves;
+using Mechanicus.UI.Window;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using UnityEngine.StandIn;
 using Xunit;
 
@@ -39,5 +46,37 @@ public class SaveTests
         Assert.Equal(new[] { blueprint }, loaded.dataArk.tech.GetUnlockedBlueprints());
         Assert.Equal(saved.dataArk.team.GetPrimaryColor(), loaded.dataArk.team.GetPrimaryColor());
         Assert.False(SaveManager.Load(saved.data.index + 1));
+    }
+
+    [Fact]
+    public void A_dungeon_save_continued_after_a_restart_keeps_its_mission_and_evacuating_it_reports_the_mission_failed_in_the_hub()
+    {
+        // The dungeon's autosave, made on arrival, continued after a restart.
+        Game.Reset();
+        DungeonTests.ToDungeon();
+        Game.Reset(keepSaves: true);
+        Game.ToMainMenu();
+        Game.Click("Continue");
+        Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("Exploration").isLoaded && BlackboxManager.GetCurrentTask() is TaskExploIdle), "exploration not resumed");
+        var deployment = SaveManager.Get().dataArk.currentDeployment;
+        var mission = ZenveVik.AssetLibrary.AssetLibrary.Get<Mechanicus.Data.Libraries.MissionLibrary>().missions.GetFirstMission();
+        Assert.Equal(mission, deployment.Mission);
+        Assert.Equal(SaveManager.Get().dataArk.team.techpriestsData[0], Assert.Single(deployment.Troops));
+        Assert.Single(deployment.Canticles);
+
+        // Evacuated from the pause menu: back on the ship, the reward window reports the mission failed.
+        Host.SetKey(KeyCode.Escape, true);
+        Game.Steps(1);
+        Host.SetKey(KeyCode.Escape, false);
+        Game.Steps(30);
+        UIManager.windowManager.GetWindow<UIWindowMenuPauseDungeon>().BtnBackShip();
+        Game.Steps(30);
+        UIManager.windowManager.GetWindow<UIWindowWarning>().BtnValidate();
+        Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("ArkUI").isLoaded && UIArkMechanicusWindow.instance != null
+            && UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>() != null && UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>().gameObject.activeSelf), "no mission report");
+        var reported = (Deployment)Blank.Get(UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>(), "deployment");
+        Assert.Equal(mission, reported.Mission);
+        Assert.Equal(MissionData.MISSION_STATE.FAILED, reported.missionState);
+        Game.NothingThrown();
     }
 }

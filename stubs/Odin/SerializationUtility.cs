@@ -1,6 +1,7 @@
 // Stand-in for Odin Serializer's Sirenix.Serialization.SerializationUtility (not the library): serializes
 // object graphs to and from JSON by handing on to Newtonsoft.Json. Members are chosen as Unity/Odin would
-// (public fields, [SerializeField]/[OdinSerialize] fields, [OdinSerialize] properties, none [NonSerialized]);
+// (public fields, [SerializeField]/[OdinSerialize] fields, [OdinSerialize] properties, [SerializeField] auto-properties
+// through their backing field, none [NonSerialized]);
 // polymorphic values carry their type ("$type"), shared references are kept ("$id"/"$ref"), and every
 // UnityEngine.Object in the graph is written as an index into the list of referenced Unity objects
 // ({"$unity": n}) and read back from that list. Binary is written as the same JSON.
