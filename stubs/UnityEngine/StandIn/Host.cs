@@ -55,7 +55,10 @@ namespace UnityEngine.StandIn
 
         public static void SetKey(KeyCode key, bool down) => Input.SetKey(key, down);
         public static void SetMouseButton(int button, bool down) => Input.SetKey(KeyCode.Mouse0 + button, down);
-        public static void SetMousePosition(Vector3 position) => Input.mousePosition = position;
+        /// <summary>Moves the pointer (it rests mid-screen until moved); "Mouse X"/"Mouse Y" answer the move in the next frame.</summary>
+        public static void SetMousePosition(Vector3 position) => Input.SetMousePosition(position);
+        /// <summary>Turns the wheel by that many notches (y: up is positive) in the next frame only, as Unity's per-frame scroll delta.</summary>
+        public static void SetMouseScrollDelta(Vector2 delta) => Input.SetScroll(delta);
 
         /// <summary>Base URL (scheme://host:port) that replaces the one in every UnityWebRequest; null: the environment setting UNITY_WEBREQUEST_BASEURL; neither: requests fail as network errors.</summary>
         public static string WebBaseUrl { get => Networking.UnityWebRequest.redirectBaseUrl; set => Networking.UnityWebRequest.redirectBaseUrl = value; }
