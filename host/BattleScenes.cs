@@ -42,7 +42,7 @@ public static class BattleScenes
     /// <summary>
     /// What the battle adds to BattleConfig: the grid manager under the battle manager (its objects are
     /// initialized when a battle starts), the turn manager and the A* graphs beside it, the servoskull points, the
-    /// main camera's tag.
+    /// camera's close-up.
     /// </summary>
     public static void Battle(BattleManager manager)
     {
@@ -58,14 +58,8 @@ public static class BattleScenes
         foreach (var button in new[] { "btnCancel", "btnValidate" })
             Blank.Set(validation.GetComponent<Mechanicus.Dungeon.HUD.HUDMoveValidation>(), button, Blank.Child(validation, button).AddComponent<UnityEngine.UI.Button>());
         Blank.Set(hud.AddComponent<Mechanicus.Dungeon.HUD.HUDManager>(), "uiHuds", new List<Mechanicus.Dungeon.HUD.HUDElement> { validation.GetComponent<Mechanicus.Dungeon.HUD.HUDMoveValidation>() });
-        // The battle's camera is the main camera that sounds are attached to; it looks down on the room from 15 to 40
-        // units away, tilted 60 degrees.
-        var cameras = ((Engine3D)Blank.Get(manager, "refEngine3D")).containerCamera;
-        cameras.mainCamera.gameObject.tag = "MainCamera";
-        ((Transform)Blank.Get(cameras, "pivot")).localEulerAngles = new Vector3(60, 0, 0);
-        Blank.Set(cameras, "xRotationZoom", 60f);
-        Blank.Set(cameras, "zoomMin", -40f);
-        Blank.Set(cameras, "zoomMax", -15f);
+        // The battle's camera (its engine's, looking down on the room) has a close-up 10 units away, closer than its zoom.
+        Blank.Set(((Engine3D)Blank.Get(manager, "refEngine3D")).containerCamera, "zoomCinematic", -10f);
     }
 
     /// <summary>

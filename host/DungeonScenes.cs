@@ -49,14 +49,20 @@ public static class DungeonScenes
         Blank.Fill(blackbox, root);
     }
 
-    /// <summary>An Engine3D whose camera container holds the main and line cameras and the pivot.</summary>
+    /// <summary>An Engine3D whose camera container holds the main and line cameras and the pivot. The camera looks down
+    /// on the room tilted 60 degrees from 25 units away, and zooms from 15 to 40 units away.</summary>
     static Engine3D Engine(GameObject parent)
     {
         var engine = Blank.Child(parent, "Engine3D").AddComponent<Engine3D>();
         var cameras = Blank.Child(engine.gameObject, "CameraContainer").AddComponent<CameraContainer>();
         var pivot = Blank.Child(cameras.gameObject, "Pivot");
+        pivot.transform.localEulerAngles = new Vector3(60, 0, 0);
         Blank.Set(cameras, "pivot", pivot.transform);
+        Blank.Set(cameras, "xRotationZoom", 60f);
+        Blank.Set(cameras, "zoomMin", -40f);
+        Blank.Set(cameras, "zoomMax", -15f);
         cameras.mainCamera = Blank.Child(pivot, "MainCamera").AddComponent<Camera>();
+        cameras.mainCamera.transform.localPosition = new Vector3(0, 0, -25);
         cameras.mainCamera.gameObject.tag = "MainCamera";
         cameras.lineCamera = Blank.Child(pivot, "LineCamera").AddComponent<Camera>();
         engine.containerCamera = cameras;

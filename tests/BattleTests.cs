@@ -47,7 +47,7 @@ public class BattleTests
     static void Press<T>() where T : Component, IUIElement => Click(UIManager.GetUI<T>().GetComponent<UIStateButton>());
 
     /// <summary>Into the battle, past the deployment, until the techpriest's turn.</summary>
-    static void ToTechpriestTurn()
+    internal static void ToTechpriestTurn()
     {
         ToBattle();
         StartBattle();

@@ -638,7 +638,7 @@ namespace ZenveVik.Engine3D
             if (speed <= 0)
             {
                 _toRotate = pivot.transform.eulerAngles;
-                _toRotate.y = angle;
+                _toRotate.y += angle;
                 pivot.transform.eulerAngles = _toRotate;
                 return null;
             }
