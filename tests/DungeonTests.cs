@@ -50,7 +50,7 @@ public class DungeonTests
     }
 
     /// <summary>Escape opens the dungeon's pause menu.</summary>
-    static UIWindowMenuPauseDungeon Pause()
+    internal static UIWindowMenuPauseDungeon Pause()
     {
         Host.SetKey(KeyCode.Escape, true);
         Game.Steps(1);

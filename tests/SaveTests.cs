@@ -65,13 +65,9 @@ public class SaveTests
         Assert.Single(deployment.Canticles);
 
         // Evacuated from the pause menu: back on the ship, the reward window reports the mission failed.
-        Host.SetKey(KeyCode.Escape, true);
-        Game.Steps(1);
-        Host.SetKey(KeyCode.Escape, false);
+        Game.Click((Component)Blank.Get(DungeonTests.Pause(), "btnBackShip"));
         Game.Steps(30);
-        UIManager.windowManager.GetWindow<UIWindowMenuPauseDungeon>().BtnBackShip();
-        Game.Steps(30);
-        UIManager.windowManager.GetWindow<UIWindowWarning>().BtnValidate();
+        Game.Click(UIManager.windowManager.GetWindow<UIWindowWarning>().transform.Find("BtnValidate"));
         Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("ArkUI").isLoaded && UIArkMechanicusWindow.instance != null
             && UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>() != null && UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>().gameObject.activeSelf), "no mission report");
         var reported = (Deployment)Blank.Get(UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>(), "deployment");
