@@ -28,7 +28,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
 
 		public override void ManageSteps()
 		{
-			AppendStep(new StepINodeAnimateStateFactory(item, NodeConfig.TRIGGER.Selection, instant: true));
+			AppendStep(new StepINodeAnimateStateFactory(item, NodeConfig.TRIGGER.Selection));
 			// Melee-locked skills are shown as disabled when any enemy is in melee range,
 			// otherwise that indicator is hidden.
 			if (SearchINodeControllableFactory.GetMeleeAggro(item, item.GridNode).Count > 0)

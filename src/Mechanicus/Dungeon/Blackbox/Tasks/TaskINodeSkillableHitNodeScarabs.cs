@@ -99,7 +99,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                 // skip their animation and the hurt end is not played.
                 if (!isInRagdoll)
                 {
-                    AppendStep(new StepNodeScarabsAnimateState(scarabs, trigger2, true, scarabs.GetScarabModel(i)));
+                    AppendStep(new StepNodeScarabsAnimateState(scarabs, trigger2, scarabModel: scarabs.GetScarabModel(i)));
                 }
             }
 

@@ -28,7 +28,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             yield return base.Execute();
 
             // anim interract
-            AppendStep(new StepINodeAnimateStateFactory(item, NodeConfig.TRIGGER.Interract, true));
+            AppendStep(new StepINodeAnimateStateFactory(item, NodeConfig.TRIGGER.Interract));
 
             // vfx
             AppendStep(new StepVFXPlay<Vfxs.VFX>(ZenveVik.AssetLibrary.AssetLibrary.Get<VFXLibrary>().genericBuffAdded, item.GetCenterPosition()));

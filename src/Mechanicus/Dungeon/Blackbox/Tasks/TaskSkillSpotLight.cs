@@ -30,7 +30,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             yield return base.Execute();
 
             // anim speak
-            AppendStep(new StepINodeAnimateStateFactory(item, NodeConfig.TRIGGER.Command, true));
+            AppendStep(new StepINodeAnimateStateFactory(item, NodeConfig.TRIGGER.Command));
 
             // wait before vfx
             AppendStep(new StepWait(0.5f));

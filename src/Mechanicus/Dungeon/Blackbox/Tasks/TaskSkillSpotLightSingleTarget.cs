@@ -40,7 +40,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             AppendStep(new StepINodeLookAt(item, target.GetCenterPosition()));
 
             // command
-            AppendStep(new StepINodeAnimateStateFactory(item, TRIGGER.Command, true));
+            AppendStep(new StepINodeAnimateStateFactory(item, TRIGGER.Command));
 
             // wait before vfx
             AppendStep(new StepWait(0.5f));
