@@ -52,7 +52,7 @@ namespace Mechanicus.ArkMechanicus
 			window.techpriestIndex = techpriestIndex;
 			// Index comes from the clicked slot, which was set up from the same techpriest list.
 			FmodExtensions.SafePlayOneShotAttached(base.gameObject, SaveManager.Get().dataArk.team.techpriestsData[techpriestIndex].info.sfxSelectionHub);
-			UIArkMechanicus.DisplaySectorUI(window, glitch: false);
+			UIArkMechanicus.DisplaySectorUI(window);
 		}
 
 		void IArkMechSector.Init()

@@ -30,8 +30,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
 		public override void Attack(TargetDestroyableInfo targetDestroyableInfo, Vector3? destination, IHitInfo hitInfo)
 		{
 			// All work is done by SingleShot in Attack, so Begin and End stay empty;
-			// wait 0 adds no pause before the end animation.
-			this.SingleShot<VFXArcScourgeContainer>(targetDestroyableInfo, destination, GetAttackTrigger(), GetAttackEvent(), AssetLibrary.Get<VFXLibrary>().arcScourgeAttack, NodeConfig.EVENT.Attack_Hit, NodeConfig.EVENT.Attack_Hit_End, GetPoint(), GetAttackEndTrigger(), wait: 0);
+			this.SingleShot<VFXArcScourgeContainer>(targetDestroyableInfo, destination, GetAttackTrigger(), GetAttackEvent(), AssetLibrary.Get<VFXLibrary>().arcScourgeAttack, NodeConfig.EVENT.Attack_Hit, NodeConfig.EVENT.Attack_Hit_End, GetPoint(), GetAttackEndTrigger());
 		}
 		
 		public override void EndAttack()

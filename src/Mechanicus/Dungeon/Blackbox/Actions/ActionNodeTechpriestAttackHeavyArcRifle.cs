@@ -25,7 +25,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
 		{
 			// Firing, hit events and end trigger are all inside SingleShot, so Begin and End stay
 			// empty.
-			this.SingleShot<VFXHeavyArcRifleContainer>(targetDestroyableInfo, destination, GetAttackTrigger(), GetAttackEvent(), AssetLibrary.Get<VFXLibrary>().heavyArcRifleAttack, NodeConfig.EVENT.Attack_Hit, NodeConfig.EVENT.Attack_Hit_End, GetPoint(), GetAttackEndTrigger(), wait: 0);
+			this.SingleShot<VFXHeavyArcRifleContainer>(targetDestroyableInfo, destination, GetAttackTrigger(), GetAttackEvent(), AssetLibrary.Get<VFXLibrary>().heavyArcRifleAttack, NodeConfig.EVENT.Attack_Hit, NodeConfig.EVENT.Attack_Hit_End, GetPoint(), GetAttackEndTrigger());
 		}
 		
 		public override void EndAttack()

@@ -25,7 +25,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
 		{
 			// Unlike the other single-shot weapons, the end event comes from GetEndEvent rather
 			// than Attack_Hit_End.
-			this.SingleShot<VFXHeavyGravCannonContainer>(targetDestroyableInfo, destination, GetAttackTrigger(), GetAttackEvent(), AssetLibrary.Get<VFXLibrary>().heavyGravCannonAttack, NodeConfig.EVENT.Attack_Hit, GetEndEvent(), GetPoint(), GetAttackEndTrigger(), wait: 0);
+			this.SingleShot<VFXHeavyGravCannonContainer>(targetDestroyableInfo, destination, GetAttackTrigger(), GetAttackEvent(), AssetLibrary.Get<VFXLibrary>().heavyGravCannonAttack, NodeConfig.EVENT.Attack_Hit, GetEndEvent(), GetPoint(), GetAttackEndTrigger());
 		}
 		
 		public override void EndAttack()
