@@ -45,7 +45,7 @@ public static class I2LocalizationManager
     /// uses <para>string.Format</para> to merge the provided values.
     /// </remarks>
     [NotNull]
-    public static string TranslateAndFormat([NotNull] string id, [NotNull] params object[] args)
+    public static string TranslateAndFormat([NotNull] this string id, [NotNull] params object[] args)
     {
         // Falls back to the id when translation or formatting throws.
         try

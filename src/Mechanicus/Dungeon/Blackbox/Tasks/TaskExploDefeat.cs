@@ -55,7 +55,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                 AppendStep(new StepInputContext<InputContextExploEvent>());
                 InputManager.Get<InputContextExploEvent, InputInterpreterUIExploEvent>().OnDialogEventEndActionTriggered += OnDialogEventEndActionTriggered;
                 AppendStep(new StepUIDungeonEventEndShow());
-                AppendStep(new StepUIDungeonEventEndDialogShow(DungeonManager.mission, I2LocalizationManager.TranslateAndFormat(DungeonManager.mission.missionFail), false));
+                AppendStep(new StepUIDungeonEventEndDialogShow(DungeonManager.mission, DungeonManager.mission.missionFail.TranslateAndFormat(), false));
                 // Blocks until the player dismisses the end message; the flag is set only by the
                 // input handler subscribed above.
                 yield return new WaitUntil(() => endMessageEnded);

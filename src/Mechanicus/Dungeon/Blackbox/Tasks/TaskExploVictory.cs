@@ -47,7 +47,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                 AppendStep(new StepInputContext<InputContextExploEvent>());
                 InputManager.Get<InputContextExploEvent, InputInterpreterUIExploEvent>().OnDialogEventEndActionTriggered += OnDialogEventEndActionTriggered;
                 AppendStep(new StepUIDungeonEventEndShow());
-                AppendStep(new StepUIDungeonEventEndDialogShow(DungeonManager.mission, I2LocalizationManager.TranslateAndFormat(DungeonManager.mission.missionSuccess), true));
+                AppendStep(new StepUIDungeonEventEndDialogShow(DungeonManager.mission, DungeonManager.mission.missionSuccess.TranslateAndFormat(), true));
                 // Blocks until the player dismisses the end message; skipped when the mission
                 // hides it.
                 yield return new WaitUntil(() => endMessageEnded);
