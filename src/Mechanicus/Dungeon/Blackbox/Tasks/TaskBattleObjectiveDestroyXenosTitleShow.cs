@@ -58,7 +58,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                 foreach (var enemy in enemies)
                 {
                     AppendStep(new StepHUDINodeSelect(enemy));
-                    AppendStep(new StepHUDTextInfoAdd(AssetLibrary.Get<HUDLibrary>().prefabHUDTextInfo, UIManager.containerHudBattle, enemy.GetCenterPosition(), Mechanicus.Dungeon.Data.Level.BattleManager.engine3D.containerCamera.mainCamera, enemy, ScriptLocalization.Missions.Battle_Objective_Target));
+                    AppendStep(new StepHUDTextInfoAdd(AssetLibrary.Get<HUDLibrary>().prefabHUDTextInfo, UIManager.containerHudBattle, enemy.GetCenterPosition(), Mechanicus.Dungeon.Data.Level.BattleManager.engine3D.containerCamera.mainCamera, enemy, null, ScriptLocalization.Missions.Battle_Objective_Target));
                 }
             }
 
