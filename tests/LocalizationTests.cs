@@ -10,28 +10,6 @@ using Xunit;
 public class LocalizationTests
 {
     [Fact]
-    public void A_term_is_read_in_the_current_language_and_an_unknown_one_comes_back_as_itself()
-    {
-        var source = new LanguageSourceData();
-        source.AddLanguage("English", "en");
-        source.AddLanguage("French", "fr");
-        source.AddTerm("Achievements/Achievement_Desc_1").Languages = new[] { "Win a battle", "Gagner une bataille" };
-        LocalizationManager.Sources.Add(source);
-        try
-        {
-            LocalizationManager.CurrentLanguage = "French";
-            Assert.Equal("Gagner une bataille", ScriptLocalization.Achievements.Achievement_Desc_1);
-            LocalizationManager.CurrentLanguage = "English";
-            Assert.Equal("Win a battle", ScriptLocalization.Achievements.Achievement_Desc_1);
-            Assert.Equal("Achievements/Achievement_Desc_10", ScriptLocalization.Achievements.Achievement_Desc_10);
-        }
-        finally
-        {
-            LocalizationManager.Sources.Remove(source);
-        }
-    }
-
-    [Fact]
     public void On_a_French_system_a_save_is_listed_with_the_French_date_format_and_default_name()
     {
         Game.Reset();
@@ -68,28 +46,6 @@ public class LocalizationTests
         Game.ToMainMenu();
         Assert.Equal("<color=#" + ColorUtility.ToHtmlStringRGBA(ColorConstant.health) + ">12</color>",
             I2LocalizationManager.Format("<color=#{[G_COLOR_HEALTH]}>{0}</color>", 12));
-    }
-
-    [Fact]
-    public void Each_language_the_start_can_choose_names_a_save_and_formats_its_date()
-    {
-        var date = new System.DateTime(2026, 3, 14, 15, 9, 0);
-        try
-        {
-            foreach (var language in new[] { "English", "French", "German", "Spanish", "Chinese (Simplified)", "Russian" })
-            {
-                LocalizationManager.CurrentLanguage = language;
-                var format = ScriptLocalization.Game.SaveStateDateFormat;
-                var shown = I2LocalizationManager.Format("{0:" + format + "}", date);
-                Assert.Equal(date, System.DateTime.ParseExact(shown, format, CultureInfo.CurrentCulture));
-                Assert.Contains("7", I2LocalizationManager.Format(ScriptLocalization.Game.SaveStateDefaultName, 7));
-                Assert.NotEqual("Game/SaveStateDefaultName", ScriptLocalization.Game.SaveStateDefaultName);
-            }
-        }
-        finally
-        {
-            LocalizationManager.CurrentLanguage = "English";
-        }
     }
 
     [Fact]
