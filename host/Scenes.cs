@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using Mechanicus.ArkMechanicus.Libraries;
 using Mechanicus.Data.Libraries;
 using Mechanicus.Dungeon.UI;
 using Mechanicus.Game;
@@ -57,7 +58,10 @@ public static class Scenes
         foreach (var c in new Component[] { init, logo, video }) Blank.Fill(c, c.gameObject);
     }
 
-    /// <summary>Every asset library of the game (blank data, the hub's and the dungeon's), the asset registry, and UILoading.</summary>
+    /// <summary>
+    /// Every asset library of the game (blank data, the hub's and the dungeon's), the asset registry, UILoading, and the
+    /// debug tools that every part has: the log console, the bug report window, the version number and the watermark.
+    /// </summary>
     static void Config()
     {
         var root = new GameObject("Config");
@@ -87,6 +91,22 @@ public static class Scenes
         foreach (var l in root.GetComponentsInChildren<AssetLibrary>(true)) Reach(l, seen, refs);
         var loading = Blank.Child(root, "UILoading").AddComponent<UILoading>();
         Blank.Fill(loading, loading.gameObject);
+        // The debug tools: the log console (backquote), the version number, the watermark (F7 toggles its children),
+        // and the bug report window, its message field and panels in its container, opened by its button.
+        Blank.Child(root, "Console").AddComponent<ZenveVik.Log.Console>();
+        var version = Blank.Child(root, "UIVersionNumber");
+        version.AddComponent<TMPro.TextMeshProUGUI>();
+        version.AddComponent<UIVersionNumber>();
+        var watermark = Blank.Child(root, "UIWatermark");
+        watermark.AddComponent<UIWatermark>();
+        Blank.Child(watermark, "Watermark");
+        var report = Blank.Child(root, "UIReportBug").AddComponent<UIReportBug>();
+        var container = Blank.Child(report.gameObject, "container");
+        Blank.Set(report, "container", container);
+        Blank.Fill(report, container);
+        Blank.Child(report.gameObject, "BtnReport").AddComponent<Button>().onClick.AddListener(report.Open);
+        Blank.Child(container, "BtnSend").AddComponent<Button>().onClick.AddListener(report.SendReport);
+        Blank.Child(container, "BtnClose").AddComponent<Button>().onClick.AddListener(report.Close);
     }
 
     /// <summary>
