@@ -28,8 +28,6 @@ public static class Game
         Mechanicus.Dungeon.Data.Level.DungeonManager.Clean();
         // No dungeon event is open (a test may stop while one is, before its hide step runs).
         Mechanicus.Dungeon.UI.UIExploEvent.isDisplayed = false;
-        // The waits that the Config scene's TimeManager caches once a program (its Awake adds them).
-        ((System.Collections.IDictionary)typeof(ZenveVik.TimeManager.TimeManager).GetField("cachedWaitForSeconds", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Clear();
         Scenes.Register();
     }
 
