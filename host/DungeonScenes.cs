@@ -146,6 +146,8 @@ public static class DungeonScenes
                 if (f.FieldType == typeof(UICognitionItem)) prefab.AddComponent<UnityEngine.UI.Image>();
                 if (f.FieldType == typeof(UIExploEventPreview)) prefab.AddComponent<UnityEngine.UI.Button>();
                 Blank.Fill(prefab.GetComponent(f.FieldType), prefab);
+                // A reward's blueprint tile shows the blueprint it is handed, none before.
+                foreach (var tile in prefab.GetComponentsInChildren<UIBlueprint>(true)) tile.Blueprint = null;
                 f.SetValue(element, prefab.GetComponent(f.FieldType));
             }
     }

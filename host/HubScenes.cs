@@ -69,9 +69,11 @@ public static class HubScenes
     }
 
     /// <summary>
-    /// UIArkMechanicus with its sector windows (the mission window with its giver button and deployment window), its nav
-    /// under the HUD (a pause button beside it), story manager, tutorial launcher, camera, resources, techpriest bar and
-    /// awakening gauge; the tutorial story pop-up; UIArkMechanicusWindow with its window manager's windows.
+    /// UIArkMechanicus with its sector windows (the mission window with its giver button and deployment window; the shop;
+    /// the team window with its colour window; the customization window with its rename, skill tree and skill info),
+    /// its nav under the HUD (a pause button beside it), story manager, tutorial launcher, camera, resources, techpriest
+    /// bar and awakening gauge; the tutorial story pop-up; UIArkMechanicusWindow with its window manager's windows. Each
+    /// button a hub job presses is bound once to the handler it is named for.
     /// </summary>
     static void ArkUI()
     {
@@ -90,11 +92,11 @@ public static class HubScenes
         Blank.Set(missionWindow, "uiCharacterText", giverText);
         var deployment = missionWindow.deploymentWindow = Add<UIArkMechWindowDeployment>(missionWindow.gameObject, "Deployment");
         Add<UIArkMechDeployMissionPreview>(deployment.gameObject, "MissionPreview");
+        // The info panel a hovered unit shows: a techpriest's info or a troop's, each on its own.
         var info = Add<UIPanel>(deployment.gameObject, "EntityInfoPanel");
-        info.gameObject.AddComponent<UIArkMechEntityInfo>();
-        info.gameObject.AddComponent<UIArkMechTroopInfo>();
+        var entityInfo = Add<UIArkMechEntityInfo>(info.gameObject, "EntityInfo");
+        Add<UIArkMechTroopInfo>(info.gameObject, "TroopInfo");
         Blank.Set(deployment, "entityInfoPanel", info);
-        info.gameObject.SetActive(false); // closed until an entity is shown
         var deployButton = Add<Button>(deployment.gameObject, "DeployButton").gameObject.AddComponent<UIButtonGreen>();
         Blank.Set(deployment, "deployButton", deployButton);
         var army = Add<UIPrefabContainer>(deployment.gameObject, "Army"); // the bar of deployed units
@@ -110,7 +112,21 @@ public static class HubScenes
         var popup = Add<UIArkMechShopBlueprintPopup>(shop.gameObject, "BlueprintPopup");
         popup.buttonBuy = Add<Button>(popup.gameObject, "Buy").gameObject.AddComponent<UIButtonGreen>();
         popup.buttonBuy.Button.onClick.AddListener(popup.OnClickBtnBuy);
-        Add<UIArkMechWindowTeam>(root, "WindowTeam");
+        var team = Add<UIArkMechWindowTeam>(root, "WindowTeam");
+        // The team's colour window in the team window: its customize button shows the choices (the three factions'
+        // presets and custom); custom opens the two palettes, a swatch each.
+        var colour = Add<UIArkMechWindowTeamColorCustomize>(team.gameObject, "TeamColorCustomize");
+        Button(colour.gameObject, colour.OnClickCustomize);
+        foreach (var (field, handler) in new (string, UnityEngine.Events.UnityAction)[] { ("factionMars", colour.OnClickMars),
+                 ("factionMetalica", colour.OnClickMetalica), ("factionRyza", colour.OnClickRyza), ("factionCustom", colour.OnClickCustom) })
+            Blank.Set(colour, field, Button(colour.gameObject, handler).gameObject);
+        foreach (var (field, swatch) in new[] { ("customPrimaryContainer", Color.green), ("customSecondaryContainer", Color.blue) })
+        {
+            var palette = Blank.Child(colour.gameObject, field);
+            Blank.Set(colour, field, palette);
+            var button = Blank.Child(palette, "Swatch").AddComponent<Button>();
+            button.gameObject.AddComponent<Image>().color = swatch;
+        }
 
         // The customization window's skill tree: one branch of one node, and the popup that learns a node's skill.
         var customization = Add<UIArkMechWindowCustomization>(root, "WindowCustomization");
@@ -120,6 +136,11 @@ public static class HubScenes
         tree.branches = new List<UIFixedItemContainer> { branch };
         // Its skills panel: each weapon slot with the button that shows the slot's skill.
         customization.skills = Add<UISkillsMeta>(customization.gameObject, "Skills");
+        // Its skill info, which a hovered skill shows (the info panel a prefab).
+        var skillInfo = Add<UISkillInfoContainer>(customization.skills.gameObject, "SkillInfo");
+        var skillInfoPrefab = Host.Prefab("SkillInfo", typeof(RectTransform), typeof(UISkillInfoBase));
+        Blank.Fill(skillInfoPrefab.GetComponent<UISkillInfoBase>(), skillInfoPrefab);
+        Blank.Set(skillInfo, "prefabSkillInfo", skillInfoPrefab);
         foreach (var slot in typeof(UISkills).GetFields().Where(f => f.FieldType == typeof(UIWeapon)))
         {
             var weapon = Add<UIWeapon>(customization.skills.gameObject, slot.Name);
@@ -133,7 +154,13 @@ public static class HubScenes
         Blank.Set(tree, "skillNodePrefab", node);
         var learn = Add<UIPanel>(tree.gameObject, "PopupPanel");
         Blank.Set(tree, "skillTreePopupPanel", learn);
-        Blank.Set(tree, "skillTreePopup", Add<UIArkMechSkillTreePopup>(learn.gameObject, "Popup"));
+        var learnPopup = Add<UIArkMechSkillTreePopup>(learn.gameObject, "Popup");
+        Blank.Set(tree, "skillTreePopup", learnPopup);
+        Button(learnPopup.gameObject, learnPopup.OnClickBtnBuy);
+        // The window's buttons: the skill tree, the next and previous techpriests.
+        Button(customization.gameObject, customization.OpenSkillTree);
+        Button(customization.gameObject, customization.OnClickBtnNextTechpriest);
+        Button(customization.gameObject, customization.OnClickBtnPrevTechpriest);
 
         // The nav sits under the HUD: UIArkMechanicus's Start hides its own direct children.
         var nav = Add<UIArkMechNav>(hud, "Nav");
@@ -170,18 +197,43 @@ public static class HubScenes
         pause.onClick.AddListener(popups.OpenMenuPause);
 
         FillAll(root, hud, overlay, tuto, popupsRoot);
-        // The scene's button events: a giver's portrait shows its missions, the mission detail's button opens the
-        // deployment, the deployment's button deploys.
-        giverButton.PressedEvent.AddListener(() => missionWindow.SelectMissionGiver(giverButton.missionGiver));
+        // The deployment's techpriest info shows no level-up cost.
+        Blank.Set(entityInfo, "costHandler", null);
+        // The customization's techpriest info renames it: its edit button in the name's view, validate and cancel
+        // in its edit.
+        var customizationInfo = customization.GetComponentInChildren<UIArkMechEntityInfo>(true);
+        var rename = customizationInfo.entityRename;
+        rename.textName = customizationInfo.name; // the name it shows is the info's
+        Button(((Transform)Blank.Get(rename, "trContainerView")).gameObject, rename.OnClickBtnEdit);
+        Button(((Transform)Blank.Get(rename, "trContainerEdit")).gameObject, rename.OnClickBtnEditValidate);
+        Button(((Transform)Blank.Get(rename, "trContainerEdit")).gameObject, rename.OnClickBtnEditCancel);
+        // The window manager's windows' buttons: the mission reward's validate, the canticle's and the sector's.
+        var reward = popupsRoot.GetComponentInChildren<UIArkMechRewardWindow>(true);
+        Button(reward.gameObject, reward.Validate);
+        var canticleUnlock = popupsRoot.GetComponentInChildren<UIWindowCanticleUnlock>(true);
+        Button(canticleUnlock.gameObject, canticleUnlock.BtnValidate);
+        var sectorUnlock = popupsRoot.GetComponentInChildren<UIWindowSector>(true);
+        Button(sectorUnlock.gameObject, sectorUnlock.BtnValidate);
+        // The scene's button events (a giver's portrait shows its missions by the game's own binding): the mission
+        // detail's button opens the deployment, the deployment's button deploys.
         ((UIStateButton)Blank.Get(missionWindow.missionWindow, "missionSelectButton")).PressedEvent.AddListener(missionWindow.OpenDeploymentWindow);
         deployButton.Button.onClick.AddListener(deployment.Deploy);
         // A blueprint tile shows the blueprint its window hands it, none before; the shop's tiles show theirs.
-        foreach (var tile in popupsRoot.GetComponentsInChildren<UIBlueprint>(true).Concat(root.GetComponentsInChildren<UIBlueprint>(true))) tile.Blueprint = null;
+        foreach (var tile in popupsRoot.GetComponentsInChildren<UIBlueprint>(true).Concat(root.GetComponentsInChildren<UIBlueprint>(true))
+                     .Concat(((Component)Blank.Get(reward, "rewardPrefab")).GetComponentsInChildren<UIBlueprint>(true))) tile.Blueprint = null;
         foreach (var gauge in root.GetComponentsInChildren<UIArkMechTechpriestCustomizationGauge>(true)) gauge.prefabPlot = Plot();
         // A point of the cognition gauge is an image.
         customization.skills.cognitionGauge.prCognitionItem = Host.Prefab("CognitionItem", typeof(Image)).AddComponent<UICognitionItem>();
         research.Blueprint = AssetLibrary.Get<MechanicusLibrary>().weaponBlueprints[0];
         arcScourge.Blueprint = AssetLibrary.Get<MechanicusLibrary>().arcScourgeBlueprint;
+    }
+
+    /// <summary>A button named for the handler its onClick is bound to.</summary>
+    static Button Button(GameObject parent, UnityEngine.Events.UnityAction handler)
+    {
+        var button = Blank.Child(parent, handler.Method.Name).AddComponent<Button>();
+        button.onClick.AddListener(handler);
+        return button;
     }
 
     static UIArkMechNavButton NavButton(GameObject nav, UIArkMechNav.NAV_SECTOR sector)
@@ -198,6 +250,8 @@ public static class HubScenes
     {
         Blank.Fill(skill, null);
         ((SkillBehaviourInfo)Blank.Get(skill, "info")).info = new SkillInfoDefault();
+        // Its info shows in the default panel.
+        ((SkillBehaviourInfoDisplay)Blank.Get(skill, "infoDisplay")).customSkillInfo = null;
     });
 
     static Mission Mission(string name, Character giver, Mechanicus.Dungeon.Data.Level.Room.TILESET tileset) => Host.Asset<Mission>(name, m =>
@@ -270,6 +324,8 @@ public static class HubScenes
         // one branch whose one node teaches a third.
         // It stands two of the warrior's shots (3 health) and moves up to 12 tiles a turn.
         Blank.Set(mechanicus.newGameTechpriests[0].life, "hpMax", 3);
+        mechanicus.newGameTechpriests[0].firstname = "Vask";
+        mechanicus.newGameTechpriests[0].lastname = "Theta";
         mechanicus.newGameTechpriests[0].movementRangeMax = 12;
         for (int i = 0; i < 2; i++) ((IList)Blank.Get(mechanicus.newGameTechpriests[0], "skills")).Add(Skill("Skill" + i));
         mechanicus.skillTreeConfig.branches.Add(new SkillTreeBranch { nodes = { new SkillTreeNodeSkill() } });
@@ -284,9 +340,14 @@ public static class HubScenes
             Blank.Set(b.GetEquipment(), "modelCustomize", new EquipmentBehaviourModelCustomizeTechpriest());
             Blank.Fill(b.GetEquipment(), null);
         }
+        // The research item is a weapon for the right hand, where the shop's model previews it.
+        ((List<SLOT>)Blank.Get(blueprint.GetEquipment().Get<EquipmentBehaviourModelCustomizeTechpriest>(), "availableSlots")).Add(SLOT.WEAPON_RIGHT);
 
         // The plot an energy gauge draws one of per point: a dot with its image; a skill's button.
         var ui = config.GetComponentInChildren<UILibrary>(true);
+        // The equipment infos a hovered tile shows: a UI prefab, with its RectTransform.
+        ui.prEquipmentInfos = Host.Prefab("prEquipmentInfos", typeof(RectTransform)).AddComponent<UIEquipmentInfos>();
+        Blank.Fill(ui.prEquipmentInfos, ui.prEquipmentInfos.gameObject);
         ui.prEquipmentInfos.customizationGauge.prefabPlot = Plot();
         ui.prBtnSkill = Host.Prefab("BtnSkill", typeof(UISkillButton), typeof(UIBtnSkillWeapon));
         foreach (var c in ui.prBtnSkill.GetComponents<MonoBehaviour>()) Blank.Fill(c, ui.prBtnSkill);
@@ -302,6 +363,10 @@ public static class HubScenes
         foreach (var (field, slot) in new[] { ("head", SLOT.HEAD), ("arm", SLOT.ARMS), ("torso", SLOT.TORSO), ("leg", SLOT.LEGS), ("tentacleLeft", SLOT.TENTACLE_LEFT),
                                              ("tentacleRight", SLOT.TENTACLE_RIGHT), ("weaponLeft", SLOT.WEAPON_LEFT), ("weaponRight", SLOT.WEAPON_RIGHT), ("hands", SLOT.HANDS) })
             ((CustomizationTechpriestModelSlot)Blank.Get(model, field)).slot = slot;
+        // Its right hand holds the one item a weapon shows in (the default), with no props to draw.
+        var hand = new CustomizationTechpriestModelSlotItem();
+        Blank.Fill(hand, null);
+        ((IList)Blank.Get(Blank.Get(model, "weaponRight"), "items")).Add(hand);
         var backpack = Blank.Get(model, "backpack");
         foreach (var (field, slot) in new[] { ("backpack1", SLOT.BACKPACK_1), ("backpack2", SLOT.BACKPACK_2), ("backpack3", SLOT.BACKPACK_3) })
             ((CustomizationTechpriestModelBackpackItem)Blank.Get(backpack, field)).backpackNumber = slot;

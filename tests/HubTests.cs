@@ -33,6 +33,9 @@ public class HubTests
 
     static void Click(Component c) => Game.Click(c);
 
+    /// <summary>The shown button of that name under the object (the scene names a button for its handler).</summary>
+    static UnityEngine.UI.Button Button(Component owner, string name) => owner.GetComponentsInChildren<UnityEngine.UI.Button>().Single(b => b.name == name);
+
     [Fact]
     public void Nav_buttons_move_between_the_mission_shop_and_team_sectors()
     {
@@ -50,17 +53,25 @@ public class HubTests
             Assert.True(UIArkMechanicus.currentWindow.GetGameObject().activeInHierarchy);
             Assert.Equal(new[] { sector }, ArkMechanicusManager.GetSector<ArkMechSectorMission>().transform.parent.GetComponentsInChildren<IArkMechSector>().Where(s => s.GetGameObject().activeSelf));
         }
+        Game.NothingThrown();
     }
 
-    /// <summary>In the hub: the giver's mission chosen, the deployment opened, the first techpriest deployed; the launch.</summary>
+    /// <summary>
+    /// In the hub: the giver's mission chosen (its detail opens), the deployment opened, the first techpriest hovered
+    /// (its info shows) and deployed; the launch.
+    /// </summary>
     internal static void Launch()
     {
         var window = UIArkMechanicus.GetWindow<UIArkMechWindowMission>();
         Click(window.GetComponentInChildren<UIArkMechMissionGiverButton>());
         Game.Steps(30);
+        Assert.Equal(UIPanel.STATE.OPEN, window.missionWindow.state);
         Click((Component)Blank.Get(window.missionWindow, "missionSelectButton"));
         Game.Steps(30);
         var techpriest = window.deploymentWindow.GetComponentsInChildren<UIArkMechDeployTechpriest>().First(t => t.Data != null);
+        Game.Hover(techpriest);
+        var info = window.deploymentWindow.GetComponentInChildren<UIArkMechEntityInfo>();
+        Assert.Equal(techpriest.Data.GetName(), info.name.text);
         Click(techpriest);
         Click((Component)Blank.Get(window.deploymentWindow, "deployButton"));
         Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("Exploration").isLoaded));
@@ -74,6 +85,7 @@ public class HubTests
         var deployment = SaveManager.Get().dataArk.currentDeployment;
         Assert.Equal(ZenveVik.AssetLibrary.AssetLibrary.Get<Mechanicus.Data.Libraries.MissionLibrary>().missions.GetFirstMission(), deployment.Mission);
         Assert.Equal(SaveManager.Get().dataArk.team.techpriestsData[0], deployment.Troops.Single());
+        Game.NothingThrown();
     }
 
     [Fact]
@@ -86,6 +98,7 @@ public class HubTests
         var tile = shop.weaponTech.GetComponentInChildren<UIBlueprint>();
         var owned = Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.ResourceDataOwned;
         Assert.False(tile.Blueprint.IsUnlocked());
+        Game.Hover(tile);
         Click(tile);
         Game.Steps(10);
         var popup = shop.GetComponentInChildren<UIArkMechShopBlueprintPopup>();
@@ -93,8 +106,12 @@ public class HubTests
         Game.Steps(10);
         Assert.True(tile.Blueprint.IsUnlocked());
         Assert.Equal(owned - tile.Blueprint.cost, Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.ResourceDataOwned);
+        // The bought item's tile shows its infos.
+        Game.Hover(tile);
+        Assert.True(tile.GetComponentInChildren<Mechanicus.ArkMechanicus.UIEquipmentInfos>().gameObject.activeInHierarchy);
         Assert.False(shop.arcScourgeItem.activeSelf);
         Assert.False(shop.arcScourgeItem.GetComponentInChildren<UIBlueprint>(true).Blueprint.IsUnlocked());
+        Game.NothingThrown();
     }
 
     [Fact]
@@ -105,6 +122,7 @@ public class HubTests
         Game.Steps(60);
         var shop = UIArkMechanicus.GetWindow<UIArkMechWindowShop>();
         var tile = shop.weaponTech.GetComponentInChildren<UIBlueprint>();
+        Game.Hover(tile);
         Click(tile);
         Game.Steps(10);
         var popup = shop.GetComponentInChildren<UIArkMechShopBlueprintPopup>();
@@ -114,6 +132,7 @@ public class HubTests
         Game.Steps(10);
         Assert.False(tile.Blueprint.IsUnlocked());
         Assert.Equal(10, Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.ResourceDataOwned);
+        Game.NothingThrown();
     }
 
     [Fact]
@@ -131,6 +150,7 @@ public class HubTests
         Game.Steps(120);
         Assert.Null(SaveManager.Get().dataArk.currentDeployment);
         Assert.False(SceneManager.GetSceneByName("Exploration").isLoaded);
+        Game.NothingThrown();
     }
 
     [Fact]
@@ -173,6 +193,7 @@ public class HubTests
         ToHub(played: () => Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.OverallNecronCountdown = 50);
         Assert.True(Steamworks.StoreClient.IsRunning);
         Assert.True(Steamworks.StoreClient.GetAchievement(Mechanicus.Config.AchievementConfig.ACH_BASE_9.identifier));
+        Game.NothingThrown();
     }
 
     /// <summary>The message the story manager shows, once written out; then its continue button, clicked until that message is gone.</summary>
@@ -205,10 +226,11 @@ public class HubTests
         Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("Exploration").isLoaded));
         Assert.True(SaveManager.Get().dataArk.story.IsIntroTutorialEnded());
         Assert.Equal(library.tutorialDungeon.mission, SaveManager.Get().dataArk.currentDeployment.Mission);
+        Game.NothingThrown();
     }
 
     [Fact]
-    public void Back_from_a_mission_the_reward_window_records_it_then_the_next_sector_and_a_canticle_unlock_and_the_hub_autosaves_as_its_pause_menu_lists()
+    public void Back_from_a_mission_the_reward_window_records_it_then_the_next_sector_and_a_canticle_unlock_and_the_pause_menu_lists_the_dungeons_autosave()
     {
         // The first mission launched from the hub and won in the dungeon, which goes back to the hub.
         var mission = DungeonTests.ToDungeon();
@@ -219,7 +241,7 @@ public class HubTests
         Assert.True(Game.StepUntil(() => UIArkMechanicusWindow.instance != null && UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>() != null && UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>().gameObject.activeSelf));
         var reward = UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>();
         Game.Steps(300);
-        reward.Validate();
+        Click(Button(reward, "Validate"));
         Assert.True(Game.StepUntil(() => !reward.gameObject.activeSelf));
         Assert.Equal(mission, story.GetMissionsDone().Single().mission);
         Assert.Equal("Mission2", story.GetPendingMissions().Single().mission.name);
@@ -227,14 +249,18 @@ public class HubTests
         var canticle = UIArkMechanicusWindow.GetWindow<UIWindowCanticleUnlock>();
         Assert.True(Game.StepUntil(() => canticle.gameObject.activeSelf));
         Assert.Contains(SaveManager.Get().dataArk.canticles.owneds, c => c != null && c.name == "Canticle");
-        canticle.BtnValidate();
+        Click(Button(canticle, "BtnValidate"));
         var sector = UIArkMechanicusWindow.GetWindow<UIWindowSector>();
         Assert.True(Game.StepUntil(() => sector.gameObject.activeSelf));
-        sector.BtnValidate();
+        Click(Button(sector, "BtnValidate"));
         Assert.True(Game.StepUntil(() => !sector.gameObject.activeSelf));
         Assert.Contains(story.GetUnlockedSectors(), c => c.name == "UbjaoSector");
 
-        Assert.True(Game.StepUntil(() => SaveManager.GetAllSaveStates().Any(s => s.data.type == SaveState.Data.TYPE.AUTOSAVE)));
+        // The hub's own autosave is refused (the dungeon's, made at the launch, is less than 900 s old): the one
+        // autosave is the dungeon's.
+        Game.Steps(300);
+        Assert.Equal(SaveState.Data.STATE.DUNGEON, SaveManager.GetAllSaveStates().Single(s => s.data.type == SaveState.Data.TYPE.AUTOSAVE).data.state);
+        Game.NothingThrown();
         // The pause menu's save window lists the autosave, which the player may not overwrite.
         Click(GameObject.Find("HUD").transform.Find("PauseButton").GetComponent<UnityEngine.UI.Button>());
         Game.Steps(30);
@@ -246,9 +272,11 @@ public class HubTests
     }
 
     [Fact]
-    public void A_team_slot_opens_the_customization_window_where_the_techpriest_is_renamed_and_learns_a_skill()
+    public void A_team_slot_opens_the_customization_window_where_the_techpriest_is_renamed_and_learns_a_skill_and_the_next_is_shown()
     {
-        ToHub();
+        // A second techpriest in the team, as the ship skill that adds one makes it.
+        ToHub(played: () => SaveManager.Get().dataArk.team.techpriestsData.Add((Mechanicus.ArkMechanicus.Entities.TechpriestData)Mechanicus.ArkMechanicus.Entities.EntityData.Create(
+            ZenveVik.AssetLibrary.AssetLibrary.Get<Mechanicus.Data.Libraries.MechanicusLibrary>().newGameTechpriests[0])));
         Click(((UIArkMechNav)Blank.Get(UIArkMechanicus.instance, "refUiNav")).btnTeam);
         Game.Steps(60);
         // Unity's message to a collider clicked with the mouse.
@@ -257,26 +285,80 @@ public class HubTests
         Game.Steps(60);
         var window = UIArkMechanicus.GetWindow<UIArkMechWindowCustomization>();
         Assert.Same(window, UIArkMechanicus.currentWindow);
-        var techpriest = SaveManager.Get().dataArk.team.techpriestsData[0];
+        var team = SaveManager.Get().dataArk.team.techpriestsData;
+        var techpriest = team[0];
         Assert.Same(techpriest, window.techpriestData);
 
+        // Its name shows; edit prefills it; a typed name validated renames it, one cancelled does not.
         var rename = window.GetComponentInChildren<UIArkMechEntityRename>();
-        rename.OnClickBtnEdit();
+        Assert.NotEqual("", techpriest.GetName().Trim());
+        Assert.Equal(techpriest.GetName(), rename.textName.text);
+        Click(Button(rename, "OnClickBtnEdit"));
+        Assert.Equal(techpriest.GetName(), rename.inputField.text);
         rename.inputField.text = "Faustinius";
-        rename.OnClickBtnEditValidate();
+        Click(Button(rename, "OnClickBtnEditValidate"));
         Assert.Equal("Faustinius", techpriest.lastname);
         Assert.Equal(techpriest.GetName(), rename.textName.text);
+        Click(Button(rename, "OnClickBtnEdit"));
+        rename.inputField.text = "Other";
+        Click(Button(rename, "OnClickBtnEditCancel"));
+        Assert.Equal("Faustinius", techpriest.lastname);
 
-        window.OpenSkillTree();
+        // The skill tree's node shows its skill on hover and teaches it.
+        Click(Button(window, "OpenSkillTree"));
         Game.Steps(30);
         var skills = ((System.Collections.IList)Blank.Get(techpriest, "skillsData")).Count;
         var level = techpriest.level;
-        Click(window.skillTree.branches[0].GetComponentInChildren<UISkillButton>());
+        var node = window.skillTree.branches[0].GetComponentInChildren<UISkillButton>();
+        Game.Hover(node);
+        Assert.True(window.skills.GetComponentInChildren<Mechanicus.Dungeon.UI.UISkillInfoContainer>(true).gameObject.activeInHierarchy);
+        Click(node);
         Game.Steps(30);
-        window.skillTree.GetComponentInChildren<UIArkMechSkillTreePopup>().OnClickBtnBuy();
+        Click(Button(window.skillTree.GetComponentInChildren<UIArkMechSkillTreePopup>(), "OnClickBtnBuy"));
         Game.Steps(30);
         Assert.Equal(skills + 1, ((System.Collections.IList)Blank.Get(techpriest, "skillsData")).Count);
         Assert.Equal(1, techpriest.SkillTreeData.GetBranchData(0).GetNodeData(0).pointSpent);
         Assert.Equal(level + 1, techpriest.level);
+
+        // The next techpriest, then the previous, wrapping round the team.
+        Click(Button(window, "OnClickBtnNextTechpriest"));
+        Game.Steps(60);
+        Assert.Same(team[1], window.techpriestData);
+        Click(Button(window, "OnClickBtnNextTechpriest"));
+        Game.Steps(60);
+        Assert.Same(techpriest, window.techpriestData);
+        Click(Button(window, "OnClickBtnPrevTechpriest"));
+        Game.Steps(60);
+        Assert.Same(team[1], window.techpriestData);
+        Game.NothingThrown();
+    }
+
+    [Fact]
+    public void The_team_colour_chosen_in_the_team_window_is_saved_and_shown()
+    {
+        ToHub();
+        Click(((UIArkMechNav)Blank.Get(UIArkMechanicus.instance, "refUiNav")).btnTeam);
+        Game.Steps(60);
+        var window = UIArkMechanicus.GetWindow<UIArkMechWindowTeam>().GetComponentInChildren<UIArkMechWindowTeamColorCustomize>();
+        var team = SaveManager.Get().dataArk.team;
+        var preview = (UnityEngine.UI.Image)Blank.Get(window, "customPrimaryImage");
+        Assert.Equal(team.GetPrimaryColor(), preview.color);
+
+        // A faction's colours: the customize button shows the choices.
+        Click(Button(window, "OnClickCustomize"));
+        Click(Button(window, "OnClickRyza"));
+        Assert.Equal(Mechanicus.Config.GameplayConfig.ryzaPrimaryColor, team.GetPrimaryColor());
+        Assert.Equal(Mechanicus.Config.GameplayConfig.ryzaSecondaryColor, team.GetSecondaryColor());
+        Assert.Equal(team.GetPrimaryColor(), preview.color);
+
+        // A custom colour: custom opens the palettes, a swatch chosen is the team's colour.
+        Click(Button(window, "OnClickCustom"));
+        var swatch = Button((Component)((GameObject)Blank.Get(window, "customPrimaryContainer")).transform, "Swatch");
+        Click(swatch);
+        var colour = swatch.GetComponent<UnityEngine.UI.Image>().color;
+        Assert.Equal(colour, team.GetPrimaryColor());
+        Assert.Equal(colour, preview.color);
+        Assert.Equal(colour, Shader.GetGlobalColor("MechanicusPrimaryColor"));
+        Game.NothingThrown();
     }
 }

@@ -1,15 +1,8 @@
-using System;
 using System.Collections;
-using System.IO;
-using Mechanicus.ArkMechanicus.UI;
 using Mechanicus.Dungeon.UI;
-using Mechanicus.Saves;
 using UnityEngine;
-using UnityEngine.EventSystems;
 using UnityEngine.StandIn;
-using UnityEngine.UI;
 using Xunit;
-using ZenveVik.Interfaces.Triggers;
 
 public class UITests
 {
@@ -45,35 +38,5 @@ public class UITests
         Game.Steps(20);
         Assert.Equal(0f, group.alpha);
         Assert.False(container.activeSelf);
-    }
-
-    [Fact]
-    public void Clicking_a_custom_colour_swatch_saves_it_as_the_team_colour_and_shows_it()
-    {
-        Game.Reset();
-        SaveManager.RefreshSaveStates();
-        SaveManager.New();
-        var root = new GameObject("TeamColor");
-        root.SetActive(false);
-        var window = root.AddComponent<UIArkMechWindowTeamColorCustomize>();
-        Blank.Fill(window, root);
-        var swatch = Blank.Child((GameObject)Blank.Get(window, "customPrimaryContainer"), "swatch");
-        swatch.AddComponent<Image>().color = Color.green;
-        var swatchButton = swatch.AddComponent<Button>();
-        // The scene wires the window's "custom" button to OnClickCustom.
-        var customButton = Blank.Child(root, "custom").AddComponent<Button>();
-        customButton.onClick.AddListener(window.OnClickCustom);
-        root.SetActive(true);
-        ((IInitializable)window).Initialize();
-        var preview = (Image)Blank.Get(window, "customPrimaryImage");
-        Assert.Equal(SaveManager.Get().dataArk.team.GetPrimaryColor(), preview.color);
-
-        void Click(Button button) => button.OnPointerClick(new PointerEventData(EventSystem.current) { button = PointerEventData.InputButton.Left });
-        Click(customButton);
-        Assert.True(swatch.activeInHierarchy);
-        Click(swatchButton);
-        Assert.Equal(Color.green, SaveManager.Get().dataArk.team.GetPrimaryColor());
-        Assert.Equal(Color.green, preview.color);
-        Assert.Equal(Color.green, Shader.GetGlobalColor("MechanicusPrimaryColor"));
     }
 }
