@@ -215,8 +215,9 @@ public static class HubScenes
         var sectorUnlock = popupsRoot.GetComponentInChildren<UIWindowSector>(true);
         Button(sectorUnlock.gameObject, sectorUnlock.BtnValidate);
         // The scene's button events (a giver's portrait shows its missions by the game's own binding): the mission
-        // detail's button opens the deployment, the deployment's button deploys.
-        ((UIStateButton)Blank.Get(missionWindow.missionWindow, "missionSelectButton")).PressedEvent.AddListener(missionWindow.OpenDeploymentWindow);
+        // detail's button opens the deployment (its missionSelectButton is the switcher's entry template, which
+        // selects a mission), the deployment's button deploys.
+        Button(missionWindow.missionWindow.gameObject, missionWindow.OpenDeploymentWindow);
         deployButton.Button.onClick.AddListener(deployment.Deploy);
         // A blueprint tile shows the blueprint its window hands it, none before; the shop's tiles show theirs.
         foreach (var tile in popupsRoot.GetComponentsInChildren<UIBlueprint>(true).Concat(root.GetComponentsInChildren<UIBlueprint>(true))

@@ -66,7 +66,7 @@ public class HubTests
         Click(window.GetComponentInChildren<UIArkMechMissionGiverButton>());
         Game.Steps(30);
         Assert.Equal(UIPanel.STATE.OPEN, window.missionWindow.state);
-        Click((Component)Blank.Get(window.missionWindow, "missionSelectButton"));
+        Click(window.missionWindow.transform.Find("OpenDeploymentWindow"));
         Game.Steps(30);
         var techpriest = window.deploymentWindow.GetComponentsInChildren<UIArkMechDeployTechpriest>().First(t => t.Data != null);
         Game.Hover(techpriest);
@@ -142,7 +142,7 @@ public class HubTests
         var window = UIArkMechanicus.GetWindow<UIArkMechWindowMission>();
         Click(window.GetComponentInChildren<UIArkMechMissionGiverButton>());
         Game.Steps(30);
-        Click((Component)Blank.Get(window.missionWindow, "missionSelectButton"));
+        Click(window.missionWindow.transform.Find("OpenDeploymentWindow"));
         Game.Steps(30);
         var deploy = (UIButton)Blank.Get(window.deploymentWindow, "deployButton");
         Assert.False(deploy.Button.interactable);
