@@ -114,6 +114,7 @@ public static class DungeonScenes
         Blank.Fill(description.AddComponent<UIArkMechProgressiveTextMeshPro>(), description);
         var tutorials = Blank.Child(root, "UITutoStoryManager").AddComponent<UITutoStoryManager>();
         Blank.Fill(tutorials, tutorials.gameObject, 4);
+        TutorialScenes.Popup(tutorials);
         foreach (var story in root.GetComponentsInChildren<StoryManager>(true)) Blank.Set(story, "config", Scenes.SentenceConfig());
         BattleScenes.UI(root);
         Blank.Fill(ui, root);
@@ -144,7 +145,7 @@ public static class DungeonScenes
                 if (!typeof(Component).IsAssignableFrom(f.FieldType) || !(f.Name.StartsWith("pr") || f.Name.ToLower().Contains("prefab"))) continue;
                 var prefab = Host.Prefab(f.Name, f.FieldType);
                 if (f.FieldType == typeof(UICognitionItem)) prefab.AddComponent<UnityEngine.UI.Image>();
-                if (f.FieldType == typeof(UIExploEventPreview)) prefab.AddComponent<UnityEngine.UI.Button>();
+                if (f.FieldType == typeof(UIExploEventPreview)) prefab.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(prefab.GetComponent<UIExploEventPreview>().OnClick);
                 Blank.Fill(prefab.GetComponent(f.FieldType), prefab);
                 f.SetValue(element, prefab.GetComponent(f.FieldType));
             }
@@ -264,7 +265,7 @@ public static class DungeonScenes
 
     static Faction.FactionRelation Relation(Faction other, Faction.RELATION_TYPE relation) => new Faction.FactionRelation { otherFaction = other, relation = relation };
 
-    static DungeonEvent Event(string name, DungeonEvent.TYPE type, Type node) => Host.Asset<DungeonEvent>(name, e =>
+    internal static DungeonEvent Event(string name, DungeonEvent.TYPE type, Type node) => Host.Asset<DungeonEvent>(name, e =>
     {
         e.type = type;
         var prefab = Host.Prefab(name, node, typeof(Node), typeof(UniqueId));

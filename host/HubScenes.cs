@@ -170,6 +170,7 @@ public static class HubScenes
         pause.onClick.AddListener(popups.OpenMenuPause);
 
         FillAll(root, hud, overlay, tuto, popupsRoot);
+        TutorialScenes.Popup(tuto.GetComponentInChildren<UITutoStoryManager>());
         // The scene's button events: a giver's portrait shows its missions, the mission detail's button opens the
         // deployment, the deployment's button deploys.
         giverButton.PressedEvent.AddListener(() => missionWindow.SelectMissionGiver(giverButton.missionGiver));
@@ -200,7 +201,7 @@ public static class HubScenes
         ((SkillBehaviourInfo)Blank.Get(skill, "info")).info = new SkillInfoDefault();
     });
 
-    static Mission Mission(string name, Character giver, Mechanicus.Dungeon.Data.Level.Room.TILESET tileset) => Host.Asset<Mission>(name, m =>
+    internal static Mission Mission(string name, Character giver, Mechanicus.Dungeon.Data.Level.Room.TILESET tileset) => Host.Asset<Mission>(name, m =>
     {
         Blank.Fill(m, null);
         m.missionName = name;

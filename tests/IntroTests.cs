@@ -18,11 +18,11 @@ public class IntroTests
     static readonly string[] Clips = { "IntroWarhammerText1", "IntroDialogFaustiniusReditus", "IntroTimePassing", "IntroDialogIntroduiceCharacters", "IntroTravelWarp", "IntroLeaveWarp" };
 
     /// <summary>The intro's clip playing now, or null.</summary>
-    static string Playing() => Object.FindObjectsOfType<MonoBehaviour>()
+    internal static string Playing() => Object.FindObjectsOfType<MonoBehaviour>()
         .FirstOrDefault(c => Clips.Contains(c.GetType().Name) && (bool)Blank.Get(c, "isPlaying"))?.GetType().Name;
 
     /// <summary>One frame of a player going through the intro: a click, then the continue button of a dialogue under way.</summary>
-    static void Play(List<string> messages)
+    internal static void Play(List<string> messages)
     {
         Host.SetMouseButton(0, true);
         Host.Step();

@@ -1,0 +1,74 @@
+using System.Collections.Generic;
+using System.Linq;
+using Mechanicus.ArkMechanicus.UI;
+using Mechanicus.Data.Libraries;
+using Mechanicus.Dungeon.Blackbox;
+using Mechanicus.Dungeon.Blackbox.Tasks;
+using Mechanicus.Dungeon.Data.Level;
+using Mechanicus.Dungeon.Input;
+using Mechanicus.Dungeon.UI;
+using Mechanicus.Saves;
+using Mechanicus.UI.Window;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.StandIn;
+using Xunit;
+using ZenveVik.AssetLibrary;
+using ZenveVik.Inputs;
+
+public class TutorialTests
+{
+    public TutorialTests() => Game.Reset();
+
+    /// <summary>New game; the intro skipped with Escape at its first dialogue, which deploys the tutorial mission.</summary>
+    static void ToTutorial()
+    {
+        Game.ToMainMenu();
+        Game.Click("NewGame");
+        Assert.True(Game.StepUntil(() => { IntroTests.Play(new List<string>()); return IntroTests.Playing() == "IntroDialogFaustiniusReditus"; }));
+        Host.SetKey(KeyCode.Escape, true);
+        Host.Step();
+        Host.SetKey(KeyCode.Escape, false);
+        Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("Exploration").isLoaded));
+    }
+
+    /// <summary>
+    /// The tutorial popup's last message as shown: its next button read on to its last message, whose validate button
+    /// closes it (clicked until it does: the first click writes the message out).
+    /// </summary>
+    static string ReadPopup()
+    {
+        Assert.True(Game.StepUntil(() => UITutoStoryManager.Instance != null && UITutoStoryManager.Instance.InProgress()), "no tutorial popup");
+        var popup = UITutoStoryManager.Instance;
+        var text = ((UIStoryMessage)Blank.Get(popup, "uiStoryMessage")).text.GetComponent<TMPro.TextMeshProUGUI>();
+        var shown = "";
+        var next = (UITutoStoryBtnNext)Blank.Get(popup, "btnNext");
+        Assert.True(Game.StepUntil(() => { if (popup.IsLastMessage()) return true; Game.Click(next); return false; }));
+        var validate = (UIButton)Blank.Get(popup, "btnValidate");
+        Assert.True(Game.StepUntil(() => validate.gameObject.activeSelf));
+        Assert.True(Game.StepUntil(() => { shown = text.text; Game.Click(validate); return !popup.InProgress(); }));
+        return shown;
+    }
+
+    [Fact]
+    public void A_new_game_plays_the_tutorial_mission_to_its_objective_and_its_end_opens_the_hub_as_the_tutorial_goes()
+    {
+        ToTutorial();
+        var story = AssetLibrary.Get<StoryLibrary>();
+        Assert.Equal(story.tutoExploExplained.name, ReadPopup());
+        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploIdle && InputManager.GetAllContexts()[0] is InputContextExploIdle), "exploration idle not reached");
+        Assert.Same(story.tutorialDungeon.mission, DungeonManager.mission);
+        Assert.Equal(DungeonManager.mission.minNbRooms, DungeonManager.map.GetRoomTiles().Count());
+        Assert.Equal(DungeonManager.map.GetStartRoom().GetPosition(), DungeonManager.GetMechanicus().data.room);
+        Assert.Single(DungeonManager.GetAllMechanicusPlayableNotDead());
+
+        var room = DungeonTests.ClickNextRoom();
+        DungeonTests.IdleWithPreviewIn(room);
+        Game.Click(Object.FindObjectsOfType<UIExploEventPreview>().Single());
+        Assert.Equal(story.tutoExploRoomObjective.name, ReadPopup());
+        Assert.Equal(story.tutoExploFirstRoom.name, ReadPopup());
+        DungeonTests.Choose();
+        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploVictory));
+        Game.NothingThrown();
+    }
+}
