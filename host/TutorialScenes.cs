@@ -33,9 +33,11 @@ public static class TutorialScenes
         tutorial.primaryObjective = new MissionObjective { completeSpecificsEvents = objective };
         story.tutorialEntities.Add(config.GetComponentInChildren<MechanicusLibrary>(true).newGameTechpriests[0]);
 
-        foreach (var dialog in new[] { story.tutoExploExplained, story.tutoExploRoomObjective, story.tutoExploFirstRoom,
-                                       story.arkMechMainGoalDialog1, story.tutoHubActionsAwakening, story.arkMechMainGoalDialog2, story.tutoHubMissions })
+        foreach (var dialog in new[] { story.tutoExploExplained, story.tutoExploRoomObjective, story.tutoExploFirstRoom, story.tutoHubActionsAwakening, story.tutoHubMissions })
             dialog.messages.Add(new StoryManager.StoryMessage { name = dialog.name, text = dialog.name });
+        // The hub's dialogues are the mission giver's, as its first visit's are.
+        foreach (var dialog in new[] { story.arkMechMainGoalDialog1, story.arkMechMainGoalDialog2 })
+            dialog.messages.Add(new StoryManager.StoryMessage { character = first.missionGiver, name = first.missionGiver.name, text = dialog.name });
     }
 
     /// <summary>
@@ -45,6 +47,8 @@ public static class TutorialScenes
     public static void Popup(UITutoStoryManager popup)
     {
         var next = (UITutoStoryBtnNext)Blank.Get(popup, "btnNext");
+        // The blank story manager and message the scene's fill gave it are none of the popup's.
+        foreach (var blank in new[] { "dialogStoryManager", "stroyMessage" }) Object.Destroy(((Component)Blank.Get(next, blank)).gameObject);
         Blank.Set(next, "dialogStoryManager", popup);
         Blank.Set(next, "stroyMessage", Blank.Get(popup, "uiStoryMessage"));
         var validate = Blank.Child(popup.gameObject, "btnValidate").AddComponent<Button>().gameObject.AddComponent<UIButtonGreen>();

@@ -19,6 +19,8 @@ public static class Game
         Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", DataPath);
         // What a test listed by hand, with no scene object whose OnDestroy would clear it: the searches.
         Mechanicus.Dungeon.Config.Search.Clear();
+        // What the game fills once a process, on the Config scene's one start: the time manager's cached waits.
+        ((System.Collections.IDictionary)typeof(ZenveVik.TimeManager.TimeManager).GetField("cachedWaitForSeconds", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Clear();
         Host.Reset();
         DOTween.KillAll();
         if (!keepSaves && Directory.Exists(DataPath)) Directory.Delete(DataPath, true);

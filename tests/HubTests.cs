@@ -176,7 +176,7 @@ public class HubTests
     }
 
     /// <summary>The message the story manager shows, once written out; then its continue button, clicked until that message is gone.</summary>
-    static string ReadAndContinue(StoryManager story)
+    internal static string ReadAndContinue(StoryManager story)
     {
         var message = (UIStoryMessage)Blank.Get(story, "uiStoryMessage");
         Assert.True(Game.StepUntil(() => story.InProgress() && message.text.GetComponent<TMPro.TextMeshProUGUI>().text != "" && !message.InProgress()));

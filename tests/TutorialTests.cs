@@ -68,7 +68,32 @@ public class TutorialTests
         Assert.Equal(story.tutoExploRoomObjective.name, ReadPopup());
         Assert.Equal(story.tutoExploFirstRoom.name, ReadPopup());
         DungeonTests.Choose();
-        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploVictory));
+        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploVictory), "the objective did not win the mission");
+        Assert.True(Game.StepUntil(() => Object.FindObjectsOfType<UIExploEventActionTextEnd>().Length > 0), "no mission end message");
+        var end = Object.FindObjectsOfType<UIExploEventActionTextEnd>().Single();
+        Game.Hover(end);
+        Game.Click(end);
+
+        // Back in the hub, the tutorial's return: the giver's dialogue, the awakening popup, the second dialogue, the
+        // first sector unlocked (its window closed with Escape); then the nav and the missions' popup.
+        Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("ArkUI").isLoaded && UIArkMechanicus.storyManager != null), "the hub did not load");
+        Assert.False(SceneManager.GetSceneByName("Exploration").isLoaded);
+        var dialogue = UIArkMechanicus.storyManager.GetComponentInChildren<StoryManager>();
+        Assert.Equal(story.arkMechMainGoalDialog1.messages[0].text, HubTests.ReadAndContinue(dialogue));
+        Assert.Equal(story.tutoHubActionsAwakening.name, ReadPopup());
+        Assert.Equal(story.arkMechMainGoalDialog2.messages[0].text, HubTests.ReadAndContinue(dialogue));
+        var sector = UIArkMechanicusWindow.GetWindow<UIWindowSector>();
+        Assert.True(Game.StepUntil(() => sector.gameObject.activeSelf));
+        Game.Steps(60);
+        Host.SetKey(KeyCode.Escape, true);
+        Game.Steps(1);
+        Host.SetKey(KeyCode.Escape, false);
+        Assert.Equal(story.tutoHubMissions.name, ReadPopup());
+        var save = SaveManager.Get().dataArk;
+        Assert.True(save.story.IsBackFromTutorialEnded());
+        Assert.Null(save.currentDeployment);
+        Assert.Contains(AssetLibrary.Get<MechanicusLibrary>().ekropisSector, save.story.GetUnlockedSectors());
+        Assert.True(((UIArkMechNav)Blank.Get(UIArkMechanicus.instance, "refUiNav")).gameObject.activeInHierarchy);
         Game.NothingThrown();
     }
 }
