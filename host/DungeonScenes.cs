@@ -49,14 +49,20 @@ public static class DungeonScenes
         Blank.Fill(blackbox, root);
     }
 
-    /// <summary>An Engine3D whose camera container holds the main and line cameras and the pivot.</summary>
+    /// <summary>An Engine3D whose camera container holds the main and line cameras and the pivot. The camera looks down
+    /// on the room tilted 60 degrees from 25 units away, and zooms from 15 to 40 units away.</summary>
     static Engine3D Engine(GameObject parent)
     {
         var engine = Blank.Child(parent, "Engine3D").AddComponent<Engine3D>();
         var cameras = Blank.Child(engine.gameObject, "CameraContainer").AddComponent<CameraContainer>();
         var pivot = Blank.Child(cameras.gameObject, "Pivot");
+        pivot.transform.localEulerAngles = new Vector3(60, 0, 0);
         Blank.Set(cameras, "pivot", pivot.transform);
+        Blank.Set(cameras, "xRotationZoom", 60f);
+        Blank.Set(cameras, "zoomMin", -40f);
+        Blank.Set(cameras, "zoomMax", -15f);
         cameras.mainCamera = Blank.Child(pivot, "MainCamera").AddComponent<Camera>();
+        cameras.mainCamera.transform.localPosition = new Vector3(0, 0, -25);
         cameras.mainCamera.gameObject.tag = "MainCamera";
         cameras.lineCamera = Blank.Child(pivot, "LineCamera").AddComponent<Camera>();
         engine.containerCamera = cameras;
@@ -120,19 +126,8 @@ public static class DungeonScenes
         Blank.Fill(ui, root);
 
         var container = (Component)Blank.Get(Blank.Get(ui, "refWindowManager"), "windowContainer");
-        foreach (var window in new[] { typeof(UIWindowMenuPauseDungeon), typeof(UIWindowSaveGame), typeof(UIWindowLoadGame), typeof(UIWindowSettings), typeof(UIWindowWarning) })
-        {
-            var w = Blank.Child(container.gameObject, window.Name).AddComponent(window);
-            Blank.Fill(w, w.gameObject);
-        }
-        // The pause menu's buttons: the game's one kind of button.
-        var pause = container.GetComponentInChildren<UIWindowMenuPauseDungeon>(true);
-        foreach (var name in new[] { "btnSkipTutorial", "btnBackShip", "btnSkipBattle" })
-        {
-            var button = Blank.Child(pause.gameObject, name).AddComponent<UIButtonGreen>();
-            Blank.Fill(button, button.gameObject);
-            Blank.Set(pause, name, button);
-        }
+        // The pause menu's save window tells of a save replaced in an info window.
+        Windows.Add(container.gameObject, typeof(UIWindowMenuPauseDungeon), typeof(UIWindowSaveGame), typeof(UIWindowLoadGame), typeof(UIWindowSettings), typeof(UIWindowWarning), typeof(UIWindowInfo));
     }
 
     /// <summary>An element's prefabs (fields named pr... or ...prefab...): prefabs with their component, not children
