@@ -96,4 +96,27 @@ public class TutorialTests
         Assert.True(((UIArkMechNav)Blank.Get(UIArkMechanicus.instance, "refUiNav")).gameObject.activeInHierarchy);
         Game.NothingThrown();
     }
+
+    [Fact]
+    public void Skip_tutorial_in_the_dungeon_pause_menu_after_its_warning_ends_the_tutorial_into_the_hub()
+    {
+        ToTutorial();
+        ReadPopup();
+        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploIdle && InputManager.GetAllContexts()[0] is InputContextExploIdle), "exploration idle not reached");
+        var pause = DungeonTests.Pause();
+        Assert.False(((Component)Blank.Get(pause, "btnBackShip")).gameObject.activeSelf);
+        Game.Click((Component)Blank.Get(pause, "btnSkipTutorial"));
+        Game.Steps(30);
+        Game.Click(UIManager.windowManager.GetWindow<UIWindowWarning>().transform.Find("BtnValidate"));
+
+        Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("ArkUI").isLoaded), "the hub did not load");
+        Assert.False(SceneManager.GetSceneByName("Exploration").isLoaded);
+        var save = SaveManager.Get().dataArk;
+        Assert.True(save.story.IsBackFromTutorialEnded());
+        Assert.Null(save.currentDeployment.Mission);
+        Assert.Contains(AssetLibrary.Get<MechanicusLibrary>().ekropisSector, save.story.GetUnlockedSectors());
+        Game.Steps(120);
+        Assert.True(((UIArkMechNav)Blank.Get(UIArkMechanicus.instance, "refUiNav")).gameObject.activeInHierarchy);
+        Game.NothingThrown();
+    }
 }
