@@ -197,6 +197,7 @@ public static class HubScenes
         pause.onClick.AddListener(popups.OpenMenuPause);
 
         FillAll(root, hud, overlay, tuto, popupsRoot);
+        TutorialScenes.Popup(tuto.GetComponentInChildren<UITutoStoryManager>());
         // The deployment's techpriest info shows no level-up cost.
         Blank.Set(entityInfo, "costHandler", null);
         // The customization's techpriest info renames it: its edit button in the name's view, validate and cancel
@@ -255,7 +256,7 @@ public static class HubScenes
         ((SkillBehaviourInfoDisplay)Blank.Get(skill, "infoDisplay")).customSkillInfo = null;
     });
 
-    static Mission Mission(string name, Character giver, Mechanicus.Dungeon.Data.Level.Room.TILESET tileset) => Host.Asset<Mission>(name, m =>
+    internal static Mission Mission(string name, Character giver, Mechanicus.Dungeon.Data.Level.Room.TILESET tileset) => Host.Asset<Mission>(name, m =>
     {
         Blank.Fill(m, null);
         m.missionName = name;
