@@ -112,6 +112,17 @@ public static class DungeonScenes
         // The awakening popup writes its modifier out progressively.
         var description = ((Component)Blank.Get(root.GetComponentInChildren<UINecronAwakening>(), "txtBuffDescription")).gameObject;
         Blank.Fill(description.AddComponent<UIArkMechProgressiveTextMeshPro>(), description);
+        // The scene's buttons: the awakening popup's Continue, the canticle view's close.
+        var awakening = root.GetComponentInChildren<UINecronAwakening>(true);
+        ((UIButtonGreen)Blank.Get(awakening, "btnContinue")).Button.onClick.AddListener(awakening.OnClickContinue);
+        var close = (UICanticlesBtnToggleVisibility)Blank.Get(root.GetComponentInChildren<UICanticles>(true), "btnClose");
+        close.gameObject.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(close.OnClick);
+        // The canticle buttons' tooltip: a text info under each.
+        foreach (var button in new Component[] { root.GetComponentInChildren<UIExploCanticle>(true), root.GetComponentInChildren<UICanticleOpen>(true) })
+        {
+            var info = Blank.Child(button.gameObject, "TextInfo").AddComponent<Mechanicus.Dungeon.HUD.HUDTextInfo>();
+            Blank.Fill(info, info.gameObject);
+        }
         var tutorials = Blank.Child(root, "UITutoStoryManager").AddComponent<UITutoStoryManager>();
         Blank.Fill(tutorials, tutorials.gameObject, 4);
         foreach (var story in root.GetComponentsInChildren<StoryManager>(true)) Blank.Set(story, "config", Scenes.SentenceConfig());
@@ -144,8 +155,12 @@ public static class DungeonScenes
                 if (!typeof(Component).IsAssignableFrom(f.FieldType) || !(f.Name.StartsWith("pr") || f.Name.ToLower().Contains("prefab"))) continue;
                 var prefab = Host.Prefab(f.Name, f.FieldType);
                 if (f.FieldType == typeof(UICognitionItem)) prefab.AddComponent<UnityEngine.UI.Image>();
-                if (f.FieldType == typeof(UIExploEventPreview)) prefab.AddComponent<UnityEngine.UI.Button>();
+                // An event's preview is its button, which opens the event; a card flies off as a UI object when chosen.
+                if (f.FieldType == typeof(UIExploEventPreview)) prefab.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(prefab.GetComponent<UIExploEventPreview>().OnClick);
+                if (f.FieldType == typeof(UICanticlesBtnChoose)) prefab.AddComponent<RectTransform>();
                 Blank.Fill(prefab.GetComponent(f.FieldType), prefab);
+                // A reward's blueprint tile shows the blueprint it is handed, none before.
+                foreach (var tile in prefab.GetComponentsInChildren<UIBlueprint>(true)) tile.Blueprint = null;
                 f.SetValue(element, prefab.GetComponent(f.FieldType));
             }
     }
@@ -188,7 +203,11 @@ public static class DungeonScenes
         Blank.AddOne(map, "gridTiles", null);
 
         var events = Library<MissionLibrary>(config).events;
-        ((List<DungeonEvent>)Blank.Get(events, "startEvents")).Add(Event("Start", DungeonEvent.TYPE.EMPTY, typeof(NodeDungeonEventDefault)));
+        // The start room's event, which its preview opens: its one choice ends it, back to exploring.
+        var start = Event("Start", DungeonEvent.TYPE.EMPTY, typeof(NodeDungeonEventDefault));
+        start.startDialog = new DungeonEventDialog { descriptions = new List<DungeonEventDialogDescription>() };
+        start.startDialog.choices.Add(new DungeonEventDialogChoice { choiceName = "Leave", actions = new List<DungeonEventDialogAction> { new DungeonEventDialogActionEnd() } });
+        ((List<DungeonEvent>)Blank.Get(events, "startEvents")).Add(start);
         // The door leads on at once: no dialog, its one action takes the team through.
         var door = Event("OpenedDoor", DungeonEvent.TYPE.DOOR, typeof(NodeDungeonEventDoor));
         door.noDialog = true;

@@ -89,10 +89,24 @@ public class DungeonTests
     {
         Assert.True(Game.StepUntil(() => Object.FindObjectsOfType<UIExploEventActionText>().Length > 0), "the room's event did not open");
         var choice = Object.FindObjectsOfType<UIExploEventActionText>().Single();
-        var click = new UnityEngine.EventSystems.PointerEventData(null);
-        choice.OnPointerEnter(click);
-        choice.OnPointerDown(click);
-        choice.OnPointerUp(click);
+        Game.Hover(choice);
+        Game.Click(choice);
+    }
+
+    /// <summary>Clicks the event preview shown (the room's event opens).</summary>
+    static void ClickPreview()
+    {
+        Game.Click(Object.FindObjectsOfType<UIExploEventPreview>().Single());
+        Assert.True(Game.StepUntil(() => Object.FindObjectsOfType<UIExploEventActionText>().Length > 0), "the room's event did not open");
+    }
+
+    /// <summary>Once the awakening popup shows its Continue button, the player clicks it.</summary>
+    static void ContinueAwakening()
+    {
+        Assert.True(Game.StepUntil(() => InputManager.GetAllContexts()[0] is InputContextUINecronAwakening), "no awakening");
+        var button = (Component)Blank.Get(UIManager.GetUI<UINecronAwakening>(), "btnContinue");
+        Assert.True(Game.StepUntil(() => button.gameObject.activeInHierarchy), "no Continue");
+        Game.Click(button);
     }
 
     /// <summary>Clicks the room the team can go to, then its event's preview; its event opens; the player takes its first choice.</summary>
@@ -100,8 +114,7 @@ public class DungeonTests
     {
         var next = ClickNextRoom();
         IdleWithPreviewIn(next);
-        Object.FindObjectsOfType<UIExploEventPreview>().Single().OnClick();
-        Assert.True(Game.StepUntil(() => Object.FindObjectsOfType<UIExploEventActionText>().Length > 0), "the room's event did not open");
+        ClickPreview();
         Assert.Equal(next.GetPosition(), DungeonManager.GetMechanicus().data.room);
         Choose();
         return next;
@@ -119,24 +132,37 @@ public class DungeonTests
         Assert.Equal(AWAKE_LEVEL.LEVEL_1, DungeonManager.dungeonAwakeGauge.GetCurrentAlarmLevel());
         Assert.NotNull(DungeonManager.GetDungeonModifier(AWAKE_LEVEL.LEVEL_1));
 
-        UIManager.GetUI<UINecronAwakening>().OnClickContinue();
+        ContinueAwakening();
         // The event was the mission's objective: the mission is won.
         Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploVictory));
         Assert.NotEqual(start.GetPosition(), DungeonManager.GetMechanicus().data.room);
+        Game.NothingThrown();
+    }
+
+    [Fact]
+    public void The_start_rooms_event_opens_from_its_preview_and_leaving_it_lets_the_team_explore_on()
+    {
+        ToDungeon();
+        Assert.Equal("Start", Object.FindObjectsOfType<UIExploEventPreview>().Single().nodeEvent.GetDungeonEvent().name);
+        ClickPreview();
+        Assert.IsType<TaskExploEventDialog>(BlackboxManager.GetCurrentTask());
+        Choose();
+        // Its choice ended it: exploring again, the rooms answer.
+        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploIdle && InputManager.GetAllContexts()[0] is InputContextExploIdle), "exploration idle not reached");
+        Assert.Empty(Object.FindObjectsOfType<UIExploEventPreview>());
+        IdleWithPreviewIn(ClickNextRoom());
+        Game.NothingThrown();
     }
 
     /// <summary>In exploration: the next room's event chosen, the awakening popup closed, the mission's end message dismissed.</summary>
     internal static void WinMission()
     {
         EnterNextRoomAndChoose();
-        Assert.True(Game.StepUntil(() => InputManager.GetAllContexts()[0] is InputContextUINecronAwakening));
-        UIManager.GetUI<UINecronAwakening>().OnClickContinue();
+        ContinueAwakening();
         Assert.True(Game.StepUntil(() => Object.FindObjectsOfType<UIExploEventActionTextEnd>().Length > 0), "no mission end message");
         var end = Object.FindObjectsOfType<UIExploEventActionTextEnd>().Single();
-        var click = new UnityEngine.EventSystems.PointerEventData(null);
-        end.OnPointerEnter(click);
-        end.OnPointerDown(click);
-        end.OnPointerUp(click);
+        Game.Hover(end);
+        Game.Click(end);
     }
 
     [Fact]
@@ -154,17 +180,16 @@ public class DungeonTests
         ToDungeon();
         var canticle = Assert.Single(DungeonManager.canticles);
         Assert.Equal(CANTICLE.LITANY_OF_LIFE, canticle.type);
-        var open = Object.FindObjectsOfType<UIExploCanticle>().Single().GetComponent<UIStateButton>();
-        var click = new UnityEngine.EventSystems.PointerEventData(null);
-        open.OnPointerEnter(click);
-        open.OnPointerDown(click);
-        open.OnPointerUp(click);
+        var open = Object.FindObjectsOfType<UIExploCanticle>().Single();
+        Game.Hover(open);
+        Game.Click(open);
         Assert.True(Game.StepUntil(() => Object.FindObjectsOfType<UICanticlesBtnChoose>().Length > 0), "no canticle offered");
         Assert.Equal(canticle, Blank.Get(Object.FindObjectsOfType<UICanticlesBtnChoose>().Single(), "canticle"));
         Assert.IsType<TaskExploCanticleView>(BlackboxManager.GetCurrentTask());
 
-        ((UICanticlesBtnToggleVisibility)Blank.Get(UIManager.GetUI<UICanticles>(), "btnClose")).OnClick();
+        Game.Click((Component)Blank.Get(UIManager.GetUI<UICanticles>(), "btnClose"));
         Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploIdle && InputManager.GetAllContexts()[0] is InputContextExploIdle));
         Assert.Empty(DungeonManager.canticlesUsed);
+        Game.NothingThrown();
     }
 }

@@ -19,6 +19,8 @@ public static class Game
         Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", DataPath);
         // What a test listed by hand, with no scene object whose OnDestroy would clear it: the searches.
         Mechanicus.Dungeon.Config.Search.Clear();
+        // The waits the TimeManager caches on its Awake, once a program (the Config scene loads again on each start).
+        ((System.Collections.IDictionary)typeof(ZenveVik.TimeManager.TimeManager).GetField("cachedWaitForSeconds", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Clear();
         Host.Reset();
         DOTween.KillAll();
         if (!keepSaves && Directory.Exists(DataPath)) Directory.Delete(DataPath, true);
