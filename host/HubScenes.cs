@@ -251,13 +251,16 @@ public static class HubScenes
 
         var giver = Host.Asset<Character>("Giver", c => Blank.Fill(c, null));
         // The first mission; the one it leads to, in a sector of its own, which unlocks once the first is done; the
-        // story's last one (Lord Szaregon's), which only a necron countdown of 100 makes available. All in a seeded
-        // dungeon of 4 rooms.
+        // story's last one (Lord Szaregon's), which the necron countdown that the two leave makes available (each
+        // mission back to the ship raises it by its awakening level, at least 3). All in a seeded dungeon of 4 rooms.
+        // Its ending is Scaevola's once the second is won, else Videx's once the first is.
         var mission = Mission("Mission", giver, Mechanicus.Dungeon.Data.Level.Room.TILESET.EKROPIS);
         var next = Mission("Mission2", giver, Mechanicus.Dungeon.Data.Level.Room.TILESET.UBJAO);
         next.requiredMissions.Add(mission);
         var last = story.lordSzaregonMission = Mission("LordSzaregon", giver, mission.tileset);
-        last.necronAwakeningRequirement = 100;
+        last.necronAwakeningRequirement = 6;
+        story.scaevolaMissions = new List<Mission> { next };
+        story.videxMissions = new List<Mission> { mission };
         foreach (var m in new[] { mission, next, last }) ((IList)Blank.Get(missions.missions, "missions")).Add(m);
         // One sector config per tileset.
         mechanicus.ekropisSector.sector = mission.tileset;

@@ -1,4 +1,5 @@
 using System.Linq;
+using Mechanicus.ArkMechanicus.UI;
 using Mechanicus.Data.Canticles;
 using Mechanicus.Data.Libraries;
 using Mechanicus.Data.Missions;
@@ -22,18 +23,24 @@ public class DungeonTests
     public DungeonTests() => Game.Reset();
 
     /// <summary>
-    /// From the start to the hub, then the hub's launch: the giver's mission (the story's last one, when the necron
-    /// countdown stands at 100) deployed with the first techpriest; steps until exploration is idle.
+    /// From the start to the hub, then the hub's launch: the giver's first mission deployed with the first techpriest;
+    /// steps until exploration is idle.
     /// </summary>
-    internal static Mission ToDungeon(bool lastMission = false)
+    internal static Mission ToDungeon()
     {
-        HubTests.ToHub(played: lastMission ? () => Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.OverallNecronCountdown = 100 : null);
+        HubTests.ToHub();
+        var mission = Launch();
+        Assert.Equal(AssetLibrary.Get<MissionLibrary>().missions.GetFirstMission(), mission);
+        return mission;
+    }
+
+    /// <summary>The hub's launch of the mission its giver offers; steps until exploration is idle.</summary>
+    static Mission Launch()
+    {
         HubTests.Launch();
         var loading = (GameObject)Blank.Get(UILoading.Instance, "container");
         Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploIdle && InputManager.GetAllContexts()[0] is InputContextExploIdle && !loading.activeSelf), "exploration idle not reached");
-        var mission = SaveManager.Get().dataArk.currentDeployment.Mission;
-        Assert.Equal(lastMission ? AssetLibrary.Get<StoryLibrary>().lordSzaregonMission : AssetLibrary.Get<MissionLibrary>().missions.GetFirstMission(), mission);
-        return mission;
+        return SaveManager.Get().dataArk.currentDeployment.Mission;
     }
 
     [Fact]
@@ -208,13 +215,43 @@ public class DungeonTests
         Game.Click(end);
     }
 
-    [Fact]
-    public void Winning_the_last_mission_plays_its_ending()
+    /// <summary>
+    /// Back in the hub from a mission: its reward window validated (the mission is recorded then), then each unlock
+    /// window that follows, by their buttons.
+    /// </summary>
+    static void BackInHub()
     {
-        ToDungeon(lastMission: true);
+        Assert.True(Game.StepUntil(() => UIArkMechanicusWindow.instance != null && UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>() != null
+            && UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>().gameObject.activeSelf), "no reward window");
+        Game.Steps(300);
+        Game.Click(UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>().transform.Find("Validate"));
+        foreach (var window in new UIWindow[] { UIArkMechanicusWindow.GetWindow<UIWindowCanticleUnlock>(), UIArkMechanicusWindow.GetWindow<UIWindowSector>() })
+            if (Game.StepUntil(() => window.gameObject.activeSelf, 300))
+            {
+                Game.Click(window.transform.Find("BtnValidate"));
+                Game.Steps(60);
+            }
+    }
+
+    [Fact]
+    public void From_a_new_game_the_two_missions_won_open_the_last_one_whose_victory_plays_the_ending_of_the_missions_done()
+    {
+        ToDungeon();
         WinMission();
+        BackInHub();
+        // Each mission back to the ship raises the necron countdown by its awakening level (3 here).
+        Assert.Equal(3, SaveManager.Get().dataArk.story.OverallNecronCountdown);
+        Assert.Equal("Mission2", Launch().name);
+        WinMission();
+        BackInHub();
+        // The last mission's requirement reached.
+        Assert.Equal(6, SaveManager.Get().dataArk.story.OverallNecronCountdown);
+        Assert.Equal(AssetLibrary.Get<StoryLibrary>().lordSzaregonMission, Launch());
+        WinMission();
+        // The second mission, won, is Scaevola's.
         Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("Ending_Illustration_Scaevola_Victorious").isLoaded), "no ending");
         Assert.False(SceneManager.GetSceneByName("Exploration").isLoaded);
+        Game.NothingThrown();
     }
 
     [Fact]
