@@ -54,6 +54,7 @@ public class DungeonTests
         Assert.Equal(SaveManager.Get().dataArk.team.techpriestsData.Count, team.Count);
         Assert.Equal(DungeonManager.map.GetStartRoom().GetPosition(), DungeonManager.GetMechanicus().data.room);
         Assert.True(SceneManager.GetSceneByName("DungeonUI").isLoaded);
+        Game.NothingThrown();
     }
 
     /// <summary>Escape opens the dungeon's pause menu.</summary>
@@ -190,7 +191,7 @@ public class DungeonTests
     }
 
     [Fact]
-    public void The_start_rooms_event_opens_from_its_preview_and_leaving_it_lets_the_team_explore_on()
+    public void The_start_rooms_event_opens_from_its_preview_and_its_one_choice_ends_it_so_the_team_explores_on()
     {
         ToDungeon();
         Assert.Equal("Start", Object.FindObjectsOfType<UIExploEventPreview>().Single().nodeEvent.GetDungeonEvent().name);
