@@ -235,7 +235,7 @@ public class DungeonTests
     }
 
     [Fact]
-    public void From_a_new_game_the_two_missions_won_open_the_last_one_whose_victory_plays_the_ending_of_the_missions_done()
+    public void From_a_new_game_the_first_mission_won_and_the_second_left_open_the_last_one_whose_victory_plays_the_ending_of_the_missions_won()
     {
         ToDungeon();
         WinMission();
@@ -243,14 +243,16 @@ public class DungeonTests
         // Each mission back to the ship raises the necron countdown by its awakening level (3 here).
         Assert.Equal(3, SaveManager.Get().dataArk.story.OverallNecronCountdown);
         Assert.Equal("Mission2", Launch().name);
-        WinMission();
+        Game.Click((Component)Blank.Get(Pause(), "btnBackShip"));
+        Game.Steps(30);
+        Game.Click(UIManager.windowManager.GetWindow<UIWindowWarning>().transform.Find("BtnValidate"));
         BackInHub();
         // The last mission's requirement reached.
         Assert.Equal(6, SaveManager.Get().dataArk.story.OverallNecronCountdown);
         Assert.Equal(AssetLibrary.Get<StoryLibrary>().lordSzaregonMission, Launch());
         WinMission();
-        // The second mission, won, is Scaevola's.
-        Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("Ending_Illustration_Scaevola_Victorious").isLoaded), "no ending");
+        // Only the first mission was won: Videx's ending, not Scaevola's (whose mission is the second).
+        Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("Ending_Illustration_Videx_Victorious").isLoaded), "no ending");
         Assert.False(SceneManager.GetSceneByName("Exploration").isLoaded);
         Game.NothingThrown();
     }
