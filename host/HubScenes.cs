@@ -116,10 +116,10 @@ public static class HubScenes
         // The team's colour window in the team window: its customize button shows the choices (the three factions'
         // presets and custom); custom opens the two palettes, a swatch each.
         var colour = Add<UIArkMechWindowTeamColorCustomize>(team.gameObject, "TeamColorCustomize");
-        Button(colour.gameObject, colour.OnClickCustomize);
+        Windows.Button(colour.gameObject, colour.OnClickCustomize);
         foreach (var (field, handler) in new (string, UnityEngine.Events.UnityAction)[] { ("factionMars", colour.OnClickMars),
                  ("factionMetalica", colour.OnClickMetalica), ("factionRyza", colour.OnClickRyza), ("factionCustom", colour.OnClickCustom) })
-            Blank.Set(colour, field, Button(colour.gameObject, handler).gameObject);
+            Blank.Set(colour, field, Windows.Button(colour.gameObject, handler).gameObject);
         foreach (var (field, swatch) in new[] { ("customPrimaryContainer", Color.green), ("customSecondaryContainer", Color.blue) })
         {
             var palette = Blank.Child(colour.gameObject, field);
@@ -156,11 +156,11 @@ public static class HubScenes
         Blank.Set(tree, "skillTreePopupPanel", learn);
         var learnPopup = Add<UIArkMechSkillTreePopup>(learn.gameObject, "Popup");
         Blank.Set(tree, "skillTreePopup", learnPopup);
-        Button(learnPopup.gameObject, learnPopup.OnClickBtnBuy);
+        Windows.Button(learnPopup.gameObject, learnPopup.OnClickBtnBuy);
         // The window's buttons: the skill tree, the next and previous techpriests.
-        Button(customization.gameObject, customization.OpenSkillTree);
-        Button(customization.gameObject, customization.OnClickBtnNextTechpriest);
-        Button(customization.gameObject, customization.OnClickBtnPrevTechpriest);
+        Windows.Button(customization.gameObject, customization.OpenSkillTree);
+        Windows.Button(customization.gameObject, customization.OnClickBtnNextTechpriest);
+        Windows.Button(customization.gameObject, customization.OnClickBtnPrevTechpriest);
 
         // The nav sits under the HUD: UIArkMechanicus's Start hides its own direct children.
         var nav = Add<UIArkMechNav>(hud, "Nav");
@@ -205,20 +205,20 @@ public static class HubScenes
         var customizationInfo = customization.GetComponentInChildren<UIArkMechEntityInfo>(true);
         var rename = customizationInfo.entityRename;
         rename.textName = customizationInfo.name; // the name it shows is the info's
-        Button(((Transform)Blank.Get(rename, "trContainerView")).gameObject, rename.OnClickBtnEdit);
-        Button(((Transform)Blank.Get(rename, "trContainerEdit")).gameObject, rename.OnClickBtnEditValidate);
-        Button(((Transform)Blank.Get(rename, "trContainerEdit")).gameObject, rename.OnClickBtnEditCancel);
+        Windows.Button(((Transform)Blank.Get(rename, "trContainerView")).gameObject, rename.OnClickBtnEdit);
+        Windows.Button(((Transform)Blank.Get(rename, "trContainerEdit")).gameObject, rename.OnClickBtnEditValidate);
+        Windows.Button(((Transform)Blank.Get(rename, "trContainerEdit")).gameObject, rename.OnClickBtnEditCancel);
         // The window manager's windows' buttons: the mission reward's validate, the canticle's and the sector's.
         var reward = popupsRoot.GetComponentInChildren<UIArkMechRewardWindow>(true);
-        Button(reward.gameObject, reward.Validate);
+        Windows.Button(reward.gameObject, reward.Validate);
         var canticleUnlock = popupsRoot.GetComponentInChildren<UIWindowCanticleUnlock>(true);
-        Button(canticleUnlock.gameObject, canticleUnlock.BtnValidate);
+        Windows.Button(canticleUnlock.gameObject, canticleUnlock.BtnValidate);
         var sectorUnlock = popupsRoot.GetComponentInChildren<UIWindowSector>(true);
-        Button(sectorUnlock.gameObject, sectorUnlock.BtnValidate);
+        Windows.Button(sectorUnlock.gameObject, sectorUnlock.BtnValidate);
         // The scene's button events (a giver's portrait shows its missions by the game's own binding): the mission
         // detail's button opens the deployment (its missionSelectButton is the switcher's entry template, which
         // selects a mission), the deployment's button deploys.
-        Button(missionWindow.missionWindow.gameObject, missionWindow.OpenDeploymentWindow);
+        Windows.Button(missionWindow.missionWindow.gameObject, missionWindow.OpenDeploymentWindow);
         deployButton.Button.onClick.AddListener(deployment.Deploy);
         // A blueprint tile shows the blueprint its window hands it, none before; the shop's tiles show theirs.
         foreach (var tile in popupsRoot.GetComponentsInChildren<UIBlueprint>(true).Concat(root.GetComponentsInChildren<UIBlueprint>(true))
@@ -228,14 +228,6 @@ public static class HubScenes
         customization.skills.cognitionGauge.prCognitionItem = Host.Prefab("CognitionItem", typeof(Image)).AddComponent<UICognitionItem>();
         research.Blueprint = AssetLibrary.Get<MechanicusLibrary>().weaponBlueprints[0];
         arcScourge.Blueprint = AssetLibrary.Get<MechanicusLibrary>().arcScourgeBlueprint;
-    }
-
-    /// <summary>A button named for the handler its onClick is bound to.</summary>
-    static Button Button(GameObject parent, UnityEngine.Events.UnityAction handler)
-    {
-        var button = Blank.Child(parent, handler.Method.Name).AddComponent<Button>();
-        button.onClick.AddListener(handler);
-        return button;
     }
 
     static UIArkMechNavButton NavButton(GameObject nav, UIArkMechNav.NAV_SECTOR sector)

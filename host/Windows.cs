@@ -43,7 +43,7 @@ public static class Windows
                 // The new save's panel, where its name is typed, validates it.
                 Buttons(save.newSavePanel.gameObject, save.NewSave);
                 var saveRow = (UIWindowSaveGameItem)Blank.Get(save, "prefabSaveStateItem");
-                Button((GameObject)Blank.Get(saveRow, "btnSave"), saveRow.BtnSave);
+                OnClick((GameObject)Blank.Get(saveRow, "btnSave"), saveRow.BtnSave);
                 Buttons(saveRow.gameObject, saveRow.BtnDelete);
                 break;
             case UIWindowLoadGame load:
@@ -53,8 +53,8 @@ public static class Windows
                 break;
             case UIWindowSettings settings:
                 Buttons(settings.gameObject, settings.BtnClose, settings.BtnApply);
-                Button((GameObject)Blank.Get(settings, "btnPrevResolution"), settings.BtnResolutionPrev);
-                Button((GameObject)Blank.Get(settings, "btnNextResolution"), settings.BtnResolutionNext);
+                OnClick((GameObject)Blank.Get(settings, "btnPrevResolution"), settings.BtnResolutionPrev);
+                OnClick((GameObject)Blank.Get(settings, "btnNextResolution"), settings.BtnResolutionNext);
                 break;
             case UIWindowWarning warning:
                 Buttons(warning.gameObject, warning.BtnCancel, warning.BtnValidate);
@@ -71,10 +71,18 @@ public static class Windows
     /// <summary>A child button for each handler, named for it.</summary>
     static void Buttons(GameObject parent, params UnityAction[] handlers)
     {
-        foreach (var handler in handlers) Button(Blank.Child(parent, handler.Method.Name), handler);
+        foreach (var handler in handlers) Button(parent, handler);
     }
 
-    static void Button(GameObject go, UnityAction handler) => go.AddComponent<Button>().onClick.AddListener(handler);
+    /// <summary>A child button named for the handler its onClick is bound to (the scenes' one kind of plain button).</summary>
+    public static Button Button(GameObject parent, UnityAction handler) => OnClick(Blank.Child(parent, handler.Method.Name), handler);
+
+    static Button OnClick(GameObject go, UnityAction handler)
+    {
+        var button = go.AddComponent<Button>();
+        button.onClick.AddListener(handler);
+        return button;
+    }
 
     /// <summary>The game's green button in the window's field of that name (its Button comes with it).</summary>
     static void GameButton(UIWindow window, string field, UnityAction handler)
