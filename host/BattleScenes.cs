@@ -18,6 +18,7 @@ using Mechanicus.Dungeon.Data.RandomSpawns;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
+using Mechanicus.Dungeon.HUD;
 using Mechanicus.Dungeon.UI;
 using Mechanicus.Saves;
 using UnityEngine;
@@ -51,13 +52,32 @@ public static class BattleScenes
         new GameObject("TurnManager").AddComponent<TurnManager>();
         new GameObject("AstarPath").AddComponent<AstarPath>();
         Blank.Set(manager, "refServoskullDefaultPoints", Blank.Child(root, "ServoskullPoints").AddComponent<NodeServoskullPoints>());
-        // The battle's world HUD: the move's cancel and validate buttons.
+        // The battle's world HUD: in the room, the lines, the tile cursor, the grid's tiles, the glitching tiles, the
+        // objects and shapes the steps draw; on the canvas, the move's point cost, its opportunity marker and its cancel
+        // and validate buttons (bound to the move's handlers).
         var hud = Blank.Child(root, "HUDManager");
         hud.AddComponent<NodeHUDBattle>();
-        var validation = Host.Prefab("HUDMoveValidation", typeof(Mechanicus.Dungeon.HUD.HUDMoveValidation));
-        foreach (var button in new[] { "btnCancel", "btnValidate" })
-            Blank.Set(validation.GetComponent<Mechanicus.Dungeon.HUD.HUDMoveValidation>(), button, Blank.Child(validation, button).AddComponent<UnityEngine.UI.Button>());
-        Blank.Set(hud.AddComponent<Mechanicus.Dungeon.HUD.HUDManager>(), "uiHuds", new List<Mechanicus.Dungeon.HUD.HUDElement> { validation.GetComponent<Mechanicus.Dungeon.HUD.HUDMoveValidation>() });
+        // A move shows up to two cursors, at its first and second destinations, and their two point costs.
+        foreach (var type in new[] { typeof(HUDLine), typeof(HUDCursor), typeof(HUDCursor), typeof(HUDGridRadiusNode), typeof(HUDGridHighlightedNodeInNoosphere), typeof(HUDTileGlitches), typeof(HUDObject), typeof(HUDShape) })
+            Element(hud, type);
+        var validation = Host.Prefab("HUDMoveValidation", typeof(RectTransform), typeof(HUDMoveValidation));
+        var move = validation.GetComponent<HUDMoveValidation>();
+        foreach (var (name, handler) in new (string, UnityEngine.Events.UnityAction)[] { ("btnCancel", move.BtnCancel), ("btnValidate", move.BtnValidate) })
+        {
+            var button = Blank.Child(validation, name).AddComponent<UnityEngine.UI.Button>();
+            button.onClick.AddListener(handler);
+            Blank.Set(move, name, button);
+        }
+        var canvasHuds = new List<HUDElement> { move };
+        foreach (var type in new[] { typeof(HUDTacticalPointCost), typeof(HUDTacticalPointCost), typeof(HUDMoveOpportunity) })
+        {
+            var prefab = Host.Prefab(type.Name, typeof(RectTransform), type);
+            Blank.Fill(prefab.GetComponent(type), prefab);
+            canvasHuds.Add((HUDElement)prefab.GetComponent(type));
+        }
+        Blank.Set(hud.AddComponent<HUDManager>(), "uiHuds", canvasHuds);
+        // The noosphere's particles, under the camera.
+        Blank.Child(((Engine3D)Blank.Get(manager, "refEngine3D")).containerCamera.gameObject, "NoosphereParticles").AddComponent<UINoosphereParticles>();
         // The battle's camera is the main camera that sounds are attached to; it looks down on the room from 15 to 40
         // units away, tilted 60 degrees.
         var cameras = ((Engine3D)Blank.Get(manager, "refEngine3D")).containerCamera;
@@ -66,6 +86,23 @@ public static class BattleScenes
         Blank.Set(cameras, "xRotationZoom", 60f);
         Blank.Set(cameras, "zoomMin", -40f);
         Blank.Set(cameras, "zoomMax", -15f);
+    }
+
+    /// <summary>A HUD element under that object, its fields blank.</summary>
+    static void Element(GameObject parent, System.Type type)
+    {
+        var element = Blank.Child(parent, type.Name).AddComponent(type);
+        Blank.Fill(element, element.gameObject);
+    }
+
+    /// <summary>
+    /// A unit's HUD, over it in the room: its health, buffs, info texts, selection and hover marks, distance to a target,
+    /// aim line and tactical points.
+    /// </summary>
+    public static void UnitHud(GameObject unit)
+    {
+        foreach (var type in new[] { typeof(HUDEntityLife), typeof(HUDBuffList), typeof(HUDBuff), typeof(HUDTextInfo), typeof(HUDSelectable), typeof(HUDHoverable), typeof(HUDFOVDistance), typeof(HUDAimTarget), typeof(HUDTacticalPointBar) })
+            Element(unit, type);
     }
 
     /// <summary>
@@ -82,8 +119,10 @@ public static class BattleScenes
         delay.btnEndTurn = dungeonUI.GetComponentInChildren<UIBtnEndTurn>(true).gameObject;
         var label = Blank.Child(delay.gameObject, "TextInfo").AddComponent<Mechanicus.Dungeon.HUD.HUDTextInfo>();
         Blank.Fill(label, label.gameObject);
-        // The skill bar's weapon slots each hold their button (keys 1 to 8 press them in turn).
+        // The skill bar's weapon slots each hold their button (keys 1 to 8 press them in turn); the bar holds the shown
+        // unit's buff info.
         var bar = dungeonUI.GetComponentInChildren<UISkillsDungeon>(true);
+        dungeonUI.GetComponentInChildren<UIBuffInfoContainer>(true).transform.SetParent(bar.transform, false);
         foreach (var slot in new[] { bar.weaponMelee, bar.weaponRangeLeft, bar.weaponRangeRight, bar.servoskull, bar.backpackItem2, bar.backpackItem3, bar.mechadendriteLeft, bar.mechadendriteRight })
         {
             var button = Blank.Child(slot.gameObject, "Button");
@@ -92,6 +131,12 @@ public static class BattleScenes
             button.AddComponent<UIStateButton>();
             foreach (var c in button.GetComponents<MonoBehaviour>()) Blank.Fill(c, button);
         }
+        // The skill tooltip's panel.
+        var tooltip = (GameObject)Blank.Get(dungeonUI.GetComponentInChildren<UISkillInfoContainer>(true), "prefabSkillInfo");
+        Blank.Fill(tooltip.AddComponent<UISkillInfoBase>(), tooltip);
+        // A cognition point's gain and use effects are particles.
+        foreach (var gauge in dungeonUI.GetComponentsInChildren<UICognitionGauge>(true))
+            foreach (var vfx in new[] { gauge.prCognitionItem.vfxGain, gauge.prCognitionItem.vfxUse }) vfx.AddComponent<ParticleSystem>();
     }
 
     /// <summary>
@@ -177,16 +222,13 @@ public static class BattleScenes
     static NecronWarrior Enemy(DungeonLibrary library)
     {
         var prefab = Host.Prefab("NecronWarrior", typeof(NodeNecronWarrior), typeof(UniqueId), typeof(NodeHUDBattle), typeof(BehaviorTree), typeof(NodeRenderer3D));
-        Blank.Child(prefab, "HUDEntityLife").AddComponent<Mechanicus.Dungeon.HUD.HUDEntityLife>();
-        Blank.Child(prefab, "HUDBuffList").AddComponent<Mechanicus.Dungeon.HUD.HUDBuffList>();
+        UnitHud(prefab);
         var traversal = Blank.Child(prefab, "Traversal");
         traversal.AddComponent<NodeTraversalProvider>();
         traversal.AddComponent<Pathfinding.Seeker>();
         SearchPoint(prefab);
         prefab.GetComponent<Node>().pivot = Blank.Child(prefab, "Pivot").transform;
-        // The model's animator plays nothing here: no animation event comes, which a disabled animator tells.
-        var model = Blank.Child(prefab, "Model");
-        model.AddComponent<Animator>().enabled = false;
+        var model = Model(prefab);
         // The model's body, that the pointer picks the warrior by.
         var body = model.AddComponent<BoxCollider>();
         body.center = new Vector3(0, 1, 0);
@@ -212,6 +254,17 @@ public static class BattleScenes
         var warrior = new NecronWarrior();
         Blank.Set(warrior, "refData", data);
         return warrior;
+    }
+
+    /// <summary>
+    /// A unit's model, that the tile cursor previews; its animator plays nothing here: no animation event comes, which a
+    /// disabled animator tells.
+    /// </summary>
+    public static GameObject Model(GameObject unit)
+    {
+        var model = Blank.Child(unit, "Model");
+        model.AddComponent<NodeRenderer3DModel>().Animator.enabled = false;
+        return model;
     }
 
     /// <summary>The point at eye height that a unit's line of sight starts from.</summary>

@@ -98,7 +98,7 @@ public static class DungeonScenes
     /// </summary>
     static void DungeonUI()
     {
-        var root = new GameObject("DungeonUI");
+        var root = new GameObject("DungeonUI", typeof(RectTransform));
         root.AddComponent<Canvas>();
         var ui = root.AddComponent<UIManager>();
         foreach (var type in Elements)
@@ -234,13 +234,13 @@ public static class DungeonScenes
         Blank.Fill(exploration.roomIcoFight.GetComponent<RoomTilePreviewIcon>(), exploration.roomIcoFight);
 
         var mechanicusLibrary = Library<MechanicusLibrary>(config);
-        // The techpriest's entity, with its HUD: health and buffs; its renderer holds the point at eye height that its
+        // The techpriest's entity, with its HUD and model (BattleScenes); its renderer holds the point at eye height that its
         // line of sight starts from, and its pivot turns as it walks.
         var entity = mechanicusLibrary.techpriestDefaultData.prefabEntity = Host.Prefab("Techpriest", typeof(NodeTechpriest), typeof(UniqueId), typeof(NodeHUDBattle), typeof(NodeRenderer3D));
         Blank.Child(entity, "POINT_SEARCH_0").transform.localPosition = new Vector3(0, 1.1f, 0);
         entity.GetComponent<Node>().pivot = Blank.Child(entity, "Pivot").transform;
-        Blank.Child(entity, "HUDEntityLife").AddComponent<Mechanicus.Dungeon.HUD.HUDEntityLife>();
-        Blank.Child(entity, "HUDBuffList").AddComponent<Mechanicus.Dungeon.HUD.HUDBuffList>();
+        BattleScenes.UnitHud(entity);
+        BattleScenes.Model(entity);
         Blank.Set(entity.GetComponent<NodeTechpriest>(), "player", players[0]);
         foreach (var c in entity.GetComponentsInChildren<MonoBehaviour>(true)) if (!(c is NodeHUD)) Blank.Fill(c, c.gameObject);
         foreach (var techpriest in mechanicusLibrary.newGameTechpriests.Append(mechanicusLibrary.techpriestDefaultData))
