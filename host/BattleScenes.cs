@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using BehaviorDesigner.Runtime;
 using BehaviorDesigner.Runtime.Mechanicus;
 using BehaviorDesigner.Runtime.Tasks;
@@ -209,8 +210,23 @@ public static class BattleScenes
             Blank.Set(Blank.Get(shot, "task"), "prepare", new TaskSkillGammaPistolPrepare());
             ((List<Skill>)Blank.Get(Blank.Get(e, "skills"), "skills")).Add(shot);
         });
+        // In its right hand an axe, whose swing, on a hostile unit next to it for 1 health, is its opportunity attack on an
+        // enemy that walks past it; its other skills make none.
+        var axe = Host.Asset<Equipment>("Axe", e =>
+        {
+            Blank.Fill(e, null);
+            Blank.Set(e, "machineSpirit", null);
+            Blank.Set(e, "modelCustomize", null);
+            var swing = Attack("AxeSwing", SkillBehaviourTag.TAG.BASE_ATTACK, SkillBehaviourType.TYPE.ATTACK_MELEE, new ActionNodeTechpriestAttackAxeLvl1(), 1, 1.5f);
+            Blank.Set(swing, "opportunityAttack", new SkillBehaviourOpportunityAttack());
+            ((List<Skill>)Blank.Get(Blank.Get(e, "skills"), "skills")).Add(swing);
+        });
         var techpriest = config.GetComponentInChildren<MechanicusLibrary>(true).newGameTechpriests[0];
-        ((Dictionary<Mechanicus.Data.Customizations.SLOT, Equipment>)Blank.Get(techpriest, "slotEquipments"))[Mechanicus.Data.Customizations.SLOT.WEAPON_LEFT] = pistol;
+        var equipments = (Dictionary<Mechanicus.Data.Customizations.SLOT, Equipment>)Blank.Get(techpriest, "slotEquipments");
+        equipments[Mechanicus.Data.Customizations.SLOT.WEAPON_LEFT] = pistol;
+        equipments[Mechanicus.Data.Customizations.SLOT.WEAPON_RIGHT] = axe;
+        foreach (var skill in ((List<Skill>)Blank.Get(techpriest, "skills")).Append((Skill)Blank.Get(techpriest, "skillMove")))
+            Blank.Set(skill, "opportunityAttack", null);
     }
 
     static NecronWarrior Enemy(DungeonLibrary library)
@@ -222,7 +238,9 @@ public static class BattleScenes
         traversal.AddComponent<Pathfinding.Seeker>();
         SearchPoint(prefab);
         prefab.GetComponent<Node>().pivot = Blank.Child(prefab, "Pivot").transform;
-        var model = Model(prefab);
+        // The model's animator plays nothing here: no animation event comes, which a disabled animator tells.
+        var model = Blank.Child(prefab, "Model");
+        model.AddComponent<Animator>().enabled = false;
         // The model's body, that the pointer picks the warrior by.
         var body = model.AddComponent<BoxCollider>();
         body.center = new Vector3(0, 1, 0);
@@ -251,24 +269,20 @@ public static class BattleScenes
     }
 
     /// <summary>
-    /// A unit's model, that the tile cursor previews; its animator plays nothing here: no animation event comes, which a
-    /// disabled animator tells.
+    /// A techpriest's model, that the tile cursor previews. Its animator plays nothing here: no animation event comes, so
+    /// a step that waits for one gives up after its 10 seconds.
     /// </summary>
-    public static GameObject Model(GameObject unit)
-    {
-        var model = Blank.Child(unit, "Model");
-        model.AddComponent<NodeRenderer3DModel>().Animator.enabled = false;
-        return model;
-    }
+    public static void Model(GameObject unit) => Blank.Child(unit, "Model").AddComponent<NodeRenderer3DModel>().Animator.enabled = false;
 
     /// <summary>The point at eye height that a unit's line of sight starts from.</summary>
     static void SearchPoint(GameObject unit) => Blank.Child(unit, "POINT_SEARCH_0").transform.localPosition = new Vector3(0, 1.1f, 0);
 
-    /// <summary>A skill with the default rules and its tag.</summary>
+    /// <summary>A skill with the default rules and its tag; it makes no opportunity attack.</summary>
     static Skill Skill(string name, SkillBehaviourTag.TAG tag)
     {
         var skill = Host.Asset<Skill>(name);
         Blank.Fill(skill, null);
+        Blank.Set(skill, "opportunityAttack", null);
         ((SkillBehaviourInfo)Blank.Get(skill, "info")).info = new SkillInfoDefault();
         Blank.Set(Blank.Get(skill, "tag"), "tags", new List<SkillBehaviourTag.TAG> { tag });
         return skill;
@@ -281,15 +295,18 @@ public static class BattleScenes
     static Skill GaussFlayer() => Shot("GaussFlayer", SkillBehaviourTag.TAG.GAUSS_FLAYER, new ActionNodeNecronWarriorAttackGaussFlayer(), 2);
 
     /// <summary>A ranged attack on one hostile unit within 12 tiles and in sight, for that much health.</summary>
-    static Skill Shot(string name, SkillBehaviourTag.TAG tag, object action, int health)
+    static Skill Shot(string name, SkillBehaviourTag.TAG tag, object action, int health) => Attack(name, tag, SkillBehaviourType.TYPE.ATTACK_RANGE, action, health, 12);
+
+    /// <summary>An attack of that type on one hostile unit within that range and in sight, for that much health.</summary>
+    static Skill Attack(string name, SkillBehaviourTag.TAG tag, SkillBehaviourType.TYPE type, object action, int health, float range)
     {
         var skill = Skill(name, tag);
-        Blank.Set(Blank.Get(skill, "type"), "types", new List<SkillBehaviourType.TYPE> { SkillBehaviourType.TYPE.ATTACK_RANGE });
+        Blank.Set(Blank.Get(skill, "type"), "types", new List<SkillBehaviourType.TYPE> { type });
         var task = Blank.Get(skill, "task");
         Blank.Set(task, "executeAttack", new TaskSkillAttackSingleTargetExecute());
         Blank.Set(task, "actionAttack", action);
         var area = new AreaRangeCircle();
-        Blank.Set(area, "range", new ValueRangeFloat(0, 12));
+        Blank.Set(area, "range", new ValueRangeFloat(0, range));
         var damage = new SkillBehaviourTargetInfoValue();
         Blank.Set(damage, "value", new ValueRangeInt(health, health));
         Blank.Set(damage, "type", DamageConstant.DAMAGE_TYPE.HEALTH);

@@ -96,6 +96,7 @@ public class BattleTests
 
         StartBattle();
         Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskINodeControllableControlMe), "the techpriest's turn did not begin");
+        Game.NothingThrown();
     }
 
     /// <summary>Points the mouse at a tile, as the battle's camera shows it, and clicks it.</summary>
@@ -113,6 +114,21 @@ public class BattleTests
         Game.Steps(1);
     }
 
+    /// <summary>
+    /// Clicks a tile, presses the move's validate button (the battle's world HUD) and waits until the techpriest stands
+    /// there; then, its move spent, waits until its delay button may end the turn.
+    /// </summary>
+    static void Move(INodeControllable techpriest, float x, float z)
+    {
+        ClickTile(x, z);
+        Assert.True(Game.StepUntil(() => HUDManager.HUDWorld.GetHud<HUDMoveValidation>().gameObject.activeInHierarchy), "the move was not offered");
+        Game.Click(HUDManager.HUDWorld.GetHud<HUDMoveValidation>().transform.Find("btnValidate"));
+        var destination = new Vector3(x, -0.5f, z);
+        Assert.True(Game.StepUntil(() => techpriest.Get().transform.position == destination), "the techpriest did not walk there");
+        Assert.True(Game.StepUntil(TechpriestPlays<UIBtnDelay>), "the turn did not go on");
+        Game.Steps(1);
+    }
+
     [Fact]
     public void The_techpriest_walks_around_the_wall_to_a_clicked_tile_and_its_end_turn_button_hands_the_turn_on()
     {
@@ -120,22 +136,30 @@ public class BattleTests
         var techpriest = Unit<NodeTechpriest>();
         Assert.Same(techpriest, Current());
         // North of the wall, past its east end: the straight line from the deployment crosses the wall.
-        ClickTile(3.5f, 0.5f);
-        Assert.True(Game.StepUntil(() => HUDManager.HUDWorld.GetHud<HUDMoveValidation>().gameObject.activeInHierarchy), "the move was not offered");
-        HUDManager.HUDWorld.GetHud<HUDMoveValidation>().BtnValidate();
-        var destination = new Vector3(3.5f, -0.5f, 0.5f);
-        Assert.True(Game.StepUntil(() => techpriest.Get().transform.position == destination), "the techpriest did not walk there");
-        Assert.True(techpriest.GridNode.Position == destination);
+        Move(techpriest, 3.5f, 0.5f);
+        Assert.True(techpriest.GridNode.Position == new Vector3(3.5f, -0.5f, 0.5f));
 
         // Its move spent, no delay is left: the delay button ends the turn.
-        Assert.True(Game.StepUntil(TechpriestPlays<UIBtnDelay>), "the turn did not go on");
-        Game.Steps(1);
         Press<UIBtnDelay>();
         Assert.True(Game.StepUntil(() => Current() != techpriest), "the turn stayed with the techpriest");
         Assert.Same(Unit<NodeNecronWarrior>(), Current());
+        Game.NothingThrown();
     }
 
     static int Health(INodeControllable unit) => ((INodeDestroyable)unit).GetLife().Get(EntityLife.TYPE.HEALTH);
+
+    [Fact]
+    public void The_warrior_walking_past_the_techpriest_takes_the_swing_of_its_axe()
+    {
+        ToTechpriestTurn();
+        var warrior = Unit<NodeNecronWarrior>();
+        // South of the wall, hidden from the warrior, which comes through the gap and along the wall to see it.
+        Move(Unit<NodeTechpriest>(), 0.5f, -0.5f);
+        Press<UIBtnDelay>();
+        // On the tile next to it the axe's swing, the techpriest's opportunity attack, takes 1 health.
+        Assert.True(Game.StepUntil(() => Health(warrior) == 3, 2400), "no opportunity attack");
+        Game.NothingThrown();
+    }
 
     [Fact]
     public void The_warriors_behaviour_tree_walks_around_the_wall_shoots_the_techpriest_and_hands_the_turn_back()
@@ -154,6 +178,7 @@ public class BattleTests
         var target = ((SharedTargetAction)warrior.Get().GetComponent<BehaviorTree>().GetVariable("target")).Value.TargetDestroyableInfo.GetTarget();
         Assert.Same(techpriest, target);
         Assert.Equal(health - 2, Health(techpriest));
+        Game.NothingThrown();
     }
 
     [Fact]
@@ -171,6 +196,7 @@ public class BattleTests
         Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploDefeat, 3000), "the battle was not lost");
         Assert.Equal("Exploration", SceneManager.GetActiveScene().name);
         Assert.False(SceneManager.GetSceneByName(BattleScenes.RoomName).isLoaded);
+        Game.NothingThrown();
     }
 
     /// <summary>Key 2 picks the skill of the skill bar's left weapon slot, the gamma pistol's shot; waits until it asks for a target.</summary>
@@ -208,6 +234,7 @@ public class BattleTests
         Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploIdle, 3000), "the battle was not won");
         Assert.Equal("Exploration", SceneManager.GetActiveScene().name);
         Assert.False(SceneManager.GetSceneByName(BattleScenes.RoomName).isLoaded);
+        Game.NothingThrown();
     }
 
     [Fact]
@@ -230,5 +257,6 @@ public class BattleTests
         // The litany of life: one more health, to the top.
         Assert.Equal(4, ((INodeDestroyable)techpriest).GetLife().GetMax(EntityLife.TYPE.HEALTH));
         Assert.Equal(4, Health(techpriest));
+        Game.NothingThrown();
     }
 }
