@@ -1,4 +1,5 @@
 using System.Linq;
+using Mechanicus.ArkMechanicus.UI;
 using Mechanicus.Data.Canticles;
 using Mechanicus.Data.Libraries;
 using Mechanicus.Data.Missions;
@@ -22,18 +23,24 @@ public class DungeonTests
     public DungeonTests() => Game.Reset();
 
     /// <summary>
-    /// From the start to the hub, then the hub's launch: the giver's mission (the story's last one, when the necron
-    /// countdown stands at 100) deployed with the first techpriest; steps until exploration is idle.
+    /// From the start to the hub, then the hub's launch: the giver's first mission deployed with the first techpriest;
+    /// steps until exploration is idle.
     /// </summary>
-    internal static Mission ToDungeon(bool lastMission = false)
+    internal static Mission ToDungeon()
     {
-        HubTests.ToHub(played: lastMission ? () => Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.OverallNecronCountdown = 100 : null);
+        HubTests.ToHub();
+        var mission = Launch();
+        Assert.Equal(AssetLibrary.Get<MissionLibrary>().missions.GetFirstMission(), mission);
+        return mission;
+    }
+
+    /// <summary>The hub's launch of the mission its giver offers; steps until exploration is idle.</summary>
+    static Mission Launch()
+    {
         HubTests.Launch();
         var loading = (GameObject)Blank.Get(UILoading.Instance, "container");
         Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploIdle && InputManager.GetAllContexts()[0] is InputContextExploIdle && !loading.activeSelf), "exploration idle not reached");
-        var mission = SaveManager.Get().dataArk.currentDeployment.Mission;
-        Assert.Equal(lastMission ? AssetLibrary.Get<StoryLibrary>().lordSzaregonMission : AssetLibrary.Get<MissionLibrary>().missions.GetFirstMission(), mission);
-        return mission;
+        return SaveManager.Get().dataArk.currentDeployment.Mission;
     }
 
     [Fact]
@@ -47,10 +54,11 @@ public class DungeonTests
         Assert.Equal(SaveManager.Get().dataArk.team.techpriestsData.Count, team.Count);
         Assert.Equal(DungeonManager.map.GetStartRoom().GetPosition(), DungeonManager.GetMechanicus().data.room);
         Assert.True(SceneManager.GetSceneByName("DungeonUI").isLoaded);
+        Game.NothingThrown();
     }
 
     /// <summary>Escape opens the dungeon's pause menu.</summary>
-    static UIWindowMenuPauseDungeon Pause()
+    internal static UIWindowMenuPauseDungeon Pause()
     {
         Host.SetKey(KeyCode.Escape, true);
         Game.Steps(1);
@@ -132,10 +140,24 @@ public class DungeonTests
     {
         Assert.True(Game.StepUntil(() => Object.FindObjectsOfType<UIExploEventActionText>().Length > 0), "the room's event did not open");
         var choice = Object.FindObjectsOfType<UIExploEventActionText>().Single();
-        var click = new UnityEngine.EventSystems.PointerEventData(null);
-        choice.OnPointerEnter(click);
-        choice.OnPointerDown(click);
-        choice.OnPointerUp(click);
+        Game.Hover(choice);
+        Game.Click(choice);
+    }
+
+    /// <summary>Clicks the event preview shown (the room's event opens).</summary>
+    static void ClickPreview()
+    {
+        Game.Click(Object.FindObjectsOfType<UIExploEventPreview>().Single());
+        Assert.True(Game.StepUntil(() => Object.FindObjectsOfType<UIExploEventActionText>().Length > 0), "the room's event did not open");
+    }
+
+    /// <summary>Once the awakening popup shows its Continue button, the player clicks it.</summary>
+    static void ContinueAwakening()
+    {
+        Assert.True(Game.StepUntil(() => InputManager.GetAllContexts()[0] is InputContextUINecronAwakening), "no awakening");
+        var button = (Component)Blank.Get(UIManager.GetUI<UINecronAwakening>(), "btnContinue");
+        Assert.True(Game.StepUntil(() => button.gameObject.activeInHierarchy), "no Continue");
+        Game.Click(button);
     }
 
     /// <summary>Clicks the room the team can go to, then its event's preview; its event opens; the player takes its first choice.</summary>
@@ -143,8 +165,7 @@ public class DungeonTests
     {
         var next = ClickNextRoom();
         IdleWithPreviewIn(next);
-        Object.FindObjectsOfType<UIExploEventPreview>().Single().OnClick();
-        Assert.True(Game.StepUntil(() => Object.FindObjectsOfType<UIExploEventActionText>().Length > 0), "the room's event did not open");
+        ClickPreview();
         Assert.Equal(next.GetPosition(), DungeonManager.GetMechanicus().data.room);
         Choose();
         return next;
@@ -162,33 +183,78 @@ public class DungeonTests
         Assert.Equal(AWAKE_LEVEL.LEVEL_1, DungeonManager.dungeonAwakeGauge.GetCurrentAlarmLevel());
         Assert.NotNull(DungeonManager.GetDungeonModifier(AWAKE_LEVEL.LEVEL_1));
 
-        UIManager.GetUI<UINecronAwakening>().OnClickContinue();
+        ContinueAwakening();
         // The event was the mission's objective: the mission is won.
         Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploVictory));
         Assert.NotEqual(start.GetPosition(), DungeonManager.GetMechanicus().data.room);
+        Game.NothingThrown();
+    }
+
+    [Fact]
+    public void The_start_rooms_event_opens_from_its_preview_and_its_one_choice_ends_it_so_the_team_explores_on()
+    {
+        ToDungeon();
+        Assert.Equal("Start", Object.FindObjectsOfType<UIExploEventPreview>().Single().nodeEvent.GetDungeonEvent().name);
+        ClickPreview();
+        Assert.IsType<TaskExploEventDialog>(BlackboxManager.GetCurrentTask());
+        Choose();
+        // Its choice ended it: exploring again, the rooms answer.
+        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploIdle && InputManager.GetAllContexts()[0] is InputContextExploIdle), "exploration idle not reached");
+        Assert.Empty(Object.FindObjectsOfType<UIExploEventPreview>());
+        IdleWithPreviewIn(ClickNextRoom());
+        Game.NothingThrown();
     }
 
     /// <summary>In exploration: the next room's event chosen, the awakening popup closed, the mission's end message dismissed.</summary>
     internal static void WinMission()
     {
         EnterNextRoomAndChoose();
-        Assert.True(Game.StepUntil(() => InputManager.GetAllContexts()[0] is InputContextUINecronAwakening));
-        UIManager.GetUI<UINecronAwakening>().OnClickContinue();
+        ContinueAwakening();
         Assert.True(Game.StepUntil(() => Object.FindObjectsOfType<UIExploEventActionTextEnd>().Length > 0), "no mission end message");
         var end = Object.FindObjectsOfType<UIExploEventActionTextEnd>().Single();
-        var click = new UnityEngine.EventSystems.PointerEventData(null);
-        end.OnPointerEnter(click);
-        end.OnPointerDown(click);
-        end.OnPointerUp(click);
+        Game.Hover(end);
+        Game.Click(end);
+    }
+
+    /// <summary>
+    /// Back in the hub from a mission: its reward window validated (the mission is recorded then), then each unlock
+    /// window that follows, by their buttons.
+    /// </summary>
+    static void BackInHub()
+    {
+        Assert.True(Game.StepUntil(() => UIArkMechanicusWindow.instance != null && UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>() != null
+            && UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>().gameObject.activeSelf), "no reward window");
+        Game.Steps(300);
+        Game.Click(UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>().transform.Find("Validate"));
+        foreach (var window in new UIWindow[] { UIArkMechanicusWindow.GetWindow<UIWindowCanticleUnlock>(), UIArkMechanicusWindow.GetWindow<UIWindowSector>() })
+            if (Game.StepUntil(() => window.gameObject.activeSelf, 300))
+            {
+                Game.Click(window.transform.Find("BtnValidate"));
+                Game.Steps(60);
+            }
     }
 
     [Fact]
-    public void Winning_the_last_mission_plays_its_ending()
+    public void From_a_new_game_the_first_mission_won_and_the_second_left_open_the_last_one_whose_victory_plays_the_ending_of_the_missions_won()
     {
-        ToDungeon(lastMission: true);
+        ToDungeon();
         WinMission();
-        Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("Ending_Illustration_Scaevola_Victorious").isLoaded), "no ending");
+        BackInHub();
+        // Each mission back to the ship raises the necron countdown by its awakening level (3 here).
+        Assert.Equal(3, SaveManager.Get().dataArk.story.OverallNecronCountdown);
+        Assert.Equal("Mission2", Launch().name);
+        Game.Click((Component)Blank.Get(Pause(), "btnBackShip"));
+        Game.Steps(30);
+        Game.Click(UIManager.windowManager.GetWindow<UIWindowWarning>().transform.Find("BtnValidate"));
+        BackInHub();
+        // The last mission's requirement reached.
+        Assert.Equal(6, SaveManager.Get().dataArk.story.OverallNecronCountdown);
+        Assert.Equal(AssetLibrary.Get<StoryLibrary>().lordSzaregonMission, Launch());
+        WinMission();
+        // Only the first mission was won: Videx's ending, not Scaevola's (whose mission is the second).
+        Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("Ending_Illustration_Videx_Victorious").isLoaded), "no ending");
         Assert.False(SceneManager.GetSceneByName("Exploration").isLoaded);
+        Game.NothingThrown();
     }
 
     [Fact]
@@ -197,17 +263,16 @@ public class DungeonTests
         ToDungeon();
         var canticle = Assert.Single(DungeonManager.canticles);
         Assert.Equal(CANTICLE.LITANY_OF_LIFE, canticle.type);
-        var open = Object.FindObjectsOfType<UIExploCanticle>().Single().GetComponent<UIStateButton>();
-        var click = new UnityEngine.EventSystems.PointerEventData(null);
-        open.OnPointerEnter(click);
-        open.OnPointerDown(click);
-        open.OnPointerUp(click);
+        var open = Object.FindObjectsOfType<UIExploCanticle>().Single();
+        Game.Hover(open);
+        Game.Click(open);
         Assert.True(Game.StepUntil(() => Object.FindObjectsOfType<UICanticlesBtnChoose>().Length > 0), "no canticle offered");
         Assert.Equal(canticle, Blank.Get(Object.FindObjectsOfType<UICanticlesBtnChoose>().Single(), "canticle"));
         Assert.IsType<TaskExploCanticleView>(BlackboxManager.GetCurrentTask());
 
-        ((UICanticlesBtnToggleVisibility)Blank.Get(UIManager.GetUI<UICanticles>(), "btnClose")).OnClick();
+        Game.Click((Component)Blank.Get(UIManager.GetUI<UICanticles>(), "btnClose"));
         Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploIdle && InputManager.GetAllContexts()[0] is InputContextExploIdle));
         Assert.Empty(DungeonManager.canticlesUsed);
+        Game.NothingThrown();
     }
 }
