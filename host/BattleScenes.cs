@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using BehaviorDesigner.Runtime;
 using BehaviorDesigner.Runtime.Mechanicus;
 using BehaviorDesigner.Runtime.Tasks;
@@ -18,6 +19,7 @@ using Mechanicus.Dungeon.Data.RandomSpawns;
 using Mechanicus.Dungeon.Data.Skills;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.Helpers;
+using Mechanicus.Dungeon.HUD;
 using Mechanicus.Dungeon.UI;
 using Mechanicus.Saves;
 using UnityEngine;
@@ -51,15 +53,51 @@ public static class BattleScenes
         new GameObject("TurnManager").AddComponent<TurnManager>();
         new GameObject("AstarPath").AddComponent<AstarPath>();
         Blank.Set(manager, "refServoskullDefaultPoints", Blank.Child(root, "ServoskullPoints").AddComponent<NodeServoskullPoints>());
-        // The battle's world HUD: the move's cancel and validate buttons.
+        // The battle's world HUD: in the room, the lines, the tile cursor, the grid's tiles, the glitching tiles, the
+        // objects and shapes the steps draw; on the canvas, the move's point cost, its opportunity marker and its cancel
+        // and validate buttons (bound to the move's handlers).
         var hud = Blank.Child(root, "HUDManager");
         hud.AddComponent<NodeHUDBattle>();
-        var validation = Host.Prefab("HUDMoveValidation", typeof(Mechanicus.Dungeon.HUD.HUDMoveValidation));
-        foreach (var button in new[] { "btnCancel", "btnValidate" })
-            Blank.Set(validation.GetComponent<Mechanicus.Dungeon.HUD.HUDMoveValidation>(), button, Blank.Child(validation, button).AddComponent<UnityEngine.UI.Button>());
-        Blank.Set(hud.AddComponent<Mechanicus.Dungeon.HUD.HUDManager>(), "uiHuds", new List<Mechanicus.Dungeon.HUD.HUDElement> { validation.GetComponent<Mechanicus.Dungeon.HUD.HUDMoveValidation>() });
+        // A move shows up to two cursors, at its first and second destinations, and their two point costs.
+        foreach (var type in new[] { typeof(HUDLine), typeof(HUDCursor), typeof(HUDCursor), typeof(HUDGridRadiusNode), typeof(HUDGridHighlightedNodeInNoosphere), typeof(HUDTileGlitches), typeof(HUDObject), typeof(HUDShape) })
+            Element(hud, type);
+        var validation = Host.Prefab("HUDMoveValidation", typeof(RectTransform), typeof(HUDMoveValidation));
+        var move = validation.GetComponent<HUDMoveValidation>();
+        foreach (var (name, handler) in new (string, UnityEngine.Events.UnityAction)[] { ("btnCancel", move.BtnCancel), ("btnValidate", move.BtnValidate) })
+        {
+            var button = Blank.Child(validation, name).AddComponent<UnityEngine.UI.Button>();
+            button.onClick.AddListener(handler);
+            Blank.Set(move, name, button);
+        }
+        var canvasHuds = new List<HUDElement> { move };
+        foreach (var type in new[] { typeof(HUDTacticalPointCost), typeof(HUDTacticalPointCost), typeof(HUDMoveOpportunity) })
+        {
+            var prefab = Host.Prefab(type.Name, typeof(RectTransform), type);
+            Blank.Fill(prefab.GetComponent(type), prefab);
+            canvasHuds.Add((HUDElement)prefab.GetComponent(type));
+        }
+        Blank.Set(hud.AddComponent<HUDManager>(), "uiHuds", canvasHuds);
+        // The noosphere's particles, under the camera.
+        Blank.Child(((Engine3D)Blank.Get(manager, "refEngine3D")).containerCamera.gameObject, "NoosphereParticles").AddComponent<UINoosphereParticles>();
         // The battle's camera (its engine's, looking down on the room) has a close-up 10 units away, closer than its zoom.
         Blank.Set(((Engine3D)Blank.Get(manager, "refEngine3D")).containerCamera, "zoomCinematic", -10f);
+    }
+
+    /// <summary>A HUD element under that object, its fields blank.</summary>
+    static void Element(GameObject parent, System.Type type)
+    {
+        var element = Blank.Child(parent, type.Name).AddComponent(type);
+        Blank.Fill(element, element.gameObject);
+    }
+
+    /// <summary>
+    /// A unit's HUD, over it in the room: its health, buffs, info texts, selection and hover marks, distance to a target,
+    /// aim line and tactical points.
+    /// </summary>
+    public static void UnitHud(GameObject unit)
+    {
+        foreach (var type in new[] { typeof(HUDEntityLife), typeof(HUDBuffList), typeof(HUDBuff), typeof(HUDTextInfo), typeof(HUDSelectable), typeof(HUDHoverable), typeof(HUDFOVDistance), typeof(HUDAimTarget), typeof(HUDTacticalPointBar) })
+            Element(unit, type);
     }
 
     /// <summary>
@@ -76,8 +114,10 @@ public static class BattleScenes
         delay.btnEndTurn = dungeonUI.GetComponentInChildren<UIBtnEndTurn>(true).gameObject;
         var label = Blank.Child(delay.gameObject, "TextInfo").AddComponent<Mechanicus.Dungeon.HUD.HUDTextInfo>();
         Blank.Fill(label, label.gameObject);
-        // The skill bar's weapon slots each hold their button (keys 1 to 8 press them in turn).
+        // The skill bar's weapon slots each hold their button (keys 1 to 8 press them in turn); the bar holds the shown
+        // unit's buff info.
         var bar = dungeonUI.GetComponentInChildren<UISkillsDungeon>(true);
+        dungeonUI.GetComponentInChildren<UIBuffInfoContainer>(true).transform.SetParent(bar.transform, false);
         foreach (var slot in new[] { bar.weaponMelee, bar.weaponRangeLeft, bar.weaponRangeRight, bar.servoskull, bar.backpackItem2, bar.backpackItem3, bar.mechadendriteLeft, bar.mechadendriteRight })
         {
             var button = Blank.Child(slot.gameObject, "Button");
@@ -86,6 +126,12 @@ public static class BattleScenes
             button.AddComponent<UIStateButton>();
             foreach (var c in button.GetComponents<MonoBehaviour>()) Blank.Fill(c, button);
         }
+        // The skill tooltip's panel.
+        var tooltip = (GameObject)Blank.Get(dungeonUI.GetComponentInChildren<UISkillInfoContainer>(true), "prefabSkillInfo");
+        Blank.Fill(tooltip.AddComponent<UISkillInfoBase>(), tooltip);
+        // A cognition point's gain and use effects are particles.
+        foreach (var gauge in dungeonUI.GetComponentsInChildren<UICognitionGauge>(true))
+            foreach (var vfx in new[] { gauge.prCognitionItem.vfxGain, gauge.prCognitionItem.vfxUse }) vfx.AddComponent<ParticleSystem>();
     }
 
     /// <summary>
@@ -164,15 +210,29 @@ public static class BattleScenes
             Blank.Set(Blank.Get(shot, "task"), "prepare", new TaskSkillGammaPistolPrepare());
             ((List<Skill>)Blank.Get(Blank.Get(e, "skills"), "skills")).Add(shot);
         });
+        // In its right hand an axe, whose swing, on a hostile unit next to it for 1 health, is its opportunity attack on an
+        // enemy that walks past it; its other skills make none.
+        var axe = Host.Asset<Equipment>("Axe", e =>
+        {
+            Blank.Fill(e, null);
+            Blank.Set(e, "machineSpirit", null);
+            Blank.Set(e, "modelCustomize", null);
+            var swing = Attack("AxeSwing", SkillBehaviourTag.TAG.BASE_ATTACK, SkillBehaviourType.TYPE.ATTACK_MELEE, new ActionNodeTechpriestAttackAxeLvl1(), 1, 1.5f);
+            Blank.Set(swing, "opportunityAttack", new SkillBehaviourOpportunityAttack());
+            ((List<Skill>)Blank.Get(Blank.Get(e, "skills"), "skills")).Add(swing);
+        });
         var techpriest = config.GetComponentInChildren<MechanicusLibrary>(true).newGameTechpriests[0];
-        ((Dictionary<Mechanicus.Data.Customizations.SLOT, Equipment>)Blank.Get(techpriest, "slotEquipments"))[Mechanicus.Data.Customizations.SLOT.WEAPON_LEFT] = pistol;
+        var equipments = (Dictionary<Mechanicus.Data.Customizations.SLOT, Equipment>)Blank.Get(techpriest, "slotEquipments");
+        equipments[Mechanicus.Data.Customizations.SLOT.WEAPON_LEFT] = pistol;
+        equipments[Mechanicus.Data.Customizations.SLOT.WEAPON_RIGHT] = axe;
+        foreach (var skill in ((List<Skill>)Blank.Get(techpriest, "skills")).Append((Skill)Blank.Get(techpriest, "skillMove")))
+            Blank.Set(skill, "opportunityAttack", null);
     }
 
     static NecronWarrior Enemy(DungeonLibrary library)
     {
         var prefab = Host.Prefab("NecronWarrior", typeof(NodeNecronWarrior), typeof(UniqueId), typeof(NodeHUDBattle), typeof(BehaviorTree), typeof(NodeRenderer3D));
-        Blank.Child(prefab, "HUDEntityLife").AddComponent<Mechanicus.Dungeon.HUD.HUDEntityLife>();
-        Blank.Child(prefab, "HUDBuffList").AddComponent<Mechanicus.Dungeon.HUD.HUDBuffList>();
+        UnitHud(prefab);
         var traversal = Blank.Child(prefab, "Traversal");
         traversal.AddComponent<NodeTraversalProvider>();
         traversal.AddComponent<Pathfinding.Seeker>();
@@ -208,14 +268,21 @@ public static class BattleScenes
         return warrior;
     }
 
+    /// <summary>
+    /// A techpriest's model, that the tile cursor previews. Its animator plays nothing here: no animation event comes, so
+    /// a step that waits for one gives up after its 10 seconds.
+    /// </summary>
+    public static void Model(GameObject unit) => Blank.Child(unit, "Model").AddComponent<NodeRenderer3DModel>().Animator.enabled = false;
+
     /// <summary>The point at eye height that a unit's line of sight starts from.</summary>
     static void SearchPoint(GameObject unit) => Blank.Child(unit, "POINT_SEARCH_0").transform.localPosition = new Vector3(0, 1.1f, 0);
 
-    /// <summary>A skill with the default rules and its tag.</summary>
+    /// <summary>A skill with the default rules and its tag; it makes no opportunity attack.</summary>
     static Skill Skill(string name, SkillBehaviourTag.TAG tag)
     {
         var skill = Host.Asset<Skill>(name);
         Blank.Fill(skill, null);
+        Blank.Set(skill, "opportunityAttack", null);
         ((SkillBehaviourInfo)Blank.Get(skill, "info")).info = new SkillInfoDefault();
         Blank.Set(Blank.Get(skill, "tag"), "tags", new List<SkillBehaviourTag.TAG> { tag });
         return skill;
@@ -228,15 +295,18 @@ public static class BattleScenes
     static Skill GaussFlayer() => Shot("GaussFlayer", SkillBehaviourTag.TAG.GAUSS_FLAYER, new ActionNodeNecronWarriorAttackGaussFlayer(), 2);
 
     /// <summary>A ranged attack on one hostile unit within 12 tiles and in sight, for that much health.</summary>
-    static Skill Shot(string name, SkillBehaviourTag.TAG tag, object action, int health)
+    static Skill Shot(string name, SkillBehaviourTag.TAG tag, object action, int health) => Attack(name, tag, SkillBehaviourType.TYPE.ATTACK_RANGE, action, health, 12);
+
+    /// <summary>An attack of that type on one hostile unit within that range and in sight, for that much health.</summary>
+    static Skill Attack(string name, SkillBehaviourTag.TAG tag, SkillBehaviourType.TYPE type, object action, int health, float range)
     {
         var skill = Skill(name, tag);
-        Blank.Set(Blank.Get(skill, "type"), "types", new List<SkillBehaviourType.TYPE> { SkillBehaviourType.TYPE.ATTACK_RANGE });
+        Blank.Set(Blank.Get(skill, "type"), "types", new List<SkillBehaviourType.TYPE> { type });
         var task = Blank.Get(skill, "task");
         Blank.Set(task, "executeAttack", new TaskSkillAttackSingleTargetExecute());
         Blank.Set(task, "actionAttack", action);
         var area = new AreaRangeCircle();
-        Blank.Set(area, "range", new ValueRangeFloat(0, 12));
+        Blank.Set(area, "range", new ValueRangeFloat(0, range));
         var damage = new SkillBehaviourTargetInfoValue();
         Blank.Set(damage, "value", new ValueRangeInt(health, health));
         Blank.Set(damage, "type", DamageConstant.DAMAGE_TYPE.HEALTH);
