@@ -70,12 +70,8 @@ public class BattleTests
 
     static object Current() => ((TurnEntityControllable)BattleManager.TurnManager.GetCurrentTurnEntity()).NodeControllable;
 
-    /// <summary>At the first round's end the necrons wake a level (the two rooms crossed, then the round): its popup is continued.</summary>
-    static void ContinueAwakening()
-    {
-        Assert.True(Game.StepUntil(() => InputManager.GetAllContexts()[0] is InputContextUINecronAwakening, 2400), "the necrons did not wake");
-        UIManager.GetUI<UINecronAwakening>().OnClickContinue();
-    }
+    /// <summary>At the first round's end the necrons wake a level (the two rooms crossed, then the round): its popup's Continue is pressed.</summary>
+    static void ContinueAwakening() => DungeonTests.ContinueAwakening(2400);
 
     [Fact]
     public void Launch_loads_the_room_scans_its_grid_around_the_wall_and_deploys_the_team_on_the_deployment_tiles()

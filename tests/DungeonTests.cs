@@ -152,9 +152,9 @@ public class DungeonTests
     }
 
     /// <summary>Once the awakening popup shows its Continue button, the player clicks it.</summary>
-    static void ContinueAwakening()
+    internal static void ContinueAwakening(int maxFrames = 1200)
     {
-        Assert.True(Game.StepUntil(() => InputManager.GetAllContexts()[0] is InputContextUINecronAwakening), "no awakening");
+        Assert.True(Game.StepUntil(() => InputManager.GetAllContexts()[0] is InputContextUINecronAwakening, maxFrames), "no awakening");
         var button = (Component)Blank.Get(UIManager.GetUI<UINecronAwakening>(), "btnContinue");
         Assert.True(Game.StepUntil(() => button.gameObject.activeInHierarchy), "no Continue");
         Game.Click(button);
