@@ -126,6 +126,10 @@ public static class BattleScenes
             button.AddComponent<UIStateButton>();
             foreach (var c in button.GetComponents<MonoBehaviour>()) Blank.Fill(c, button);
         }
+        // The turn order's entries stand beside its panel, not in it: hiding the panel cleans them, and an entry looks up
+        // its tooltip while it shows its state.
+        var turns = dungeonUI.GetComponentInChildren<UITurnEntities>(true);
+        foreach (var entry in turns.GetComponentsInChildren<UITurnEntityInfo>(true)) entry.transform.SetParent(turns.transform.parent, false);
         // The skill tooltip's panel.
         var tooltip = (GameObject)Blank.Get(dungeonUI.GetComponentInChildren<UISkillInfoContainer>(true), "prefabSkillInfo");
         Blank.Fill(tooltip.AddComponent<UISkillInfoBase>(), tooltip);

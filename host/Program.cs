@@ -57,7 +57,7 @@ public static class Program
         Console.WriteLine(inMenu >= 0
             ? $"host: main menu up at frame {Time.frameCount - inMenu}; stopped at frame {Time.frameCount}"
             : $"host: main menu not reached in {Time.frameCount} frames");
-        Console.WriteLine($"host: {Host.Thrown.Count} exceptions thrown by the game's callbacks");
+        Console.WriteLine($"host: {Host.Thrown.Count} exceptions thrown in the game's code");
         return inMenu >= 0 ? 0 : 1;
     }
 

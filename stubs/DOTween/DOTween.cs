@@ -76,7 +76,7 @@ namespace DG.Tweening
                 }
                 catch (Exception e)
                 {
-                    UnityEngine.StandIn.Host.Caught(e);
+                    UnityEngine.StandIn.Host.Record(e);
                     Debug.LogWarning("DOTween: a tween was killed after an error: " + e);
                     tween.active = false;
                     tween.playing = false;

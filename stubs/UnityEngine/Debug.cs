@@ -55,7 +55,11 @@ namespace UnityEngine
         public static void Log(object message) { if (On) Write(LogType.Log, S(message), null); }
         public static void LogWarning(object message) { if (On) Write(LogType.Warning, S(message), null); }
         public static void LogError(object message) { if (On) Write(LogType.Error, S(message), null); }
-        public static void LogException(Exception exception) => unityLogger.LogException(exception);
+        public static void LogException(Exception exception)
+        {
+            StandIn.Host.Record(exception);
+            unityLogger.LogException(exception);
+        }
         public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration) { }
         public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
         public static void DrawRay(Vector3 start, Vector3 dir, Color color, float duration) { }

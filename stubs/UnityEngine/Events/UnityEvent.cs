@@ -19,7 +19,7 @@ namespace UnityEngine.Events
         protected void Each<TD>(Action<TD> call) where TD : Delegate
         {
             foreach (var d in m_Listeners.ToArray())
-                try { call((TD)d); } catch (Exception e) { UnityEngine.StandIn.Host.Caught(e); }
+                try { call((TD)d); } catch (Exception e) { Debug.LogException(e); }
         }
     }
 

@@ -133,10 +133,10 @@ namespace UnityEngine.StandIn
 
         internal static void CopyFields(object src, object dst, Dictionary<object, object> map)
         {
-            if (src is ISerializationCallbackReceiver before) try { before.OnBeforeSerialize(); } catch (Exception e) { Host.Caught(e); }
+            if (src is ISerializationCallbackReceiver before) try { before.OnBeforeSerialize(); } catch (Exception e) { Debug.LogException(e); }
             foreach (var f in FieldsOf(src.GetType()))
                 f.SetValue(dst, CopyValue(f.GetValue(src), map, 0));
-            if (dst is ISerializationCallbackReceiver after) try { after.OnAfterDeserialize(); } catch (Exception e) { Host.Caught(e); }
+            if (dst is ISerializationCallbackReceiver after) try { after.OnAfterDeserialize(); } catch (Exception e) { Debug.LogException(e); }
         }
 
         static object CopyValue(object v, Dictionary<object, object> map, int depth)

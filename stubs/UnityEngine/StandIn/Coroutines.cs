@@ -55,7 +55,7 @@ namespace UnityEngine.StandIn
                 var top = co.stack.Peek();
                 bool moved;
                 try { moved = top.MoveNext(); }
-                catch (Exception e) { Host.Caught(e); Finish(co); return; }
+                catch (Exception e) { Debug.LogException(e); Finish(co); return; }
                 if (co.done) return;
                 if (!moved) { co.stack.Pop(); continue; }
                 if (MustWait(co, top.Current)) return;

@@ -9,11 +9,12 @@ namespace UnityEngine.StandIn
     {
         static readonly List<Exception> s_Thrown = new List<Exception>();
 
-        /// <summary>What the game's callbacks threw (messages, coroutines, events, scene and tween callbacks), kept whatever the logging; cleared by Reset.</summary>
+        /// <summary>Every exception handed to Debug.LogException, kept whatever the logging: what the game's callbacks threw,
+        /// which the stand-in catches as Unity does (messages, coroutines, events, scene and tween callbacks), and what the
+        /// game's own code catches and logs (a timeline's throwing step); cleared by Reset.</summary>
         public static IReadOnlyList<Exception> Thrown => s_Thrown;
 
-        /// <summary>Keeps what a game callback threw, then hands it to Debug.LogException as Unity does.</summary>
-        internal static void Caught(Exception e) { s_Thrown.Add(e); Debug.LogException(e); }
+        internal static void Record(Exception e) => s_Thrown.Add(e);
 
         /// <summary>Steps one frame: Time advances; pending Starts; FixedUpdate; Update; Frame; coroutines; LateUpdate; scene loads; end-of-frame coroutines; destroy queue.</summary>
         public static void Step(float deltaTime = 1f / 60f) => Runtime.Step(deltaTime);

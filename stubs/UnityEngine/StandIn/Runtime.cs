@@ -114,8 +114,8 @@ namespace UnityEngine.StandIn
         {
             if (m == null) return null;
             try { return m.Invoke(target, args); }
-            catch (TargetInvocationException e) { Host.Caught(e.InnerException ?? e); }
-            catch (Exception e) { Host.Caught(e); }
+            catch (TargetInvocationException e) { Debug.LogException(e.InnerException ?? e); }
+            catch (Exception e) { Debug.LogException(e); }
             return null;
         }
 
@@ -368,7 +368,7 @@ namespace UnityEngine.StandIn
                         Time.deltaTime = d; Time.inFixedTimeStep = false;
                     }
                 s_Update.Run(l => l.Update);
-                try { FrameHook?.Invoke(); } catch (Exception e) { Host.Caught(e); }
+                try { FrameHook?.Invoke(); } catch (Exception e) { Debug.LogException(e); }
                 Coroutines.Pump(Coroutines.Phase.Update);
                 s_Late.Run(l => l.LateUpdate);
                 Scenes.Pump();

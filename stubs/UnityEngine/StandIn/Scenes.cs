@@ -116,7 +116,7 @@ namespace UnityEngine.StandIn
             s_Building = sd;
             Runtime.BeginDefer();
             try { builder?.Invoke(); }
-            catch (Exception e) { Host.Caught(e); }
+            catch (Exception e) { Debug.LogException(e); }
             finally
             {
                 s_Building = prev;

@@ -20,7 +20,6 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
 			AppendStep(new StepUIContainerCommunShow());
 			AppendStep(new StepHudContainerShow(UIManager.containerHudBattle));
 			AppendStep(new StepUIMetaShow());
-			AppendStep(new StepUITurnEntitiesShow());
 			// The awakening panel is shown only while the dungeon's awakening gauge is active.
 			if (SearchDungeonConstraints.AwakeningGaugeActive())
 			{
