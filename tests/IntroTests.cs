@@ -53,6 +53,7 @@ public class IntroTests
         Assert.Equal(Clips, played);
         Assert.Equal(new[] { "The ship wakes.", "The crew gathers." }, messages);
         Assert.False(SaveManager.Get().dataArk.story.IsIntroTutorialEnded());
+        Game.NothingThrown();
     }
 
     [Fact]
@@ -77,6 +78,7 @@ public class IntroTests
         Assert.Same(AssetLibrary.Get<StoryLibrary>().tutorialDungeon.mission, save.dataArk.currentDeployment.Mission);
         Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("Exploration").isLoaded));
         Assert.False(SceneManager.GetSceneByName("ArkGlobal").isLoaded);
+        Game.NothingThrown();
     }
 
     [Fact]

@@ -20,6 +20,7 @@ public class MainMenuTests
         Assert.IsType<ZenveVik.Platform.Steam>(ZenveVik.Platform.Platform.Get());
         Assert.Equal(GameplayConfig.marsPrimaryColor, Shader.GetGlobalColor("MechanicusPrimaryColor"));
         Assert.False(MainMenu.instance.buttonContinue.gameObject.activeSelf);
+        Game.NothingThrown();
     }
 
     [Fact]
@@ -34,6 +35,7 @@ public class MainMenuTests
         Assert.Equal(4, save.dataArk.team.nbTechpriestSlots);
         Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("01_Intro").isLoaded));
         Assert.False(SceneManager.GetSceneByName("MainMenu").isLoaded);
+        Game.NothingThrown();
     }
 
     [Fact]
@@ -42,6 +44,7 @@ public class MainMenuTests
         Game.ToMainMenu();
         Game.Click("Quit");
         Assert.True(Host.QuitRequested);
+        Game.NothingThrown();
     }
 
     [Fact]
@@ -60,6 +63,7 @@ public class MainMenuTests
         Host.SetKey(KeyCode.Space, false);
         Game.Steps(2);
         Assert.False(credits.activeSelf);
+        Game.NothingThrown();
     }
 
     /// <summary>A save of the hub written by the game: a new save state, then saved.</summary>
@@ -86,6 +90,7 @@ public class MainMenuTests
         Assert.Equal(newest.data.index, SaveManager.Get().data.index);
         Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("ArkGlobal").isLoaded));
         Assert.Equal("ArkGlobal", SceneManager.GetActiveScene().name);
+        Game.NothingThrown();
     }
 
     [Fact]

@@ -35,6 +35,7 @@ public class ToolTests
             .Concat(new[] { "Destroyer: Hover", "Destroyer: Attack" }),
             shown.Skip(1));
         Assert.False(viewer.placeHolderMelee.gameObject.activeSelf);
+        Game.NothingThrown();
     }
 
     [Fact]
@@ -58,5 +59,6 @@ public class ToolTests
             File.ReadAllLines(Path.Combine(approval, "Props.csv")));
         Assert.True(File.Exists(Path.Combine(approval, "Generic", "PR_00_Crate.png")));
         Assert.True(File.Exists(Path.Combine(approval, "Ekropis", "PR_01_Wall.png")));
+        Game.NothingThrown();
     }
 }
