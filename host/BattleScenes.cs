@@ -63,12 +63,8 @@ public static class BattleScenes
             Element(hud, type);
         var validation = Host.Prefab("HUDMoveValidation", typeof(RectTransform), typeof(HUDMoveValidation));
         var move = validation.GetComponent<HUDMoveValidation>();
-        foreach (var (name, handler) in new (string, UnityEngine.Events.UnityAction)[] { ("btnCancel", move.BtnCancel), ("btnValidate", move.BtnValidate) })
-        {
-            var button = Blank.Child(validation, name).AddComponent<UnityEngine.UI.Button>();
-            button.onClick.AddListener(handler);
-            Blank.Set(move, name, button);
-        }
+        Blank.Set(move, "btnCancel", Windows.Button(validation, move.BtnCancel));
+        Blank.Set(move, "btnValidate", Windows.Button(validation, move.BtnValidate));
         var canvasHuds = new List<HUDElement> { move };
         foreach (var type in new[] { typeof(HUDTacticalPointCost), typeof(HUDTacticalPointCost), typeof(HUDMoveOpportunity) })
         {

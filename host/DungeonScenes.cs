@@ -49,6 +49,13 @@ public static class DungeonScenes
         Blank.Fill(blackbox, root);
     }
 
+    /// <summary>The event's dialog: one choice of that name, whose actions run when it is taken.</summary>
+    internal static void OneChoice(DungeonEvent dungeonEvent, string choice, params DungeonEventDialogAction[] actions)
+    {
+        dungeonEvent.startDialog = new DungeonEventDialog { descriptions = new List<DungeonEventDialogDescription>() };
+        dungeonEvent.startDialog.choices.Add(new DungeonEventDialogChoice { choiceName = choice, actions = new List<DungeonEventDialogAction>(actions) });
+    }
+
     /// <summary>An Engine3D whose camera container holds the main and line cameras and the pivot. The camera looks down
     /// on the room tilted 60 degrees from 25 units away, and zooms from 15 to 40 units away.</summary>
     static Engine3D Engine(GameObject parent)
@@ -201,8 +208,7 @@ public static class DungeonScenes
         var events = Library<MissionLibrary>(config).events;
         // The start room's event, which its preview opens: its one choice ends it, back to exploring.
         var start = Event("Start", DungeonEvent.TYPE.EMPTY, typeof(NodeDungeonEventDefault));
-        start.startDialog = new DungeonEventDialog { descriptions = new List<DungeonEventDialogDescription>() };
-        start.startDialog.choices.Add(new DungeonEventDialogChoice { choiceName = "Leave", actions = new List<DungeonEventDialogAction> { new DungeonEventDialogActionEnd() } });
+        OneChoice(start, "Leave", new DungeonEventDialogActionEnd());
         ((List<DungeonEvent>)Blank.Get(events, "startEvents")).Add(start);
         // The door leads on at once: no dialog, its one action takes the team through.
         var door = Event("OpenedDoor", DungeonEvent.TYPE.DOOR, typeof(NodeDungeonEventDoor));
@@ -212,8 +218,7 @@ public static class DungeonScenes
         // The fight: it plays on entering its room, and its one choice launches the room's battle; the battle won ends it.
         var fight = Event("Fight", DungeonEvent.TYPE.FIGHT, typeof(NodeDungeonEventDefault));
         fight.autoExecute = true;
-        fight.startDialog = new DungeonEventDialog { descriptions = new List<DungeonEventDialogDescription>() };
-        fight.startDialog.choices.Add(new DungeonEventDialogChoice { choiceName = "Fight", actions = new List<DungeonEventDialogAction> { new DungeonEventDialogActionFight { victoryActions = { new DungeonEventDialogActionEnd() } } } });
+        OneChoice(fight, "Fight", new DungeonEventDialogActionFight { victoryActions = { new DungeonEventDialogActionEnd() } });
         ((List<DungeonEvent>)Blank.Get(events, "fightEvents")).Add(fight);
 
         // The objective: an event that its room's event preview opens, so the team may pass on to the fight beyond; its
@@ -222,8 +227,7 @@ public static class DungeonScenes
         var wake = new DungeonEventDialogActionRewardIncreaseAwakening();
         Blank.Set(wake, "overrideAwakening", true);
         Blank.Set(wake, "overridedAwakening", 5);
-        cache.startDialog = new DungeonEventDialog { descriptions = new List<DungeonEventDialogDescription>() };
-        cache.startDialog.choices.Add(new DungeonEventDialogChoice { choiceName = "Search", actions = new List<DungeonEventDialogAction> { wake, new DungeonEventDialogActionEnd() } });
+        OneChoice(cache, "Search", wake, new DungeonEventDialogActionEnd());
         // What the necrons' first awakening level brings.
         Blank.Set(Library<MissionLibrary>(config).modifiers, "modifiers", new Dictionary<AWAKE_LEVEL, List<DungeonModifier>> { { AWAKE_LEVEL.LEVEL_1, new List<DungeonModifier> { Host.Asset<DungeonModifier>("Awakening") } } });
         foreach (var mission in missions)

@@ -26,8 +26,7 @@ public static class TutorialScenes
         var tutorial = story.tutorialDungeon.mission = HubScenes.Mission("Tutorial", null, first.tileset);
         tutorial.isTutorial = true;
         var end = story.tutorialEndEvent = DungeonScenes.Event("TutorialEnd", DungeonEvent.TYPE.GENERIC, typeof(NodeDungeonEventDefault));
-        end.startDialog = new DungeonEventDialog { descriptions = new List<DungeonEventDialogDescription>() };
-        end.startDialog.choices.Add(new DungeonEventDialogChoice { choiceName = "End", actions = new List<DungeonEventDialogAction> { new DungeonEventDialogActionEnd() } });
+        DungeonScenes.OneChoice(end, "End", new DungeonEventDialogActionEnd());
         var objective = new ObjectiveCompleteSpecificsEvents { dungeonEvents = new List<DungeonEvent> { end } };
         Blank.Set(objective, "objectiveName", "TutorialEnd");
         tutorial.primaryObjective = new MissionObjective { completeSpecificsEvents = objective };

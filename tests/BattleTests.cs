@@ -118,7 +118,7 @@ public class BattleTests
     {
         ClickTile(x, z);
         Assert.True(Game.StepUntil(() => HUDManager.HUDWorld.GetHud<HUDMoveValidation>().gameObject.activeInHierarchy), "the move was not offered");
-        Game.Click(HUDManager.HUDWorld.GetHud<HUDMoveValidation>().transform.Find("btnValidate"));
+        Game.Click(HUDManager.HUDWorld.GetHud<HUDMoveValidation>().transform.Find("BtnValidate"));
         var destination = new Vector3(x, -0.5f, z);
         Assert.True(Game.StepUntil(() => techpriest.Get().transform.position == destination), "the techpriest did not walk there");
         Assert.True(Game.StepUntil(TechpriestPlays<UIBtnDelay>), "the turn did not go on");
