@@ -125,6 +125,11 @@ public static class DungeonScenes
         // The awakening popup writes its modifier out progressively.
         var description = ((Component)Blank.Get(root.GetComponentInChildren<UINecronAwakening>(), "txtBuffDescription")).gameObject;
         Blank.Fill(description.AddComponent<UIArkMechProgressiveTextMeshPro>(), description);
+        // The team indicator's arrows are panels on the canvas, placed by their RectTransform; the team's arrow points
+        // from the ground under the screen's centre.
+        var indicator = root.GetComponentInChildren<UIExploTeamIndicator>(true);
+        indicator.centerOnScreen = new Vector2(0.5f, 0.5f);
+        foreach (var arrow in new[] { indicator.indicator, indicator.arrowPrefab }) arrow.gameObject.AddComponent<RectTransform>();
         // The scene's buttons: the awakening popup's Continue, the canticle view's close.
         var awakening = root.GetComponentInChildren<UINecronAwakening>(true);
         ((UIButtonGreen)Blank.Get(awakening, "btnContinue")).Button.onClick.AddListener(awakening.OnClickContinue);
@@ -179,7 +184,7 @@ public static class DungeonScenes
 
     /// <summary>
     /// The dungeon's data in the Config scene's libraries: the two sides, the map's shapes and tiles, the mission
-    /// events (start, opened door, a fight, the objective's), the missions' primary objective, what the first awakening
+    /// events (start, opened door, a fight, the objective's), the missions' primary objective, what each awakening
     /// level brings, one canticle, the techpriest's entity and skills. The missions themselves are the hub's (HubScenes.Data).
     /// </summary>
     public static void Data(GameObject config)
@@ -228,8 +233,8 @@ public static class DungeonScenes
         Blank.Set(wake, "overrideAwakening", true);
         Blank.Set(wake, "overridedAwakening", 5);
         OneChoice(cache, "Search", wake, new DungeonEventDialogActionEnd());
-        // What the necrons' first awakening level brings.
-        Blank.Set(Library<MissionLibrary>(config).modifiers, "modifiers", new Dictionary<AWAKE_LEVEL, List<DungeonModifier>> { { AWAKE_LEVEL.LEVEL_1, new List<DungeonModifier> { Host.Asset<DungeonModifier>("Awakening") } } });
+        // What each awakening level brings (the gauge rises to level 7 at most): one modifier a level.
+        Blank.Set(Library<MissionLibrary>(config).modifiers, "modifiers", Enumerable.Range(1, 7).ToDictionary(l => (AWAKE_LEVEL)l, l => new List<DungeonModifier> { Host.Asset<DungeonModifier>("Awakening" + l) }));
         foreach (var mission in missions)
         {
             // The objective's name, which the hub's mission detail lists.

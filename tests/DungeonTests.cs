@@ -176,8 +176,20 @@ public class DungeonTests
     {
         ToDungeon();
         var start = DungeonManager.map.GetStartRoom();
+        // The team under the screen's centre: no arrow to it.
+        var indicator = UIManager.GetUI<UIExploTeamIndicator>();
+        var arrow = indicator.indicator;
+        Assert.Equal(UIPanel.STATE.CLOSE, arrow.state);
         var room = EnterNextRoomAndChoose();
         Assert.Contains(room.GetPosition(), DungeonManager.GetMechanicus().data.visitedRooms);
+        // The camera stayed: the arrow shows, placed from the screen's centre toward the team.
+        var camera = DungeonManager.engine3D.MainCamera;
+        var team = (Vector2)camera.WorldToViewportPoint(DungeonManager.map.GetMechanicusPointers().Single().transform.position) - new Vector2(0.5f, 0.5f);
+        var size = indicator.GetComponent<RectTransform>().rect.size;
+        var placed = new Vector2(arrow.RectTransform.anchoredPosition.x / size.x, arrow.RectTransform.anchoredPosition.y / size.y) - new Vector2(0.5f, 0.5f);
+        Assert.Equal(UIPanel.STATE.OPEN, arrow.state);
+        Assert.InRange(Vector3.Angle(team, placed), 0, 1);
+        Assert.InRange(placed.magnitude, 0.01f, team.magnitude);
         Assert.True(Game.StepUntil(() => InputManager.GetAllContexts()[0] is InputContextUINecronAwakening), "no awakening");
         Assert.Equal(2 + 5, DungeonManager.dungeonAwakeGauge.GetAwakeValue());
         Assert.Equal(AWAKE_LEVEL.LEVEL_1, DungeonManager.dungeonAwakeGauge.GetCurrentAlarmLevel());
