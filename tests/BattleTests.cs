@@ -255,4 +255,26 @@ public class BattleTests
         Assert.Equal(4, Health(techpriest));
         Game.NothingThrown();
     }
+
+    [Fact]
+    public void After_the_battle_won_the_objectives_Search_wakes_the_necrons_a_second_level_and_ends_the_mission_into_the_hub()
+    {
+        ToTechpriestTurn();
+        var mission = DungeonManager.mission;
+        var warrior = Unit<NodeNecronWarrior>();
+        Press<UIBtnEndTurn>();
+        ContinueAwakening();
+        Assert.True(Game.StepUntil(() => BattleManager.TurnManager.GetTurnNumber() == 2 && TechpriestPlays(), 2400), "the second round did not begin");
+        AimPistol();
+        ClickTile(warrior.GridNode.Position.x, warrior.GridNode.Position.z);
+        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploIdle && InputManager.GetAllContexts()[0] is InputContextExploIdle, 3000), "the battle was not won");
+        // Back in the objective's room, left be on the way: its Search wakes the necrons to the second level, whose
+        // modifier the popup shows, and ends the mission.
+        DungeonTests.WinMission(DungeonManager.map.GetRoomTiles().Single(r => r.GetEvent() == mission.primaryObjective.GetEvents().Single()));
+        Assert.Equal(AWAKE_LEVEL.LEVEL_2, DungeonManager.dungeonAwakeGauge.GetCurrentAlarmLevel());
+        Assert.NotNull(DungeonManager.GetDungeonModifier(AWAKE_LEVEL.LEVEL_2));
+        DungeonTests.BackInHub();
+        Assert.True(Mechanicus.Saves.SaveManager.Get().dataArk.story.IsMissionDone(mission));
+        Game.NothingThrown();
+    }
 }

@@ -120,10 +120,10 @@ public class DungeonTests
         Game.NothingThrown();
     }
 
-    /// <summary>Clicks the room the team can go to and has not visited.</summary>
-    internal static RoomTile ClickNextRoom()
+    /// <summary>Clicks that room, or else the room the team can go to and has not visited.</summary>
+    internal static RoomTile ClickNextRoom(RoomTile room = null)
     {
-        var next = DungeonManager.map.GetRoomTiles().Single(r => r.CanInteract() && !DungeonManager.GetMechanicus().data.visitedRooms.Contains(r.GetPosition()));
+        var next = room ?? DungeonManager.map.GetRoomTiles().Single(r => r.CanInteract() && !DungeonManager.GetMechanicus().data.visitedRooms.Contains(r.GetPosition()));
         var trigger = next.GetComponentInChildren<RoomTrigger>();
         trigger.OnMouseDown();
         trigger.OnMouseUpAsButton();
@@ -160,10 +160,10 @@ public class DungeonTests
         Game.Click(button);
     }
 
-    /// <summary>Clicks the room the team can go to, then its event's preview; its event opens; the player takes its first choice.</summary>
-    static RoomTile EnterNextRoomAndChoose()
+    /// <summary>Clicks that room (or the room the team can go to), then its event's preview; its event opens; the player takes its first choice.</summary>
+    static RoomTile EnterNextRoomAndChoose(RoomTile room = null)
     {
-        var next = ClickNextRoom();
+        var next = ClickNextRoom(room);
         IdleWithPreviewIn(next);
         ClickPreview();
         Assert.Equal(next.GetPosition(), DungeonManager.GetMechanicus().data.room);
@@ -217,10 +217,10 @@ public class DungeonTests
         Game.NothingThrown();
     }
 
-    /// <summary>In exploration: the next room's event chosen, the awakening popup closed, the mission's end message dismissed.</summary>
-    internal static void WinMission()
+    /// <summary>In exploration: that room's (or the next room's) event chosen, the awakening popup closed, the mission's end message dismissed.</summary>
+    internal static void WinMission(RoomTile room = null)
     {
-        EnterNextRoomAndChoose();
+        EnterNextRoomAndChoose(room);
         ContinueAwakening();
         Assert.True(Game.StepUntil(() => Object.FindObjectsOfType<UIExploEventActionTextEnd>().Length > 0), "no mission end message");
         var end = Object.FindObjectsOfType<UIExploEventActionTextEnd>().Single();
@@ -232,7 +232,7 @@ public class DungeonTests
     /// Back in the hub from a mission: its reward window validated (the mission is recorded then), then each unlock
     /// window that follows, by their buttons.
     /// </summary>
-    static void BackInHub()
+    internal static void BackInHub()
     {
         Assert.True(Game.StepUntil(() => UIArkMechanicusWindow.instance != null && UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>() != null
             && UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>().gameObject.activeSelf), "no reward window");
