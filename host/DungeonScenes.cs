@@ -235,7 +235,7 @@ public static class DungeonScenes
             // The objective's name, which the hub's mission detail lists.
             var objective = new ObjectiveCompleteSpecificsEvents { dungeonEvents = new List<DungeonEvent> { cache } };
             Blank.Set(objective, "objectiveName", "Cache");
-            mission.primaryObjective = new MissionObjective { completeSpecificsEvents = objective };
+            mission.primaryObjective.completeSpecificsEvents = objective; // its rewards are the hub's (HubScenes.Rewards)
         }
 
         // The canticle a new game owns.

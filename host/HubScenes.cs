@@ -211,6 +211,10 @@ public static class HubScenes
         // The window manager's windows' buttons: the mission reward's validate, the canticle's and the sector's.
         var reward = popupsRoot.GetComponentInChildren<UIArkMechRewardWindow>(true);
         Windows.Button(reward.gameObject, reward.Validate);
+        // A mission's reward entry, which the reward window and the mission detail list.
+        var rewardPrefab = RewardPrefab();
+        Blank.Set(reward, "rewardPrefab", rewardPrefab);
+        Blank.Set(missionWindow.missionWindow, "prefabReward", rewardPrefab);
         var canticleUnlock = popupsRoot.GetComponentInChildren<UIWindowCanticleUnlock>(true);
         Windows.Button(canticleUnlock.gameObject, canticleUnlock.BtnValidate);
         var sectorUnlock = popupsRoot.GetComponentInChildren<UIWindowSector>(true);
@@ -228,6 +232,29 @@ public static class HubScenes
         customization.skills.cognitionGauge.prCognitionItem = Host.Prefab("CognitionItem", typeof(Image)).AddComponent<UICognitionItem>();
         research.Blueprint = AssetLibrary.Get<MechanicusLibrary>().weaponBlueprints[0];
         arcScourge.Blueprint = AssetLibrary.Get<MechanicusLibrary>().arcScourgeBlueprint;
+    }
+
+    /// <summary>
+    /// A mission reward's entry (a UI prefab): in the container that it shows, each kind's own, hidden until its reward
+    /// shows it (the blueprint's tile in its own); the hover text beside them.
+    /// </summary>
+    static UIReward RewardPrefab()
+    {
+        var prefab = Host.Prefab("Reward", typeof(RectTransform));
+        var reward = prefab.AddComponent<UIReward>();
+        Blank.Fill(reward, prefab);
+        var container = (RectTransform)Blank.Get(reward, "container");
+        foreach (var field in typeof(UIReward).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Where(f => f.Name.EndsWith("Container")))
+        {
+            var kind = (GameObject)field.GetValue(reward);
+            kind.transform.SetParent(container, false);
+            kind.SetActive(false);
+        }
+        // Its particles fly to no receiver until a reward gives them one.
+        ((Mechanicus.Dungeon.UI.ParticleAttractor)Blank.Get(reward, "particleAttractor")).target = null;
+        var tile = (UIBlueprint)Blank.Get(reward, "rwdBlueprint");
+        tile.transform.SetParent(((GameObject)Blank.Get(reward, "rwdBlueprintContainer")).transform, false);
+        return reward;
     }
 
     static UIArkMechNavButton NavButton(GameObject nav, UIArkMechNav.NAV_SECTOR sector)
@@ -262,6 +289,30 @@ public static class HubScenes
         // Its fights deploy the dungeon library's default spawn configuration.
         Blank.Set(m, "randomSpawnConfig", null);
     });
+
+    /// <summary>
+    /// The first mission's rewards, on its objective (whose events are the dungeon's): blackstone (half of the config's
+    /// range by its quality, half by the necron countdown), a blueprint, a second techpriest (the ship skill that adds
+    /// it to the team) and a troop.
+    /// </summary>
+    static void Rewards(MechanicusLibrary mechanicus, Mission mission)
+    {
+        var rewards = mission.primaryObjective.rewards;
+        rewards.Add(new MissionRewardData { quality = 0.5f });
+        // A weapon blueprint for the right hand, with its icon and infos, that only this reward unlocks.
+        var blueprint = Host.Asset<Blueprint>("RewardBlueprint", b => { Blank.Fill(b, null); b.requireBlueprint = null; });
+        Blank.Set(blueprint.GetEquipment(), "modelCustomize", new EquipmentBehaviourModelCustomizeTechpriest());
+        Blank.Fill(blueprint.GetEquipment(), null);
+        ((List<SLOT>)Blank.Get(blueprint.GetEquipment().Get<EquipmentBehaviourModelCustomizeTechpriest>(), "availableSlots")).Add(SLOT.WEAPON_RIGHT);
+        rewards.Add(new MissionRewardBlueprint(blueprint));
+        // A techpriest like the new game's, of its own name.
+        var techpriest = UnityEngine.Object.Instantiate(mechanicus.newGameTechpriests[0]);
+        techpriest.name = "Techpriest2";
+        techpriest.firstname = "Ilse";
+        techpriest.lastname = "Kappa";
+        mechanicus.techpriestShipSkills.Add(Host.Asset<ShipSkillAddTechpriest>("AddTechpriest2", s => s.techpriest = techpriest));
+        rewards.Add(new MissionRewardTechpriest { techpriestDataBase = techpriest });
+    }
 
     static GameObject Plot()
     {
@@ -327,6 +378,7 @@ public static class HubScenes
         for (int i = 0; i < 2; i++) ((IList)Blank.Get(mechanicus.newGameTechpriests[0], "skills")).Add(Skill("Skill" + i));
         mechanicus.skillTreeConfig.branches.Add(new SkillTreeBranch { nodes = { new SkillTreeNodeSkill() } });
         Blank.Set(mechanicus.skillTreeConfig.branches[0].nodes[0], "skill", Skill("TreeSkill"));
+        Rewards(mechanicus, mission);
 
         // One research item to buy, and the DLC's blueprint: their equipment with its behaviours (the icon a shop tile
         // shows, the plug cost its infos show), which the library's blank fill does not reach.

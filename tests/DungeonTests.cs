@@ -220,7 +220,7 @@ public class DungeonTests
     /// Back in the hub from a mission: its reward window validated (the mission is recorded then), then each unlock
     /// window that follows, by their buttons.
     /// </summary>
-    static void BackInHub()
+    internal static void BackInHub()
     {
         Assert.True(Game.StepUntil(() => UIArkMechanicusWindow.instance != null && UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>() != null
             && UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>().gameObject.activeSelf), "no reward window");

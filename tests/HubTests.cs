@@ -241,9 +241,28 @@ public class HubTests
 
         Assert.True(Game.StepUntil(() => UIArkMechanicusWindow.instance != null && UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>() != null && UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>().gameObject.activeSelf));
         var reward = UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>();
-        Game.Steps(300);
+        // It lists the mission's rewards, each entry showing its kind: the blueprint, the blackstone, the techpriest.
+        System.Func<Mechanicus.Dungeon.UI.UIReward[]> entries = ((RectTransform)Blank.Get(reward, "rewardContainer")).GetComponentsInChildren<Mechanicus.Dungeon.UI.UIReward>;
+        var kinds = new[] { "rwdBlueprintContainer", "rwdTroopContainer", "rwdBlackstoneContainer", "rwdTechpriestContainer" };
+        Assert.True(Game.StepUntil(() => entries().Length == 3 && entries().All(e => ((Component)Blank.Get(e, "container")).gameObject.activeSelf)));
+        Assert.Equal(new[] { kinds[0], kinds[2], kinds[3] }, entries().Select(e => kinds.Single(k => ((GameObject)Blank.Get(e, k)).activeSelf)));
+        // The blueprint's tile shows its infos on hover.
+        var tile = entries()[0].GetComponentInChildren<UIBlueprint>();
+        var blueprint = tile.Blueprint;
+        Assert.False(blueprint.IsUnlocked());
+        Game.Hover(tile);
+        Assert.True(tile.GetComponentInChildren<UIEquipmentInfos>().gameObject.activeInHierarchy);
+        // Validate grants them: the blackstone the game computed, the blueprint, the second techpriest.
+        var owned = Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.ResourceDataOwned;
+        var earned = SaveManager.Get().dataArk.currentDeployment.DataEarnedTotal;
+        Assert.True(earned > 0);
         Click(Button(reward, "Validate"));
         Assert.True(Game.StepUntil(() => !reward.gameObject.activeSelf));
+        Assert.Equal(owned + earned, Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.ResourceDataOwned);
+        Assert.True(blueprint.IsUnlocked());
+        var team = SaveManager.Get().dataArk.team.techpriestsData;
+        Assert.Equal(2, team.Count);
+        Assert.Equal("Ilse", team[1].firstname);
         Assert.Equal(mission, story.GetMissionsDone().Single().mission);
         Assert.Equal("Mission2", story.GetPendingMissions().Single().mission.name);
 
@@ -275,9 +294,10 @@ public class HubTests
     [Fact]
     public void A_team_slot_opens_the_customization_window_where_the_techpriest_is_renamed_and_learns_a_skill_and_the_next_is_shown()
     {
-        // A second techpriest in the team, as the ship skill that adds one makes it.
-        ToHub(played: () => SaveManager.Get().dataArk.team.techpriestsData.Add((Mechanicus.ArkMechanicus.Entities.TechpriestData)Mechanicus.ArkMechanicus.Entities.EntityData.Create(
-            ZenveVik.AssetLibrary.AssetLibrary.Get<Mechanicus.Data.Libraries.MechanicusLibrary>().newGameTechpriests[0])));
+        // A second techpriest in the team: the first mission's reward.
+        DungeonTests.ToDungeon();
+        DungeonTests.WinMission();
+        DungeonTests.BackInHub();
         Click(((UIArkMechNav)Blank.Get(UIArkMechanicus.instance, "refUiNav")).btnTeam);
         Game.Steps(60);
         // Unity's message to a collider clicked with the mouse.
@@ -325,6 +345,7 @@ public class HubTests
         Click(Button(window, "OnClickBtnNextTechpriest"));
         Game.Steps(60);
         Assert.Same(team[1], window.techpriestData);
+        Assert.Equal("Ilse Kappa", rename.textName.text);
         Click(Button(window, "OnClickBtnNextTechpriest"));
         Game.Steps(60);
         Assert.Same(techpriest, window.techpriestData);
