@@ -292,19 +292,15 @@ public static class HubScenes
 
     /// <summary>
     /// The first mission's rewards, on its objective (whose events are the dungeon's): blackstone (half of the config's
-    /// range by its quality, half by the necron countdown), a blueprint, a second techpriest (the ship skill that adds
-    /// it to the team) and a troop.
+    /// range by its quality, half by the necron countdown), the research item's blueprint, a second techpriest (the
+    /// ship skill that adds it to the team) and a troop.
     /// </summary>
     static void Rewards(MechanicusLibrary mechanicus, Mission mission)
     {
         var rewards = mission.primaryObjective.rewards;
         rewards.Add(new MissionRewardData { quality = 0.5f });
-        // A weapon blueprint for the right hand, with its icon and infos, that only this reward unlocks.
-        var blueprint = Host.Asset<Blueprint>("RewardBlueprint", b => { Blank.Fill(b, null); b.requireBlueprint = null; });
-        Blank.Set(blueprint.GetEquipment(), "modelCustomize", new EquipmentBehaviourModelCustomizeTechpriest());
-        Blank.Fill(blueprint.GetEquipment(), null);
-        ((List<SLOT>)Blank.Get(blueprint.GetEquipment().Get<EquipmentBehaviourModelCustomizeTechpriest>(), "availableSlots")).Add(SLOT.WEAPON_RIGHT);
-        rewards.Add(new MissionRewardBlueprint(blueprint));
+        // The research item, which a mission may give before the shop sells it.
+        rewards.Add(new MissionRewardBlueprint(mechanicus.weaponBlueprints[0]));
         // A techpriest like the new game's, of its own name.
         var techpriest = UnityEngine.Object.Instantiate(mechanicus.newGameTechpriests[0]);
         techpriest.name = "Techpriest2";
@@ -378,7 +374,6 @@ public static class HubScenes
         for (int i = 0; i < 2; i++) ((IList)Blank.Get(mechanicus.newGameTechpriests[0], "skills")).Add(Skill("Skill" + i));
         mechanicus.skillTreeConfig.branches.Add(new SkillTreeBranch { nodes = { new SkillTreeNodeSkill() } });
         Blank.Set(mechanicus.skillTreeConfig.branches[0].nodes[0], "skill", Skill("TreeSkill"));
-        Rewards(mechanicus, mission);
 
         // One research item to buy, and the DLC's blueprint: their equipment with its behaviours (the icon a shop tile
         // shows, the plug cost its infos show), which the library's blank fill does not reach.
@@ -391,6 +386,7 @@ public static class HubScenes
         }
         // The research item is a weapon for the right hand, where the shop's model previews it.
         ((List<SLOT>)Blank.Get(blueprint.GetEquipment().Get<EquipmentBehaviourModelCustomizeTechpriest>(), "availableSlots")).Add(SLOT.WEAPON_RIGHT);
+        Rewards(mechanicus, mission);
 
         // The plot an energy gauge draws one of per point: a dot with its image; a skill's button.
         var ui = config.GetComponentInChildren<UILibrary>(true);
