@@ -374,5 +374,26 @@ public static class HubScenes
 
         // The delays the game's queues wait on (TimeManager.Delay), run by the one TimeManager the Config scene keeps.
         Blank.Child(config, "TimeManager").AddComponent<ZenveVik.TimeManager.TimeManager>();
+        Troops(config);
+    }
+
+    /// <summary>
+    /// A new game's troop and ship skill: the skitarii ranger's blueprint (its troop the library's default ranger) and a
+    /// ship skill that adds 2 deployment points. A mission offers 6 points: the techpriest takes 2 and a ranger 6, so a
+    /// ranger beside it fits only in the points the ship skill adds, and a second never.
+    /// </summary>
+    static void Troops(GameObject config)
+    {
+        var mechanicus = config.GetComponentInChildren<MechanicusLibrary>(true);
+        var ranger = mechanicus.skitariiRangerDefaultData;
+        ranger.name = ranger.unitName = "SkitariiRanger";
+        ranger.deploymentCost = 6;
+        ranger.life = new Mechanicus.Data.Entities.EntityLife(3, 0, 0);
+        ranger.movementRangeMax = 8;
+        mechanicus.newGameTechpriests[0].deploymentCost = 2;
+        var blueprint = Host.Asset<TroopBlueprint>("SkitariiRanger", b => { b.type = Mechanicus.Data.Entities.EntityDataBase.TYPE.SKITARII_RANGER; b.tier = 1; b.troop = ranger; });
+        mechanicus.newGameTroopBlueprint.Add(blueprint);
+        mechanicus.allTroopBlueprints.Add(blueprint);
+        mechanicus.newGameShipSkill.Add(Host.Asset<ShipSkillAddDeploymentPoints>("AddDeploymentPoints", s => s.pointAdded = 2));
     }
 }
