@@ -308,6 +308,9 @@ public static class HubScenes
         techpriest.lastname = "Kappa";
         mechanicus.techpriestShipSkills.Add(Host.Asset<ShipSkillAddTechpriest>("AddTechpriest2", s => s.techpriest = techpriest));
         rewards.Add(new MissionRewardTechpriest { techpriestDataBase = techpriest });
+        // The new game's troop kind (HubScenes.Troops), its second tier.
+        rewards.Add(new MissionRewardTroop(Host.Asset<TroopBlueprint>("SkitariiRanger2", b =>
+            { b.type = Mechanicus.Data.Entities.EntityDataBase.TYPE.SKITARII_RANGER; b.tier = 2; b.troop = mechanicus.skitariiRangerDefaultData; })));
     }
 
     static GameObject Plot()

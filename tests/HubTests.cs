@@ -231,7 +231,7 @@ public class HubTests
     }
 
     [Fact]
-    public void Back_from_a_mission_the_reward_window_records_it_then_the_next_sector_and_a_canticle_unlock_and_the_pause_menu_lists_the_dungeons_autosave()
+    public void Back_from_a_mission_the_reward_window_lists_and_grants_its_rewards_and_records_it_then_the_next_sector_and_a_canticle_unlock_and_the_pause_menu_lists_the_dungeons_autosave()
     {
         // The first mission launched from the hub and won in the dungeon, which goes back to the hub.
         var mission = DungeonTests.ToDungeon();
@@ -241,18 +241,20 @@ public class HubTests
 
         Assert.True(Game.StepUntil(() => UIArkMechanicusWindow.instance != null && UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>() != null && UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>().gameObject.activeSelf));
         var reward = UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>();
-        // It lists the mission's rewards, each entry showing its kind: the blueprint, the blackstone, the techpriest.
+        // It lists the mission's rewards, each entry showing its kind: the blueprint, the troop, the blackstone, the techpriest.
         System.Func<Mechanicus.Dungeon.UI.UIReward[]> entries = ((RectTransform)Blank.Get(reward, "rewardContainer")).GetComponentsInChildren<Mechanicus.Dungeon.UI.UIReward>;
         var kinds = new[] { "rwdBlueprintContainer", "rwdTroopContainer", "rwdBlackstoneContainer", "rwdTechpriestContainer" };
-        Assert.True(Game.StepUntil(() => entries().Length == 3 && entries().All(e => ((Component)Blank.Get(e, "container")).gameObject.activeSelf)));
-        Assert.Equal(new[] { kinds[0], kinds[2], kinds[3] }, entries().Select(e => kinds.Single(k => ((GameObject)Blank.Get(e, k)).activeSelf)));
+        Assert.True(Game.StepUntil(() => entries().Length == 4 && entries().All(e => ((Component)Blank.Get(e, "container")).gameObject.activeSelf)));
+        Assert.Equal(kinds, entries().Select(e => kinds.Single(k => ((GameObject)Blank.Get(e, k)).activeSelf)));
         // The blueprint's tile shows its infos on hover.
         var tile = entries()[0].GetComponentInChildren<UIBlueprint>();
         var blueprint = tile.Blueprint;
         Assert.False(blueprint.IsUnlocked());
         Game.Hover(tile);
         Assert.True(tile.GetComponentInChildren<UIEquipmentInfos>().gameObject.activeInHierarchy);
-        // Validate grants them: the blackstone the game computed, the blueprint, the second techpriest.
+        // Validate grants them: the blackstone the game computed, the blueprint, the second techpriest, the troop's tier.
+        var ranger = Mechanicus.Data.Entities.EntityDataBase.TYPE.SKITARII_RANGER;
+        Assert.False(SaveManager.Get().dataArk.team.IsTroopTierUnlocked(ranger, 2));
         var owned = Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.ResourceDataOwned;
         var earned = SaveManager.Get().dataArk.currentDeployment.DataEarnedTotal;
         Assert.True(earned > 0);
@@ -263,6 +265,7 @@ public class HubTests
         var team = SaveManager.Get().dataArk.team.techpriestsData;
         Assert.Equal(2, team.Count);
         Assert.Equal("Ilse", team[1].firstname);
+        Assert.True(SaveManager.Get().dataArk.team.IsTroopTierUnlocked(ranger, 2));
         Assert.Equal(mission, story.GetMissionsDone().Single().mission);
         Assert.Equal("Mission2", story.GetPendingMissions().Single().mission.name);
 
