@@ -389,6 +389,7 @@ public static class HubScenes
         }
         // The research item is a weapon for the right hand, where the shop's model previews it.
         ((List<SLOT>)Blank.Get(blueprint.GetEquipment().Get<EquipmentBehaviourModelCustomizeTechpriest>(), "availableSlots")).Add(SLOT.WEAPON_RIGHT);
+        // The first mission's rewards, the research item among them.
         Rewards(mechanicus, mission);
 
         // The plot an energy gauge draws one of per point: a dot with its image; a skill's button.
