@@ -211,6 +211,10 @@ public static class HubScenes
         // The window manager's windows' buttons: the mission reward's validate, the canticle's and the sector's.
         var reward = popupsRoot.GetComponentInChildren<UIArkMechRewardWindow>(true);
         Windows.Button(reward.gameObject, reward.Validate);
+        // A mission's reward entry, which the reward window and the mission detail list.
+        var rewardPrefab = RewardPrefab();
+        Blank.Set(reward, "rewardPrefab", rewardPrefab);
+        Blank.Set(missionWindow.missionWindow, "prefabReward", rewardPrefab);
         var canticleUnlock = popupsRoot.GetComponentInChildren<UIWindowCanticleUnlock>(true);
         Windows.Button(canticleUnlock.gameObject, canticleUnlock.BtnValidate);
         var sectorUnlock = popupsRoot.GetComponentInChildren<UIWindowSector>(true);
@@ -228,6 +232,29 @@ public static class HubScenes
         customization.skills.cognitionGauge.prCognitionItem = Host.Prefab("CognitionItem", typeof(Image)).AddComponent<UICognitionItem>();
         research.Blueprint = AssetLibrary.Get<MechanicusLibrary>().weaponBlueprints[0];
         arcScourge.Blueprint = AssetLibrary.Get<MechanicusLibrary>().arcScourgeBlueprint;
+    }
+
+    /// <summary>
+    /// A mission reward's entry (a UI prefab): in the container that it shows, each kind's own, hidden until its reward
+    /// shows it (the blueprint's tile in its own); the hover text beside them.
+    /// </summary>
+    static UIReward RewardPrefab()
+    {
+        var prefab = Host.Prefab("Reward", typeof(RectTransform));
+        var reward = prefab.AddComponent<UIReward>();
+        Blank.Fill(reward, prefab);
+        var container = (RectTransform)Blank.Get(reward, "container");
+        foreach (var field in typeof(UIReward).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Where(f => f.Name.EndsWith("Container")))
+        {
+            var kind = (GameObject)field.GetValue(reward);
+            kind.transform.SetParent(container, false);
+            kind.SetActive(false);
+        }
+        // Its particles fly to no receiver until a reward gives them one.
+        ((Mechanicus.Dungeon.UI.ParticleAttractor)Blank.Get(reward, "particleAttractor")).target = null;
+        var tile = (UIBlueprint)Blank.Get(reward, "rwdBlueprint");
+        tile.transform.SetParent(((GameObject)Blank.Get(reward, "rwdBlueprintContainer")).transform, false);
+        return reward;
     }
 
     static UIArkMechNavButton NavButton(GameObject nav, UIArkMechNav.NAV_SECTOR sector)
@@ -262,6 +289,29 @@ public static class HubScenes
         // Its fights deploy the dungeon library's default spawn configuration.
         Blank.Set(m, "randomSpawnConfig", null);
     });
+
+    /// <summary>
+    /// The first mission's rewards, on its objective (whose events are the dungeon's): blackstone (half of the config's
+    /// range by its quality, half by the necron countdown), the research item's blueprint, a second techpriest (the
+    /// ship skill that adds it to the team) and a troop.
+    /// </summary>
+    static void Rewards(MechanicusLibrary mechanicus, Mission mission)
+    {
+        var rewards = mission.primaryObjective.rewards;
+        rewards.Add(new MissionRewardData { quality = 0.5f });
+        // The research item, which a mission may give before the shop sells it.
+        rewards.Add(new MissionRewardBlueprint(mechanicus.weaponBlueprints[0]));
+        // A techpriest like the new game's, of its own name.
+        var techpriest = UnityEngine.Object.Instantiate(mechanicus.newGameTechpriests[0]);
+        techpriest.name = "Techpriest2";
+        techpriest.firstname = "Ilse";
+        techpriest.lastname = "Kappa";
+        mechanicus.techpriestShipSkills.Add(Host.Asset<ShipSkillAddTechpriest>("AddTechpriest2", s => s.techpriest = techpriest));
+        rewards.Add(new MissionRewardTechpriest { techpriestDataBase = techpriest });
+        // The new game's troop kind (HubScenes.Troops), its second tier.
+        rewards.Add(new MissionRewardTroop(Host.Asset<TroopBlueprint>("SkitariiRanger2", b =>
+            { b.type = Mechanicus.Data.Entities.EntityDataBase.TYPE.SKITARII_RANGER; b.tier = 2; b.troop = mechanicus.skitariiRangerDefaultData; })));
+    }
 
     static GameObject Plot()
     {
@@ -339,6 +389,8 @@ public static class HubScenes
         }
         // The research item is a weapon for the right hand, where the shop's model previews it.
         ((List<SLOT>)Blank.Get(blueprint.GetEquipment().Get<EquipmentBehaviourModelCustomizeTechpriest>(), "availableSlots")).Add(SLOT.WEAPON_RIGHT);
+        // The first mission's rewards, the research item among them.
+        Rewards(mechanicus, mission);
 
         // The plot an energy gauge draws one of per point: a dot with its image; a skill's button.
         var ui = config.GetComponentInChildren<UILibrary>(true);
@@ -374,5 +426,26 @@ public static class HubScenes
 
         // The delays the game's queues wait on (TimeManager.Delay), run by the one TimeManager the Config scene keeps.
         Blank.Child(config, "TimeManager").AddComponent<ZenveVik.TimeManager.TimeManager>();
+        Troops(config);
+    }
+
+    /// <summary>
+    /// A new game's troop and ship skill: the skitarii ranger's blueprint (its troop the library's default ranger) and a
+    /// ship skill that adds 2 deployment points. A mission offers 6 points: the techpriest takes 2 and a ranger 6, so a
+    /// ranger beside it fits only in the points the ship skill adds, and a second never.
+    /// </summary>
+    static void Troops(GameObject config)
+    {
+        var mechanicus = config.GetComponentInChildren<MechanicusLibrary>(true);
+        var ranger = mechanicus.skitariiRangerDefaultData;
+        ranger.name = ranger.unitName = "SkitariiRanger";
+        ranger.deploymentCost = 6;
+        ranger.life = new Mechanicus.Data.Entities.EntityLife(3, 0, 0);
+        ranger.movementRangeMax = 8;
+        mechanicus.newGameTechpriests[0].deploymentCost = 2;
+        var blueprint = Host.Asset<TroopBlueprint>("SkitariiRanger", b => { b.type = Mechanicus.Data.Entities.EntityDataBase.TYPE.SKITARII_RANGER; b.tier = 1; b.troop = ranger; });
+        mechanicus.newGameTroopBlueprint.Add(blueprint);
+        mechanicus.allTroopBlueprints.Add(blueprint);
+        mechanicus.newGameShipSkill.Add(Host.Asset<ShipSkillAddDeploymentPoints>("AddDeploymentPoints", s => s.pointAdded = 2));
     }
 }
