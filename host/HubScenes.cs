@@ -100,13 +100,41 @@ public static class HubScenes
         var deployButton = Add<Button>(deployment.gameObject, "DeployButton").gameObject.AddComponent<UIButtonGreen>();
         Blank.Set(deployment, "deployButton", deployButton);
         var army = Add<UIPrefabContainer>(deployment.gameObject, "Army"); // the bar of deployed units
-        for (int i = 0; i < 8; i++) Add<UIArkMechWindowDeployUnit>(army.gameObject, "Unit" + i);
+        // Each unit with the text info that shows its name on hover.
+        for (int i = 0; i < 8; i++) Add<HUDTextInfo>(Add<UIArkMechWindowDeployUnit>(army.gameObject, "Unit" + i).gameObject, "TextInfo");
         Blank.Set(deployment, "armyContainer", army);
 
-        // The shop: the research tiles (one weapon blueprint; the DLC's arc scourge) and the popup that buys one.
+        // The shop: its five tabs, each a button bound to the panel it opens; the weapon research tiles (a blueprint,
+        // one that costs more than a new game's blackstone, the DLC's arc scourge), the support research tile, the
+        // troops' tree entry and the ship skill's button (each shows its name or description on hover), the canticles'
+        // tree with the canticle (hovered, its card previews it); the popup that buys a research.
         var shop = Add<UIArkMechWindowShop>(root, "WindowShop");
+        foreach (var (field, handler) in new (string, UnityEngine.Events.UnityAction)[] { ("tabWeapon", shop.OpenWeapon), ("tabSupport", shop.OpenSupport),
+                 ("tabTroops", shop.OpenTroops), ("tabShip", shop.OpenShip), ("tabCanticles", shop.OpenCanticles) })
+            Blank.Set(shop, field, Windows.Button(shop.gameObject, handler).gameObject.AddComponent<UIArkMechShopTab>());
         shop.weaponTech = Blank.Child(shop.gameObject, "WeaponTech");
         var research = Add<UIBlueprint>(shop.weaponTech, "Blueprint");
+        var costly = Add<UIBlueprint>(shop.weaponTech, "CostlyBlueprint");
+        shop.supportTech = Blank.Child(shop.gameObject, "SupportTech");
+        var support = Add<UIBlueprint>(shop.supportTech, "Blueprint");
+        shop.troopsTech = Blank.Child(shop.gameObject, "TroopsTech");
+        var troop = Add<UIStateButton>(shop.troopsTech, "Troop").gameObject.AddComponent<UIArkMechTechTreeTroop>();
+        troop.namePopup = Add<Text>(troop.gameObject, "NamePopup");
+        shop.shipTech = Blank.Child(shop.gameObject, "ShipTech");
+        var shipSkill = Add<UIArkMechShopShipSkillButton>(shop.shipTech, "ShipSkill");
+        shipSkill.popupContainer = Blank.Child(shipSkill.gameObject, "Popup").transform;
+        shipSkill.skillDescription = Add<Text>(shipSkill.popupContainer.gameObject, "Description");
+        foreach (var (button, shown) in new (Component, Component)[] { (troop, troop.namePopup), (shipSkill, shipSkill.popupContainer) })
+        {
+            var onHover = button.gameObject.AddComponent<UIStateButtonGameObjectActivationEffect>();
+            onHover.target = new List<GameObject> { shown.gameObject };
+            onHover.stateMap = new UIStateButtonGameObjectActivationEffect.Mapper { highlight = true };
+        }
+        shop.canticles = Blank.Child(shop.gameObject, "Canticles");
+        shop.canticlesTree = Add<UIArkMechShopCanticles>(shop.canticles, "CanticlesTree");
+        var canticleItems = Blank.Child(shop.canticlesTree.gameObject, "Items");
+        Blank.Set(shop.canticlesTree, "containerCanticleItemGo", canticleItems);
+        var canticleItem = Add<Mechanicus.UI.UIArkMechShopCanticleItem>(canticleItems, "Canticle");
         shop.arcScourgeItem = Blank.Child(shop.gameObject, "ArcScourge");
         var arcScourge = Add<UIBlueprint>(shop.arcScourgeItem, "Blueprint");
         var popup = Add<UIArkMechShopBlueprintPopup>(shop.gameObject, "BlueprintPopup");
@@ -226,8 +254,14 @@ public static class HubScenes
         foreach (var gauge in root.GetComponentsInChildren<UIArkMechTechpriestCustomizationGauge>(true)) gauge.prefabPlot = Plot();
         // A point of the cognition gauge is an image.
         customization.skills.cognitionGauge.prCognitionItem = Host.Prefab("CognitionItem", typeof(Image)).AddComponent<UICognitionItem>();
-        research.Blueprint = AssetLibrary.Get<MechanicusLibrary>().weaponBlueprints[0];
-        arcScourge.Blueprint = AssetLibrary.Get<MechanicusLibrary>().arcScourgeBlueprint;
+        var library = AssetLibrary.Get<MechanicusLibrary>();
+        research.Blueprint = library.weaponBlueprints[0];
+        costly.Blueprint = library.weaponBlueprints[1];
+        support.Blueprint = library.backpackBlueprints[0];
+        arcScourge.Blueprint = library.arcScourgeBlueprint;
+        troop.troopBlueprint = library.newGameTroopBlueprint[0];
+        shipSkill.shipSkill = library.newGameShipSkill[0];
+        Blank.Set(canticleItem, "canticle", library.canticleConfig.GetAllCanticles()[0]);
     }
 
     static UIArkMechNavButton NavButton(GameObject nav, UIArkMechNav.NAV_SECTOR sector)
@@ -297,7 +331,8 @@ public static class HubScenes
         var mechanicus = config.GetComponentInChildren<MechanicusLibrary>(true);
         var story = config.GetComponentInChildren<StoryLibrary>(true);
 
-        var giver = Host.Asset<Character>("Giver", c => Blank.Fill(c, null));
+        // The giver, named: the name its dialogues and its missions' detail show.
+        var giver = Host.Asset<Character>("Giver", c => { Blank.Fill(c, null); c.name = "Giver"; });
         // The first mission; the one it leads to, in a sector of its own, which unlocks once the first is done; the
         // story's last one (Lord Szaregon's), which the necron countdown that the two leave makes available (each
         // mission back to the ship raises it by its awakening level, at least 3). All in a seeded dungeon of 4 rooms.
@@ -332,13 +367,21 @@ public static class HubScenes
         // shows, the plug cost its infos show), which the library's blank fill does not reach.
         var blueprint = Host.Asset<Blueprint>("Research", b => { Blank.Fill(b, null); b.cost = 50; b.requireBlueprint = null; });
         mechanicus.weaponBlueprints.Add(blueprint);
-        foreach (var b in new[] { blueprint, mechanicus.arcScourgeBlueprint })
+        // The shop's other research: a second weapon, which costs more than a new game's blackstone (300; its quality
+        // the highest, so a random weapon reward takes the first before it), and a support item (a backpack's).
+        var costly = Host.Asset<Blueprint>("CostlyResearch", b => { Blank.Fill(b, null); b.cost = 400; b.quality = 1; b.requireBlueprint = null; });
+        mechanicus.weaponBlueprints.Add(costly);
+        var support = Host.Asset<Blueprint>("SupportResearch", b => { Blank.Fill(b, null); b.cost = 50; b.requireBlueprint = null; });
+        mechanicus.backpackBlueprints.Add(support);
+        foreach (var b in new[] { blueprint, costly, support, mechanicus.arcScourgeBlueprint })
         {
             Blank.Set(b.GetEquipment(), "modelCustomize", new EquipmentBehaviourModelCustomizeTechpriest());
             Blank.Fill(b.GetEquipment(), null);
         }
-        // The research item is a weapon for the right hand, where the shop's model previews it.
-        ((List<SLOT>)Blank.Get(blueprint.GetEquipment().Get<EquipmentBehaviourModelCustomizeTechpriest>(), "availableSlots")).Add(SLOT.WEAPON_RIGHT);
+        // The research items go in the slots where the shop's model previews them: a weapon in the right hand, the
+        // support item on the first backpack.
+        foreach (var (b, slot) in new[] { (blueprint, SLOT.WEAPON_RIGHT), (costly, SLOT.WEAPON_RIGHT), (support, SLOT.BACKPACK_1) })
+            ((List<SLOT>)Blank.Get(b.GetEquipment().Get<EquipmentBehaviourModelCustomizeTechpriest>(), "availableSlots")).Add(slot);
 
         // The plot an energy gauge draws one of per point: a dot with its image; a skill's button.
         var ui = config.GetComponentInChildren<UILibrary>(true);
@@ -354,19 +397,28 @@ public static class HubScenes
         Blank.Fill(life, null);
         ui.prefabHudEntityLife = life;
 
-        // The techpriest model: a prefab with an Animator, each slot and backpack under its own SLOT, none with items.
+        // The techpriest model: a prefab with an Animator, each slot and backpack under its own SLOT.
         var model = Host.Prefab("TechpriestModel", typeof(Animator)).AddComponent<CustomizationTechpriestModel>();
         Blank.Fill(model, null);
         foreach (var (field, slot) in new[] { ("head", SLOT.HEAD), ("arm", SLOT.ARMS), ("torso", SLOT.TORSO), ("leg", SLOT.LEGS), ("tentacleLeft", SLOT.TENTACLE_LEFT),
                                              ("tentacleRight", SLOT.TENTACLE_RIGHT), ("weaponLeft", SLOT.WEAPON_LEFT), ("weaponRight", SLOT.WEAPON_RIGHT), ("hands", SLOT.HANDS) })
-            ((CustomizationTechpriestModelSlot)Blank.Get(model, field)).slot = slot;
-        // Its right hand holds the one item a weapon shows in (the default), with no props to draw.
-        var hand = new CustomizationTechpriestModelSlotItem();
-        Blank.Fill(hand, null);
-        ((IList)Blank.Get(Blank.Get(model, "weaponRight"), "items")).Add(hand);
+        {
+            var modelSlot = (CustomizationTechpriestModelSlot)Blank.Get(model, field);
+            modelSlot.slot = slot;
+            // It holds the one item its equipment shows in (the default), with no props to draw: a weapon shows in the
+            // right hand's, and the shop's preview resets every slot to its own.
+            var item = new CustomizationTechpriestModelSlotItem();
+            Blank.Fill(item, null);
+            ((IList)Blank.Get(modelSlot, "items")).Add(item);
+        }
         var backpack = Blank.Get(model, "backpack");
         foreach (var (field, slot) in new[] { ("backpack1", SLOT.BACKPACK_1), ("backpack2", SLOT.BACKPACK_2), ("backpack3", SLOT.BACKPACK_3) })
             ((CustomizationTechpriestModelBackpackItem)Blank.Get(backpack, field)).backpackNumber = slot;
+        // The first backpack holds its slot's equipment (where a support item shows), on a point of the model (as the
+        // editor caches it).
+        var backpackSlot = new CustomizationTechpriestModelBackpackItemSlot { slot = SLOT.BACKPACK_1 };
+        Blank.Set(backpackSlot, "containerSlot", Blank.Child(model.gameObject, "Backpack1"));
+        ((IList)Blank.Get(Blank.Get(backpack, "backpack1"), "slots")).Add(backpackSlot);
         ((IDictionary)Blank.Get(mechanicus.customizationTechpriest, "templates"))[CustomizationTechpriest.MODEL.NORMAL] = model;
 
         foreach (var dialog in new[] { story.arkMech01Intro, story.arkMech02Intro })

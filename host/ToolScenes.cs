@@ -56,7 +56,7 @@ public static class ToolScenes
 
     /// <summary>
     /// PropsViewer with its screenshot renderer, three blank props in two categories, two rendering cameras under
-    /// the object named CameraContainer, and its UI: labels, zoom and camera height sliders, a button a handler.
+    /// the object named CameraContainer, and its UI: labels, zoom and camera height sliders and input fields, a button a handler.
     /// </summary>
     static void PropsViewer()
     {
@@ -73,6 +73,9 @@ public static class ToolScenes
         viewer.sliderZoom.onValueChanged.AddListener(value => viewer.OnValueChangeZoom());
         viewer.sliderCameraHeight.maxValue = 20;
         viewer.sliderCameraHeight.onValueChanged.AddListener(value => viewer.OnValueChangeCameraHeight());
+        // The zoom and camera height typed in their fields.
+        viewer.inputFieldZoom.onEndEdit.AddListener(viewer.OnEndEditZoom);
+        viewer.inputFieldCameraHeight.onEndEdit.AddListener(viewer.OnEndEditCameraHeight);
         foreach (var handler in typeof(Viewer).GetMethods().Where(m => m.Name.StartsWith("OnClickBtn")))
             Blank.Child(ui, handler.Name.Substring("OnClickBtn".Length)).AddComponent<Button>().onClick.AddListener(() => handler.Invoke(viewer, null));
     }

@@ -73,6 +73,10 @@ public class HubTests
         var info = window.deploymentWindow.GetComponentInChildren<UIArkMechEntityInfo>();
         Assert.Equal(techpriest.Data.GetName(), info.name.text);
         Click(techpriest);
+        // Deployed, it heads the army bar, whose unit shows its name on hover.
+        var unit = window.deploymentWindow.GetComponentInChildren<UIArkMechWindowDeployUnit>();
+        Game.Hover(unit);
+        Assert.Equal(techpriest.Data.GetName(), ((TMPro.TextMeshProUGUI)Blank.Get(unit.GetComponentInChildren<Mechanicus.Dungeon.HUD.HUDTextInfo>(), "line1")).text);
         Click((Component)Blank.Get(window.deploymentWindow, "deployButton"));
         Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("Exploration").isLoaded));
     }
@@ -106,22 +110,73 @@ public class HubTests
         Game.Steps(10);
         Assert.True(tile.Blueprint.IsUnlocked());
         Assert.Equal(owned - tile.Blueprint.cost, Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.ResourceDataOwned);
-        // The bought item's tile shows its infos.
+        // The bought item's tile shows its infos while hovered (the shop's model previews it), and hides them after.
         Game.Hover(tile);
-        Assert.True(tile.GetComponentInChildren<Mechanicus.ArkMechanicus.UIEquipmentInfos>().gameObject.activeInHierarchy);
+        var infos = tile.GetComponentInChildren<Mechanicus.ArkMechanicus.UIEquipmentInfos>();
+        Assert.True(infos.gameObject.activeInHierarchy);
+        Unhover(tile);
+        Assert.False(infos.gameObject.activeInHierarchy);
         Assert.False(shop.arcScourgeItem.activeSelf);
         Assert.False(shop.arcScourgeItem.GetComponentInChildren<UIBlueprint>(true).Blueprint.IsUnlocked());
+        Game.NothingThrown();
+    }
+
+    /// <summary>The pointer leaves the object, as a mouse moving off it does.</summary>
+    static void Unhover(Component c)
+    {
+        foreach (var h in c.GetComponents<UnityEngine.EventSystems.IPointerExitHandler>()) h.OnPointerExit(new UnityEngine.EventSystems.PointerEventData(null));
+    }
+
+    [Fact]
+    public void Each_shop_tab_shows_its_panel_whose_entries_show_their_info_on_hover()
+    {
+        ToHub();
+        Click(((UIArkMechNav)Blank.Get(UIArkMechanicus.instance, "refUiNav")).btnShop);
+        Game.Steps(60);
+        var shop = UIArkMechanicus.GetWindow<UIArkMechWindowShop>();
+        // Each tab shows its panel alone and is the one focused; the weapon's last, as the window opened.
+        var panels = new[] { shop.weaponTech, shop.supportTech, shop.troopsTech, shop.shipTech, shop.canticles };
+        foreach (var (handler, panel) in new[] { "OpenSupport", "OpenTroops", "OpenShip", "OpenCanticles", "OpenWeapon" }.Zip(panels.Skip(1).Append(panels[0])))
+        {
+            var tab = Button(shop, handler);
+            Click(tab);
+            Game.Steps(10);
+            Assert.Equal(new[] { panel }, panels.Where(p => p.activeSelf));
+            Assert.Equal(new[] { tab.GetComponent<UIArkMechShopTab>() }, shop.GetComponentsInChildren<UIArkMechShopTab>().Where(t => t.iconSelected.gameObject.activeSelf));
+        }
+        // The troop's entry shows its name, the ship skill's button its description.
+        Click(Button(shop, "OpenTroops"));
+        var troop = shop.troopsTech.GetComponentInChildren<UIArkMechTechTreeTroop>();
+        Game.Hover(troop);
+        Assert.True(troop.namePopup.gameObject.activeSelf);
+        Assert.StartsWith(troop.troopBlueprint.troop.unitName, troop.namePopup.text);
+        Click(Button(shop, "OpenShip"));
+        var ship = shop.shipTech.GetComponentInChildren<UIArkMechShopShipSkillButton>();
+        Game.Hover(ship);
+        Assert.True(ship.popupContainer.gameObject.activeSelf);
+        Assert.Equal(ship.shipSkill.GetDescription(), ship.skillDescription.text);
+        // The canticle hovered: its card previews it; off, the card hides.
+        Click(Button(shop, "OpenCanticles"));
+        var canticle = shop.canticles.GetComponentInChildren<Mechanicus.UI.UIArkMechShopCanticleItem>();
+        Game.Hover(canticle);
+        var card = shop.canticles.GetComponentInChildren<Mechanicus.UI.UICanticleCard>();
+        Assert.Same(Blank.Get(canticle, "canticle"), card.GetCanticle());
+        Unhover(canticle);
+        Assert.False(card.gameObject.activeSelf);
         Game.NothingThrown();
     }
 
     [Fact]
     public void A_research_item_costing_more_than_the_blackstone_owned_is_not_bought()
     {
-        ToHub(played: () => Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.ResourceDataOwned = 10);
+        ToHub();
         Click(((UIArkMechNav)Blank.Get(UIArkMechanicus.instance, "refUiNav")).btnShop);
         Game.Steps(60);
         var shop = UIArkMechanicus.GetWindow<UIArkMechWindowShop>();
-        var tile = shop.weaponTech.GetComponentInChildren<UIBlueprint>();
+        // The second weapon research costs more than a new game's blackstone.
+        var tile = shop.weaponTech.GetComponentsInChildren<UIBlueprint>()[1];
+        var owned = Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.ResourceDataOwned;
+        Assert.True(tile.Blueprint.cost > owned);
         Game.Hover(tile);
         Click(tile);
         Game.Steps(10);
@@ -131,7 +186,7 @@ public class HubTests
         Click(popup.buttonBuy);
         Game.Steps(10);
         Assert.False(tile.Blueprint.IsUnlocked());
-        Assert.Equal(10, Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.ResourceDataOwned);
+        Assert.Equal(owned, Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.ResourceDataOwned);
         Game.NothingThrown();
     }
 
@@ -215,6 +270,8 @@ public class HubTests
         var story = UIArkMechanicus.storyManager.GetComponentInChildren<StoryManager>();
         var library = ZenveVik.AssetLibrary.AssetLibrary.Get<Mechanicus.Data.Libraries.StoryLibrary>();
         Assert.Equal(library.arkMech01Intro.messages[0].text, ReadAndContinue(story));
+        // Its speaker, the giver, is named.
+        Assert.Equal("GIVER", ((UIStoryMessage)Blank.Get(story, "uiStoryMessage")).nameComponent.text);
 
         var sector = UIArkMechanicusWindow.GetWindow<UIWindowSector>();
         Assert.True(Game.StepUntil(() => sector.gameObject.activeSelf));

@@ -49,6 +49,10 @@ public class ToolTests
         Game.Steps(1);
         Assert.Equal("PR_00_Pillar (2 / 2)", viewer.labelVariants.text);
         Assert.Equal(new[] { "PR_00_Pillar(Clone)" }, viewer.transform.Cast<Transform>().Select(t => t.name));
+        // A zoom typed in its field: the rendering cameras stand that far back.
+        viewer.inputFieldZoom.text = "40";
+        viewer.inputFieldZoom.onEndEdit.Invoke(viewer.inputFieldZoom.text);
+        Assert.All(viewer.renderingCameras, c => Assert.Equal(new Vector3(0, 0, -40), c.transform.localPosition));
 
         var approval = Path.GetFullPath(Path.Combine(Application.dataPath, "..", "PropsApproval"));
         if (Directory.Exists(approval)) Directory.Delete(approval, true);

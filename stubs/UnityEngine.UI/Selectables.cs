@@ -99,7 +99,15 @@ namespace UnityEngine.UI
         public virtual void CalculateLayoutInputVertical() { }
     }
 
+    /// <summary>A text field: its text, and the event a finished edit raises with it (a scene binds its handler there).</summary>
     public class InputField : Selectable
     {
+        [Serializable] public class SubmitEvent : UnityEvent<string> { }
+
+        [SerializeField] string m_Text = "";
+
+        public SubmitEvent onEndEdit = new SubmitEvent();
+
+        public string text { get => m_Text; set => m_Text = value ?? ""; }
     }
 }
