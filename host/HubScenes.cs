@@ -69,8 +69,9 @@ public static class HubScenes
     }
 
     /// <summary>
-    /// UIArkMechanicus with its sector windows (the mission window with its giver button and deployment window; the shop;
-    /// the team window with its colour window; the customization window with its rename, skill tree and skill info),
+    /// UIArkMechanicus with its sector windows (the mission window with its giver button, mission switcher and deployment
+    /// window; the shop with its five tabs and their panels; the team window with its colour window; the customization
+    /// window with its rename, skill tree and skill info),
     /// its nav under the HUD (a pause button beside it), story manager, tutorial launcher, camera, resources, techpriest
     /// bar and awakening gauge; the tutorial story pop-up; UIArkMechanicusWindow with its window manager's windows. Each
     /// button a hub job presses is bound once to the handler it is named for.
@@ -247,6 +248,8 @@ public static class HubScenes
         // detail's button opens the deployment (its missionSelectButton is the switcher's entry template, which
         // selects a mission), the deployment's button deploys.
         Windows.Button(missionWindow.missionWindow.gameObject, missionWindow.OpenDeploymentWindow);
+        // The switcher's entry template shows its mission's name.
+        Add<TMPro.TextMeshProUGUI>(((Component)Blank.Get(missionWindow.missionWindow, "missionSelectButton")).gameObject, "Label");
         deployButton.Button.onClick.AddListener(deployment.Deploy);
         // A blueprint tile shows the blueprint its window hands it, none before; the shop's tiles show theirs.
         foreach (var tile in popupsRoot.GetComponentsInChildren<UIBlueprint>(true).Concat(root.GetComponentsInChildren<UIBlueprint>(true))
@@ -320,9 +323,10 @@ public static class HubScenes
     }
 
     /// <summary>
-    /// The plainest hub data, in the libraries the Config scene holds: one character's missions (the first, in EKROPIS,
-    /// the one it leads to, the story's last; one sector config per tileset); a canticle to unlock; the XP table;
-    /// the new-game techpriest's skills, its skill tree and model; a research item to buy; one message in each hub
+    /// The plainest hub data, in the libraries the Config scene holds: one named character's missions (the first, in
+    /// EKROPIS, a second offered beside it, the one the first leads to, the story's last; one sector config per tileset);
+    /// a canticle to unlock; the XP table; the new-game techpriest's skills, its skill tree and model; research to buy
+    /// (two weapons, one costing more than a new game's blackstone, and a support item); one message in each hub
     /// tutorial dialogue. Beside them the Config scene's TimeManager.
     /// </summary>
     public static void Data(GameObject config)
@@ -344,7 +348,9 @@ public static class HubScenes
         last.necronAwakeningRequirement = 6;
         story.scaevolaMissions = new List<Mission> { next };
         story.videxMissions = new List<Mission> { mission };
-        foreach (var m in new[] { mission, next, last }) ((IList)Blank.Get(missions.missions, "missions")).Add(m);
+        // A second mission offered from the start beside the first (in its sector), so the giver's switcher shows both.
+        var other = Mission("Mission3", giver, mission.tileset);
+        foreach (var m in new[] { mission, next, last, other }) ((IList)Blank.Get(missions.missions, "missions")).Add(m);
         // One sector config per tileset.
         mechanicus.ekropisSector.sector = mission.tileset;
         ((IList)Blank.Get(mechanicus, "sectorConfigs")).Add(mechanicus.ekropisSector);

@@ -34,10 +34,10 @@ public class DungeonTests
         return mission;
     }
 
-    /// <summary>The hub's launch of the mission its giver offers; steps until exploration is idle.</summary>
-    static Mission Launch()
+    /// <summary>The hub's launch of the mission its giver offers (or of the one of that name); steps until exploration is idle.</summary>
+    static Mission Launch(string mission = null)
     {
-        HubTests.Launch();
+        HubTests.Launch(mission);
         var loading = (GameObject)Blank.Get(UILoading.Instance, "container");
         Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploIdle && InputManager.GetAllContexts()[0] is InputContextExploIdle && !loading.activeSelf), "exploration idle not reached");
         return SaveManager.Get().dataArk.currentDeployment.Mission;
@@ -242,14 +242,14 @@ public class DungeonTests
         BackInHub();
         // Each mission back to the ship raises the necron countdown by its awakening level (3 here).
         Assert.Equal(3, SaveManager.Get().dataArk.story.OverallNecronCountdown);
-        Assert.Equal("Mission2", Launch().name);
+        Assert.Equal("Mission2", Launch("Mission2").name);
         Game.Click((Component)Blank.Get(Pause(), "btnBackShip"));
         Game.Steps(30);
         Game.Click(UIManager.windowManager.GetWindow<UIWindowWarning>().transform.Find("BtnValidate"));
         BackInHub();
         // The last mission's requirement reached.
         Assert.Equal(6, SaveManager.Get().dataArk.story.OverallNecronCountdown);
-        Assert.Equal(AssetLibrary.Get<StoryLibrary>().lordSzaregonMission, Launch());
+        Assert.Equal(AssetLibrary.Get<StoryLibrary>().lordSzaregonMission, Launch("LordSzaregon"));
         WinMission();
         // Only the first mission was won: Videx's ending, not Scaevola's (whose mission is the second).
         Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("Ending_Illustration_Videx_Victorious").isLoaded), "no ending");

@@ -57,15 +57,22 @@ public class HubTests
     }
 
     /// <summary>
-    /// In the hub: the giver's mission chosen (its detail opens), the deployment opened, the first techpriest hovered
-    /// (its info shows) and deployed; the launch.
+    /// In the hub: the giver's missions shown (its detail opens on the first, or on the one of that name chosen in its
+    /// switcher), the deployment opened, the first techpriest hovered (its info shows) and deployed; the launch.
     /// </summary>
-    internal static void Launch()
+    internal static void Launch(string mission = null)
     {
         var window = UIArkMechanicus.GetWindow<UIArkMechWindowMission>();
         Click(window.GetComponentInChildren<UIArkMechMissionGiverButton>());
         Game.Steps(30);
         Assert.Equal(UIPanel.STATE.OPEN, window.missionWindow.state);
+        if (mission != null)
+        {
+            var switcher = (UIPrefabContainer)Blank.Get(window.missionWindow, "missionListContainer");
+            Click(switcher.GetComponentsInChildren<UIStateButton>().Single(b => b.GetComponentInChildren<TMPro.TextMeshProUGUI>().text == mission));
+            Game.Steps(30);
+            Assert.Equal(mission, window.missionWindow.currentMissionData.mission.name);
+        }
         Click(window.missionWindow.transform.Find("OpenDeploymentWindow"));
         Game.Steps(30);
         var techpriest = window.deploymentWindow.GetComponentsInChildren<UIArkMechDeployTechpriest>().First(t => t.Data != null);
@@ -82,12 +89,12 @@ public class HubTests
     }
 
     [Fact]
-    public void The_chosen_mission_deploys_the_techpriest_and_launches_the_dungeon()
+    public void The_second_mission_chosen_in_the_givers_switcher_deploys_the_techpriest_and_launches_the_dungeon()
     {
         ToHub();
-        Launch();
+        Launch("Mission3");
         var deployment = SaveManager.Get().dataArk.currentDeployment;
-        Assert.Equal(ZenveVik.AssetLibrary.AssetLibrary.Get<Mechanicus.Data.Libraries.MissionLibrary>().missions.GetFirstMission(), deployment.Mission);
+        Assert.Equal("Mission3", deployment.Mission.name);
         Assert.Equal(SaveManager.Get().dataArk.team.techpriestsData[0], deployment.Troops.Single());
         Game.NothingThrown();
     }
@@ -302,7 +309,7 @@ public class HubTests
         Click(Button(reward, "Validate"));
         Assert.True(Game.StepUntil(() => !reward.gameObject.activeSelf));
         Assert.Equal(mission, story.GetMissionsDone().Single().mission);
-        Assert.Equal("Mission2", story.GetPendingMissions().Single().mission.name);
+        Assert.Equal(new[] { "Mission3", "Mission2" }, story.GetPendingMissions().Select(m => m.mission.name));
 
         var canticle = UIArkMechanicusWindow.GetWindow<UIWindowCanticleUnlock>();
         Assert.True(Game.StepUntil(() => canticle.gameObject.activeSelf));
