@@ -74,9 +74,12 @@ public static class BattleScenes
         }
         Blank.Set(hud.AddComponent<HUDManager>(), "uiHuds", canvasHuds);
         // The noosphere's particles, under the camera.
-        Blank.Child(((Engine3D)Blank.Get(manager, "refEngine3D")).containerCamera.gameObject, "NoosphereParticles").AddComponent<UINoosphereParticles>();
-        // The battle's camera (its engine's, looking down on the room) has a close-up 10 units away, closer than its zoom.
-        Blank.Set(((Engine3D)Blank.Get(manager, "refEngine3D")).containerCamera, "zoomCinematic", -10f);
+        var camera = ((Engine3D)Blank.Get(manager, "refEngine3D")).containerCamera;
+        Blank.Child(camera.gameObject, "NoosphereParticles").AddComponent<UINoosphereParticles>();
+        // The battle's camera (its engine's, looking down on the room) has a close-up 10 units away, closer than its zoom,
+        // with a narrower view of 40 degrees (a camera seeing nothing, 0 degrees, finds no point under the pointer).
+        Blank.Set(camera, "zoomCinematic", -10f);
+        Blank.Set(camera, "zoomMaxFoV", 40f);
     }
 
     /// <summary>A HUD element under that object, its fields blank.</summary>

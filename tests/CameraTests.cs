@@ -65,4 +65,33 @@ public class CameraTests
         Assert.Equal(zoom, Zoom(camera), 3);
         Game.NothingThrown();
     }
+
+    [Fact]
+    public void A_left_drag_at_the_battle_cameras_close_up_moves_the_camera_as_the_pointer_drags_the_floor()
+    {
+        BattleTests.ToTechpriestTurn();
+        var camera = BattleManager.engine3D.containerCamera;
+        // Wheeled in past its zoom's end, to its close-up.
+        for (int i = 0; i < 8; i++) Wheel(1);
+        Assert.Equal(camera.GetZoomCinematic(), Zoom(camera), 3);
+        // The floor under the pointer follows it: the camera moves by the floor from the end point to the start point.
+        Vector2 from = new Vector2(1280, 720), to = new Vector2(768, 864);
+        var drag = camera.ScreenToWorldPointFloor(from) - camera.ScreenToWorldPointFloor(to);
+        var start = camera.transform.position;
+        Host.SetMousePosition(from);
+        Game.Steps(3);
+        Host.SetMouseButton(0, true);
+        Game.Steps(1);
+        for (int i = 1; i <= 10; i++)
+        {
+            Host.SetMousePosition(from + (to - from) * (i / 10f));
+            Game.Steps(1);
+        }
+        Host.SetMouseButton(0, false);
+        Game.Steps(60);
+        var moved = camera.transform.position - start;
+        // Up to the room's bounds, that stop it at their south edge; it glides on a little after the release.
+        Assert.True(Vector3.Angle(moved, drag) < 30 && moved.x >= drag.x, $"moved {moved}, the drag {drag}");
+        Game.NothingThrown();
+    }
 }
