@@ -207,20 +207,19 @@ public static class BattleScenes
             Blank.Set(e, "machineSpirit", null);
             Blank.Set(e, "modelCustomize", null);
             var shot = Shot("GammaPistolShot", SkillBehaviourTag.TAG.BASE_ATTACK, new ActionNodeTechpriestAttackGammaPistol(), 4);
-            // An action, that the skill bar shows.
-            ((List<SkillBehaviourType.TYPE>)Blank.Get(Blank.Get(shot, "type"), "types")).Add(SkillBehaviourType.TYPE.ACTION);
-            // The player prepares it (picks its target) before it executes.
-            Blank.Set(Blank.Get(shot, "task"), "prepare", new TaskSkillGammaPistolPrepare());
+            Action(shot, new TaskSkillGammaPistolPrepare());
             ((List<Skill>)Blank.Get(Blank.Get(e, "skills"), "skills")).Add(shot);
         });
         // In its right hand an axe, whose swing, on a hostile unit next to it for 1 health, is its opportunity attack on an
-        // enemy that walks past it; its other skills make none.
+        // enemy that walks past it; its other skills make none. The player picks the swing too (the skill bar's melee slot)
+        // and prepares it as the game's axes are prepared.
         var axe = Host.Asset<Equipment>("Axe", e =>
         {
             Blank.Fill(e, null);
             Blank.Set(e, "machineSpirit", null);
             Blank.Set(e, "modelCustomize", null);
             var swing = Attack("AxeSwing", SkillBehaviourTag.TAG.BASE_ATTACK, SkillBehaviourType.TYPE.ATTACK_MELEE, new ActionNodeTechpriestAttackAxeLvl1(), 1, 1.5f);
+            Action(swing, new TaskSkillPowerAxePrepare());
             Blank.Set(swing, "opportunityAttack", new SkillBehaviourOpportunityAttack());
             ((List<Skill>)Blank.Get(Blank.Get(e, "skills"), "skills")).Add(swing);
         });
@@ -230,6 +229,13 @@ public static class BattleScenes
         equipments[Mechanicus.Data.Customizations.SLOT.WEAPON_RIGHT] = axe;
         foreach (var skill in ((List<Skill>)Blank.Get(techpriest, "skills")).Append((Skill)Blank.Get(techpriest, "skillMove")))
             Blank.Set(skill, "opportunityAttack", null);
+    }
+
+    /// <summary>An action, that the skill bar shows, and that the player prepares (picks its target) before it executes.</summary>
+    static void Action(Skill skill, object prepare)
+    {
+        ((List<SkillBehaviourType.TYPE>)Blank.Get(Blank.Get(skill, "type"), "types")).Add(SkillBehaviourType.TYPE.ACTION);
+        Blank.Set(Blank.Get(skill, "task"), "prepare", prepare);
     }
 
     static NecronWarrior Enemy(DungeonLibrary library)
@@ -287,6 +293,8 @@ public static class BattleScenes
         Blank.Fill(skill, null);
         Blank.Set(skill, "opportunityAttack", null);
         ((SkillBehaviourInfo)Blank.Get(skill, "info")).info = new SkillInfoDefault();
+        // Its info shows in the skill tooltip's default panel.
+        ((SkillBehaviourInfoDisplay)Blank.Get(skill, "infoDisplay")).customSkillInfo = null;
         Blank.Set(Blank.Get(skill, "tag"), "tags", new List<SkillBehaviourTag.TAG> { tag });
         return skill;
     }

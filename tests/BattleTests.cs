@@ -145,15 +145,26 @@ public class BattleTests
     static int Health(INodeControllable unit) => ((INodeDestroyable)unit).GetLife().Get(EntityLife.TYPE.HEALTH);
 
     [Fact]
-    public void The_warrior_walking_past_the_techpriest_takes_the_swing_of_its_axe()
+    public void The_axes_swing_is_refused_out_of_reach_hits_the_warrior_walking_past_the_techpriest_and_next_to_it()
     {
         ToTechpriestTurn();
         var warrior = Unit<NodeNecronWarrior>();
+        var techpriest = Unit<NodeTechpriest>();
         // South of the wall, hidden from the warrior, which comes through the gap and along the wall to see it.
-        Move(Unit<NodeTechpriest>(), 0.5f, -0.5f);
+        Move(techpriest, 0.5f, -0.5f);
         Press<UIBtnDelay>();
         // On the tile next to it the axe's swing, the techpriest's opportunity attack, takes 1 health.
         Assert.True(Game.StepUntil(() => Health(warrior) == 3, 2400), "no opportunity attack");
+        ContinueAwakening();
+        Assert.True(Game.StepUntil(() => BattleManager.TurnManager.GetTurnNumber() == 2 && TechpriestPlays(), 2400), "the second round did not begin");
+        // The warrior stopped two tiles west, in sight but out of the swing's reach; a step towards it brings it next to it.
+        Assert.True(warrior.GridNode.Position == new Vector3(-1.5f, -0.5f, -0.5f));
+        AimAxe();
+        Refused<TaskSkillPowerAxePrepare>(warrior);
+        Move(techpriest, -0.5f, -0.5f);
+        AimAxe();
+        ClickTile(-1.5f, -0.5f);
+        Assert.True(Game.StepUntil(() => Health(warrior) == 2), "the swing did not hit");
         Game.NothingThrown();
     }
 
@@ -196,12 +207,31 @@ public class BattleTests
     }
 
     /// <summary>Key 2 picks the skill of the skill bar's left weapon slot, the gamma pistol's shot; waits until it asks for a target.</summary>
-    static void AimPistol()
+    static void AimPistol() => Aim<TaskSkillGammaPistolPrepare>(KeyCode.Alpha2);
+
+    /// <summary>Key 1 picks the skill of the skill bar's melee slot, the axe's swing; waits until it asks for a target.</summary>
+    static void AimAxe() => Aim<TaskSkillPowerAxePrepare>(KeyCode.Alpha1);
+
+    static void Aim<T>(KeyCode key) where T : class, ITaskSub
     {
-        Host.SetKey(KeyCode.Alpha2, true);
+        Host.SetKey(key, true);
         Game.Steps(1);
-        Host.SetKey(KeyCode.Alpha2, false);
-        Assert.True(Game.StepUntil(() => InputManager.GetAllContexts()[0] is InputContextControlSkill && BlackboxManager.GetSubTask<TaskSkillGammaPistolPrepare>(false) != null, 900), "the shot was not picked");
+        Host.SetKey(key, false);
+        Assert.True(Game.StepUntil(() => InputManager.GetAllContexts()[0] is InputContextControlSkill && BlackboxManager.GetSubTask<T>(false) != null, 900), "the skill was not picked");
+    }
+
+    /// <summary>The skill aimed at the warrior (a click on its tile) does nothing: it keeps its health and the skill its aim; the right button puts it away.</summary>
+    static void Refused<T>(INodeControllable warrior) where T : class, ITaskSub
+    {
+        var health = Health(warrior);
+        ClickTile(warrior.GridNode.Position.x, warrior.GridNode.Position.z);
+        Game.Steps(60);
+        Assert.Equal(health, Health(warrior));
+        Assert.NotNull(BlackboxManager.GetSubTask<T>(false));
+        Host.SetMouseButton(1, true);
+        Game.Steps(1);
+        Host.SetMouseButton(1, false);
+        Game.Steps(30);
     }
 
     [Fact]
@@ -209,17 +239,13 @@ public class BattleTests
     {
         ToTechpriestTurn();
         var warrior = Unit<NodeNecronWarrior>();
+        // The pointer on the pistol in the skill bar shows its shot in the skill tooltip.
+        Game.Hover(UIManager.GetUI<UISkillsDungeon>().weaponRangeLeft.GetComponentInChildren<UIBtnEquipmentWeapon>());
+        Assert.True(Game.StepUntil(() => UIManager.GetUI<UISkillInfoContainer>().GetComponentInChildren<UISkillInfoBase>() != null), "no skill tooltip");
         AimPistol();
-        // From the deployment the wall hides the warrior: the shot has no target, the click on it does nothing.
-        ClickTile(2.5f, 3.5f);
-        Game.Steps(60);
-        Assert.Equal(4, Health(warrior));
-        Assert.NotNull(BlackboxManager.GetSubTask<TaskSkillGammaPistolPrepare>(false));
-        // The right button puts the shot away; the turn ends, the warrior comes round the wall and shoots.
-        Host.SetMouseButton(1, true);
-        Game.Steps(1);
-        Host.SetMouseButton(1, false);
-        Game.Steps(30);
+        // From the deployment the wall hides the warrior: the shot has no target. The turn ends, the warrior comes round
+        // the wall and shoots.
+        Refused<TaskSkillGammaPistolPrepare>(warrior);
         Press<UIBtnEndTurn>();
         ContinueAwakening();
         Assert.True(Game.StepUntil(() => BattleManager.TurnManager.GetTurnNumber() == 2 && TechpriestPlays(), 2400), "the second round did not begin");
