@@ -126,9 +126,16 @@ public static class BattleScenes
             foreach (var c in button.GetComponents<MonoBehaviour>()) Blank.Fill(c, button);
         }
         // The turn order's entries stand beside its panel, not in it: hiding the panel cleans them, and an entry looks up
-        // its tooltip while it shows its state.
+        // its tooltip while it shows its state. After the current unit's entry, three more: the battle's two units take the
+        // rest of the round, its end (the necrons' activity) and the next round's first.
         var turns = dungeonUI.GetComponentInChildren<UITurnEntities>(true);
         foreach (var entry in turns.GetComponentsInChildren<UITurnEntityInfo>(true)) entry.transform.SetParent(turns.transform.parent, false);
+        for (int i = 0; i < 3; i++)
+        {
+            var entry = Blank.Child(turns.transform.parent.gameObject, "TurnEntity" + i).AddComponent<UITurnEntityInfo>();
+            Blank.Fill(entry, entry.gameObject);
+            ((List<UITurnEntityInfo>)Blank.Get(turns, "turnEntities")).Add(entry);
+        }
         // The skill tooltip's panel.
         var tooltip = (GameObject)Blank.Get(dungeonUI.GetComponentInChildren<UISkillInfoContainer>(true), "prefabSkillInfo");
         Blank.Fill(tooltip.AddComponent<UISkillInfoBase>(), tooltip);
@@ -261,6 +268,8 @@ public static class BattleScenes
         {
             d.prefabEntity = prefab;
             d.unitName = "NecronWarrior";
+            // Its portrait, a blank one, that the turn order shows.
+            d.sprAvatar = Sprite.Create(new Texture2D(1, 1) { name = "NecronWarrior" }, new Rect(0, 0, 1, 1), Vector2.zero);
             d.life = new EntityLife(4, 0, 0);
             d.damage = 1;
             d.initiative = -20;

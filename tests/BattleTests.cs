@@ -92,6 +92,12 @@ public class BattleTests
 
         StartBattle();
         Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskINodeControllableControlMe), "the techpriest's turn did not begin");
+        // The turn order shows the techpriest's portrait, then the warrior's (lower initiative), the round's end (the
+        // necrons' activity) and the techpriest's again.
+        var entries = UIManager.GetUI<UITurnEntities>().transform.parent.GetComponentsInChildren<UITurnEntityInfo>();
+        var portraits = entries.Select(e => e.GetComponentsInChildren<UnityEngine.UI.Image>().SingleOrDefault(i => i.name.StartsWith("imgPortrait"))?.sprite);
+        var avatars = new[] { Unit<NodeTechpriest>(), Unit<NodeNecronWarrior>(), null, Unit<NodeTechpriest>() }.Select(u => u?.GetAvatarNormal());
+        Assert.Equal(avatars, portraits);
         Game.NothingThrown();
     }
 
