@@ -226,7 +226,10 @@ public class BattleTests
         Assert.True(Game.StepUntil(() => InputManager.GetAllContexts()[0] is InputContextControlSkill && BlackboxManager.GetSubTask<T>(false) != null, 900), "the skill was not picked");
     }
 
-    /// <summary>The skill aimed at the warrior (a click on its tile) does nothing: it keeps its health and the skill its aim; the right button puts it away.</summary>
+    /// <summary>
+    /// The skill aimed at the warrior (a click on its tile) does nothing: the warrior keeps its health, the skill its aim;
+    /// then the right button puts the skill away.
+    /// </summary>
     static void Refused<T>(INodeControllable warrior) where T : class, ITaskSub
     {
         var health = Health(warrior);
