@@ -74,9 +74,12 @@ public static class BattleScenes
         }
         Blank.Set(hud.AddComponent<HUDManager>(), "uiHuds", canvasHuds);
         // The noosphere's particles, under the camera.
-        Blank.Child(((Engine3D)Blank.Get(manager, "refEngine3D")).containerCamera.gameObject, "NoosphereParticles").AddComponent<UINoosphereParticles>();
-        // The battle's camera (its engine's, looking down on the room) has a close-up 10 units away, closer than its zoom.
-        Blank.Set(((Engine3D)Blank.Get(manager, "refEngine3D")).containerCamera, "zoomCinematic", -10f);
+        var camera = ((Engine3D)Blank.Get(manager, "refEngine3D")).containerCamera;
+        Blank.Child(camera.gameObject, "NoosphereParticles").AddComponent<UINoosphereParticles>();
+        // The battle's camera (its engine's, looking down on the room) has a close-up 10 units away, closer than its zoom,
+        // with a narrower view of 40 degrees (a camera seeing nothing, 0 degrees, finds no point under the pointer).
+        Blank.Set(camera, "zoomCinematic", -10f);
+        Blank.Set(camera, "zoomMaxFoV", 40f);
     }
 
     /// <summary>A HUD element under that object, its fields blank.</summary>
@@ -123,9 +126,16 @@ public static class BattleScenes
             foreach (var c in button.GetComponents<MonoBehaviour>()) Blank.Fill(c, button);
         }
         // The turn order's entries stand beside its panel, not in it: hiding the panel cleans them, and an entry looks up
-        // its tooltip while it shows its state.
+        // its tooltip while it shows its state. After the current unit's entry, three more: the battle's two units take the
+        // rest of the round, its end (the necrons' activity) and the next round's first.
         var turns = dungeonUI.GetComponentInChildren<UITurnEntities>(true);
         foreach (var entry in turns.GetComponentsInChildren<UITurnEntityInfo>(true)) entry.transform.SetParent(turns.transform.parent, false);
+        for (int i = 0; i < 3; i++)
+        {
+            var entry = Blank.Child(turns.transform.parent.gameObject, "TurnEntity" + i).AddComponent<UITurnEntityInfo>();
+            Blank.Fill(entry, entry.gameObject);
+            ((List<UITurnEntityInfo>)Blank.Get(turns, "turnEntities")).Add(entry);
+        }
         // The skill tooltip's panel.
         var tooltip = (GameObject)Blank.Get(dungeonUI.GetComponentInChildren<UISkillInfoContainer>(true), "prefabSkillInfo");
         Blank.Fill(tooltip.AddComponent<UISkillInfoBase>(), tooltip);
@@ -204,20 +214,19 @@ public static class BattleScenes
             Blank.Set(e, "machineSpirit", null);
             Blank.Set(e, "modelCustomize", null);
             var shot = Shot("GammaPistolShot", SkillBehaviourTag.TAG.BASE_ATTACK, new ActionNodeTechpriestAttackGammaPistol(), 4);
-            // An action, that the skill bar shows.
-            ((List<SkillBehaviourType.TYPE>)Blank.Get(Blank.Get(shot, "type"), "types")).Add(SkillBehaviourType.TYPE.ACTION);
-            // The player prepares it (picks its target) before it executes.
-            Blank.Set(Blank.Get(shot, "task"), "prepare", new TaskSkillGammaPistolPrepare());
+            Action(shot, new TaskSkillGammaPistolPrepare());
             ((List<Skill>)Blank.Get(Blank.Get(e, "skills"), "skills")).Add(shot);
         });
         // In its right hand an axe, whose swing, on a hostile unit next to it for 1 health, is its opportunity attack on an
-        // enemy that walks past it; its other skills make none.
+        // enemy that walks past it; its other skills make none. The player picks the swing too (the skill bar's melee slot)
+        // and prepares it as the game's axes are prepared.
         var axe = Host.Asset<Equipment>("Axe", e =>
         {
             Blank.Fill(e, null);
             Blank.Set(e, "machineSpirit", null);
             Blank.Set(e, "modelCustomize", null);
             var swing = Attack("AxeSwing", SkillBehaviourTag.TAG.BASE_ATTACK, SkillBehaviourType.TYPE.ATTACK_MELEE, new ActionNodeTechpriestAttackAxeLvl1(), 1, 1.5f);
+            Action(swing, new TaskSkillPowerAxePrepare());
             Blank.Set(swing, "opportunityAttack", new SkillBehaviourOpportunityAttack());
             ((List<Skill>)Blank.Get(Blank.Get(e, "skills"), "skills")).Add(swing);
         });
@@ -227,6 +236,13 @@ public static class BattleScenes
         equipments[Mechanicus.Data.Customizations.SLOT.WEAPON_RIGHT] = axe;
         foreach (var skill in ((List<Skill>)Blank.Get(techpriest, "skills")).Append((Skill)Blank.Get(techpriest, "skillMove")))
             Blank.Set(skill, "opportunityAttack", null);
+    }
+
+    /// <summary>An action, that the skill bar shows, and that the player prepares (picks its target) before it executes.</summary>
+    static void Action(Skill skill, object prepare)
+    {
+        ((List<SkillBehaviourType.TYPE>)Blank.Get(Blank.Get(skill, "type"), "types")).Add(SkillBehaviourType.TYPE.ACTION);
+        Blank.Set(Blank.Get(skill, "task"), "prepare", prepare);
     }
 
     static NecronWarrior Enemy(DungeonLibrary library)
@@ -252,6 +268,8 @@ public static class BattleScenes
         {
             d.prefabEntity = prefab;
             d.unitName = "NecronWarrior";
+            // Its portrait, a blank one, that the turn order shows.
+            d.sprAvatar = Sprite.Create(new Texture2D(1, 1) { name = "NecronWarrior" }, new Rect(0, 0, 1, 1), Vector2.zero);
             d.life = new EntityLife(4, 0, 0);
             d.damage = 1;
             d.initiative = -20;
@@ -284,6 +302,8 @@ public static class BattleScenes
         Blank.Fill(skill, null);
         Blank.Set(skill, "opportunityAttack", null);
         ((SkillBehaviourInfo)Blank.Get(skill, "info")).info = new SkillInfoDefault();
+        // Its info shows in the skill tooltip's default panel.
+        ((SkillBehaviourInfoDisplay)Blank.Get(skill, "infoDisplay")).customSkillInfo = null;
         Blank.Set(Blank.Get(skill, "tag"), "tags", new List<SkillBehaviourTag.TAG> { tag });
         return skill;
     }
