@@ -244,9 +244,10 @@ public class BattleTests
     }
 
     [Fact]
-    public void The_techpriests_shot_through_the_wall_is_refused_and_killing_the_warrior_in_sight_wins_the_battle()
+    public void The_techpriests_shot_through_the_wall_is_refused_and_killing_the_warrior_in_sight_wins_the_battle_then_the_objectives_Search_ends_the_mission()
     {
         ToTechpriestTurn();
+        var mission = DungeonManager.mission;
         var warrior = Unit<NodeNecronWarrior>();
         // The pointer on the pistol in the skill bar shows its shot in the skill tooltip.
         Game.Hover(UIManager.GetUI<UISkillsDungeon>().weaponRangeLeft.GetComponentInChildren<UIBtnEquipmentWeapon>());
@@ -262,9 +263,16 @@ public class BattleTests
         ClickTile(warrior.GridNode.Position.x, warrior.GridNode.Position.z);
         Assert.True(Game.StepUntil(() => Health(warrior) == 0), "the shot did not kill the warrior");
         // The last enemy dead, the battle is won and exploration goes on.
-        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploIdle, 3000), "the battle was not won");
+        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploIdle && InputManager.GetAllContexts()[0] is InputContextExploIdle, 3000), "the battle was not won");
         Assert.Equal("Exploration", SceneManager.GetActiveScene().name);
         Assert.False(SceneManager.GetSceneByName(BattleScenes.RoomName).isLoaded);
+        // Back in the objective's room, left be on the way: its Search wakes the necrons to the second level, whose
+        // modifier the popup shows, and ends the mission.
+        DungeonTests.WinMission(DungeonManager.map.GetRoomTiles().Single(r => r.GetEvent() == mission.primaryObjective.GetEvents().Single()));
+        Assert.Equal(AWAKE_LEVEL.LEVEL_2, DungeonManager.dungeonAwakeGauge.GetCurrentAlarmLevel());
+        Assert.NotNull(DungeonManager.GetDungeonModifier(AWAKE_LEVEL.LEVEL_2));
+        DungeonTests.BackInHub();
+        Assert.True(Mechanicus.Saves.SaveManager.Get().dataArk.story.IsMissionDone(mission));
         Game.NothingThrown();
     }
 
@@ -288,28 +296,6 @@ public class BattleTests
         // The litany of life: one more health, to the top.
         Assert.Equal(4, ((INodeDestroyable)techpriest).GetLife().GetMax(EntityLife.TYPE.HEALTH));
         Assert.Equal(4, Health(techpriest));
-        Game.NothingThrown();
-    }
-
-    [Fact]
-    public void After_the_battle_won_the_objectives_Search_wakes_the_necrons_a_second_level_and_ends_the_mission_into_the_hub()
-    {
-        ToTechpriestTurn();
-        var mission = DungeonManager.mission;
-        var warrior = Unit<NodeNecronWarrior>();
-        Press<UIBtnEndTurn>();
-        ContinueAwakening();
-        Assert.True(Game.StepUntil(() => BattleManager.TurnManager.GetTurnNumber() == 2 && TechpriestPlays(), 2400), "the second round did not begin");
-        AimPistol();
-        ClickTile(warrior.GridNode.Position.x, warrior.GridNode.Position.z);
-        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploIdle && InputManager.GetAllContexts()[0] is InputContextExploIdle, 3000), "the battle was not won");
-        // Back in the objective's room, left be on the way: its Search wakes the necrons to the second level, whose
-        // modifier the popup shows, and ends the mission.
-        DungeonTests.WinMission(DungeonManager.map.GetRoomTiles().Single(r => r.GetEvent() == mission.primaryObjective.GetEvents().Single()));
-        Assert.Equal(AWAKE_LEVEL.LEVEL_2, DungeonManager.dungeonAwakeGauge.GetCurrentAlarmLevel());
-        Assert.NotNull(DungeonManager.GetDungeonModifier(AWAKE_LEVEL.LEVEL_2));
-        DungeonTests.BackInHub();
-        Assert.True(Mechanicus.Saves.SaveManager.Get().dataArk.story.IsMissionDone(mission));
         Game.NothingThrown();
     }
 }
