@@ -95,7 +95,9 @@ public static class HubScenes
         // The info panel a hovered unit shows: a techpriest's info or a troop's, each on its own.
         var info = Add<UIPanel>(deployment.gameObject, "EntityInfoPanel");
         var entityInfo = Add<UIArkMechEntityInfo>(info.gameObject, "EntityInfo");
-        Add<UIArkMechTroopInfo>(info.gameObject, "TroopInfo");
+        // A troop's info shows its name and life (its life bar a UI prefab).
+        var troopInfo = Add<UIArkMechTroopInfo>(info.gameObject, "TroopInfo");
+        Add<UIArkMechDeployPreviewEntityInfo>(troopInfo.gameObject, "PreviewEntityInfo").prefabEntityLife = AssetLibrary.Get<UILibrary>().prefabHudEntityLife;
         Blank.Set(deployment, "entityInfoPanel", info);
         var deployButton = Add<Button>(deployment.gameObject, "DeployButton").gameObject.AddComponent<UIButtonGreen>();
         Blank.Set(deployment, "deployButton", deployButton);
@@ -389,7 +391,7 @@ public static class HubScenes
         ranger.name = ranger.unitName = "SkitariiRanger";
         ranger.deploymentCost = 6;
         ranger.life = new Mechanicus.Data.Entities.EntityLife(3, 0, 0);
-        ranger.movementRangeMax = 8;
+        ranger.movementRangeMax = 12;
         mechanicus.newGameTechpriests[0].deploymentCost = 2;
         var blueprint = Host.Asset<TroopBlueprint>("SkitariiRanger", b => { b.type = Mechanicus.Data.Entities.EntityDataBase.TYPE.SKITARII_RANGER; b.tier = 1; b.troop = ranger; });
         mechanicus.newGameTroopBlueprint.Add(blueprint);

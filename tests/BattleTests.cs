@@ -28,23 +28,23 @@ public class BattleTests
     /// event be, goes on to the fight's room, whose event opens, and takes its Fight choice; steps until the team
     /// waits on its deployment.
     /// </summary>
-    static void ToBattle()
+    internal static void ToBattle(System.Action deploy = null)
     {
-        DungeonTests.ToDungeon();
+        DungeonTests.ToDungeon(deploy);
         DungeonTests.IdleWithPreviewIn(DungeonTests.ClickNextRoom());
         Assert.True(DungeonTests.ClickNextRoom().IsFight());
         DungeonTests.Choose();
         Assert.True(Game.StepUntil(() => InputManager.GetAllContexts()[0] is InputContextDeployMechanicusEntities, 2400), "deployment not reached");
     }
 
-    static INodeControllable Unit<T>() => SearchINodeControllableFactory.GetAllActive().Single(n => n is T);
+    internal static INodeControllable Unit<T>() => SearchINodeControllableFactory.GetAllActive().Single(n => n is T);
 
     static void Click(UIStateButton button) => Game.Click(button);
 
     /// <summary>Presses the deployment's start button.</summary>
-    static void StartBattle() => Click(UIManager.GetUI<UIBattleDeploy>().startButton);
+    internal static void StartBattle() => Click(UIManager.GetUI<UIBattleDeploy>().startButton);
 
-    static void Press<T>() where T : Component, IUIElement => Click(UIManager.GetUI<T>().GetComponent<UIStateButton>());
+    internal static void Press<T>() where T : Component, IUIElement => Click(UIManager.GetUI<T>().GetComponent<UIStateButton>());
 
     /// <summary>Into the battle, past the deployment, until the techpriest's turn.</summary>
     internal static void ToTechpriestTurn()
@@ -59,7 +59,7 @@ public class BattleTests
     /// The techpriest's turn, its end turn handling active (the blackbox lists it), all its steps played, its end turn
     /// button shown and enabled.
     /// </summary>
-    static bool TechpriestPlays() => TechpriestPlays<UIBtnEndTurn>();
+    internal static bool TechpriestPlays() => TechpriestPlays<UIBtnEndTurn>();
 
     static bool TechpriestPlays<T>() where T : Component, IUIElement
     {
@@ -68,7 +68,7 @@ public class BattleTests
             && button.gameObject.activeInHierarchy && button.GetComponent<UIStateButton>().state != UIStateButton.STATE.DISABLE;
     }
 
-    static object Current() => ((TurnEntityControllable)BattleManager.TurnManager.GetCurrentTurnEntity()).NodeControllable;
+    internal static object Current() => ((TurnEntityControllable)BattleManager.TurnManager.GetCurrentTurnEntity()).NodeControllable;
 
     /// <summary>At the first round's end the necrons wake a level (the two rooms crossed, then the round): its popup's Continue is pressed.</summary>
     static void ContinueAwakening() => DungeonTests.ContinueAwakening(2400);
@@ -96,7 +96,7 @@ public class BattleTests
     }
 
     /// <summary>Points the mouse at a tile, as the battle's camera shows it, and clicks it.</summary>
-    static void ClickTile(float x, float z)
+    internal static void ClickTile(float x, float z)
     {
         // Once the camera stands still.
         var camera = BattleManager.engine3D.containerCamera.mainCamera;
@@ -114,7 +114,7 @@ public class BattleTests
     /// Clicks a tile, presses the move's validate button (the battle's world HUD) and waits until the techpriest stands
     /// there; then, its move spent, waits until its delay button may end the turn.
     /// </summary>
-    static void Move(INodeControllable techpriest, float x, float z)
+    internal static void Move(INodeControllable techpriest, float x, float z)
     {
         ClickTile(x, z);
         Assert.True(Game.StepUntil(() => HUDManager.HUDWorld.GetHud<HUDMoveValidation>().gameObject.activeInHierarchy), "the move was not offered");
@@ -142,7 +142,7 @@ public class BattleTests
         Game.NothingThrown();
     }
 
-    static int Health(INodeControllable unit) => ((INodeDestroyable)unit).GetLife().Get(EntityLife.TYPE.HEALTH);
+    internal static int Health(INodeControllable unit) => ((INodeDestroyable)unit).GetLife().Get(EntityLife.TYPE.HEALTH);
 
     [Fact]
     public void The_warrior_walking_past_the_techpriest_takes_the_swing_of_its_axe()

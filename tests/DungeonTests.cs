@@ -26,18 +26,18 @@ public class DungeonTests
     /// From the start to the hub, then the hub's launch: the giver's first mission deployed with the first techpriest;
     /// steps until exploration is idle.
     /// </summary>
-    internal static Mission ToDungeon()
+    internal static Mission ToDungeon(System.Action deploy = null)
     {
         HubTests.ToHub();
-        var mission = Launch();
+        var mission = Launch(deploy);
         Assert.Equal(AssetLibrary.Get<MissionLibrary>().missions.GetFirstMission(), mission);
         return mission;
     }
 
     /// <summary>The hub's launch of the mission its giver offers; steps until exploration is idle.</summary>
-    static Mission Launch()
+    static Mission Launch(System.Action deploy = null)
     {
-        HubTests.Launch();
+        HubTests.Launch(deploy);
         var loading = (GameObject)Blank.Get(UILoading.Instance, "container");
         Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploIdle && InputManager.GetAllContexts()[0] is InputContextExploIdle && !loading.activeSelf), "exploration idle not reached");
         return SaveManager.Get().dataArk.currentDeployment.Mission;

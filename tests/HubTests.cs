@@ -58,9 +58,9 @@ public class HubTests
 
     /// <summary>
     /// In the hub: the giver's mission chosen (its detail opens), the deployment opened, the first techpriest hovered
-    /// (its info shows) and deployed; the launch.
+    /// (its info shows) and deployed, then what else is deployed, if given; the launch.
     /// </summary>
-    internal static void Launch()
+    internal static void Launch(System.Action deploy = null)
     {
         var window = UIArkMechanicus.GetWindow<UIArkMechWindowMission>();
         Click(window.GetComponentInChildren<UIArkMechMissionGiverButton>());
@@ -73,6 +73,7 @@ public class HubTests
         var info = window.deploymentWindow.GetComponentInChildren<UIArkMechEntityInfo>();
         Assert.Equal(techpriest.Data.GetName(), info.name.text);
         Click(techpriest);
+        deploy?.Invoke();
         Click((Component)Blank.Get(window.deploymentWindow, "deployButton"));
         Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("Exploration").isLoaded));
     }
