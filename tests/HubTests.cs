@@ -58,7 +58,7 @@ public class HubTests
 
     /// <summary>
     /// In the hub: the giver's mission chosen (its detail opens), the deployment opened, the first techpriest hovered
-    /// (its info shows) and deployed, then what else is deployed, if given; the launch.
+    /// (its info shows), what else is deployed first, if given, and the techpriest deployed; the launch.
     /// </summary>
     internal static void Launch(System.Action deploy = null)
     {
@@ -72,8 +72,8 @@ public class HubTests
         Game.Hover(techpriest);
         var info = window.deploymentWindow.GetComponentInChildren<UIArkMechEntityInfo>();
         Assert.Equal(techpriest.Data.GetName(), info.name.text);
-        Click(techpriest);
         deploy?.Invoke();
+        Click(techpriest);
         Click((Component)Blank.Get(window.deploymentWindow, "deployButton"));
         Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("Exploration").isLoaded));
     }

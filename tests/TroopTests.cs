@@ -18,9 +18,9 @@ public class TroopTests
     public TroopTests() => Game.Reset();
 
     /// <summary>
-    /// In the hub's deployment, beside the techpriest (2 of the mission's points): the new game's troop slot hovered (its
-    /// info shows the ranger) and clicked, its 6 points taken from the 8 that the new game's ship skill raised the
-    /// mission's 6 to; a second click is refused, beyond the points.
+    /// In the hub's deployment: the new game's troop slot hovered (its info shows the ranger) and clicked, its 6 points
+    /// taken from the 8 that the new game's ship skill raised the mission's 6 to, which leaves the techpriest's 2; a
+    /// second click is refused, beyond the points.
     /// </summary>
     static void DeployRanger()
     {
@@ -40,6 +40,7 @@ public class TroopTests
     public void A_troop_deployed_in_the_points_the_ship_skill_adds_is_placed_in_battle_and_moves_and_shoots_on_its_turn()
     {
         BattleTests.ToBattle(DeployRanger);
+        // The techpriest deployed after it, in the points left.
         Assert.Equal(2, SaveManager.Get().dataArk.currentDeployment.Troops.Count);
         var ranger = (INodePlayable)DungeonManager.GetAllMechanicusPlayable().Single(p => p is NodeSkitariiRanger);
         // The battle's deployment places the techpriest; the ranger's button picks it, a free deployment tile places it.
