@@ -229,39 +229,6 @@ public static class BattleScenes
             Blank.Set(skill, "opportunityAttack", null);
     }
 
-    /// <summary>
-    /// The troop's unit (the skitarii ranger of HubScenes.Troops), built like the techpriest's: its entity on the
-    /// mechanicus side with its HUD and model; it walks 6 tiles a second and plays all its actions in its turn, after
-    /// the techpriest's and before the warrior's. Its galvanic rifle, in its left weapon slot (the skill bar's key 2),
-    /// shoots a hostile unit within 12 tiles and in sight for 2 health.
-    /// </summary>
-    public static void Troop(GameObject config)
-    {
-        var ranger = config.GetComponentInChildren<MechanicusLibrary>(true).skitariiRangerDefaultData;
-        var entity = ranger.prefabEntity = Host.Prefab("SkitariiRanger", typeof(NodeSkitariiRanger), typeof(UniqueId), typeof(NodeHUDBattle), typeof(NodeRenderer3D));
-        SearchPoint(entity);
-        entity.GetComponent<Node>().pivot = Blank.Child(entity, "Pivot").transform;
-        UnitHud(entity);
-        Model(entity);
-        Blank.Set(entity.GetComponent<NodeSkitariiRanger>(), "player", config.GetComponentInChildren<DungeonLibrary>(true).players[0]);
-        foreach (var c in entity.GetComponentsInChildren<MonoBehaviour>(true)) if (!(c is NodeHUD)) Blank.Fill(c, c.gameObject);
-        ranger.movementSpeed = 6;
-        ranger.aiNbActionMax = -1;
-        ranger.initiative = -10;
-        Blank.Set(ranger, "skillMove", Skill("RangerMove", SkillBehaviourTag.TAG.MOVE));
-        var rifle = Host.Asset<Equipment>("GalvanicRifle", e =>
-        {
-            Blank.Fill(e, null);
-            Blank.Set(e, "machineSpirit", null);
-            Blank.Set(e, "modelCustomize", null);
-            var shot = Shot("GalvanicRifleShot", SkillBehaviourTag.TAG.BASE_ATTACK, new ActionNodeSkitariiRangerAttackGalvanicRifle(), 2);
-            ((List<SkillBehaviourType.TYPE>)Blank.Get(Blank.Get(shot, "type"), "types")).Add(SkillBehaviourType.TYPE.ACTION);
-            Blank.Set(Blank.Get(shot, "task"), "prepare", new TaskSkillGalvanicRiflePrepare());
-            ((List<Skill>)Blank.Get(Blank.Get(e, "skills"), "skills")).Add(shot);
-        });
-        ((Dictionary<SLOT, Equipment>)Blank.Get(ranger, "slotEquipments"))[SLOT.WEAPON_LEFT] = rifle;
-    }
-
     static NecronWarrior Enemy(DungeonLibrary library)
     {
         var prefab = Host.Prefab("NecronWarrior", typeof(NodeNecronWarrior), typeof(UniqueId), typeof(NodeHUDBattle), typeof(BehaviorTree), typeof(NodeRenderer3D));
@@ -384,5 +351,38 @@ public static class BattleScenes
         variable.Name = name;
         variable.IsShared = true;
         return variable;
+    }
+
+    /// <summary>
+    /// The troop's unit (the skitarii ranger of HubScenes.Troops), built like the techpriest's: its entity on the
+    /// mechanicus side with its HUD and model; it walks 6 tiles a second and plays all its actions in its turn, after
+    /// the techpriest's and before the warrior's. Its galvanic rifle, in its left weapon slot (the skill bar's key 2),
+    /// shoots a hostile unit within 12 tiles and in sight for 2 health.
+    /// </summary>
+    public static void Troop(GameObject config)
+    {
+        var ranger = config.GetComponentInChildren<MechanicusLibrary>(true).skitariiRangerDefaultData;
+        var entity = ranger.prefabEntity = Host.Prefab("SkitariiRanger", typeof(NodeSkitariiRanger), typeof(UniqueId), typeof(NodeHUDBattle), typeof(NodeRenderer3D));
+        SearchPoint(entity);
+        entity.GetComponent<Node>().pivot = Blank.Child(entity, "Pivot").transform;
+        UnitHud(entity);
+        Model(entity);
+        Blank.Set(entity.GetComponent<NodeSkitariiRanger>(), "player", config.GetComponentInChildren<DungeonLibrary>(true).players[0]);
+        foreach (var c in entity.GetComponentsInChildren<MonoBehaviour>(true)) if (!(c is NodeHUD)) Blank.Fill(c, c.gameObject);
+        ranger.movementSpeed = 6;
+        ranger.aiNbActionMax = -1;
+        ranger.initiative = -10;
+        Blank.Set(ranger, "skillMove", Skill("RangerMove", SkillBehaviourTag.TAG.MOVE));
+        var rifle = Host.Asset<Equipment>("GalvanicRifle", e =>
+        {
+            Blank.Fill(e, null);
+            Blank.Set(e, "machineSpirit", null);
+            Blank.Set(e, "modelCustomize", null);
+            var shot = Shot("GalvanicRifleShot", SkillBehaviourTag.TAG.BASE_ATTACK, new ActionNodeSkitariiRangerAttackGalvanicRifle(), 2);
+            ((List<SkillBehaviourType.TYPE>)Blank.Get(Blank.Get(shot, "type"), "types")).Add(SkillBehaviourType.TYPE.ACTION);
+            Blank.Set(Blank.Get(shot, "task"), "prepare", new TaskSkillGalvanicRiflePrepare());
+            ((List<Skill>)Blank.Get(Blank.Get(e, "skills"), "skills")).Add(shot);
+        });
+        ((Dictionary<SLOT, Equipment>)Blank.Get(ranger, "slotEquipments"))[SLOT.WEAPON_LEFT] = rifle;
     }
 }
