@@ -55,6 +55,8 @@ public class TroopTests
         BattleTests.Press<UIBtnEndTurn>();
         // Its turn follows the techpriest's: it walks round the wall to the warrior's side and its rifle (key 2) hits it.
         Assert.True(Game.StepUntil(() => BattleTests.Current() == ranger && BattleTests.TechpriestPlays()), "the ranger's turn did not begin");
+        // The turn order's first entry shows it.
+        Assert.Same(ranger, Blank.Get(Blank.Get(UIManager.GetUI<UITurnEntities>(), "selectedTurnEntity"), "nodeControllable"));
         BattleTests.Move(ranger, 3.5f, 0.5f);
         Host.SetKey(KeyCode.Alpha2, true);
         Game.Steps(1);
