@@ -399,8 +399,7 @@ public static class BattleScenes
             Blank.Set(e, "machineSpirit", null);
             Blank.Set(e, "modelCustomize", null);
             var shot = Shot("GalvanicRifleShot", SkillBehaviourTag.TAG.BASE_ATTACK, new ActionNodeSkitariiRangerAttackGalvanicRifle(), 2);
-            ((List<SkillBehaviourType.TYPE>)Blank.Get(Blank.Get(shot, "type"), "types")).Add(SkillBehaviourType.TYPE.ACTION);
-            Blank.Set(Blank.Get(shot, "task"), "prepare", new TaskSkillGalvanicRiflePrepare());
+            Action(shot, new TaskSkillGalvanicRiflePrepare());
             ((List<Skill>)Blank.Get(Blank.Get(e, "skills"), "skills")).Add(shot);
         });
         ((Dictionary<SLOT, Equipment>)Blank.Get(ranger, "slotEquipments"))[SLOT.WEAPON_LEFT] = rifle;

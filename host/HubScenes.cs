@@ -395,7 +395,6 @@ public static class HubScenes
         mechanicus.newGameTechpriests[0].deploymentCost = 2;
         var blueprint = Host.Asset<TroopBlueprint>("SkitariiRanger", b => { b.type = Mechanicus.Data.Entities.EntityDataBase.TYPE.SKITARII_RANGER; b.tier = 1; b.troop = ranger; });
         mechanicus.newGameTroopBlueprint.Add(blueprint);
-        mechanicus.allTroopBlueprints.Add(blueprint);
         mechanicus.newGameShipSkill.Add(Host.Asset<ShipSkillAddDeploymentPoints>("AddDeploymentPoints", s => s.pointAdded = 2));
     }
 }

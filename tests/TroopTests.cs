@@ -51,12 +51,13 @@ public class TroopTests
         Assert.True(Game.StepUntil(() => ranger.GridNode?.Position == tile), "the ranger was not placed");
         BattleTests.StartBattle();
         Assert.True(Game.StepUntil(BattleTests.TechpriestPlays), "the techpriest's turn did not begin");
+        // The turn order lists it between the techpriest and the warrior.
+        var entries = UIManager.GetUI<UITurnEntities>().transform.parent.GetComponentsInChildren<UITurnEntityInfo>();
+        Assert.Equal(new object[] { techpriest, ranger, BattleTests.Unit<NodeNecronWarrior>() }, entries.Take(3).Select(e => Blank.Get(e, "nodeControllable")));
         Game.Steps(1);
         BattleTests.Press<UIBtnEndTurn>();
         // Its turn follows the techpriest's: it walks round the wall to the warrior's side and its rifle (key 2) hits it.
         Assert.True(Game.StepUntil(() => BattleTests.Current() == ranger && BattleTests.TechpriestPlays()), "the ranger's turn did not begin");
-        // The turn order's first entry shows it.
-        Assert.Same(ranger, Blank.Get(Blank.Get(UIManager.GetUI<UITurnEntities>(), "selectedTurnEntity"), "nodeControllable"));
         BattleTests.Move(ranger, 3.5f, 0.5f);
         Host.SetKey(KeyCode.Alpha2, true);
         Game.Steps(1);
