@@ -58,9 +58,10 @@ public class HubTests
 
     /// <summary>
     /// In the hub: the giver's missions shown (its detail opens on the first, or on the one of that name chosen in its
-    /// switcher), the deployment opened, the first techpriest hovered (its info shows) and deployed; the launch.
+    /// switcher), the deployment opened, the first techpriest hovered (its info shows), what else is deployed first, if
+    /// given, and the techpriest deployed; the launch.
     /// </summary>
-    internal static void Launch(string mission = null)
+    internal static void Launch(string mission = null, System.Action deploy = null)
     {
         var window = UIArkMechanicus.GetWindow<UIArkMechWindowMission>();
         Click(window.GetComponentInChildren<UIArkMechMissionGiverButton>());
@@ -79,6 +80,7 @@ public class HubTests
         Game.Hover(techpriest);
         var info = window.deploymentWindow.GetComponentInChildren<UIArkMechEntityInfo>();
         Assert.Equal(techpriest.Data.GetName(), info.name.text);
+        deploy?.Invoke();
         Click(techpriest);
         // Deployed, it heads the army bar, whose unit shows its name on hover.
         var unit = window.deploymentWindow.GetComponentInChildren<UIArkMechWindowDeployUnit>();
