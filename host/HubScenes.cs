@@ -332,11 +332,13 @@ public static class HubScenes
     /// <summary>
     /// The first mission's rewards, on its objective (whose events are the dungeon's): blackstone (half of the config's
     /// range by its quality, half by the necron countdown), the research item's blueprint, a second techpriest (the
-    /// ship skill that adds it to the team) and a troop.
+    /// ship skill that adds it to the team) and a troop. Made once the other data is whole: the techpriest is a copy of
+    /// the new game's, with its battle settings and weapons (DungeonScenes.Data, BattleScenes.Data).
     /// </summary>
-    static void Rewards(MechanicusLibrary mechanicus, Mission mission)
+    public static void Rewards(GameObject config)
     {
-        var rewards = mission.primaryObjective.rewards;
+        var mechanicus = config.GetComponentInChildren<MechanicusLibrary>(true);
+        var rewards = ((List<Mission>)Blank.Get(config.GetComponentInChildren<MissionLibrary>(true).missions, "missions"))[0].primaryObjective.rewards;
         rewards.Add(new MissionRewardData { quality = 0.5f });
         // The research item, which a mission may give before the shop sells it.
         rewards.Add(new MissionRewardBlueprint(mechanicus.weaponBlueprints[0]));
@@ -440,8 +442,6 @@ public static class HubScenes
         // support item on the first backpack.
         foreach (var (b, slot) in new[] { (blueprint, SLOT.WEAPON_RIGHT), (costly, SLOT.WEAPON_RIGHT), (support, SLOT.BACKPACK_1) })
             ((List<SLOT>)Blank.Get(b.GetEquipment().Get<EquipmentBehaviourModelCustomizeTechpriest>(), "availableSlots")).Add(slot);
-        // The first mission's rewards, the research item among them.
-        Rewards(mechanicus, mission);
 
         // The plot an energy gauge draws one of per point: a dot with its image; a skill's button.
         var ui = config.GetComponentInChildren<UILibrary>(true);

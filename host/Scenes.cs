@@ -84,6 +84,7 @@ public static class Scenes
         DungeonScenes.Data(root);
         BattleScenes.Data(root);
         BattleScenes.Troop(root);
+        HubScenes.Rewards(root);
         TutorialScenes.Data(root);
         Blank.Child(root, "FmodConfig").AddComponent<ZenveVik.Utils.Fmod.FmodConfig>();
         // The asset registry that saves refer to their assets by: every data asset the libraries reach, by a guid.
