@@ -207,29 +207,16 @@ public static class BattleScenes
 
         // The new-game techpriest (the hub's data) carries a gamma pistol in its left weapon slot, whose shot is the battle's:
         // 4 health on a hostile unit within 12 tiles and in sight, enough to kill the warrior.
-        var pistol = Host.Asset<Equipment>("GammaPistol", e =>
-        {
-            Blank.Fill(e, null);
-            // No machine spirit, no part of the techpriest's model (the skill bar places it by its shot: a ranged base attack).
-            Blank.Set(e, "machineSpirit", null);
-            Blank.Set(e, "modelCustomize", null);
-            var shot = Shot("GammaPistolShot", SkillBehaviourTag.TAG.BASE_ATTACK, new ActionNodeTechpriestAttackGammaPistol(), 4);
-            Action(shot, new TaskSkillGammaPistolPrepare());
-            ((List<Skill>)Blank.Get(Blank.Get(e, "skills"), "skills")).Add(shot);
-        });
+        var shot = Shot("GammaPistolShot", SkillBehaviourTag.TAG.BASE_ATTACK, new ActionNodeTechpriestAttackGammaPistol(), 4);
+        Action(shot, new TaskSkillGammaPistolPrepare());
+        var pistol = Weapon("GammaPistol", shot);
         // In its right hand an axe, whose swing, on a hostile unit next to it for 1 health, is its opportunity attack on an
         // enemy that walks past it; its other skills make none. The player picks the swing too (the skill bar's melee slot)
         // and prepares it as the game's axes are prepared.
-        var axe = Host.Asset<Equipment>("Axe", e =>
-        {
-            Blank.Fill(e, null);
-            Blank.Set(e, "machineSpirit", null);
-            Blank.Set(e, "modelCustomize", null);
-            var swing = Attack("AxeSwing", SkillBehaviourTag.TAG.BASE_ATTACK, SkillBehaviourType.TYPE.ATTACK_MELEE, new ActionNodeTechpriestAttackAxeLvl1(), 1, 1.5f);
-            Action(swing, new TaskSkillPowerAxePrepare());
-            Blank.Set(swing, "opportunityAttack", new SkillBehaviourOpportunityAttack());
-            ((List<Skill>)Blank.Get(Blank.Get(e, "skills"), "skills")).Add(swing);
-        });
+        var swing = Attack("AxeSwing", SkillBehaviourTag.TAG.BASE_ATTACK, SkillBehaviourType.TYPE.ATTACK_MELEE, new ActionNodeTechpriestAttackAxeLvl1(), 1, 1.5f);
+        Action(swing, new TaskSkillPowerAxePrepare());
+        Blank.Set(swing, "opportunityAttack", new SkillBehaviourOpportunityAttack());
+        var axe = Weapon("Axe", swing);
         var techpriest = config.GetComponentInChildren<MechanicusLibrary>(true).newGameTechpriests[0];
         var equipments = (Dictionary<Mechanicus.Data.Customizations.SLOT, Equipment>)Blank.Get(techpriest, "slotEquipments");
         equipments[Mechanicus.Data.Customizations.SLOT.WEAPON_LEFT] = pistol;
@@ -237,6 +224,18 @@ public static class BattleScenes
         foreach (var skill in ((List<Skill>)Blank.Get(techpriest, "skills")).Append((Skill)Blank.Get(techpriest, "skillMove")))
             Blank.Set(skill, "opportunityAttack", null);
     }
+
+    /// <summary>
+    /// A weapon with that one skill: no machine spirit, no part of the techpriest's model (the skill bar places it by its
+    /// skill's type and tag).
+    /// </summary>
+    static Equipment Weapon(string name, Skill skill) => Host.Asset<Equipment>(name, e =>
+    {
+        Blank.Fill(e, null);
+        Blank.Set(e, "machineSpirit", null);
+        Blank.Set(e, "modelCustomize", null);
+        ((List<Skill>)Blank.Get(Blank.Get(e, "skills"), "skills")).Add(skill);
+    });
 
     /// <summary>An action, that the skill bar shows, and that the player prepares (picks its target) before it executes.</summary>
     static void Action(Skill skill, object prepare)
@@ -393,15 +392,8 @@ public static class BattleScenes
         ranger.aiNbActionMax = -1;
         ranger.initiative = -10;
         Blank.Set(ranger, "skillMove", Skill("RangerMove", SkillBehaviourTag.TAG.MOVE));
-        var rifle = Host.Asset<Equipment>("GalvanicRifle", e =>
-        {
-            Blank.Fill(e, null);
-            Blank.Set(e, "machineSpirit", null);
-            Blank.Set(e, "modelCustomize", null);
-            var shot = Shot("GalvanicRifleShot", SkillBehaviourTag.TAG.BASE_ATTACK, new ActionNodeSkitariiRangerAttackGalvanicRifle(), 2);
-            Action(shot, new TaskSkillGalvanicRiflePrepare());
-            ((List<Skill>)Blank.Get(Blank.Get(e, "skills"), "skills")).Add(shot);
-        });
-        ((Dictionary<SLOT, Equipment>)Blank.Get(ranger, "slotEquipments"))[SLOT.WEAPON_LEFT] = rifle;
+        var shot = Shot("GalvanicRifleShot", SkillBehaviourTag.TAG.BASE_ATTACK, new ActionNodeSkitariiRangerAttackGalvanicRifle(), 2);
+        Action(shot, new TaskSkillGalvanicRiflePrepare());
+        ((Dictionary<SLOT, Equipment>)Blank.Get(ranger, "slotEquipments"))[SLOT.WEAPON_LEFT] = Weapon("GalvanicRifle", shot);
     }
 }
