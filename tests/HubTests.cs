@@ -101,13 +101,19 @@ public class HubTests
         Game.NothingThrown();
     }
 
-    [Fact]
-    public void Buying_a_research_item_spends_the_resource_and_unlocks_it_and_the_DLC_item_stays_locked()
+    /// <summary>From the start to the hub, then the nav's shop button: the shop's window.</summary>
+    static UIArkMechWindowShop ToShop()
     {
         ToHub();
         Click(((UIArkMechNav)Blank.Get(UIArkMechanicus.instance, "refUiNav")).btnShop);
         Game.Steps(60);
-        var shop = UIArkMechanicus.GetWindow<UIArkMechWindowShop>();
+        return UIArkMechanicus.GetWindow<UIArkMechWindowShop>();
+    }
+
+    [Fact]
+    public void Buying_a_research_item_spends_the_resource_and_unlocks_it_and_the_DLC_item_stays_locked()
+    {
+        var shop = ToShop();
         var tile = shop.weaponTech.GetComponentInChildren<UIBlueprint>();
         var owned = Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.ResourceDataOwned;
         Assert.False(tile.Blueprint.IsUnlocked());
@@ -139,10 +145,7 @@ public class HubTests
     [Fact]
     public void Each_shop_tab_shows_its_panel_whose_entries_show_their_info_on_hover()
     {
-        ToHub();
-        Click(((UIArkMechNav)Blank.Get(UIArkMechanicus.instance, "refUiNav")).btnShop);
-        Game.Steps(60);
-        var shop = UIArkMechanicus.GetWindow<UIArkMechWindowShop>();
+        var shop = ToShop();
         // Each tab shows its panel alone and is the one focused; the weapon's last, as the window opened.
         var panels = new[] { shop.weaponTech, shop.supportTech, shop.troopsTech, shop.shipTech, shop.canticles };
         foreach (var (handler, panel) in new[] { "OpenSupport", "OpenTroops", "OpenShip", "OpenCanticles", "OpenWeapon" }.Zip(panels.Skip(1).Append(panels[0])))
@@ -178,10 +181,7 @@ public class HubTests
     [Fact]
     public void A_research_item_costing_more_than_the_blackstone_owned_is_not_bought()
     {
-        ToHub();
-        Click(((UIArkMechNav)Blank.Get(UIArkMechanicus.instance, "refUiNav")).btnShop);
-        Game.Steps(60);
-        var shop = UIArkMechanicus.GetWindow<UIArkMechWindowShop>();
+        var shop = ToShop();
         // The second weapon research costs more than a new game's blackstone.
         var tile = shop.weaponTech.GetComponentsInChildren<UIBlueprint>()[1];
         var owned = Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.ResourceDataOwned;
