@@ -492,7 +492,7 @@ public static class HubScenes
     /// <summary>
     /// A new game's troop and ship skill: the skitarii ranger's blueprint (its troop the library's default ranger) and a
     /// ship skill that adds 2 deployment points. A mission offers 6 points: the techpriest takes 2 and a ranger 6, so a
-    /// ranger beside it fits only in the points the ship skill adds, and a second never.
+    /// ranger beside it fits only in the points the ship skill adds, and a second never. A ranger costs 250 blackstone.
     /// </summary>
     static void Troops(GameObject config)
     {
@@ -500,6 +500,8 @@ public static class HubScenes
         var ranger = mechanicus.skitariiRangerDefaultData;
         ranger.name = ranger.unitName = "SkitariiRanger";
         ranger.deploymentCost = 6;
+        // Its blackstone cost, paid at Deploy: within a new game's 300, beyond what is left after buying the two 50 research items.
+        Blank.Set(ranger, "missionDeploymentCost", 250);
         ranger.life = new Mechanicus.Data.Entities.EntityLife(3, 0, 0);
         ranger.movementRangeMax = 12;
         mechanicus.newGameTechpriests[0].deploymentCost = 2;
