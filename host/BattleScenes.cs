@@ -186,7 +186,8 @@ public static class BattleScenes
 
     /// <summary>
     /// The fight room's data, found by the dungeon library under Resources "Rooms/", and the enemy the dungeon
-    /// library's spawn configuration deploys on the room's spawn tile: one necron warrior with its behaviour tree.
+    /// library's spawn configuration deploys on the room's spawn tile: one necron warrior with its behaviour tree, whose
+    /// data is its entry in the necrons' config.
     /// </summary>
     public static void Data(GameObject config)
     {
@@ -201,9 +202,16 @@ public static class BattleScenes
 
         var library = config.GetComponentInChildren<DungeonLibrary>(true);
         var deployment = Host.Asset<RandomSpawnDeployment>("Deployment");
-        deployment.entitiesData.Add(new RandomSpawnEntityData { point = 1, weight = 1, min = 1, max = 1, entity = Enemy(library) });
+        var warrior = Enemy(library);
+        deployment.entitiesData.Add(new RandomSpawnEntityData { point = 1, weight = 1, min = 1, max = 1, entity = warrior });
         var spawns = (RandomSpawnConfig)Blank.Get(library, "defaultRandomSpawnConfig");
         spawns.deployments.Add(deployment);
+
+        // The necrons' config holds the warrior's data, which the mission detail's and the deployment preview's enemy
+        // lists and the reward window's kills look up: a kill earns 40 blackstone.
+        var data = (NecronWarriorDataBase)Blank.Get(warrior, "refData");
+        data.resourceEndMissionScore = 40;
+        config.GetComponentInChildren<MechanicusLibrary>(true).necronsConfig.necrons[data.GetEntityType()] = data;
 
         // The new-game techpriest (the hub's data) carries a gamma pistol in its left weapon slot, whose shot is the battle's:
         // 4 health on a hostile unit within 12 tiles and in sight, enough to kill the warrior.
