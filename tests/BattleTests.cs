@@ -61,7 +61,7 @@ public class BattleTests
     /// </summary>
     internal static bool TechpriestPlays() => TechpriestPlays<UIBtnEndTurn>();
 
-    static bool TechpriestPlays<T>() where T : Component, IUIElement
+    internal static bool TechpriestPlays<T>() where T : Component, IUIElement
     {
         var button = UIManager.GetUI<T>();
         return BlackboxManager.GetCurrentTask() is TaskINodeControllableControlMe && BlackboxManager.LogTasks().Contains(nameof(TaskUIEndTurn)) && !WaitUntilTimelineEmpty.Default.keepWaiting
@@ -218,7 +218,7 @@ public class BattleTests
     /// <summary>Key 1 picks the skill of the skill bar's melee slot, the axe's swing; waits until it asks for a target.</summary>
     static void AimAxe() => Aim<TaskSkillPowerAxePrepare>(KeyCode.Alpha1);
 
-    static void Aim<T>(KeyCode key) where T : class, ITaskSub
+    internal static void Aim<T>(KeyCode key) where T : class, ITaskSub
     {
         Host.SetKey(key, true);
         Game.Steps(1);

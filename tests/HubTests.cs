@@ -67,6 +67,11 @@ public class HubTests
         Click(window.GetComponentInChildren<UIArkMechMissionGiverButton>());
         Game.Steps(30);
         Assert.Equal(UIPanel.STATE.OPEN, window.missionWindow.state);
+        // The detail lists the mission's enemy, the warrior, whose name shows on hover.
+        var enemy = window.missionWindow.GetComponentsInChildren<UIArkMechMissionDetailNecronItem>().Single();
+        Assert.Equal(Mechanicus.Data.Entities.EntityDataBase.TYPE.NECRON_WARRIOR, enemy.type);
+        Game.Hover(enemy);
+        Assert.Equal("NecronWarrior", ((TMPro.TextMeshProUGUI)Blank.Get(enemy.GetComponentInChildren<Mechanicus.Dungeon.HUD.HUDTextInfo>(), "line1")).text);
         if (mission != null)
         {
             var switcher = (UIPrefabContainer)Blank.Get(window.missionWindow, "missionListContainer");

@@ -1,10 +1,12 @@
 using System.Linq;
+using Mechanicus.ArkMechanicus.Config;
 using Mechanicus.ArkMechanicus.UI;
 using Mechanicus.Data.Entities;
 using Mechanicus.Dungeon.Blackbox;
 using Mechanicus.Dungeon.Blackbox.Tasks;
 using Mechanicus.Dungeon.Data.Level;
 using Mechanicus.Dungeon.Entities;
+using Mechanicus.Dungeon.Input;
 using Mechanicus.Dungeon.UI;
 using Mechanicus.Saves;
 using Mechanicus.UI.Window;
@@ -12,6 +14,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.StandIn;
 using Xunit;
+using ZenveVik.Inputs;
 
 public class TroopTests
 {
@@ -37,7 +40,7 @@ public class TroopTests
     }
 
     [Fact]
-    public void A_troop_deployed_in_the_points_the_ship_skill_adds_is_placed_in_battle_and_moves_and_shoots_on_its_turn()
+    public void A_troop_deployed_in_the_points_the_ship_skill_adds_is_placed_in_battle_moves_and_kills_the_warrior_on_its_turn_and_the_reward_window_pays_the_kill_and_the_troops_return()
     {
         BattleTests.ToBattle(DeployRanger);
         // The techpriest deployed after it, in the points left.
@@ -53,35 +56,47 @@ public class TroopTests
         Assert.True(Game.StepUntil(BattleTests.TechpriestPlays), "the techpriest's turn did not begin");
         // The turn order lists it between the techpriest and the warrior.
         var entries = UIManager.GetUI<UITurnEntities>().transform.parent.GetComponentsInChildren<UITurnEntityInfo>();
-        Assert.Equal(new object[] { techpriest, ranger, BattleTests.Unit<NodeNecronWarrior>() }, entries.Take(3).Select(e => Blank.Get(e, "nodeControllable")));
+        var warrior = BattleTests.Unit<NodeNecronWarrior>();
+        Assert.Equal(new object[] { techpriest, ranger, warrior }, entries.Take(3).Select(e => Blank.Get(e, "nodeControllable")));
         Game.Steps(1);
         BattleTests.Press<UIBtnEndTurn>();
-        // Its turn follows the techpriest's: it walks round the wall to the warrior's side and its rifle (key 2) hits it.
+        // Its turn follows the techpriest's: it walks round the wall to the warrior's side; its rifle (key 2) hits it, and
+        // a second shot kills it.
         Assert.True(Game.StepUntil(() => BattleTests.Current() == ranger && BattleTests.TechpriestPlays()), "the ranger's turn did not begin");
         BattleTests.Move(ranger, 3.5f, 0.5f);
-        Host.SetKey(KeyCode.Alpha2, true);
-        Game.Steps(1);
-        Host.SetKey(KeyCode.Alpha2, false);
-        Assert.True(Game.StepUntil(() => BlackboxManager.GetSubTask<TaskSkillGalvanicRiflePrepare>(false) != null, 900), "the shot was not picked");
-        var warrior = BattleTests.Unit<NodeNecronWarrior>();
-        BattleTests.ClickTile(warrior.GridNode.Position.x, warrior.GridNode.Position.z);
-        Assert.True(Game.StepUntil(() => BattleTests.Health(warrior) == 2), "the shot did not hit");
-        Game.NothingThrown();
-    }
-
-    [Fact]
-    public void Back_from_a_mission_won_the_reward_window_shows_the_troops_result()
-    {
-        DungeonTests.ToDungeon(DeployRanger);
-        DungeonTests.WinMission();
+        foreach (var health in new[] { 2, 0 })
+        {
+            Assert.True(Game.StepUntil(BattleTests.TechpriestPlays<UIBtnDelay>), "the turn did not go on");
+            BattleTests.Aim<TaskSkillGalvanicRiflePrepare>(KeyCode.Alpha2);
+            BattleTests.ClickTile(warrior.GridNode.Position.x, warrior.GridNode.Position.z);
+            Assert.True(Game.StepUntil(() => BattleTests.Health(warrior) == health), "the shot did not hit");
+        }
+        // The battle won, the objective's room, left be on the way, ends the mission.
+        Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploIdle && InputManager.GetAllContexts()[0] is InputContextExploIdle, 3000), "the battle was not won");
+        DungeonTests.WinMission(DungeonManager.map.GetRoomTiles().Single(r => r.GetEvent() == DungeonManager.mission.primaryObjective.GetEvents().Single()));
         Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("ArkUI").isLoaded && UIArkMechanicusWindow.instance != null
             && UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>()?.gameObject.activeSelf == true), "no reward window");
         Game.Steps(300);
-        // The ranger came back whole: its result is its full health, shown in the window's troop entry.
-        var result = SaveManager.Get().dataArk.currentDeployment.troopResult.Single();
+        // The ranger came back whole: its result is its full health. The window lists it and the kill, each with what it
+        // earns: 200 blackstone for the ranger back whole (0.8 of its 250), 40 for the warrior.
+        var deployment = SaveManager.Get().dataArk.currentDeployment;
+        var result = deployment.troopResult.Single();
         Assert.Equal(EntityDataBase.TYPE.SKITARII_RANGER, result.Key.baseData.GetEntityType());
         Assert.Equal(new[] { 3 }, result.Value.lifeCurrents);
-        Assert.Single(UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>().GetComponentsInChildren<UIArkMechEndMissionTroopItem>());
+        var window = UIArkMechanicusWindow.GetWindow<UIArkMechRewardWindow>();
+        var troop = window.GetComponentsInChildren<UIArkMechEndMissionTroopItem>().Single();
+        var kill = window.GetComponentsInChildren<UIArkMechEndMissionNecronItem>().Single();
+        Assert.Equal(EntityDataBase.TYPE.NECRON_WARRIOR, kill.type);
+        Assert.Equal((200, 40), (deployment.GetTroopsReward(), deployment.GetNecronsReward()));
+        Assert.True(Game.StepUntil(() => (Cost(troop.costHandler), Cost(kill.costHandler)) == ("200", "40")), "the window did not count them");
+        // Validated, the blackstone rises by what the mission earned, both shares in it.
+        var owned = ArkMechanicusConfig.ResourceDataOwned;
+        var earned = deployment.DataEarnedTotal;
+        Game.Click(window.transform.Find("Validate"));
+        Game.Steps(60);
+        Assert.Equal(owned + earned, ArkMechanicusConfig.ResourceDataOwned);
         Game.NothingThrown();
     }
+
+    static string Cost(UIArkMechCostHandler cost) => ((TMPro.TextMeshProUGUI)Blank.Get(cost, "txtCost")).text;
 }
