@@ -72,8 +72,8 @@ public static class HubScenes
     /// UIArkMechanicus with its sector windows (the mission window with its giver button, mission switcher and deployment
     /// window; the shop with its five tabs and their panels; the team window with its colour window; the customization
     /// window with its rename, skill tree and skill info),
-    /// its nav under the HUD (a pause button beside it), story manager, tutorial launcher, camera, resources, techpriest
-    /// bar and awakening gauge; the tutorial story pop-up; UIArkMechanicusWindow with its window manager's windows. Each
+    /// its nav, blackstone counter and awakening gauge under the HUD (a pause button beside them), story manager, tutorial
+    /// launcher, camera and techpriest bar; the tutorial story pop-up; UIArkMechanicusWindow with its window manager's windows. Each
     /// button a hub job presses is bound once to the handler it is named for.
     /// </summary>
     static void ArkUI()
@@ -210,9 +210,11 @@ public static class HubScenes
         var camera = Add<UIArkMechCamera>(overlay, "UICamera");
         camera.gameObject.AddComponent<UIPostFX>();
         Blank.Set(ui, "refUiCamera", camera);
-        Blank.Set(ui, "refUiResources", Add<UIArkMechResources>(root, "Resources"));
         Blank.Set(ui, "refUiTechpriestMission", Add<UIArkMechTechpriestMission>(root, "TechpriestMission"));
-        Blank.Set(ui, "awakeningGauge", Add<UIArkMechAwakeningGauge>(root, "AwakeningGauge"));
+        // The blackstone counter and the awakening gauge sit under the HUD too: each hides itself in its own first Start,
+        // which must run before UIArkMechanicus's Initialize shows it, not after.
+        Blank.Set(ui, "refUiResources", Add<UIArkMechResources>(hud, "Resources"));
+        Blank.Set(ui, "awakeningGauge", Add<UIArkMechAwakeningGauge>(hud, "AwakeningGauge"));
 
         var tuto = new GameObject("UITutoStory");
         Story(tuto, typeof(UITutoStoryManager));

@@ -110,6 +110,14 @@ public class HubTests
         return UIArkMechanicus.GetWindow<UIArkMechWindowShop>();
     }
 
+    /// <summary>The HUD's blackstone counter, the text its cost handler writes, shown.</summary>
+    internal static TMPro.TextMeshProUGUI Blackstone()
+    {
+        var counter = (TMPro.TextMeshProUGUI)Blank.Get(((UIArkMechResources)Blank.Get(UIArkMechanicus.instance, "refUiResources")).costHandler, "txtCost");
+        Assert.True(counter.gameObject.activeInHierarchy);
+        return counter;
+    }
+
     [Fact]
     public void Buying_a_research_item_spends_the_resource_and_unlocks_it_and_the_DLC_item_stays_locked()
     {
@@ -125,6 +133,8 @@ public class HubTests
         Game.Steps(10);
         Assert.True(tile.Blueprint.IsUnlocked());
         Assert.Equal(owned - tile.Blueprint.cost, Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.ResourceDataOwned);
+        var counter = Blackstone();
+        Assert.True(Game.StepUntil(() => counter.text == (owned - tile.Blueprint.cost).ToString()));
         // The bought item's tile shows its infos while hovered (the shop's model previews it), and hides them after.
         Game.Hover(tile);
         var infos = tile.GetComponentInChildren<Mechanicus.ArkMechanicus.UIEquipmentInfos>();

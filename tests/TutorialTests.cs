@@ -94,6 +94,14 @@ public class TutorialTests
         Assert.Null(save.currentDeployment);
         Assert.Contains(AssetLibrary.Get<MechanicusLibrary>().ekropisSector, save.story.GetUnlockedSectors());
         Assert.True(((UIArkMechNav)Blank.Get(UIArkMechanicus.instance, "refUiNav")).gameObject.activeInHierarchy);
+        // The HUD's blackstone counter shows the new game's blackstone that the return gave, its awakening gauge the
+        // necron countdown.
+        var counter = HubTests.Blackstone();
+        Assert.True(Game.StepUntil(() => counter.text == Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.ResourceDataOwned.ToString()));
+        Assert.Equal(AssetLibrary.Get<MechanicusLibrary>().gameplayConfig.newGameResourceBlackstone, Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.ResourceDataOwned);
+        var gauge = (UIArkMechAwakeningGauge)Blank.Get(UIArkMechanicus.instance, "awakeningGauge");
+        Assert.True(gauge.txtCountdownInfFifty.gameObject.activeInHierarchy);
+        Assert.Equal(save.story.OverallNecronCountdown + "%", gauge.txtCountdownInfFifty.text);
         Game.NothingThrown();
     }
 
