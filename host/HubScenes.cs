@@ -88,7 +88,10 @@ public static class HubScenes
         giverButton.transform.SetParent(missionWindow.transform, false);
         giverButton.missionGiver = AssetLibrary.Get<MissionLibrary>().missions.GetFirstMission().missionGiver;
         Blank.Set(missionWindow, "missionGiverButtons", new List<UIArkMechMissionGiverButton> { giverButton });
-        var giverText = Add<TMPro.TextMeshProUGUI>(missionWindow.gameObject, "CharacterText");
+        // The giver's bubble, with the text of its intro message in it.
+        var bubble = Blank.Child(missionWindow.gameObject, "CharacterMessage").AddComponent<RectTransform>();
+        Blank.Set(missionWindow, "uiCharacterMessage", bubble);
+        var giverText = Add<TMPro.TextMeshProUGUI>(bubble.gameObject, "CharacterText");
         giverText.gameObject.AddComponent<UIArkMechProgressiveTextMeshPro>();
         Blank.Set(missionWindow, "uiCharacterText", giverText);
         var deployment = missionWindow.deploymentWindow = Add<UIArkMechWindowDeployment>(missionWindow.gameObject, "Deployment");
@@ -321,6 +324,11 @@ public static class HubScenes
         Blank.Fill(m, null);
         m.missionName = name;
         m.missionGiver = giver;
+        // Its texts, plain: the detail's description, the intro message the giver's bubble says, and the intro dialogue
+        // played at Deploy, that message spoken by the giver.
+        m.missionDescription = name + " description";
+        m.introMessage = name + " intro";
+        m.introDialog.Add(new StoryManager.StoryMessage { character = giver, text = m.introMessage });
         m.tileset = tileset;
         m.missionSuccess = "Success";
         m.missionFail = "Fail";
@@ -379,11 +387,11 @@ public static class HubScenes
     }
 
     /// <summary>
-    /// The plainest hub data, in the libraries the Config scene holds: one named character's missions (the first, in
-    /// EKROPIS, a second offered beside it, the one the first leads to, the story's last; one sector config per tileset);
-    /// a canticle to unlock; the XP table; the new-game techpriest's skills, its skill tree and model; research to buy
-    /// (two weapons, one costing more than a new game's blackstone, and a support item); one message in each hub
-    /// tutorial dialogue. Beside them the Config scene's TimeManager.
+    /// The plainest hub data, in the libraries the Config scene holds: one named character's missions (each with its
+    /// description and the intro message its giver says; the first, in EKROPIS, a second offered beside it, the one the
+    /// first leads to, the story's last; one sector config per tileset); a canticle to unlock; the XP table; the
+    /// new-game techpriest's skills, its skill tree and model; research to buy (two weapons, one costing more than a new
+    /// game's blackstone, and a support item); one message in each hub tutorial dialogue. Beside them the Config scene's TimeManager.
     /// </summary>
     public static void Data(GameObject config)
     {

@@ -86,7 +86,12 @@ public class HubTests
         var unit = window.deploymentWindow.GetComponentInChildren<UIArkMechWindowDeployUnit>();
         Game.Hover(unit);
         Assert.Equal(techpriest.Data.GetName(), ((TMPro.TextMeshProUGUI)Blank.Get(unit.GetComponentInChildren<Mechanicus.Dungeon.HUD.HUDTextInfo>(), "line1")).text);
+        var chosen = window.missionWindow.currentMissionData.mission;
         Click((Component)Blank.Get(window.deploymentWindow, "deployButton"));
+        // The mission's intro dialogue: its intro message, spoken by its giver.
+        var story = UIArkMechanicus.storyManager.GetComponentInChildren<StoryManager>();
+        Assert.Equal(chosen.introMessage, ReadAndContinue(story));
+        Assert.Equal(chosen.missionGiver.name.ToUpper(), ((UIStoryMessage)Blank.Get(story, "uiStoryMessage")).nameComponent.text);
         Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("Exploration").isLoaded));
     }
 
@@ -94,6 +99,9 @@ public class HubTests
     public void The_second_mission_chosen_in_the_givers_switcher_deploys_the_techpriest_and_launches_the_dungeon()
     {
         ToHub();
+        // The giver's bubble says its first mission's intro message.
+        var bubble = (TMPro.TextMeshProUGUI)Blank.Get(UIArkMechanicus.GetWindow<UIArkMechWindowMission>(), "uiCharacterText");
+        Assert.True(Game.StepUntil(() => bubble.gameObject.activeInHierarchy && bubble.text == "Mission intro"));
         Launch("Mission3");
         var deployment = SaveManager.Get().dataArk.currentDeployment;
         Assert.Equal("Mission3", deployment.Mission.name);
