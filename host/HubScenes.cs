@@ -72,8 +72,8 @@ public static class HubScenes
     /// UIArkMechanicus with its sector windows (the mission window with its giver button, mission switcher and deployment
     /// window; the shop with its five tabs and their panels; the team window with its colour window; the customization
     /// window with its rename, skill tree and skill info),
-    /// its nav under the HUD (a pause button beside it), story manager, tutorial launcher, camera, resources, techpriest
-    /// bar and awakening gauge; the tutorial story pop-up; UIArkMechanicusWindow with its window manager's windows. Each
+    /// its nav, blackstone counter and awakening gauge under the HUD (a pause button beside them), story manager, tutorial
+    /// launcher, camera and techpriest bar; the tutorial story pop-up; UIArkMechanicusWindow with its window manager's windows. Each
     /// button a hub job presses is bound once to the handler it is named for.
     /// </summary>
     static void ArkUI()
@@ -88,7 +88,10 @@ public static class HubScenes
         giverButton.transform.SetParent(missionWindow.transform, false);
         giverButton.missionGiver = AssetLibrary.Get<MissionLibrary>().missions.GetFirstMission().missionGiver;
         Blank.Set(missionWindow, "missionGiverButtons", new List<UIArkMechMissionGiverButton> { giverButton });
-        var giverText = Add<TMPro.TextMeshProUGUI>(missionWindow.gameObject, "CharacterText");
+        // The giver's bubble, with the text of its intro message in it.
+        var bubble = Blank.Child(missionWindow.gameObject, "CharacterMessage").AddComponent<RectTransform>();
+        Blank.Set(missionWindow, "uiCharacterMessage", bubble);
+        var giverText = Add<TMPro.TextMeshProUGUI>(bubble.gameObject, "CharacterText");
         giverText.gameObject.AddComponent<UIArkMechProgressiveTextMeshPro>();
         Blank.Set(missionWindow, "uiCharacterText", giverText);
         var deployment = missionWindow.deploymentWindow = Add<UIArkMechWindowDeployment>(missionWindow.gameObject, "Deployment");
@@ -210,9 +213,11 @@ public static class HubScenes
         var camera = Add<UIArkMechCamera>(overlay, "UICamera");
         camera.gameObject.AddComponent<UIPostFX>();
         Blank.Set(ui, "refUiCamera", camera);
-        Blank.Set(ui, "refUiResources", Add<UIArkMechResources>(root, "Resources"));
         Blank.Set(ui, "refUiTechpriestMission", Add<UIArkMechTechpriestMission>(root, "TechpriestMission"));
-        Blank.Set(ui, "awakeningGauge", Add<UIArkMechAwakeningGauge>(root, "AwakeningGauge"));
+        // The blackstone counter and the awakening gauge sit under the HUD too: each hides itself in its own first Start,
+        // which must run before UIArkMechanicus's Initialize shows it, not after.
+        Blank.Set(ui, "refUiResources", Add<UIArkMechResources>(hud, "Resources"));
+        Blank.Set(ui, "awakeningGauge", Add<UIArkMechAwakeningGauge>(hud, "AwakeningGauge"));
 
         var tuto = new GameObject("UITutoStory");
         Story(tuto, typeof(UITutoStoryManager));
@@ -319,6 +324,11 @@ public static class HubScenes
         Blank.Fill(m, null);
         m.missionName = name;
         m.missionGiver = giver;
+        // Its texts, plain: the detail's description, the intro message the giver's bubble says, and the intro dialogue
+        // played at Deploy, that message spoken by the giver.
+        m.missionDescription = name + " description";
+        m.introMessage = name + " intro";
+        m.introDialog.Add(new StoryManager.StoryMessage { character = giver, text = m.introMessage });
         m.tileset = tileset;
         m.missionSuccess = "Success";
         m.missionFail = "Fail";
@@ -377,11 +387,11 @@ public static class HubScenes
     }
 
     /// <summary>
-    /// The plainest hub data, in the libraries the Config scene holds: one named character's missions (the first, in
-    /// EKROPIS, a second offered beside it, the one the first leads to, the story's last; one sector config per tileset);
-    /// a canticle to unlock; the XP table; the new-game techpriest's skills, its skill tree and model; research to buy
-    /// (two weapons, one costing more than a new game's blackstone, and a support item); one message in each hub
-    /// tutorial dialogue. Beside them the Config scene's TimeManager.
+    /// The plainest hub data, in the libraries the Config scene holds: one named character's missions (each with its
+    /// description and the intro message its giver says; the first, in EKROPIS, a second offered beside it, the one the
+    /// first leads to, the story's last; one sector config per tileset); a canticle to unlock; the XP table; the
+    /// new-game techpriest's skills, its skill tree and model; research to buy (two weapons, one costing more than a new
+    /// game's blackstone, and a support item); one message in each hub tutorial dialogue. Beside them the Config scene's TimeManager.
     /// </summary>
     public static void Data(GameObject config)
     {

@@ -91,7 +91,12 @@ public class HubTests
         var unit = window.deploymentWindow.GetComponentInChildren<UIArkMechWindowDeployUnit>();
         Game.Hover(unit);
         Assert.Equal(techpriest.Data.GetName(), ((TMPro.TextMeshProUGUI)Blank.Get(unit.GetComponentInChildren<Mechanicus.Dungeon.HUD.HUDTextInfo>(), "line1")).text);
+        var chosen = window.missionWindow.currentMissionData.mission;
         Click((Component)Blank.Get(window.deploymentWindow, "deployButton"));
+        // The mission's intro dialogue: its intro message, spoken by its giver.
+        var story = UIArkMechanicus.storyManager.GetComponentInChildren<StoryManager>();
+        Assert.Equal(chosen.introMessage, ReadAndContinue(story));
+        Assert.Equal(chosen.missionGiver.name.ToUpper(), ((UIStoryMessage)Blank.Get(story, "uiStoryMessage")).nameComponent.text);
         Assert.True(Game.StepUntil(() => SceneManager.GetSceneByName("Exploration").isLoaded));
     }
 
@@ -99,6 +104,9 @@ public class HubTests
     public void The_second_mission_chosen_in_the_givers_switcher_deploys_the_techpriest_and_launches_the_dungeon()
     {
         ToHub();
+        // The giver's bubble says its first mission's intro message.
+        var bubble = (TMPro.TextMeshProUGUI)Blank.Get(UIArkMechanicus.GetWindow<UIArkMechWindowMission>(), "uiCharacterText");
+        Assert.True(Game.StepUntil(() => bubble.gameObject.activeInHierarchy && bubble.text == "Mission intro"));
         Launch("Mission3");
         var deployment = SaveManager.Get().dataArk.currentDeployment;
         Assert.Equal("Mission3", deployment.Mission.name);
@@ -113,6 +121,14 @@ public class HubTests
         Click(((UIArkMechNav)Blank.Get(UIArkMechanicus.instance, "refUiNav")).btnShop);
         Game.Steps(60);
         return UIArkMechanicus.GetWindow<UIArkMechWindowShop>();
+    }
+
+    /// <summary>The HUD's blackstone counter, the text its cost handler writes, shown.</summary>
+    internal static TMPro.TextMeshProUGUI Blackstone()
+    {
+        var counter = (TMPro.TextMeshProUGUI)Blank.Get(((UIArkMechResources)Blank.Get(UIArkMechanicus.instance, "refUiResources")).costHandler, "txtCost");
+        Assert.True(counter.gameObject.activeInHierarchy);
+        return counter;
     }
 
     [Fact]
@@ -130,6 +146,8 @@ public class HubTests
         Game.Steps(10);
         Assert.True(tile.Blueprint.IsUnlocked());
         Assert.Equal(owned - tile.Blueprint.cost, Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.ResourceDataOwned);
+        var counter = Blackstone();
+        Assert.True(Game.StepUntil(() => counter.text == (owned - tile.Blueprint.cost).ToString()));
         // The bought item's tile shows its infos while hovered (the shop's model previews it), and hides them after.
         Game.Hover(tile);
         var infos = tile.GetComponentInChildren<Mechanicus.ArkMechanicus.UIEquipmentInfos>();
