@@ -20,6 +20,8 @@ public class UIArkMechShopShipSkillButton : UIStateButton
         base.Start();
 
         OnPressed += Pressed;
+        // A skill not owned shows disabled: its press opens the shop's popup that buys it too.
+        OnDisablePressed += Pressed;
 
         // Moves the popup container under the canvas at Start, so it is no longer positioned by
         // this button.

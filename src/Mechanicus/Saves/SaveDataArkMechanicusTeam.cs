@@ -196,7 +196,7 @@ namespace Mechanicus.Saves
 
         /// <summary>
         /// False if the troop is already unlocked. A troop with no requireTroop is always
-        /// unlockable. Otherwise the result is the negation of whether requireTroop is unlocked.
+        /// unlockable. Otherwise it is unlockable once requireTroop is unlocked.
         /// </summary>
         public bool IsTroopTierUnlockable(TroopBlueprint troop)
         {
@@ -210,7 +210,7 @@ namespace Mechanicus.Saves
                 return true;
             }
 
-            return !IsTroopUnlocked(troop.requireTroop);
+            return IsTroopUnlocked(troop.requireTroop);
         }
 
         public Color GetPrimaryColor()

@@ -124,6 +124,19 @@ namespace Mechanicus.ArkMechanicus.UI
                 c.onPointerExit = () => UnPreviewBlueprint();
                 c.onClick = GetComponentInChildren<UIArkMechShopBlueprintPopup>(true).Show;
             }
+            // The troop entries and ship skills open their own popups; a purchase refreshes them as Select does.
+            UIArkMechTechTreeTroop[] treeTroops = GetComponentsInChildren<UIArkMechTechTreeTroop>(true);
+            foreach (UIArkMechTechTreeTroop t in treeTroops)
+            {
+                t.onClicked = GetComponentInChildren<UIArkMechShopTroopPopup>(true).Show;
+            }
+            GetComponentInChildren<UIArkMechShopTroopPopup>(true).onTroopBought = () => { foreach (UIArkMechTechTreeTroop t in treeTroops) t.Refresh(); };
+            UIArkMechShopShipSkillButton[] shipSkills = GetComponentsInChildren<UIArkMechShopShipSkillButton>(true);
+            foreach (UIArkMechShopShipSkillButton t in shipSkills)
+            {
+                t.onClicked = GetComponentInChildren<UIArkMechShopShipPopup>(true).Show;
+            }
+            GetComponentInChildren<UIArkMechShopShipPopup>(true).onSkillBought = () => { foreach (UIArkMechShopShipSkillButton t in shipSkills) t.Refresh(); };
 
             IPlatform platform = Platform.Get();
             var data = SaveManager.Get().dataArk;
