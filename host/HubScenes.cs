@@ -70,7 +70,7 @@ public static class HubScenes
 
     /// <summary>
     /// UIArkMechanicus with its sector windows (the mission window with its giver button, mission switcher and deployment
-    /// window; the shop with its five tabs and their panels; the team window with its colour window; the customization
+    /// window; the shop with its five tabs, their panels and its three popups; the team window with its colour window; the customization
     /// window with its rename, skill tree and skill info),
     /// its nav under the HUD (a pause button beside it), story manager, tutorial launcher, camera, resources, techpriest
     /// bar and awakening gauge; the tutorial story pop-up; UIArkMechanicusWindow with its window manager's windows. Each
@@ -96,9 +96,7 @@ public static class HubScenes
         // The info panel a hovered unit shows: a techpriest's info or a troop's, each on its own.
         var info = Add<UIPanel>(deployment.gameObject, "EntityInfoPanel");
         var entityInfo = Add<UIArkMechEntityInfo>(info.gameObject, "EntityInfo");
-        // A troop's info shows its name and life (its life bar a UI prefab).
-        var troopInfo = Add<UIArkMechTroopInfo>(info.gameObject, "TroopInfo");
-        Add<UIArkMechDeployPreviewEntityInfo>(troopInfo.gameObject, "PreviewEntityInfo").prefabEntityLife = AssetLibrary.Get<UILibrary>().prefabHudEntityLife;
+        TroopInfo(info.gameObject);
         Blank.Set(deployment, "entityInfoPanel", info);
         var deployButton = Add<Button>(deployment.gameObject, "DeployButton").gameObject.AddComponent<UIButtonGreen>();
         Blank.Set(deployment, "deployButton", deployButton);
@@ -109,8 +107,9 @@ public static class HubScenes
 
         // The shop: its five tabs, each a button bound to the panel it opens; the weapon research tiles (a blueprint,
         // one that costs more than a new game's blackstone, the DLC's arc scourge), the support research tile, the
-        // troops' tree entry and the ship skill's button (each shows its name or description on hover), the canticles'
-        // tree with the canticle (hovered, its card previews it); the popup that buys a research.
+        // troops' tree entries (the ranger's two tiers) and the ship skills' buttons (the new game's and one to buy;
+        // each shows its name or description on hover), the canticles' tree with the canticle (hovered, its card
+        // previews it); the popups that buy a research, a troop's tier (with the troop's info) and a ship skill.
         var shop = Add<UIArkMechWindowShop>(root, "WindowShop");
         foreach (var (field, handler) in new (string, UnityEngine.Events.UnityAction)[] { ("tabWeapon", shop.OpenWeapon), ("tabSupport", shop.OpenSupport),
                  ("tabTroops", shop.OpenTroops), ("tabShip", shop.OpenShip), ("tabCanticles", shop.OpenCanticles) })
@@ -121,17 +120,24 @@ public static class HubScenes
         shop.supportTech = Blank.Child(shop.gameObject, "SupportTech");
         var support = Add<UIBlueprint>(shop.supportTech, "Blueprint");
         shop.troopsTech = Blank.Child(shop.gameObject, "TroopsTech");
-        var troop = Add<UIStateButton>(shop.troopsTech, "Troop").gameObject.AddComponent<UIArkMechTechTreeTroop>();
-        troop.namePopup = Add<Text>(troop.gameObject, "NamePopup");
+        var troops = new List<UIArkMechTechTreeTroop>();
+        var shipSkills = new List<UIArkMechShopShipSkillButton>();
         shop.shipTech = Blank.Child(shop.gameObject, "ShipTech");
-        var shipSkill = Add<UIArkMechShopShipSkillButton>(shop.shipTech, "ShipSkill");
-        shipSkill.popupContainer = Blank.Child(shipSkill.gameObject, "Popup").transform;
-        shipSkill.skillDescription = Add<Text>(shipSkill.popupContainer.gameObject, "Description");
-        foreach (var (button, shown) in new (Component, Component)[] { (troop, troop.namePopup), (shipSkill, shipSkill.popupContainer) })
+        for (int i = 0; i < 2; i++)
         {
-            var onHover = button.gameObject.AddComponent<UIStateButtonGameObjectActivationEffect>();
-            onHover.target = new List<GameObject> { shown.gameObject };
-            onHover.stateMap = new UIStateButtonGameObjectActivationEffect.Mapper { highlight = true };
+            var troop = Add<UIStateButton>(shop.troopsTech, "Troop" + i).gameObject.AddComponent<UIArkMechTechTreeTroop>();
+            troop.namePopup = Add<Text>(troop.gameObject, "NamePopup");
+            troops.Add(troop);
+            var shipSkill = Add<UIArkMechShopShipSkillButton>(shop.shipTech, "ShipSkill" + i);
+            shipSkill.popupContainer = Blank.Child(shipSkill.gameObject, "Popup").transform;
+            shipSkill.skillDescription = Add<Text>(shipSkill.popupContainer.gameObject, "Description");
+            shipSkills.Add(shipSkill);
+            foreach (var (button, shown) in new (Component, Component)[] { (troop, troop.namePopup), (shipSkill, shipSkill.popupContainer) })
+            {
+                var onHover = button.gameObject.AddComponent<UIStateButtonGameObjectActivationEffect>();
+                onHover.target = new List<GameObject> { shown.gameObject };
+                onHover.stateMap = new UIStateButtonGameObjectActivationEffect.Mapper { highlight = true };
+            }
         }
         shop.canticles = Blank.Child(shop.gameObject, "Canticles");
         shop.canticlesTree = Add<UIArkMechShopCanticles>(shop.canticles, "CanticlesTree");
@@ -140,9 +146,10 @@ public static class HubScenes
         var canticleItem = Add<Mechanicus.UI.UIArkMechShopCanticleItem>(canticleItems, "Canticle");
         shop.arcScourgeItem = Blank.Child(shop.gameObject, "ArcScourge");
         var arcScourge = Add<UIBlueprint>(shop.arcScourgeItem, "Blueprint");
-        var popup = Add<UIArkMechShopBlueprintPopup>(shop.gameObject, "BlueprintPopup");
-        popup.buttonBuy = Add<Button>(popup.gameObject, "Buy").gameObject.AddComponent<UIButtonGreen>();
-        popup.buttonBuy.Button.onClick.AddListener(popup.OnClickBtnBuy);
+        ShopPopup<UIArkMechShopBlueprintPopup>(shop.gameObject, p => p.OnClickBtnBuy, p => p.OnClickBtnCancel);
+        var troopPopup = ShopPopup<UIArkMechShopTroopPopup>(shop.gameObject, p => p.OnClickBtnBuy, p => p.OnClickBtnCancel);
+        troopPopup.info = TroopInfo(troopPopup.containerGameObject);
+        ShopPopup<UIArkMechShopShipPopup>(shop.gameObject, p => p.OnClickBtnBuy, p => p.OnClickBtnCancel);
         var team = Add<UIArkMechWindowTeam>(root, "WindowTeam");
         // The team's colour window in the team window: its customize button shows the choices (the three factions'
         // presets and custom); custom opens the two palettes, a swatch each.
@@ -159,7 +166,7 @@ public static class HubScenes
             button.gameObject.AddComponent<Image>().color = swatch;
         }
 
-        // The customization window's skill tree: one branch of one node, and the popup that learns a node's skill.
+        // The customization window's skill tree: one branch of one node, and the popup that learns a node's skill (its buy and cancel).
         var customization = Add<UIArkMechWindowCustomization>(root, "WindowCustomization");
         var tree = customization.skillTree = Add<UIArkMechSkillTree>(customization.gameObject, "SkillTree");
         var branch = Add<UIFixedItemContainer>(tree.gameObject, "Branch");
@@ -188,6 +195,7 @@ public static class HubScenes
         var learnPopup = Add<UIArkMechSkillTreePopup>(learn.gameObject, "Popup");
         Blank.Set(tree, "skillTreePopup", learnPopup);
         Windows.Button(learnPopup.gameObject, learnPopup.OnClickBtnBuy);
+        Windows.Button(learnPopup.gameObject, learnPopup.OnClickBtnCancel);
         // The window's buttons: the skill tree, the next and previous techpriests.
         Windows.Button(customization.gameObject, customization.OpenSkillTree);
         Windows.Button(customization.gameObject, customization.OnClickBtnNextTechpriest);
@@ -268,8 +276,9 @@ public static class HubScenes
         costly.Blueprint = library.weaponBlueprints[1];
         support.Blueprint = library.backpackBlueprints[0];
         arcScourge.Blueprint = library.arcScourgeBlueprint;
-        troop.troopBlueprint = library.newGameTroopBlueprint[0];
-        shipSkill.shipSkill = library.newGameShipSkill[0];
+        for (int i = 0; i < 2; i++) troops[i].troopBlueprint = library.allTroopBlueprints[i];
+        shipSkills[0].shipSkill = library.newGameShipSkill[0];
+        shipSkills[1].shipSkill = library.randomShipSkills[0];
         Blank.Set(canticleItem, "canticle", library.canticleConfig.GetAllCanticles()[0]);
     }
 
@@ -294,6 +303,31 @@ public static class HubScenes
         var tile = (UIBlueprint)Blank.Get(reward, "rwdBlueprint");
         tile.transform.SetParent(((GameObject)Blank.Get(reward, "rwdBlueprintContainer")).transform, false);
         return reward;
+    }
+
+    /// <summary>
+    /// A shop popup as the scene holds it, hidden until a click shows it: its container (hidden) with its buy (the
+    /// game's green button) and its cancel, each bound to its handler.
+    /// </summary>
+    static T ShopPopup<T>(GameObject shop, Func<T, UnityEngine.Events.UnityAction> buy, Func<T, UnityEngine.Events.UnityAction> cancel) where T : MonoBehaviour
+    {
+        var popup = Add<T>(shop, typeof(T).Name);
+        var container = Blank.Child(popup.gameObject, "Container");
+        Blank.Set(popup, "containerGameObject", container);
+        var button = Add<Button>(container, "Buy").gameObject.AddComponent<UIButtonGreen>();
+        button.Button.onClick.AddListener(buy(popup));
+        Blank.Set(popup, "buttonBuy", button);
+        Windows.Button(container, cancel(popup));
+        container.SetActive(false);
+        return popup;
+    }
+
+    /// <summary>A troop's info under the parent: its name and life (its life bar a UI prefab).</summary>
+    static UIArkMechTroopInfo TroopInfo(GameObject parent)
+    {
+        var info = Add<UIArkMechTroopInfo>(parent, "TroopInfo");
+        Add<UIArkMechDeployPreviewEntityInfo>(info.gameObject, "PreviewEntityInfo").prefabEntityLife = AssetLibrary.Get<UILibrary>().prefabHudEntityLife;
+        return info;
     }
 
     static UIArkMechNavButton NavButton(GameObject nav, UIArkMechNav.NAV_SECTOR sector)
@@ -349,9 +383,8 @@ public static class HubScenes
         techpriest.lastname = "Kappa";
         mechanicus.techpriestShipSkills.Add(Host.Asset<ShipSkillAddTechpriest>("AddTechpriest2", s => s.techpriest = techpriest));
         rewards.Add(new MissionRewardTechpriest { techpriestDataBase = techpriest });
-        // The new game's troop kind (HubScenes.Troops), its second tier.
-        rewards.Add(new MissionRewardTroop(Host.Asset<TroopBlueprint>("SkitariiRanger2", b =>
-            { b.type = Mechanicus.Data.Entities.EntityDataBase.TYPE.SKITARII_RANGER; b.tier = 2; b.troop = mechanicus.skitariiRangerDefaultData; })));
+        // The new game's troop kind, its second tier (the shop's, HubScenes.Troops).
+        rewards.Add(new MissionRewardTroop(mechanicus.allTroopBlueprints[1]));
     }
 
     static GameObject Plot()
@@ -493,6 +526,8 @@ public static class HubScenes
     /// A new game's troop and ship skill: the skitarii ranger's blueprint (its troop the library's default ranger) and a
     /// ship skill that adds 2 deployment points. A mission offers 6 points: the techpriest takes 2 and a ranger 6, so a
     /// ranger beside it fits only in the points the ship skill adds, and a second never. A ranger costs 250 blackstone.
+    /// Beside them, what the shop offers: the ranger's second tier (which needs the first; the first mission gives it
+    /// too) and a ship skill a new game doesn't own, which takes 20% off a troop's blackstone cost (250 to 200).
     /// </summary>
     static void Troops(GameObject config)
     {
@@ -507,6 +542,10 @@ public static class HubScenes
         mechanicus.newGameTechpriests[0].deploymentCost = 2;
         var blueprint = Host.Asset<TroopBlueprint>("SkitariiRanger", b => { b.type = Mechanicus.Data.Entities.EntityDataBase.TYPE.SKITARII_RANGER; b.tier = 1; b.troop = ranger; });
         mechanicus.newGameTroopBlueprint.Add(blueprint);
+        mechanicus.allTroopBlueprints.Add(blueprint);
+        mechanicus.allTroopBlueprints.Add(Host.Asset<TroopBlueprint>("SkitariiRanger2", b =>
+            { b.type = blueprint.type; b.tier = 2; b.troop = ranger; b.requireTroop = blueprint; }));
+        mechanicus.randomShipSkills.Add(Host.Asset<ShipSkillReduceTroopDeploymentCost>("ReduceTroopDeploymentCost", s => s.costReduction = 20));
         mechanicus.newGameShipSkill.Add(Host.Asset<ShipSkillAddDeploymentPoints>("AddDeploymentPoints", s => s.pointAdded = 2));
     }
 }

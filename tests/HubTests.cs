@@ -133,8 +133,56 @@ public class HubTests
         Assert.False(infos.gameObject.activeInHierarchy);
         Assert.False(shop.arcScourgeItem.activeSelf);
         Assert.False(shop.arcScourgeItem.GetComponentInChildren<UIBlueprint>(true).Blueprint.IsUnlocked());
+
+        // The support item bought too (300 less 50 and 50 leaves 200): in the deployment the ranger, which costs 250
+        // blackstone, is refused.
+        Game.Steps(60);
+        Click(Button(shop, "OpenSupport"));
+        Game.Steps(10);
+        Click(shop.supportTech.GetComponentInChildren<UIBlueprint>());
+        Click(popup.buttonBuy);
+        Game.Steps(70);
+        Assert.Equal(200, Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.ResourceDataOwned);
+        var nav = (UIArkMechNav)Blank.Get(UIArkMechanicus.instance, "refUiNav");
+        UIArkMechDeployTroopSlot Ranger()
+        {
+            Click(nav.btnMission);
+            Game.Steps(60);
+            var window = UIArkMechanicus.GetWindow<UIArkMechWindowMission>();
+            Click(window.GetComponentInChildren<UIArkMechMissionGiverButton>());
+            Game.Steps(30);
+            Click(window.missionWindow.transform.Find("OpenDeploymentWindow"));
+            Game.Steps(60);
+            return window.deploymentWindow.GetComponentsInChildren<UIArkMechDeployTroopSlot>().Single(s => s.EntityData != null);
+        }
+        var ranger = Ranger();
+        Assert.Equal("250", Cost(ranger.costHandler));
+        Click(ranger);
+        Assert.Equal(0, ranger.GetMissionCost());
+        // The ship skill that a new game doesn't own, bought in the shop (its popup shows its description), takes 20%
+        // off: the ranger costs 200, all that is left, and is deployed.
+        Click(nav.btnShop);
+        Game.Steps(60);
+        Click(Button(shop, "OpenShip"));
+        Game.Steps(10);
+        var skill = shop.shipTech.GetComponentsInChildren<UIArkMechShopShipSkillButton>()[1];
+        Assert.False(skill.shipSkill.IsUnlocked());
+        Click(skill);
+        var shipPopup = shop.GetComponentInChildren<UIArkMechShopShipPopup>();
+        Assert.Equal(skill.shipSkill.GetDescription(), shipPopup.description.text);
+        Click(shipPopup.buttonBuy);
+        Game.Steps(30);
+        Assert.True(skill.shipSkill.IsUnlocked());
+        Assert.Equal(UIStateButton.STATE.NORMAL, skill.state);
+        ranger = Ranger();
+        Assert.Equal("200", Cost(ranger.costHandler));
+        Click(ranger);
+        Assert.Equal(200, ranger.GetMissionCost());
         Game.NothingThrown();
     }
+
+    /// <summary>The blackstone a cost counter shows.</summary>
+    internal static string Cost(UIArkMechCostHandler counter) => ((TMPro.TextMeshProUGUI)Blank.Get(counter, "txtCost")).text;
 
     /// <summary>The pointer leaves the object, as a mouse moving off it does.</summary>
     static void Unhover(Component c)
@@ -146,6 +194,9 @@ public class HubTests
     public void Each_shop_tab_shows_its_panel_whose_entries_show_their_info_on_hover()
     {
         var shop = ToShop();
+        // Opened, the shop shows none of its popups.
+        bool Shown<T>() where T : Component => ((GameObject)Blank.Get(shop.GetComponentInChildren<T>(), "containerGameObject")).activeSelf;
+        Assert.False(Shown<UIArkMechShopBlueprintPopup>() || Shown<UIArkMechShopTroopPopup>() || Shown<UIArkMechShopShipPopup>());
         // Each tab shows its panel alone and is the one focused; the weapon's last, as the window opened.
         var panels = new[] { shop.weaponTech, shop.supportTech, shop.troopsTech, shop.shipTech, shop.canticles };
         foreach (var (handler, panel) in new[] { "OpenSupport", "OpenTroops", "OpenShip", "OpenCanticles", "OpenWeapon" }.Zip(panels.Skip(1).Append(panels[0])))
@@ -162,11 +213,33 @@ public class HubTests
         Game.Hover(troop);
         Assert.True(troop.namePopup.gameObject.activeSelf);
         Assert.StartsWith(troop.troopBlueprint.troop.unitName, troop.namePopup.text);
+        // Clicked, it opens its popup with the troop's info: the tier owned (a new game's) is refused, and cancel
+        // closes it; the second tier, which needs the first, is bought.
+        var troopPopup = shop.GetComponentInChildren<UIArkMechShopTroopPopup>();
+        Click(troop);
+        Assert.True(Shown<UIArkMechShopTroopPopup>());
+        Assert.Equal(troop.troopBlueprint.troop.unitName, troopPopup.info.GetComponentInChildren<UIArkMechDeployPreviewEntityInfo>().entityName.text);
+        Assert.False(troopPopup.buttonBuy.Button.interactable);
+        Click(Button(troopPopup, "OnClickBtnCancel"));
+        Assert.False(Shown<UIArkMechShopTroopPopup>());
+        var tier2 = shop.troopsTech.GetComponentsInChildren<UIArkMechTechTreeTroop>()[1];
+        Assert.Equal(UIStateButton.STATE.DISABLE, tier2.GetComponent<UIStateButton>().state);
+        Click(tier2);
+        Click(troopPopup.buttonBuy);
+        Game.Steps(70);
+        Assert.True(tier2.troopBlueprint.IsUnlocked());
+        Assert.Equal(UIStateButton.STATE.NORMAL, tier2.GetComponent<UIStateButton>().state);
+        Assert.False(Shown<UIArkMechShopTroopPopup>());
         Click(Button(shop, "OpenShip"));
         var ship = shop.shipTech.GetComponentInChildren<UIArkMechShopShipSkillButton>();
         Game.Hover(ship);
         Assert.True(ship.popupContainer.gameObject.activeSelf);
         Assert.Equal(ship.shipSkill.GetDescription(), ship.skillDescription.text);
+        // Clicked, it opens its popup; cancel closes it.
+        Click(ship);
+        Assert.True(Shown<UIArkMechShopShipPopup>());
+        Click(Button(shop.GetComponentInChildren<UIArkMechShopShipPopup>(), "OnClickBtnCancel"));
+        Assert.False(Shown<UIArkMechShopShipPopup>());
         // The canticle hovered: its card previews it; off, the card hides.
         Click(Button(shop, "OpenCanticles"));
         var canticle = shop.canticles.GetComponentInChildren<Mechanicus.UI.UIArkMechShopCanticleItem>();
@@ -196,6 +269,9 @@ public class HubTests
         Game.Steps(10);
         Assert.False(tile.Blueprint.IsUnlocked());
         Assert.Equal(owned, Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.ResourceDataOwned);
+        // Refused, the popup closes by its cancel.
+        Click(Button(popup, "OnClickBtnCancel"));
+        Assert.False(popup.containerGameObject.activeSelf);
         Game.NothingThrown();
     }
 
@@ -404,7 +480,14 @@ public class HubTests
         Assert.True(window.skills.GetComponentInChildren<Mechanicus.Dungeon.UI.UISkillInfoContainer>(true).gameObject.activeInHierarchy);
         Click(node);
         Game.Steps(30);
-        Click(Button(window.skillTree.GetComponentInChildren<UIArkMechSkillTreePopup>(), "OnClickBtnBuy"));
+        // Its popup closes by its cancel; clicked again, the node's skill is learnt.
+        var learn = window.skillTree.GetComponentInChildren<UIArkMechSkillTreePopup>();
+        Click(Button(learn, "OnClickBtnCancel"));
+        Game.Steps(30);
+        Assert.Equal(UIPanel.STATE.CLOSE, learn.GetComponentInParent<UIPanel>().state);
+        Click(node);
+        Game.Steps(30);
+        Click(Button(learn, "OnClickBtnBuy"));
         Game.Steps(30);
         Assert.Equal(skills + 1, ((System.Collections.IList)Blank.Get(techpriest, "skillsData")).Count);
         Assert.Equal(1, techpriest.SkillTreeData.GetBranchData(0).GetNodeData(0).pointSpent);

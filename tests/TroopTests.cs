@@ -31,6 +31,10 @@ public class TroopTests
         Assert.Equal("SkitariiRanger", window.GetComponentInChildren<UIArkMechDeployPreviewEntityInfo>().entityName.text);
         Game.Click(slot);
         Assert.Equal(6, slot.GetDeploymentCapacityUsed());
+        // Its blackstone cost, shown, is the mission's, taken at Deploy.
+        Game.Steps(60);
+        Assert.Equal("250", HubTests.Cost(slot.costHandler));
+        Assert.Equal("250", HubTests.Cost((UIArkMechCostHandler)Blank.Get(window, "missionCostHandler")));
         Assert.False(slot.add.interactable);
         Game.Click(slot);
         Assert.Equal(6, slot.GetDeploymentCapacityUsed());
@@ -40,8 +44,9 @@ public class TroopTests
     public void A_troop_deployed_in_the_points_the_ship_skill_adds_is_placed_in_battle_and_moves_and_shoots_on_its_turn()
     {
         BattleTests.ToBattle(DeployRanger);
-        // The techpriest deployed after it, in the points left.
+        // The techpriest deployed after it, in the points left; the ranger's 250 blackstone taken from the 300.
         Assert.Equal(2, SaveManager.Get().dataArk.currentDeployment.Troops.Count);
+        Assert.Equal(50, Mechanicus.ArkMechanicus.Config.ArkMechanicusConfig.ResourceDataOwned);
         var ranger = (INodePlayable)DungeonManager.GetAllMechanicusPlayable().Single(p => p is NodeSkitariiRanger);
         // The battle's deployment places the techpriest; the ranger's button picks it, a free deployment tile places it.
         Game.Click(UIManager.GetUI<UIBattleDeploy>().GetComponentsInChildren<UIBattleDeployNodeButton>()[1]);
