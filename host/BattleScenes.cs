@@ -77,7 +77,7 @@ public static class BattleScenes
         var camera = ((Engine3D)Blank.Get(manager, "refEngine3D")).containerCamera;
         Blank.Child(camera.gameObject, "NoosphereParticles").AddComponent<UINoosphereParticles>();
         // The battle's camera (its engine's, looking down on the room) has a close-up 10 units away, closer than its zoom,
-        // with a narrower view of 40 degrees (a camera seeing nothing, 0 degrees, finds no point under the pointer).
+        // with a view of 40 degrees, wider than its 30 (a camera seeing nothing, 0 degrees, finds no point under the pointer).
         Blank.Set(camera, "zoomCinematic", -10f);
         Blank.Set(camera, "zoomMaxFoV", 40f);
     }

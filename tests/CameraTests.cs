@@ -47,7 +47,7 @@ public class CameraTests
     }
 
     [Fact]
-    public void The_battle_camera_turns_a_quarter_on_E_from_where_it_stands_and_zooms_in_its_range()
+    public void The_battle_camera_turns_a_quarter_on_E_from_where_it_stands_and_zooms_in_its_range_keeping_its_field_of_view()
     {
         BattleTests.ToTechpriestTurn();
         var camera = BattleManager.engine3D.containerCamera;
@@ -58,11 +58,14 @@ public class CameraTests
             Assert.Equal((angle + 270) % 360, camera.GetRotationY(), 3);
         }
 
+        // Its field of view, that leaving the deployment set, stays as the zoom steps.
         var zoom = Zoom(camera);
+        var fov = camera.mainCamera.fieldOfView;
         Press(KeyCode.KeypadPlus);
         Assert.Equal(zoom + 2, Zoom(camera), 3);
         Wheel(-1);
         Assert.Equal(zoom, Zoom(camera), 3);
+        Assert.Equal(fov, camera.mainCamera.fieldOfView);
         Game.NothingThrown();
     }
 
