@@ -294,15 +294,11 @@ public static class BattleScenes
     /// <summary>The point at eye height that a unit's line of sight starts from.</summary>
     static void SearchPoint(GameObject unit) => Blank.Child(unit, "POINT_SEARCH_0").transform.localPosition = new Vector3(0, 1.1f, 0);
 
-    /// <summary>A skill with the default rules and its tag; it makes no opportunity attack.</summary>
+    /// <summary>A named skill with the default rules (the hub's, HubScenes.Skill) and its tag; it makes no opportunity attack.</summary>
     static Skill Skill(string name, SkillBehaviourTag.TAG tag)
     {
-        var skill = Host.Asset<Skill>(name);
-        Blank.Fill(skill, null);
+        var skill = HubScenes.Skill(name);
         Blank.Set(skill, "opportunityAttack", null);
-        ((SkillBehaviourInfo)Blank.Get(skill, "info")).info = new SkillInfoDefault();
-        // Its info shows in the skill tooltip's default panel.
-        ((SkillBehaviourInfoDisplay)Blank.Get(skill, "infoDisplay")).customSkillInfo = null;
         Blank.Set(Blank.Get(skill, "tag"), "tags", new List<SkillBehaviourTag.TAG> { tag });
         return skill;
     }

@@ -306,9 +306,14 @@ public static class HubScenes
         return button;
     }
 
-    static Skill Skill(string name) => Host.Asset<Skill>(name, skill =>
+    /// <summary>
+    /// A skill with the default rules, named by its name (a term that comes back as itself), which the skill tooltip and the
+    /// hub's skill info show; the battle's skills are these too (BattleScenes.Skill).
+    /// </summary>
+    internal static Skill Skill(string name) => Host.Asset<Skill>(name, skill =>
     {
         Blank.Fill(skill, null);
+        ((SkillBehaviourDescription)Blank.Get(skill, "description")).skillName = name;
         ((SkillBehaviourInfo)Blank.Get(skill, "info")).info = new SkillInfoDefault();
         // Its info shows in the default panel.
         ((SkillBehaviourInfoDisplay)Blank.Get(skill, "infoDisplay")).customSkillInfo = null;

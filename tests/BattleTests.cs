@@ -249,9 +249,11 @@ public class BattleTests
         ToTechpriestTurn();
         var mission = DungeonManager.mission;
         var warrior = Unit<NodeNecronWarrior>();
-        // The pointer on the pistol in the skill bar shows its shot in the skill tooltip.
+        // The pointer on the pistol in the skill bar shows its shot, by its name, in the skill tooltip.
         Game.Hover(UIManager.GetUI<UISkillsDungeon>().weaponRangeLeft.GetComponentInChildren<UIBtnEquipmentWeapon>());
         Assert.True(Game.StepUntil(() => UIManager.GetUI<UISkillInfoContainer>().GetComponentInChildren<UISkillInfoBase>() != null), "no skill tooltip");
+        var tooltip = UIManager.GetUI<UISkillInfoContainer>().GetComponentInChildren<UISkillInfoBase>();
+        Assert.Equal("GammaPistolShot", ((TMPro.TextMeshProUGUI)Blank.Get(tooltip, "labelSkillName")).text);
         AimPistol();
         // From the deployment the wall hides the warrior: the shot has no target. The turn ends, the warrior comes round
         // the wall and shoots.

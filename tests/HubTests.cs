@@ -402,6 +402,7 @@ public class HubTests
         var node = window.skillTree.branches[0].GetComponentInChildren<UISkillButton>();
         Game.Hover(node);
         Assert.True(window.skills.GetComponentInChildren<Mechanicus.Dungeon.UI.UISkillInfoContainer>(true).gameObject.activeInHierarchy);
+        Assert.Equal("TreeSkill", ((TMPro.TextMeshProUGUI)Blank.Get(window.skills.GetComponentInChildren<Mechanicus.Dungeon.UI.UISkillInfoBase>(), "labelSkillName")).text);
         Click(node);
         Game.Steps(30);
         Click(Button(window.skillTree.GetComponentInChildren<UIArkMechSkillTreePopup>(), "OnClickBtnBuy"));
