@@ -77,7 +77,7 @@ public static class BattleScenes
         var camera = ((Engine3D)Blank.Get(manager, "refEngine3D")).containerCamera;
         Blank.Child(camera.gameObject, "NoosphereParticles").AddComponent<UINoosphereParticles>();
         // The battle's camera (its engine's, looking down on the room) has a close-up 10 units away, closer than its zoom,
-        // with a narrower view of 40 degrees (a camera seeing nothing, 0 degrees, finds no point under the pointer).
+        // with a view of 40 degrees, wider than its 30 (a camera seeing nothing, 0 degrees, finds no point under the pointer).
         Blank.Set(camera, "zoomCinematic", -10f);
         Blank.Set(camera, "zoomMaxFoV", 40f);
     }
@@ -302,15 +302,11 @@ public static class BattleScenes
     /// <summary>The point at eye height that a unit's line of sight starts from.</summary>
     static void SearchPoint(GameObject unit) => Blank.Child(unit, "POINT_SEARCH_0").transform.localPosition = new Vector3(0, 1.1f, 0);
 
-    /// <summary>A skill with the default rules and its tag; it makes no opportunity attack.</summary>
+    /// <summary>A named skill with the default rules (the hub's, HubScenes.Skill) and its tag; it makes no opportunity attack.</summary>
     static Skill Skill(string name, SkillBehaviourTag.TAG tag)
     {
-        var skill = Host.Asset<Skill>(name);
-        Blank.Fill(skill, null);
+        var skill = HubScenes.Skill(name);
         Blank.Set(skill, "opportunityAttack", null);
-        ((SkillBehaviourInfo)Blank.Get(skill, "info")).info = new SkillInfoDefault();
-        // Its info shows in the skill tooltip's default panel.
-        ((SkillBehaviourInfoDisplay)Blank.Get(skill, "infoDisplay")).customSkillInfo = null;
         Blank.Set(Blank.Get(skill, "tag"), "tags", new List<SkillBehaviourTag.TAG> { tag });
         return skill;
     }

@@ -501,6 +501,7 @@ public class HubTests
         var node = window.skillTree.branches[0].GetComponentInChildren<UISkillButton>();
         Game.Hover(node);
         Assert.True(window.skills.GetComponentInChildren<Mechanicus.Dungeon.UI.UISkillInfoContainer>(true).gameObject.activeInHierarchy);
+        Assert.Equal("TreeSkill", ((TMPro.TextMeshProUGUI)Blank.Get(window.skills.GetComponentInChildren<Mechanicus.Dungeon.UI.UISkillInfoBase>(), "labelSkillName")).text);
         Click(node);
         Game.Steps(30);
         // Its popup closes by its cancel; clicked again, the node's skill is learnt.
