@@ -171,7 +171,8 @@ public static class HubScenes
 
         // The customization window's skill tree: one branch of one node, and the popup that learns a node's skill (its buy and cancel).
         var customization = Add<UIArkMechWindowCustomization>(root, "WindowCustomization");
-        var tree = customization.skillTree = Add<UIArkMechSkillTree>(customization.gameObject, "SkillTree");
+        // The tree and its learn popup are panels that start closed and are hidden while closed.
+        var tree = customization.skillTree = Hidden(Add<UIArkMechSkillTree>(customization.gameObject, "SkillTree"));
         var branch = Add<UIFixedItemContainer>(tree.gameObject, "Branch");
         branch.items = new List<UIPrefabItemContainer> { Add<UIPrefabItemContainer>(branch.gameObject, "Node") };
         tree.branches = new List<UIFixedItemContainer> { branch };
@@ -193,7 +194,7 @@ public static class HubScenes
         Blank.Fill(node, null);
         Blank.Fill(node.GetComponent<UIStateButtonSpriteSwapEffect>(), null);
         Blank.Set(tree, "skillNodePrefab", node);
-        var learn = Add<UIPanel>(tree.gameObject, "PopupPanel");
+        var learn = Hidden(Add<UIPanel>(tree.gameObject, "PopupPanel"));
         Blank.Set(tree, "skillTreePopupPanel", learn);
         var learnPopup = Add<UIArkMechSkillTreePopup>(learn.gameObject, "Popup");
         Blank.Set(tree, "skillTreePopup", learnPopup);
@@ -314,6 +315,14 @@ public static class HubScenes
     /// A shop popup as the scene holds it, hidden until a click shows it: its container (hidden) with its buy (the
     /// game's green button) and its cancel, each bound to its handler.
     /// </summary>
+    /// <summary>The panel closed, its own object shown or hidden with its state by the panel's effect.</summary>
+    static T Hidden<T>(T panel) where T : UIPanel
+    {
+        panel.state = UIPanel.STATE.CLOSE;
+        panel.gameObject.AddComponent<UIPanelActiveEffect>().target = panel.gameObject;
+        return panel;
+    }
+
     static T ShopPopup<T>(GameObject shop, Func<T, UnityEngine.Events.UnityAction> buy, Func<T, UnityEngine.Events.UnityAction> cancel) where T : MonoBehaviour
     {
         var popup = Add<T>(shop, typeof(T).Name);
@@ -398,8 +407,13 @@ public static class HubScenes
         techpriest.lastname = "Kappa";
         mechanicus.techpriestShipSkills.Add(Host.Asset<ShipSkillAddTechpriest>("AddTechpriest2", s => s.techpriest = techpriest));
         rewards.Add(new MissionRewardTechpriest { techpriestDataBase = techpriest });
-        // The new game's troop kind, its second tier (the shop's, HubScenes.Troops).
-        rewards.Add(new MissionRewardTroop(mechanicus.allTroopBlueprints[1]));
+        // The new game's troop kind, its second tier (the shop's, HubScenes.Troops), whose troop is its own: a copy of the
+        // first tier's, made once the battle's data has given that one its unit and rifle, with one more point of life.
+        var tier2 = mechanicus.allTroopBlueprints[1];
+        tier2.troop = UnityEngine.Object.Instantiate(tier2.requireTroop.troop);
+        tier2.troop.name = "SkitariiRanger2";
+        tier2.troop.life = new Mechanicus.Data.Entities.EntityLife(4, 0, 0);
+        rewards.Add(new MissionRewardTroop(tier2));
     }
 
     static GameObject Plot()
@@ -542,7 +556,7 @@ public static class HubScenes
     /// ship skill that adds 2 deployment points. A mission offers 6 points: the techpriest takes 2 and a ranger 6, so a
     /// ranger beside it fits only in the points the ship skill adds, and a second never. A ranger costs 250 blackstone.
     /// Beside them, what the shop offers: the ranger's second tier (which needs the first; the first mission gives it
-    /// too) and a ship skill a new game doesn't own, which takes 20% off a troop's blackstone cost (250 to 200).
+    /// too, and Rewards gives it its troop) and a ship skill a new game doesn't own, which takes 20% off a troop's blackstone cost (250 to 200).
     /// </summary>
     static void Troops(GameObject config)
     {
@@ -559,7 +573,7 @@ public static class HubScenes
         mechanicus.newGameTroopBlueprint.Add(blueprint);
         mechanicus.allTroopBlueprints.Add(blueprint);
         mechanicus.allTroopBlueprints.Add(Host.Asset<TroopBlueprint>("SkitariiRanger2", b =>
-            { b.type = blueprint.type; b.tier = 2; b.troop = ranger; b.requireTroop = blueprint; }));
+            { b.type = blueprint.type; b.tier = 2; b.requireTroop = blueprint; }));
         mechanicus.randomShipSkills.Add(Host.Asset<ShipSkillReduceTroopDeploymentCost>("ReduceTroopDeploymentCost", s => s.costReduction = 20));
         mechanicus.newGameShipSkill.Add(Host.Asset<ShipSkillAddDeploymentPoints>("AddDeploymentPoints", s => s.pointAdded = 2));
     }

@@ -253,6 +253,10 @@ public class HubTests
         Assert.True(tier2.troopBlueprint.IsUnlocked());
         Assert.Equal(UIStateButton.STATE.NORMAL, tier2.GetComponent<UIStateButton>().state);
         Assert.False(Shown<UIArkMechShopTroopPopup>());
+        // A deployment's ranger is now the second tier's, with its 4 life.
+        var ranger = SaveManager.Get().dataArk.team.GetBestAvailableTroops().Single();
+        Assert.Same(tier2.troopBlueprint.troop, ranger.baseData);
+        Assert.Equal(4, ranger.baseData.life.GetRawMax(Mechanicus.Data.Entities.EntityLife.TYPE.HEALTH));
         Click(Button(shop, "OpenShip"));
         var ship = shop.shipTech.GetComponentInChildren<UIArkMechShopShipSkillButton>();
         Game.Hover(ship);
@@ -493,9 +497,14 @@ public class HubTests
         Click(Button(rename, "OnClickBtnEditCancel"));
         Assert.Equal("Faustinius", techpriest.lastname);
 
-        // The skill tree's node shows its skill on hover and teaches it.
+        // The skill tree's node shows its skill on hover and teaches it: the tree, hidden, shows at the first press, its
+        // learn popup hidden until the node is clicked.
+        Assert.False(window.skillTree.gameObject.activeInHierarchy);
         Click(Button(window, "OpenSkillTree"));
         Game.Steps(30);
+        Assert.True(window.skillTree.gameObject.activeInHierarchy);
+        var learn = window.skillTree.GetComponentInChildren<UIArkMechSkillTreePopup>(true);
+        Assert.False(learn.gameObject.activeInHierarchy);
         var skills = ((System.Collections.IList)Blank.Get(techpriest, "skillsData")).Count;
         var level = techpriest.level;
         var node = window.skillTree.branches[0].GetComponentInChildren<UISkillButton>();
@@ -504,15 +513,16 @@ public class HubTests
         Assert.Equal("TreeSkill", ((TMPro.TextMeshProUGUI)Blank.Get(window.skills.GetComponentInChildren<Mechanicus.Dungeon.UI.UISkillInfoBase>(), "labelSkillName")).text);
         Click(node);
         Game.Steps(30);
-        // Its popup closes by its cancel; clicked again, the node's skill is learnt.
-        var learn = window.skillTree.GetComponentInChildren<UIArkMechSkillTreePopup>();
+        // Its popup shows, and hides by its cancel; clicked again, the node's skill is learnt, which hides it and the tree.
+        Assert.True(learn.gameObject.activeInHierarchy);
         Click(Button(learn, "OnClickBtnCancel"));
         Game.Steps(30);
-        Assert.Equal(UIPanel.STATE.CLOSE, learn.GetComponentInParent<UIPanel>().state);
+        Assert.False(learn.gameObject.activeInHierarchy);
         Click(node);
         Game.Steps(30);
         Click(Button(learn, "OnClickBtnBuy"));
         Game.Steps(30);
+        Assert.False(learn.gameObject.activeInHierarchy || window.skillTree.gameObject.activeInHierarchy);
         Assert.Equal(skills + 1, ((System.Collections.IList)Blank.Get(techpriest, "skillsData")).Count);
         Assert.Equal(1, techpriest.SkillTreeData.GetBranchData(0).GetNodeData(0).pointSpent);
         Assert.Equal(level + 1, techpriest.level);
