@@ -145,8 +145,8 @@ public static class BattleScenes
     }
 
     /// <summary>
-    /// The fight room: one cell (10 by 10 tiles around the origin), a wall across the middle with a gap at its east end,
-    /// the team's deployment tiles on one side, the enemy's spawn tile on the other.
+    /// The fight room: one cell (10 by 10 tiles around the origin) on its floor, a wall across the middle with a gap at its
+    /// east end, the team's deployment tiles on one side, the enemy's spawn tile on the other.
     /// </summary>
     static void Room()
     {
@@ -162,13 +162,19 @@ public static class BattleScenes
         bounds.SetBounds(new Vector3(-5, 0, -5), new Vector3(5, 0, 5));
         room.cameraFloorPositionBounds = bounds;
 
-        // The wall: on the layer that cuts grid links, and on the highest obstacle layer, that blocks line of sight.
+        // The floor under the grid, on the ground layer that the grids' height check finds.
+        var floor = Blank.Child(template.gameObject, "Floor");
+        floor.layer = LayerMask.NameToLayer("Ground");
+        floor.transform.position = new Vector3(0, -1, 0);
+        floor.AddComponent<BoxCollider>().size = new Vector3(10, 1, 10);
+        // The wall fills the row of tiles north of the middle but its two east ones: on the layer that makes tiles
+        // unwalkable and cuts grid links, and on the highest obstacle layer, that blocks line of sight.
         foreach (var layer in new[] { "NotWalkable", "Obstacle4" })
         {
             var wall = Blank.Child(template.gameObject, "Wall" + layer);
             wall.layer = LayerMask.NameToLayer(layer);
-            wall.transform.position = new Vector3(-1, 0.5f, 0);
-            wall.AddComponent<BoxCollider>().size = new Vector3(8, 3, 0.2f);
+            wall.transform.position = new Vector3(-1, 0.5f, 0.5f);
+            wall.AddComponent<BoxCollider>().size = new Vector3(8, 3, 1);
         }
 
         // The team deploys on the three tiles at the south-west; the enemy spawns to the north-east.

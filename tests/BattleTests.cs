@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using BehaviorDesigner.Runtime;
 using BehaviorDesigner.Runtime.Mechanicus;
@@ -18,6 +19,8 @@ using UnityEngine.SceneManagement;
 using UnityEngine.StandIn;
 using Xunit;
 using ZenveVik.Inputs;
+using ZenveVik.PathFinding;
+using ZenveVik.Utils.BFS;
 
 public class BattleTests
 {
@@ -84,6 +87,8 @@ public class BattleTests
         // The wall cuts the link across it; its gap at the east end does not.
         Assert.Null(grid.GetNode(new Vector3(-0.5f, 0, -0.5f)).GetNode(GridConfigSquare.top));
         Assert.NotNull(grid.GetNode(new Vector3(4.5f, 0, -0.5f)).GetNode(GridConfigSquare.top));
+        // The tiles under the wall, the row north of the middle but its two east ones, are unwalkable.
+        Assert.All(grid.GetNodes().Where(n => n.Position.z > 0 && n.Position.z < 1), n => Assert.Equal(n.Position.x > 3, n.Walkable));
 
         var techpriest = Unit<NodeTechpriest>().GridNode.Position;
         Assert.InRange(techpriest.x, -5f, -2f);
@@ -118,17 +123,21 @@ public class BattleTests
 
     /// <summary>
     /// Clicks a tile, presses the move's validate button (the battle's world HUD) and waits until the techpriest stands
-    /// there; then, its move spent, waits until its delay button may end the turn.
+    /// there; then, its move spent, waits until its delay button may end the turn. Returns the path the move walked, each
+    /// of its steps a link of the game's grid.
     /// </summary>
-    internal static void Move(INodeControllable techpriest, float x, float z)
+    internal static List<GridNode> Move(INodeControllable techpriest, float x, float z)
     {
         ClickTile(x, z);
         Assert.True(Game.StepUntil(() => HUDManager.HUDWorld.GetHud<HUDMoveValidation>().gameObject.activeInHierarchy), "the move was not offered");
+        var path = ((GridPath)Blank.Get(BlackboxManager.GetSubTask<TaskINodeSkillableSkillMovePrepare>(), "pathSelected")).GetPath().ToList();
+        Assert.All(path.Skip(1), (n, i) => Assert.Contains(n, ((IBFSNode<GridNode>)path[i]).GetBFSConnectedNodes()));
         Game.Click(HUDManager.HUDWorld.GetHud<HUDMoveValidation>().transform.Find("BtnValidate"));
         var destination = new Vector3(x, -0.5f, z);
         Assert.True(Game.StepUntil(() => techpriest.Get().transform.position == destination), "the techpriest did not walk there");
         Assert.True(Game.StepUntil(TechpriestPlays<UIBtnDelay>), "the turn did not go on");
         Game.Steps(1);
+        return path;
     }
 
     [Fact]
@@ -137,9 +146,11 @@ public class BattleTests
         ToTechpriestTurn();
         var techpriest = Unit<NodeTechpriest>();
         Assert.Same(techpriest, Current());
-        // North of the wall, past its east end: the straight line from the deployment crosses the wall.
-        Move(techpriest, 3.5f, 0.5f);
-        Assert.True(techpriest.GridNode.Position == new Vector3(3.5f, -0.5f, 0.5f));
+        // North of the wall, past its east end: the straight line from the deployment crosses the wall; the path goes
+        // through the gap.
+        var path = Move(techpriest, 3.5f, 1.5f);
+        Assert.True(techpriest.GridNode.Position == new Vector3(3.5f, -0.5f, 1.5f));
+        Assert.Contains(path, n => n.Position.z > 0 && n.Position.z < 1 && n.Position.x > 3);
 
         // Its move spent, no delay is left: the delay button ends the turn.
         Press<UIBtnDelay>();

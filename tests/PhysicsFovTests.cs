@@ -21,7 +21,7 @@ public class PhysicsFovTests
         public HashSet<GridNode> GetFOVSourceNodes() => nodes;
     }
 
-    // A one-cell battle room's 10 by 10 tile grid, built after the given walls are placed (tile (x, z) centres at x - 4.5, z - 4.5).
+    // A one-cell battle room's 10 by 10 tile grid on its floor, built after the given walls are placed (tile (x, z) centres at x - 4.5, z - 4.5).
     internal static ZenveVik.PathFinding.Grid Room(System.Action walls = null)
     {
         Game.Reset();
@@ -31,6 +31,8 @@ public class PhysicsFovTests
         roomObject.SetActive(false);
         BattleManager.room = roomObject.AddComponent<Room>();
         BattleManager.room.cells.Add(Vector2.zero);
+        // The ground under the grid, that the walking grid's height check needs.
+        Box("Ground", new Vector3(0, -1, 0), new Vector3(10, 1, 10));
         walls?.Invoke();
         var gridManager = new GameObject("grids").AddComponent<GridManager>();
         gridManager.StartCoroutine(gridManager.CreateGrids());

@@ -1,7 +1,8 @@
 // Stand-in for the A* Pathfinding Project's graphs (not the library): AstarData holds the graphs by index;
 // a GridGraph lays out width x depth nodes of nodeSize around its center and applies graph updates to the
-// nodes in their bounds; a RecastGraph only keeps its settings. There is no level geometry to scan here, so
-// a scan or physics update makes every cell flat walkable ground at the graph's height.
+// nodes in their bounds; a RecastGraph only keeps its settings. A scan, and an update that asks for physics, puts
+// each cell's node on its ground and makes it walkable or not by the graph's collision settings, with the Unity
+// stand-in's physics queries.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -36,7 +37,11 @@ namespace Pathfinding
         internal virtual void OnDestroy() { }
     }
 
-    /// <summary>Ray or sphere checks a scan would make; kept as set (there is no physics to check against).</summary>
+    /// <summary>
+    /// The checks a scan makes on each cell: what stands on it (the vertical line through its centre, from
+    /// collisionOffset to collisionOffset + height above its node, against mask; every type is checked as a Ray, the
+    /// type the game's graphs set) and, with heightCheck, its ground (a ray down from fromHeight against heightMask).
+    /// </summary>
     public class GraphCollision
     {
         /// <summary>A Pathfinding.ColliderType (an enum the game's scripts declare).</summary>
@@ -49,6 +54,30 @@ namespace Pathfinding
         public LayerMask heightMask = -1;
         public float fromHeight = 100f;
         public bool unwalkableWhenNoGround = true;
+
+        /// <summary>
+        /// Where the node of a cell whose centre is at the position stands: on the ground the height check hits, else at
+        /// the position; no ground makes the cell unwalkable when unwalkableWhenNoGround is set.
+        /// </summary>
+        public Vector3 CheckHeight(Vector3 position, out bool walkable)
+        {
+            walkable = true;
+            if (!heightCheck) return position;
+            // A little past fromHeight, so that ground level with the position is found.
+            if (Physics.Raycast(position + Vector3.up * fromHeight, Vector3.down, out RaycastHit hit, fromHeight + 0.01f, heightMask)) return hit.point;
+            walkable = !unwalkableWhenNoGround;
+            return position;
+        }
+
+        /// <summary>Whether no collider on the mask stands on the node at the position.</summary>
+        public bool Check(Vector3 position)
+        {
+            if (mask == 0) return true;
+            var bottom = position + Vector3.up * collisionOffset;
+            var top = bottom + Vector3.up * height;
+            // Both ways, as a line starting inside a collider does not hit it.
+            return !Physics.Linecast(top, bottom, out _, mask) && !Physics.Linecast(bottom, top, out _, mask);
+        }
     }
 
     public class GridGraph : NavGraph
@@ -121,11 +150,19 @@ namespace Pathfinding
                 for (int x = 0; x < width; x++)
                 {
                     var node = new GridNode { graph = this, nodeInGridIndex = z * width + x };
-                    node.position = (Int3)CellCenter(x, z);
                     nodes[z * width + x] = node;
+                    CheckCell(node);
                 }
             }
             yield return new Progress(1f, "Scanned " + name);
+        }
+
+        /// <summary>Puts the node on its cell's ground and makes it walkable or not by the collision settings.</summary>
+        void CheckCell(GridNode node)
+        {
+            var position = collision.CheckHeight(CellCenter(node.XCoordinateInGrid, node.ZCoordinateInGrid), out bool walkable);
+            node.position = (Int3)position;
+            node.Walkable = walkable && collision.Check(position);
         }
 
         /// <summary>Applies the update to each node whose centre lies in its bounds (on the XZ plane).</summary>
@@ -141,7 +178,7 @@ namespace Pathfinding
                 if (p.x < min.x - margin || p.x > max.x + margin || p.z < min.z - margin || p.z > max.z + margin) continue;
                 if (update.updatePhysics)
                 {
-                    node.Walkable = true;
+                    CheckCell(node);
                     if (update.resetPenaltyOnPhysics) node.Penalty = 0;
                 }
                 update.Apply(node);
