@@ -311,10 +311,6 @@ public static class HubScenes
         return reward;
     }
 
-    /// <summary>
-    /// A shop popup as the scene holds it, hidden until a click shows it: its container (hidden) with its buy (the
-    /// game's green button) and its cancel, each bound to its handler.
-    /// </summary>
     /// <summary>The panel closed, its own object shown or hidden with its state by the panel's effect.</summary>
     static T Hidden<T>(T panel) where T : UIPanel
     {
@@ -323,6 +319,10 @@ public static class HubScenes
         return panel;
     }
 
+    /// <summary>
+    /// A shop popup as the scene holds it, hidden until a click shows it: its container (hidden) with its buy (the
+    /// game's green button) and its cancel, each bound to its handler.
+    /// </summary>
     static T ShopPopup<T>(GameObject shop, Func<T, UnityEngine.Events.UnityAction> buy, Func<T, UnityEngine.Events.UnityAction> cancel) where T : MonoBehaviour
     {
         var popup = Add<T>(shop, typeof(T).Name);
