@@ -30,6 +30,7 @@ public class AimIKTest : MonoBehaviour
     {
         if(canShoot && Input.GetKeyUp(KeyCode.Space))
         {
+            canShoot = false;
             targets[index].GetComponentInParent<RagdollTest>().Kill();
             StartCoroutine(Shot());
             StartCoroutine(Impact());
