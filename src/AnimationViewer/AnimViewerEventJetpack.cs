@@ -52,7 +52,7 @@ namespace AnimationViewer
 
             yield return new WaitForSeconds(duration);
 
-            GameObject.Destroy(AoE);
+            GameObject.Destroy(AoE.gameObject);
             animator.SetBool("Jetpack_End", true);
 
             yield return new WaitForSeconds(1);
@@ -70,7 +70,7 @@ namespace AnimationViewer
 
             yield return new WaitForSeconds(1);
 
-            GameObject.Destroy(AoE);
+            GameObject.Destroy(AoE.gameObject);
         }
 
         public override List<string> GetNames()
