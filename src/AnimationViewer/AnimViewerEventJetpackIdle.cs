@@ -56,7 +56,7 @@ namespace AnimationViewer
 
             yield return new WaitForSeconds(3f);
 
-            GameObject.Destroy(AoE);
+            GameObject.Destroy(AoE.gameObject);
 
             AoE = GameObject.Instantiate<VFX>(AssetLibrary.Get<VFXLibrary>().jetpackAOE);
             AoE.transform.position = node.transform.position;
@@ -65,7 +65,7 @@ namespace AnimationViewer
             yield return new WaitForSeconds(2f);
 
             GameObject.Destroy(trail);
-            GameObject.Destroy(AoE);
+            GameObject.Destroy(AoE.gameObject);
         }
 
         public override List<string> GetNames()
