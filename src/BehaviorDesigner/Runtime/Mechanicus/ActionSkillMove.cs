@@ -16,12 +16,15 @@ namespace BehaviorDesigner.Runtime.Mechanicus
 
 		protected override bool IsFailure()
 		{
+			if (sharedTargetAction == null || sharedTargetAction.Value == null)
+				return true;
+
 			// Fails when the path ends on the unit's own node, since the move would not change its
 			// position.
 			if (sharedTargetAction.Value.Path.GetLast() == nodeSkillable.GridNode)
 				return true;
 
-			return sharedTargetAction == null;
+			return false;
 		}
 
 		protected override IEnumerator Task()
