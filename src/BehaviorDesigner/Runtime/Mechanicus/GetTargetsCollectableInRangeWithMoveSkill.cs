@@ -17,9 +17,9 @@ namespace BehaviorDesigner.Runtime.Mechanicus
         {
             BFSGridNode bfsGridNode = new BFSGridNode(nodeSkillable.GridNode, nodeSkillable.GetSize(),
                 true);
-            // movementRangeMax already includes nodeSize, so multiplying again scales the BFS
-            // distance by nodeSize a second time.
-            bfsGridNode.distance = movementRangeMax * GridNode.nodeSize;
+            // movementRangeMax already includes nodeSize, so it is used as the BFS
+            // distance directly.
+            bfsGridNode.distance = movementRangeMax;
             // Includes the start tile, so points reachable without moving are also found.
             bfsGridNode.returnStart = true;
             bfsGridNode.AddConstraint(BFSGridNodeUtils.ConstraintWalkable);
