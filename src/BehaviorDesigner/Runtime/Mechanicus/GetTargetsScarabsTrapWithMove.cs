@@ -37,6 +37,7 @@ namespace BehaviorDesigner.Runtime.Mechanicus
             this.nodeMovable = nodeSkillable as INodeMovable;
             sharedTargetActions.Value.Clear();
             targetActions.Clear();
+            searchInfos.Clear();
             // Computed once per start; a unit without a move skill gets 0 and searches from its
             // own cell only.
             movementRangeMax = GetMovementRangeMax();
