@@ -375,7 +375,7 @@ public static class BattleScenes
         return Host.Asset<ExternalBehaviorTree>("NecronWarrior", b => b.BehaviorSource.RootTask = root);
     }
 
-    static T Shared<T>(T variable, string name) where T : SharedVariable
+    public static T Shared<T>(T variable, string name) where T : SharedVariable
     {
         variable.Name = name;
         variable.IsShared = true;

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using BehaviorDesigner.Runtime;
 using BehaviorDesigner.Runtime.Mechanicus;
+using BehaviorDesigner.Runtime.Tasks;
 using Mechanicus.Data.Entities;
 using Mechanicus.Dungeon;
 using Mechanicus.Dungeon.Blackbox;
@@ -202,6 +203,34 @@ public class BattleTests
         var target = ((SharedTargetAction)warrior.Get().GetComponent<BehaviorTree>().GetVariable("target")).Value.TargetDestroyableInfo.GetTarget();
         Assert.Same(techpriest, target);
         Assert.Equal(health - 2, Health(techpriest));
+        Game.NothingThrown();
+    }
+
+    [Fact]
+    public void A_warrior_told_to_close_in_walks_next_to_the_techpriest_within_its_move()
+    {
+        ToTechpriestTurn();
+        var techpriest = Unit<NodeTechpriest>();
+        // North of the wall, two tiles from the warrior.
+        Move(techpriest, 3.5f, 1.5f);
+        var warrior = Unit<NodeNecronWarrior>();
+        // Its behaviour: the move towards the closest enemy, cut to its move range, then its turn ends.
+        var close = new Sequence();
+        close.AddChild(new GetTargetsWithMoveNone { sharedTargetActions = BattleScenes.Shared(new SharedListTargetAction { Value = new List<TargetAction>() }, "actions") });
+        close.AddChild(new SelectClosestTarget { sharedTargetActions = BattleScenes.Shared(new SharedListTargetAction { Value = new List<TargetAction>() }, "actions"), sharedTargetActionSelected = BattleScenes.Shared(new SharedTargetAction(), "target") });
+        close.AddChild(new ActionSkillMove { skillTag = Mechanicus.Dungeon.Data.Skills.SkillBehaviourTag.TAG.MOVE, sharedTargetAction = BattleScenes.Shared(new SharedTargetAction(), "target") });
+        var act = new Selector();
+        act.AddChild(close);
+        act.AddChild(new ActionEndTurn());
+        var root = new Sequence();
+        root.AddChild(act);
+        root.AddChild(new ActionINodeControllableEndTurn());
+        warrior.Get().GetComponent<BehaviorTree>().ExternalBehavior = Host.Asset<ExternalBehaviorTree>("CloseIn", b => b.BehaviorSource.RootTask = root);
+        Press<UIBtnEndTurn>();
+        ContinueAwakening();
+        Assert.True(Game.StepUntil(() => BattleManager.TurnManager.GetTurnNumber() == 2 && TechpriestPlays(), 2400), "the second round did not begin");
+        // On the tile nearest to it, east of it, not one short.
+        Assert.Equal(1f, Vector3.Distance(warrior.GridNode.Position, techpriest.GridNode.Position), 3);
         Game.NothingThrown();
     }
 

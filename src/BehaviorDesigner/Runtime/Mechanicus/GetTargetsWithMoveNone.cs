@@ -63,20 +63,19 @@ namespace BehaviorDesigner.Runtime.Mechanicus
 				
 				BFSData<GridNode> nodeDataWithPath = nodeCloser;
 				// Walks back from the closest node toward the start. It stops at the first node,
-				// visited after the one it starts from, that the unit may occupy and that lies
+				// beginning with the one it starts from, that the unit may occupy and that lies
 				// within movementRangeMax. If no node qualifies, the walk ends at the root.
 				while (nodeDataWithPath.parentData != null)
 				{
-					nodeDataWithPath = nodeDataWithPath.parentData;
 					if (!SearchNodeConstraints.CanGoOnGridNode(nodeSkillable, nodeDataWithPath.node))
 					{
 						Debug($"Cant go on node: {nodeDataWithPath.node}");
-						continue;
 					}
-					if (nodeDataWithPath.totalDistance <= movementRangeMax)
+					else if (nodeDataWithPath.totalDistance <= movementRangeMax)
 					{
 						break;
 					}
+					nodeDataWithPath = nodeDataWithPath.parentData;
 				}
 				
 				searchInfo.path = new GridPath(nodeDataWithPath, nodeSkillable.GridNode);
