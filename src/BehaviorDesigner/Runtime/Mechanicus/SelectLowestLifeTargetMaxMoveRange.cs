@@ -38,11 +38,11 @@ namespace BehaviorDesigner.Runtime.Mechanicus
 				if (targetAction.TargetDestroyableInfo.GetTarget() != lowestLife) continue;
 				float distanceToGridNode = Vector3.Distance(targetAction.Destination.node.Position, targetAction.TargetDestroyableInfo.GetTarget().GridNode.Position);
 				float minDistance = distanceToGridNode;
-				// After this loop, minDistance holds the distance to the last node returned by
+				// After this loop, minDistance holds the distance to the nearest node returned by
 				// GetGridNodes.
 				foreach (GridNode gridNode in ((INode)targetAction.TargetDestroyableInfo.GetTarget()).GetGridNodes())
 				{
-					minDistance = Vector3.Distance(targetAction.Destination.node.Position, gridNode.Position);
+					minDistance = Math.Min(minDistance, Vector3.Distance(targetAction.Destination.node.Position, gridNode.Position));
 					if (minDistance < maxDistanceMoveNode) continue;
 				}
 
