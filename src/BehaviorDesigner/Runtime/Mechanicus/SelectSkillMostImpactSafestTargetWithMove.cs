@@ -29,7 +29,7 @@ namespace BehaviorDesigner.Runtime.Mechanicus
             IList<global::Mechanicus.Dungeon.Entities.INodeControllable> _allEnemies =
                 SearchINodeControllableFactory.GetAllEnemyActiveAlive( nodeSkillable.GetPlayer() );
             // Keeps the candidate that hits the most targets. Ties go to the larger value of the
-            // furthest enemy distance. Ties on both go to the later entry, because equality is not
+            // nearest enemy distance. Ties on both go to the later entry, because equality is not
             // skipped.
             foreach( TargetAction _targetAction in sharedTargetActions.Value )
             {
@@ -43,12 +43,12 @@ namespace BehaviorDesigner.Runtime.Mechanicus
 
                 _tds.SearchTarget( false );
                 int _targetCount = _tds.GetTargets().Count;
-                // This is the distance from the destination to the furthest living enemy. For
-                // enemies at 3 and 7 it is 7.
-                float _distance = 0;
+                // This is the distance from the destination to the nearest living enemy. For
+                // enemies at 3 and 7 it is 3.
+                float _distance = float.MaxValue;
                 foreach( global::Mechanicus.Dungeon.Entities.INodeControllable _enemy in _allEnemies )
                 {
-                    _distance = Mathf.Max( _distance, Vector3.Distance( _targetAction.Destination.node.Position, _enemy.GetCenterPosition() ) );
+                    _distance = Mathf.Min( _distance, Vector3.Distance( _targetAction.Destination.node.Position, _enemy.GetCenterPosition() ) );
                 }
 
                 // A candidate that hits zero targets can still win while nothing better is found,
