@@ -26,9 +26,10 @@ namespace BehaviorDesigner.Runtime.Mechanicus
                 return TaskStatus.Failure;
             }
 
+            targetActionSelected = null;
             ChooseTarget();
-            // Subclasses may leave the field unset. The field is never cleared here, so a choice
-            // from an earlier update can carry over.
+            // Subclasses may leave the field unset. The field is cleared before each choice, so a
+            // choice from an earlier update does not carry over.
             if( targetActionSelected == null )
             {
                 return TaskStatus.Failure;
