@@ -23,7 +23,8 @@ namespace BehaviorDesigner.Runtime.Mechanicus
 
             foreach( TargetAction _targetAction in sharedTargetActions.Value )
             {
-                if( _targetActionSelected.TargetDestroyableInfo.GetTarget() != _targetAction.TargetDestroyableInfo.GetTarget() )
+                if( _targetAction.TargetDestroyableInfo == null ||
+                    _targetActionSelected.TargetDestroyableInfo.GetTarget() != _targetAction.TargetDestroyableInfo.GetTarget() )
                 {
                     continue;
                 }
