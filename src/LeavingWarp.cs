@@ -309,8 +309,10 @@ public class LeavingWarp : MonoBehaviour
     void Exit()
     {
         // Stops the running sequence coroutines. Tweens that are already running are not
-        // coroutines and keep going.
+        // coroutines and keep going, except the black fade, which is killed here.
+        OnEscape = null;
         StopAllCoroutines();
+        imgBlackBackground.DOKill();
         foreach (var e in toStop)
         {
             e.Stop(2);
