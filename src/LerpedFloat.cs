@@ -243,6 +243,8 @@ public class LerpedFloat
 		// would make start equal end.
 		if(newEndValue == _currentValue)
 		{
+			if(newEndValue == _startValue) _startValue = _endValue;
+			_endValue = newEndValue;
 			EndLerp();
 			Debug.LogError("LerpedFloat : Tring to assing an interpolation end value equal to the current value");
 			return false;
