@@ -9,7 +9,7 @@ public class LightIntensity : MonoBehaviour
 
     public Vector2 lightSpeedMinMax = new Vector2(1f, 3f);
 
-    void Start()
+    void Awake()
     {
         this.lightIntensityDefault = GetComponent<Light>().intensity;
     }
