@@ -8,10 +8,9 @@ public class LightVariationInvert : MonoBehaviour
 
 	float lightBaseIntensity;
     /// <summary>
-    /// Static, so it is shared by every instance; the last Start that reads a material sets it for
-    /// all.
+    /// Per instance; read from this instance's material in Start.
     /// </summary>
-    static float emissiveIntensity;
+    float emissiveIntensity;
 	void Start () 
     {
         if(mr != null)
