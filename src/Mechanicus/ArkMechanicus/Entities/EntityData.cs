@@ -60,9 +60,11 @@ namespace Mechanicus.ArkMechanicus.Entities
         internal void OnDeserializedMethod(System.Runtime.Serialization.StreamingContext context)
         {
             // The subclass hook runs first, then skills and equipment are rebuilt from baseData,
-            // since those lists are derived rather than restored.
+            // since those lists are derived rather than restored. The restored modifiers are
+            // dropped first, as the rebuild adds them again.
             OnDeserialized();
 
+            attributes.RemoveModifiers(attributes.GetAllModifiers());
             SetupSkills();
             SetupEquipments();
         }
@@ -81,12 +83,11 @@ namespace Mechanicus.ArkMechanicus.Entities
 
         protected virtual void Setup(EntityControllableDataBase baseData)
         {
+            // Attributes are set before skills are set up, so the modifiers SetupSkills adds are
+            // kept.
+            SetDefaultAttributes();
             SetupSkills();
             SetupEquipments();
-
-            // Attributes are replaced after skills are set up. Modifiers that SetupSkills added to
-            // the previous container do not carry over.
-            SetDefaultAttributes();
         }
 
         /// <summary>
@@ -188,8 +189,8 @@ namespace Mechanicus.ArkMechanicus.Entities
             // Each created entity gets a new unique id.
             entityData.SetGuid(Guid.NewGuid());
             entityData.baseData = baseData;
-            // A temporary container so SetupSkills can add modifiers before SetDefaultAttributes
-            // replaces it.
+            // An initial container, which SetDefaultAttributes replaces before SetupSkills adds
+            // modifiers.
             entityData.attributes = new AttributeModifierContainer();
             entityData.Setup(baseData);
             return entityData;
