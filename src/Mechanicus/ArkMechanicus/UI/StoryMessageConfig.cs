@@ -38,6 +38,8 @@ namespace Mechanicus.ArkMechanicus.UI
             base.OnBeforeSerialize();
 
             serializedConfig = new List<StoryMessageSerializedConfig>();
+            if (languageSentenceLength == null) return;
+
             foreach (var pair in languageSentenceLength)
             {
                 serializedConfig.Add(new StoryMessageSerializedConfig(pair.Key, pair.Value));
