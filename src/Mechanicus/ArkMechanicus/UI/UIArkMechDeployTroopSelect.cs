@@ -149,7 +149,11 @@ namespace Mechanicus.ArkMechanicus.UI
         {
             List<EntityData> entities = new List<EntityData>();
             entities.AddRange(GetEntityInSlots(supportSlots));
-            entities.ForEach(e => e = EntityData.CreateDefault(e.baseData.GetEntityType()));
+            // Each support is deployed as a new unit of the tier its slot shows.
+            for (int i = 0; i < entities.Count; i++)
+            {
+                entities[i] = EntityData.Create(entities[i].baseData);
+            }
             // Techpriests are inserted at index 0, so they always come before the support troops
             // in the result.
             entities.InsertRange(0, GetEntityInSlots(techpriestSlots));
