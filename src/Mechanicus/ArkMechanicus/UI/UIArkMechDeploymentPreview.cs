@@ -66,6 +66,9 @@ namespace Mechanicus.ArkMechanicus.UI
                 Destroy(child.gameObject);
             }
 
+            // Shows the total data earned by this deployment.
+            costHandlerReceived.Initialize(deployment.DataEarnedTotal, false, true, true, false);
+
             foreach (MissionData data in SaveManager.Get().dataArk.story.GetMissionsDone())
             {
 
@@ -107,7 +110,7 @@ namespace Mechanicus.ArkMechanicus.UI
 
                     // The mission's static rewards are added too, but the four kinds filtered here
                     // are skipped: three were already added from saved data, and data rewards go
-                    // to the cost handler below.
+                    // to the cost handler above.
                     foreach (MissionReward bp in data.mission.GetRewards())
                     {
                         if(bp is MissionRewardBlueprint)
@@ -136,9 +139,6 @@ namespace Mechanicus.ArkMechanicus.UI
                         uiReward.transform.localPosition = Vector3.zero;
                         uiReward.Setup(reward, false);
                     }
-
-                    // Shows the total data earned by this deployment.
-                    costHandlerReceived.Initialize(deployment.DataEarnedTotal, false, true, true, false);
                 }
             }
         }
