@@ -56,6 +56,14 @@ namespace Mechanicus.ArkMechanicus.UI
         }
         public override void Hide()
         {
+            if (scaleIn != null)
+            {
+                StopCoroutine(scaleIn);
+            }
+            if (popIn != null)
+            {
+                StopCoroutine(popIn);
+            }
             imgBG.gameObject.SetActive(false);
             imgBorder.gameObject.SetActive(false);
             rtrContent.gameObject.SetActive(false);
