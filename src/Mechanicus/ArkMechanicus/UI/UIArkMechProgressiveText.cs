@@ -126,9 +126,8 @@ namespace Mechanicus.ArkMechanicus.UI
             {
                 if (IsEndChar(text[i]))
                 {
-                    // i - 1 > 0 skips index 0, so a terminator at position 1 is not treated as
-                    // continuing a run.
-                    if (i - 1 > 0 && IsEndChar(text[i - 1]))
+                    // A terminator followed by another one waits, so the whole run closes the piece.
+                    if (i + 1 < text.Length && IsEndChar(text[i + 1]))
                     {
                         continue;
                     }
