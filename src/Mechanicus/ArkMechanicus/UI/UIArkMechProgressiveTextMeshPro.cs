@@ -52,7 +52,7 @@ namespace Mechanicus.ArkMechanicus.UI
         {
             if (automatic)
             {
-                Launch(string.Empty);
+                Launch(baseText);
             }
         }
 
@@ -61,6 +61,11 @@ namespace Mechanicus.ArkMechanicus.UI
             if (textComponent == null)
             {
                 textComponent = GetComponent<TextMeshProUGUI>();
+            }
+
+            if (automatic && baseText == null)
+            {
+                baseText = textComponent.text;
             }
 
             // Clearing on enable means a later Launch with an empty argument finds no text to
@@ -153,9 +158,8 @@ namespace Mechanicus.ArkMechanicus.UI
             {
                 if (IsEndChar(text[i]))
                 {
-                    // Index 0 is excluded by the > 0 test, so only runs starting from position 1
-                    // onward are merged.
-                    if (i - 1 > 0 && IsEndChar(text[i - 1]))
+                    // A terminator followed by another one is merged into the same run.
+                    if (i + 1 < text.Length && IsEndChar(text[i + 1]))
                     {
                         continue;
                     }
