@@ -42,6 +42,10 @@ public class HubTests
         ToHub();
         var nav = (UIArkMechNav)Blank.Get(UIArkMechanicus.instance, "refUiNav");
         Assert.IsType<UIArkMechWindowMission>(UIArkMechanicus.currentWindow);
+        // The giver's bubble says its message, then goes.
+        var bubble = ((TMPro.TextMeshProUGUI)Blank.Get(UIArkMechanicus.GetWindow<UIArkMechWindowMission>(), "uiCharacterText")).gameObject;
+        Assert.True(Game.StepUntil(() => bubble.activeInHierarchy));
+        Assert.True(Game.StepUntil(() => !bubble.activeInHierarchy));
         foreach (var (button, window, sector) in new (UIArkMechNavButton, System.Type, IArkMechSector)[] {
             (nav.btnShop, typeof(UIArkMechWindowShop), ArkMechanicusManager.GetSector<ArkMechSectorShop>()),
             (nav.btnTeam, typeof(UIArkMechWindowTeam), ArkMechanicusManager.GetSector<ArkMechSectorTeam>()),
@@ -53,6 +57,8 @@ public class HubTests
             Assert.True(UIArkMechanicus.currentWindow.GetGameObject().activeInHierarchy);
             Assert.Equal(new[] { sector }, ArkMechanicusManager.GetSector<ArkMechSectorMission>().transform.parent.GetComponentsInChildren<IArkMechSector>().Where(s => s.GetGameObject().activeSelf));
         }
+        // Back in the mission sector, the giver speaks again.
+        Assert.True(Game.StepUntil(() => bubble.activeInHierarchy), "the giver's bubble did not come back");
         Game.NothingThrown();
     }
 

@@ -45,6 +45,11 @@ namespace Mechanicus.ArkMechanicus.UI
 			currentMissionGiver = null;
 			ResetPortraits();
 			uiCharacterMessage.gameObject.SetActive(value: false);
+			if (messageCoroutine != null)
+			{
+				StopCoroutine(messageCoroutine);
+				messageCoroutine = null;
+			}
 			// Clears the giver focus first so every portrait is shown unfocused while the idle
 			// bubble plays.
 			StartCoroutine(PlayNextCharacterMessage());
@@ -67,12 +72,11 @@ namespace Mechanicus.ArkMechanicus.UI
 
 		/// <summary>
 		/// Shows a bubble for one giver that has missions and has not spoken in the current cycle;
-		/// returns at once if a bubble coroutine was ever started.
+		/// returns at once if a bubble coroutine is still running.
 		/// </summary>
 		private IEnumerator PlayNextCharacterMessage()
 		{
-			// messageCoroutine is never reset to null in the code shown, so after the first bubble
-			// this check always ends the coroutine.
+			// A bubble that is still playing ends this coroutine.
 			if (messageCoroutine != null)
 			{
 				yield break;
@@ -122,6 +126,7 @@ namespace Mechanicus.ArkMechanicus.UI
 				if (messageCoroutine != null)
 				{
 					StopCoroutine(messageCoroutine);
+					messageCoroutine = null;
 				}
 				this.uiCharacterMessage.DOKill();
 				this.uiCharacterMessage.gameObject.SetActive(value: false);
@@ -149,6 +154,7 @@ namespace Mechanicus.ArkMechanicus.UI
 			uiCharacterMessage.DOScale(0f, 0.25f).SetEase(Ease.OutExpo);
 			yield return new WaitForSeconds(0.5f);
 			uiCharacterMessage.gameObject.SetActive(value: false);
+			messageCoroutine = null;
 		}
 
 		public void Hide()
@@ -178,6 +184,7 @@ namespace Mechanicus.ArkMechanicus.UI
 		{
 			// Stops the idle bubble coroutine so it cannot reappear over the detail window.
 			StopAllCoroutines();
+			messageCoroutine = null;
 			uiCharacterMessage.gameObject.SetActive(value: false);
 			ResetPortraits();
 			CloseDeploymentWindow(false);
