@@ -113,11 +113,8 @@ namespace Mechanicus.ArkMechanicus
                 txtEquipmentName.text = I2LocalizationManager.TranslateAndFormat(description.equipmentName);
                 txtItemDescription.text = I2LocalizationManager.TranslateAndFormat(description.equipmentDescription);
 
-                // The description object is only ever switched off here, so after one empty
-                // description it stays hidden for later items.
-                if(txtItemDescription.text == string.Empty){
-                    txtItemDescription.gameObject.SetActive(false);                    
-                }
+                // The description object is shown only when the description has text.
+                txtItemDescription.gameObject.SetActive(txtItemDescription.text != string.Empty);
 
                 string allDescription = string.Empty;
                 // Starting at 1 puts a newline after every entry except the last. With 3 entries,
