@@ -40,6 +40,7 @@ namespace Mechanicus.Data.Customizations
 		
 		EQUIPMENT savedEquipment;
 		EQUIPMENT_LEVEL savedEquipmentLevel;
+		SLOT savedSlot = SLOT.NONE;
 
 		public CustomizationTechpriestModelSlotItem()
 		{
@@ -63,6 +64,7 @@ namespace Mechanicus.Data.Customizations
 			if (this.containerProps == null)
 				return;
 
+			this.savedSlot = modelSlot.slot;
 			// POINT_ children get the slot appended, so each attach point name is unique per slot,
 			// for example POINT_X becomes POINT_X_TENTACLE_LEFT.
 			Transform[] foundPoints = containerProps.GetComponentsInChildren<Transform>(true);
@@ -212,7 +214,7 @@ namespace Mechanicus.Data.Customizations
 
 		public void ShowSavedModel()
 		{
-			Show(savedEquipment, savedEquipmentLevel);
+			Show(savedEquipment, savedEquipmentLevel, null, savedSlot);
 		}
 
 		public override string ToString()
