@@ -218,8 +218,8 @@ namespace Mechanicus.Data.DungeonEvents
 
         public override TYPE GetActionType()
         {
-            // This dialog action reports FIGHT as its type, not NEUTRAL.
-            return TYPE.FIGHT;
+            // This dialog action reports NEUTRAL as its type.
+            return TYPE.NEUTRAL;
         }
 
 
