@@ -76,6 +76,7 @@ namespace UnityEngine
         public Transform parent { get => m_Parent; set => SetParent(value, true); }
         public Transform root { get { var t = this; while (t.m_Parent != null) t = t.m_Parent; return t; } }
         public int childCount => m_Children.Count;
+        public bool IsChildOf(Transform p) { for (var a = this; a != null; a = a.m_Parent) if (ReferenceEquals(a, p)) return true; return false; }
         public Transform GetChild(int index) => m_Children[index];
         public void SetParent(Transform p) => SetParent(p, true);
         public void SetParent(Transform p, bool worldPositionStays)
