@@ -20,6 +20,7 @@ namespace Mechanicus.Data.Missions
     {
         [SerializeField] private bool overrideTroopBlueprint;
         [ShowIf("overrideTroopBlueprint", true)] [SerializeField] private TroopBlueprint overridedTroopBlueprint;
+        [System.NonSerialized] private TroopBlueprint pickedTroopBlueprint;
 
 
         public MissionRewardTroop() { }
@@ -39,8 +40,8 @@ namespace Mechanicus.Data.Missions
 		}
 
 		/// <summary>
-		/// Each call re-runs the pick, and equal-band picks are shuffled, so reward, icon and
-		/// description can each get a different unit.
+		/// Each call re-runs the pick, and equal-band picks are shuffled; reward, icon and
+		/// description share one stored pick.
 		/// </summary>
 		public TroopBlueprint GetTroopBlueprint(List<TroopBlueprint> excluded = null) {
 			if (overrideTroopBlueprint) {
@@ -120,6 +121,13 @@ namespace Mechanicus.Data.Missions
 			return null;
 		}
 
+		private TroopBlueprint GetPickedTroopBlueprint() {
+			if (pickedTroopBlueprint == null) {
+				pickedTroopBlueprint = GetTroopBlueprint();
+			}
+			return pickedTroopBlueprint;
+		}
+
 		IEnumerable<TroopBlueprint> GetAvailableTroopBlueprints() {
 			foreach (var blueprint in AssetLibrary.Get<MechanicusLibrary>().randomTroopBlueprints) {
 				yield return blueprint;
@@ -132,7 +140,7 @@ namespace Mechanicus.Data.Missions
 		}
 
 		public override void GetReward() {
-			var blueprint = GetTroopBlueprint();
+			var blueprint = GetPickedTroopBlueprint();
 			if (blueprint == null) {
 				return;
 			}
@@ -144,7 +152,7 @@ namespace Mechanicus.Data.Missions
 		}
 
 		public override Sprite GetIcon() {
-			var blueprint = GetTroopBlueprint();
+			var blueprint = GetPickedTroopBlueprint();
 			if (blueprint == null) {
 				return null;
 			}
@@ -152,7 +160,7 @@ namespace Mechanicus.Data.Missions
 		}
 
 		public override string GetDescription() {
-			var blueprint = GetTroopBlueprint();
+			var blueprint = GetPickedTroopBlueprint();
 			if (blueprint == null) {
 				return null;
 			}
