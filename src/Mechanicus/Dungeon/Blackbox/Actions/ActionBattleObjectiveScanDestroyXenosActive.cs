@@ -38,6 +38,10 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
         {
             // Each remaining prop gets its own HUD label at its center, keyed by the prop for
             // later removal.
+            if (!showText)
+            {
+                return;
+            }
             foreach (NodeNecronProps prop in item.GetRemainingProps())
             {
                 // The label text argument is null and the scan objective string is passed in the
