@@ -18,7 +18,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
             if (!(nodeControllable is INodePlayable playable))
                 return;
             
-            Apply(new GameEffectMechanicusEntityAdd(playable));
+            Apply(new GameEffectMechanicusEntityRemove(playable));
         }
 
         public override void ManageSteps()

@@ -236,6 +236,11 @@ namespace Mechanicus.Dungeon.Data.Level
             mechanicusPlayables.Add(nodePlayable);
         }
 
+        public static void RemoveMechanicusPlayable(INodePlayable nodePlayable)
+        {
+            mechanicusPlayables.Remove(nodePlayable);
+        }
+
         public static List<DungeonModifier> GetModifiers()
         {
             return modifiers;
