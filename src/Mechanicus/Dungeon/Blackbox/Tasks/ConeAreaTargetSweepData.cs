@@ -47,6 +47,8 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
         public void Update()
         {
+            bool anyInside = false;
+            bool anyOutside = false;
             foreach (Transform hitPoint in targetDestroyableInfo.GetTarget().GetHitPoints())
             {
                 if (!SearchNodeConstraints.IsAvailable(targetDestroyableInfo.GetTarget().Get())) { continue; }
@@ -66,8 +68,9 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                     return;
                 }
                 // An angle exactly equal to angleDiff neither triggers nor ends the hit.
-                if (angle > angleDiff) { EndAnimation(); }
+                if (angle > angleDiff) { anyOutside = true; } else { anyInside = true; }
             }
+            if (anyOutside && !anyInside) { EndAnimation(); }
         }
 
         private void EndAnimation()
