@@ -92,7 +92,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                         INodeSaveable nodeDataSaveable = monoBehaviour.GetComponent<INodeSaveable>();
                         // A dynamic node is kept only if it has an entity and a unique id, because
                         // both are needed to rebuild it on load.
-                        if (nodeDataSaveable != null && node != null && nodeDataSaveable.GetEntity() != null && node.Get().UniqueId != null)
+                        if (nodeDataSaveable != null && node != null && nodeDataSaveable.GetEntity() != null && node.Get() != null && node.Get().UniqueId != null)
                             save.dataBattle.nodes.dynamicEntityNodes.Add(SavedNode.Get(node.Get().UniqueId.GetGuid(), nodeDataSaveable.GetEntity(), saveable));
                     }
                 }
