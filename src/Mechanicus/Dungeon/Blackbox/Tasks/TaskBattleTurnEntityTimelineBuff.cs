@@ -31,10 +31,12 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                 yield break;
             }
 
-            // If the buffed node is gone there is nothing to remove, and the entity stays in the
+            // If the buffed node is gone there is nothing to remove, so the entity just leaves the
             // turn order.
             if ( this.turnEntity.NodeBuffable == null )
             {
+                this.AddAction( new ActionTurnEntityRemoveTurnEntity( BattleManager.TurnManager, this.turnEntity ) );
+                BlackboxManager.StartCleanTask( new TaskBattleTurnEntityNext() );
                 yield break;
             }
 
