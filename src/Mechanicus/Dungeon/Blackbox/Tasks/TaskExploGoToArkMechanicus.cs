@@ -152,6 +152,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
             // Other
             currentDeployment.awakeGauge = DungeonManager.dungeonAwakeGauge;
+            currentDeployment.awakeGauge?.SetAwakeValue(Mathf.Max(currentDeployment.awakeGauge.GetAwakeValue(), 15));
 
             // Dungeon and battle save data are cleared only after the deployment results are
             // recorded.
