@@ -73,6 +73,11 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                 taskCustomEvents.SetMission(this.mission);
                 yield return this.Execute(taskCustomEvents);
 
+                if (taskCustomEvents.Fail())
+                {
+                    this.fail = true;
+                }
+
                 if (this.fail)
                 {
                     yield break;
