@@ -113,7 +113,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
         {
             // A move that does not wait for the end also never fires triggers.
             doNotWaitEnd = value;
-            doNotActiveTriggers = true;
+            doNotActiveTriggers |= value;
             return this;
         }
 
