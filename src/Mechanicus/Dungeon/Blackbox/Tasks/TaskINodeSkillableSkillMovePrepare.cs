@@ -349,6 +349,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 			else
 			{
 				ActiveNoosphere();
+				this.pathHover = this.pathSelected;
 				ShowHudSelected();
 			}
 
@@ -1736,6 +1737,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 		{
 			if (this.pathSelected == null)
 			{
+				moveStarted = false;
 				yield break;
 			}
 
@@ -1744,6 +1746,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 			if (!SearchNodePlayerConstraints.HasTacticalPoint(this.item.GetNodePlayer(),
 				this.tacticalPointCastSelected))
 			{
+				moveStarted = false;
 				this.AddStepError();
 
 				if (this.item is NodeTechpriest)
