@@ -385,8 +385,8 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 		}
 
 		/// <summary>
-		/// Aims the skill one unit in the given direction from the turret. Returns null when the
-		/// skill is missing.
+		/// Aims the skill one unit in the given direction from the turret. Returns an empty set when
+		/// the skill is missing.
 		/// </summary>
 		private static HashSet<GridNode> GetTurretCrossTargetNodes(NodeNecronTurretCross turret, SkillBehaviourTag.TAG skillTag, Vector3 lookAtOffset)
 		{
@@ -394,7 +394,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 			ISkill skill = nodeSkillable.GetSkills().Get(skillTag);
 			if (skill == null)
 			{
-				return null;
+				return new HashSet<GridNode>();
 			}
 			Vector3 lookAt = nodeSkillable.GridNode.Position + lookAtOffset;
 
