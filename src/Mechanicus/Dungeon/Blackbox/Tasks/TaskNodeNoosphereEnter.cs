@@ -31,8 +31,8 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
         [CanBeNull]
         IEnumerator IExecute<INodeControllable>.Execute(INodeControllable node)
         {
-            // A unit already in either range is not flagged again.
-            if (wasInMainRange || wasInWeakRange)
+            // A unit already in the main range, or staying in the weak range, is not flagged again.
+            if (wasInMainRange || (wasInWeakRange && !inMainRange))
                 yield break;
             
             AddAction(new ActionINodeNoospherableInNoosphereRange(node, true, inMainRange));
