@@ -110,13 +110,14 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
 	        bool inRange = false;
 	        bool inMainRange = true;
-	        // Any tile in the main range counts as main; the loop stops at the first tile found in
-	        // either range, so tile order decides when both occur.
+	        // Any tile in the main range counts as main; the loop stops only at the first main tile,
+	        // so tile order does not decide when both occur.
 	        foreach (ZenveVik.PathFinding.GridNode gridNode in node.GetGridNodes())
 	        {
 		        if (mechanicusPlayer.data.mainNoosphereRange.Contains(gridNode))
 		        {
 			        inRange = true;
+			        inMainRange = true;
 			        break;
 		        }
 
@@ -124,7 +125,6 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 		        {
 			        inRange = true;
 			        inMainRange = false;
-			        break;
 		        }
 	        }
 
