@@ -58,9 +58,8 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                 INodeDestroyable nodeTargeted = targetDestroyableInfo.GetTarget();
                 if (nodeTargeted == null)
                 {
-                    // A null target ends the attack early, skipping EndAttack and the camera
-                    // reset.
-                    yield break;
+                    // A null target is skipped; the remaining targets are still processed.
+                    continue;
                 }
      
                 if (!SearchINodeDestroyableConstraints.Targetable(nodeTargeted))
