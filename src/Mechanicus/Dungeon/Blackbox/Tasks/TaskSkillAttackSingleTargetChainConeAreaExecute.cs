@@ -275,6 +275,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             {
                 if (i == 0) continue;
                 yield return HitCallback(GetTargetInfos()[i].GetTarget(), layer);
+                break;
             }
 
             yield return Execute(new TaskINodeDestroyableDisintegrate(GetDefaultTargetInfo().GetTarget(), item).SetStepLayer(layer));
