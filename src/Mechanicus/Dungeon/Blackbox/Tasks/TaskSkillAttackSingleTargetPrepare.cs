@@ -407,7 +407,11 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
 		private TargetDestroyableInfo GetTargetInfo(Mechanicus.Dungeon.Entities.INodeDestroyable nodeDestroyable)
 		{
-			// TryGetValue throws on a null key, so callers must not pass null here.
+			// TryGetValue throws on a null key, so a null node returns null before the lookup.
+			if (nodeDestroyable == null)
+			{
+				return null;
+			}
 			cachedTargetInfos.TryGetValue(nodeDestroyable, out var value);
 			return value;
 		}
