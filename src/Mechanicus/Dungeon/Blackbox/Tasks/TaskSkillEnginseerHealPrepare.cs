@@ -134,14 +134,14 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
         }
 
         /// <summary>
-        /// Each target's servoskull marker is swapped back for a normal selection highlight.
+        /// Each target's servoskull marker is removed and its selection highlight cleared.
         /// </summary>
         void HideUi()
         {
             foreach (INodeDestroyable target in targets)
             {
                 AppendStep(new StepHUDINodeUnSelectServoskull(target));
-                AppendStep(new StepHUDINodeSelect(target));
+                AppendStep(new StepHUDINodeUnSelect(target));
             }
         }
     }
