@@ -49,7 +49,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                 AppendStep(new Timelines.StepCameraCenter(containerCamera, item.GetCenterPosition(), 2f));
 
                 //Teleport
-                if (!inBattlefield && teleportState >= turnsInBattlefield)
+                if (!inBattlefield && teleportState >= turnsInSafety)
                 {
                     AppendStep(new Timelines.StepHUDINodeTextInfoShow(item, 2).SetLine1(I2LocalizationManager.Format(I2.Loc.ScriptLocalization.HUD.LordNeftuskTeleport), Color.white));
                     
@@ -74,7 +74,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                     neftusk.data.teleportState = 0;
                 }
 
-                if (inBattlefield && teleportState >= turnsInSafety)
+                if (inBattlefield && teleportState >= turnsInBattlefield)
                 {
                     AppendStep(new Timelines.StepHUDINodeTextInfoShow(item, 2).SetLine1(I2LocalizationManager.Format(I2.Loc.ScriptLocalization.HUD.LordNeftuskTeleport), Color.white));
                     
