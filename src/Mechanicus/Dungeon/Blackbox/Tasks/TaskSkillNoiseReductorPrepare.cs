@@ -185,8 +185,10 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             if (coneShape != null)
             {
                 coneShape.transform.position = hoveredNode.Position;
-                // Each refresh subtracts another 90 degrees from the yaw instead of setting an
-                // absolute angle, so the result depends on how many refreshes have run.
+                // The cone is first turned to face the look-at point on the horizontal plane,
+                // then its yaw is offset by 90 degrees.
+                coneShape.transform.rotation = Quaternion.identity;
+                coneShape.transform.LookAt(new Vector3(targetPosition.x, hoveredNode.Position.y, targetPosition.z));
                 coneShape.transform.localEulerAngles = new Vector3(coneShape.transform.localEulerAngles.x,
                     coneShape.transform.localEulerAngles.y - 90f, coneShape.transform.localEulerAngles.z);
             }
