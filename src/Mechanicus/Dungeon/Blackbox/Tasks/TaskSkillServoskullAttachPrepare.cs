@@ -195,7 +195,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                     }
 
                     // Troops need BuffServoskullTroopBuff. Any other controllable own unit needs
-                    // only BuffServoskullTpBuff, because that rule does not check IsTroop.
+                    // BuffServoskullTpBuff.
                     if (nodeDestroyable is INodeControllable nodeControllable)
                     {
                         if (nodeBuffable.GetBuffs().Has<BuffServoskullTroopBuff>() && nodeControllable.IsTroop())
@@ -205,7 +205,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                             continue;
                         }
 
-                        if (nodeBuffable.GetBuffs().Has<BuffServoskullTpBuff>())
+                        if (nodeBuffable.GetBuffs().Has<BuffServoskullTpBuff>() && nodeControllable.IsTroop() == false)
                         {
                             //Alow all fierty props
                             destroyableNodes.Add(nodeDestroyable);
