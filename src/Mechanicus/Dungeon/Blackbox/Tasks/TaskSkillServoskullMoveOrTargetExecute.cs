@@ -45,8 +45,8 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             itemNodeBuffable = item as INodeBuffable;
             // follow may be null when a bare tile was picked, in which case these stay null and
             // both RevealLife and Collect do nothing.
-            nodeDestroyable = follow.GetComponent<INodeDestroyable>();
-            nodeCollectable = follow.GetComponent<INodeTacticalPointCollectable>();
+            nodeDestroyable = follow != null ? follow.GetComponent<INodeDestroyable>() : null;
+            nodeCollectable = follow != null ? follow.GetComponent<INodeTacticalPointCollectable>() : null;
 
             yield return base.Execute();
             yield return new CustomWaitForNextFrame();
