@@ -43,9 +43,13 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             // empty because both finders require one.
             GridNode nearNode = selected.GetBFSConnectedNodes().ToList().FindAll(n => n.Walkable == true).ToList().GetRandom();
             ZenveVik.Utils.BFS.IBFSNode<GridNode> targetNode = target.GetTarget().GridNode;
-            // The target's neighbours are not checked first; with no walkable one, GetRandom
-            // receives an empty list.
-            GridNode selectedTargetNode = targetNode.GetBFSConnectedNodes().ToList().FindAll(n => n.Walkable == true).ToList().GetRandom();
+            // With no walkable tile next to the target, the skill does nothing.
+            List<GridNode> targetFreeNodes = targetNode.GetBFSConnectedNodes().ToList().FindAll(n => n.Walkable == true).ToList();
+            if (targetFreeNodes.Count <= 0)
+            {
+                yield break;
+            }
+            GridNode selectedTargetNode = targetFreeNodes.GetRandom();
 
             AppendStep(new StepCameraCenter(BattleManager.engine3D.containerCamera, item.GetCenterPosition(), 2f));
             // Fades out, teleports next to the target, fades back in, waits, then fades out both
