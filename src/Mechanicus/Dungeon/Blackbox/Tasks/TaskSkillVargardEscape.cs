@@ -65,9 +65,9 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 				// Keeps nodes farther than half the greatest distance: if the farthest node is 10
 				// away, only nodes beyond 5 remain.
 				activeNodes = activeNodes.Where (p => Vector3.Distance (center, p.Position) > maxDistance / 2).ToList ();
-				// Random.Range with ints excludes the upper bound; an empty list throws here
-				// rather than yielding null.
-				selected = activeNodes [UnityEngine.Random.Range (0, activeNodes.Count)];
+				// Random.Range with ints excludes the upper bound; an empty list yields null
+				// here.
+				selected = activeNodes.Count > 0 ? activeNodes [UnityEngine.Random.Range (0, activeNodes.Count)] : null;
 				if (selected == null) {
 					yield break;
 				}
