@@ -61,11 +61,13 @@ namespace Mechanicus.Dungeon.Data.Attributes
 
             if(Cache(attribute))
                 attributes.Add(attribute);
+            else
+                attributes[attributes.FindIndex(a => a.GetType() == attribute.GetType())] = attribute;
         }
 
         /// <summary>
         /// Returns false when the type already exists; the cache then points at the new instance,
-        /// but the list keeps the old one.
+        /// which Add puts in the list in place of the old one.
         /// </summary>
         private bool Cache(Attribute attribute)
         {
@@ -108,6 +110,7 @@ namespace Mechanicus.Dungeon.Data.Attributes
                 if (autoAddNewAttributes)
                 {
                     Add(attribute);
+                    attribute = cachedAttributes[typeof(T)];
                 }
             }
             return attribute as T;
@@ -125,7 +128,7 @@ namespace Mechanicus.Dungeon.Data.Attributes
         }
 
         /// <summary>
-        /// The check is reversed: it matches stored types that T derives from, not subclasses of T.
+        /// Returns the stored attributes whose type is T or derives from T.
         /// </summary>
         public IEnumerable<Attribute> GetAll<T>() where T : Attribute
         {
@@ -134,7 +137,7 @@ namespace Mechanicus.Dungeon.Data.Attributes
             foreach (var attribute in this.attributes)
             {
                 // A HashSet removes duplicate references; its iteration order is not guaranteed.
-                if (attribute.GetType().IsAssignableFrom(typeof(T)))
+                if (typeof(T).IsAssignableFrom(attribute.GetType()))
                 {
                     attributes.Add(attribute);
                 }
