@@ -28,11 +28,15 @@ namespace Mechanicus.Dungeon.Data.Attributes
         /// <param name="attribute"></param>
         public override void Add(Attribute attribute)
         {
-            // The base stores a clone, so the modifiers here go onto the caller's instance, not
-            // onto the stored copy.
+            // The base stores a clone, so the modifiers go onto the stored copy, not
+            // onto the caller's instance.
             base.Add(attribute);
 
-            SetModifiersToAttribute(attribute);
+            foreach (var stored in attributes)
+            {
+                if (stored.GetType() != attribute.GetType()) continue;
+                SetModifiersToAttribute(stored);
+            }
         }
 
         private void SetModifiersToAttribute(Attribute attribute)
