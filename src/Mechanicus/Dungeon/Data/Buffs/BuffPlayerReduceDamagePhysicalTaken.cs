@@ -5,10 +5,9 @@ using UnityEngine;
 namespace Mechanicus.Dungeon.Data.Buffs
 {
     /// <summary>
-    /// Adds reduiceDamage through the same energetic-decrease attribute type used by the energetic
-    /// variant.
+    /// Adds reduiceDamage through the physical-decrease attribute type.
     /// </summary>
-    public class BuffPlayerReduceDamagePhysicalTaken : BuffPlayerAttributeModifier<AttributeReceiveDamageEnergeticDecrease> {
+    public class BuffPlayerReduceDamagePhysicalTaken : BuffPlayerAttributeModifier<AttributeReceiveDamagePhysicalDecrease> {
         [SerializeField]
         private int reduiceDamage;
         
