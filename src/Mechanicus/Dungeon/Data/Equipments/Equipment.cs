@@ -91,15 +91,15 @@ namespace Mechanicus.Dungeon.Data.Equipments
             return Get(typeof(T)) as T;
         }
         /// <summary>
-        /// The check asks whether the requested type is assignable to the behaviour's own type, so
-        /// asking for a base type or interface does not match a more derived behaviour; only the
-        /// exact type or a subtype request does.
+        /// The check asks whether the behaviour's own type is assignable to the requested type, so
+        /// asking for a base type or interface matches a more derived behaviour, as does the
+        /// exact type.
         /// </summary>
         private IEquipmentBehaviour Get(System.Type type)
         {
             foreach (var behaviour in GetBehaviours())
             {
-                if (behaviour != null && behaviour.GetType().IsAssignableFrom(type))
+                if (behaviour != null && type.IsAssignableFrom(behaviour.GetType()))
                     return behaviour;
             }
 
