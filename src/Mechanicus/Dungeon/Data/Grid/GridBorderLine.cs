@@ -25,10 +25,10 @@ namespace Mechanicus.Dungeon.Data.Grid
 
         public void CalculatePoints()
         {
-            // Start at extreme values so the first point always replaces them; with no points the
-            // list indexing below throws.
-            Vector3 min = Vector3.one * float.MaxValue;
-            Vector3 max = Vector3.one * float.MinValue;
+            // Start x and z at extreme values so the first point always replaces them; with no
+            // points the list indexing below throws.
+            Vector3 min = new Vector3(float.MaxValue, 0f, float.MaxValue);
+            Vector3 max = new Vector3(float.MinValue, 0f, float.MinValue);
 
             foreach (var borderPoint in borderPoints)
             {
