@@ -34,6 +34,7 @@ namespace Mechanicus.Dungeon.Data.Grid
         IGridNodeDirection IGridConfig.GetDirection(Vector3 from, Vector3 to)
         {
             Vector3 fromTo = to - from;
+            fromTo.y = 0f;
             // Vector3.Angle is unsigned, 0 to 180, so the sign of z restores a full circle.
             float n = fromTo.z < 0 ? -1f : 1f;
             float angle = Vector3.Angle(fromTo, Vector3.right) * n + 180;
