@@ -42,14 +42,14 @@ namespace Mechanicus.Dungeon.Data.Level
             {
                 GameObject gO = new GameObject("pt1");
                 gO.transform.SetParent(transform);
-                pt1 = transform;
+                pt1 = gO.transform;
             }
 
             if (pt2 == null)
             {
                 GameObject gO = new GameObject("pt2");
                 gO.transform.SetParent(transform);
-                pt2 = transform;
+                pt2 = gO.transform;
             }
 
             // With only one child, pt2 keeps its earlier value.
