@@ -58,7 +58,7 @@ namespace Mechanicus.Dungeon.Entities
 					{
 						// Cells the node itself covers are excluded, so only the ring around it
 						// remains.
-						if (node.GetGridNodes().Contains(surroundingNode))
+						if (node.GetGridNodes(origin).Contains(surroundingNode))
 						{
 							continue;
 						}
@@ -72,7 +72,7 @@ namespace Mechanicus.Dungeon.Entities
 					// enter the outline.
 					foreach (GridNode gridNodeConnected in ((IBFSNode<GridNode>)gridNode).GetBFSConnectedNodes())
 					{
-						if (node.GetGridNodes().Contains(gridNodeConnected))
+						if (node.GetGridNodes(origin).Contains(gridNodeConnected))
 						{
 							continue;
 						}
