@@ -107,11 +107,10 @@ namespace Mechanicus.Dungeon.Entities
                     // always wins, even at zero damage.
                     if (predictedDamage > bestPredictedDamage)
                     {
-                        // These totals add to earlier values instead of replacing them, so each
-                        // time a better skill is found its damage is added to that of the skills
-                        // it beat.
-                        minTotalDamage += minDamage;
-                        maxTotalDamage += maxDamage;
+                        // These totals are replaced by the damage of the better skill each time
+                        // one is found.
+                        minTotalDamage = minDamage;
+                        maxTotalDamage = maxDamage;
 
                         bestPredictedDamage = predictedDamage;
                         bestSkill = skill;
