@@ -221,10 +221,11 @@ namespace Mechanicus.Dungeon.Entities
             newData.matAvatar = oldData.matAvatar;
 
             // The check reads activeBehavior from the receiver, which is the loaded object, and on
-            // that path the tree asset is assigned without making a copy.
+            // that path a copy of the tree asset is assigned and initialized.
             if (this.activeBehavior != null)
             {
-                newData.node.GetComponent<BehaviorTree>().ExternalBehavior = newData.activeBehavior.behaviorTree;
+                newData.node.GetComponent<BehaviorTree>().ExternalBehavior = UnityEngine.Object.Instantiate(newData.activeBehavior.behaviorTree);
+                newData.node.GetComponent<BehaviorTree>().ExternalBehavior.Init();
             }
 
             Inject(oldData, newData);
