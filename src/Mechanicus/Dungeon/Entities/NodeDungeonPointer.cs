@@ -46,6 +46,9 @@ namespace Mechanicus.Dungeon.Entities
 			// The scale is captured once here, so the pointer can be restored to it after being
 			// hidden at zero scale.
 			baseScale = gameObject.transform.localScale;
+			if (!displayed) {
+				gameObject.transform.localScale = Vector3.zero;
+			}
 		}
 		
 		void Update() {
