@@ -387,7 +387,12 @@ namespace Mechanicus.Dungeon.Entities
         {
             base.Update();
             
-            // This reads DungeonManager.engine3D without the null check used in GetCamera.
+            // This reads DungeonManager.engine3D, so it is skipped while it is null, as in GetCamera.
+            if (DungeonManager.engine3D == null)
+            {
+                return;
+            }
+
             var distance = Vector3.Distance(DungeonManager.engine3D.containerCamera.transform.position + DungeonConfig.tableOffset, transform.position);
 
             // The uiDisplayed flag means SetActive runs only when the 8.5 threshold is crossed,
