@@ -60,13 +60,13 @@ namespace Mechanicus.Dungeon.Entities {
         }
 
         /// <summary>
-        /// Unlike the generator, this lookup skips inactive children, so Model stays null when the
-        /// model's object is inactive. Initialize would then fail on a data object that was never
+        /// Like the generator, this lookup includes inactive children, so Model is found even when the
+        /// model's object is inactive. Initialize can then remove an archive whose data was never
         /// set up.
         /// </summary>
         void IPreparable.Prepare () {
             this.Node = this.GetComponent<Node> ();
-            this.Model = this.GetComponentInChildren<NodeRenderer3DModel> ();
+            this.Model = this.GetComponentInChildren<NodeRenderer3DModel> (true);
         }
 
         private void OnDestroy () {
