@@ -56,14 +56,13 @@ namespace Mechanicus.Dungeon.Entities
                 return;
             }
                 
-            // Adds three rounds of nbPoints copies, each raised 0.3 on y. They are built from
-            // points[i], so each round copies one entry rather than every point, and with fewer
-            // than 3 points this index runs out of range.
+            // Adds three rounds of nbPoints copies, each raised 0.3 on y above the round before.
+            // Each round copies every point of the previous round.
             for (int i = 0; i < 3; i++)
             {
                 for (int j = 0; j < nbPoints; j++)
                 {
-                    var p = points[i];
+                    var p = points[i * nbPoints + j];
                     
                     Vector3 offset = p.offset;
                     offset.y += 0.3f;
@@ -71,7 +70,7 @@ namespace Mechanicus.Dungeon.Entities
                     var info = new Info()
                     {
                         offset = offset,
-                        lookAtTarget = points[i].lookAtTarget,
+                        lookAtTarget = points[i * nbPoints + j].lookAtTarget,
                     };
                     points.Add(info);
                 }
