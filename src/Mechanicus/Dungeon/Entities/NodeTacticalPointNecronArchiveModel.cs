@@ -31,7 +31,8 @@ namespace Mechanicus.Dungeon.Entities
         /// </summary>
         void ZenveVik.Interfaces.Triggers.IInitializable.Initialize()
         {
-            defaultLightIntensity = greenLight.intensity;
+            if (greenLight != null)
+                defaultLightIntensity = greenLight.intensity;
 
             if (fmodAudioSouce == null)
                 fmodAudioSouce = nodeRenderer.gameObject;
