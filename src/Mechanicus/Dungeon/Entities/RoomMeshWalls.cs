@@ -169,13 +169,16 @@ namespace Mechanicus.Dungeon.Entities
                 vertices[sidesDrawn * 4 + 3] = new Vector3(area.x + adjusted.x, 1, area.y + 1 - adjusted.y);
             }
 
+            // North and west walls lay out their vertices mirrored, so their winding is reversed
+            // to face the same way as the side direction.
+            bool mirrored = side == Vector3.forward || side == Vector3.left;
             triangles[sidesDrawn * 6 + 0] = sidesDrawn * 4 + 0;
-            triangles[sidesDrawn * 6 + 1] = sidesDrawn * 4 + 2;
-            triangles[sidesDrawn * 6 + 2] = sidesDrawn * 4 + 1;
+            triangles[sidesDrawn * 6 + 1] = sidesDrawn * 4 + (mirrored ? 1 : 2);
+            triangles[sidesDrawn * 6 + 2] = sidesDrawn * 4 + (mirrored ? 2 : 1);
 
             triangles[sidesDrawn * 6 + 3] = sidesDrawn * 4 + 2;
-            triangles[sidesDrawn * 6 + 4] = sidesDrawn * 4 + 3;
-            triangles[sidesDrawn * 6 + 5] = sidesDrawn * 4 + 1;
+            triangles[sidesDrawn * 6 + 4] = sidesDrawn * 4 + (mirrored ? 1 : 3);
+            triangles[sidesDrawn * 6 + 5] = sidesDrawn * 4 + (mirrored ? 3 : 1);
 
             // The normal is the side direction itself and ignores the inward slope of the top
             // edge.
