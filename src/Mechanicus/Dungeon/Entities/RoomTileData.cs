@@ -58,7 +58,8 @@ namespace Mechanicus.Dungeon.Entities
             eventByObjectivesGuid = new Dictionary<DungeonEvent, Guid>();
             if (eventByObjectives != null)
                 foreach (var pair in eventByObjectives)
-                    eventByObjectivesGuid.Add(pair.Key, pair.Value.GetGuid());
+                    if (pair.Value != null)
+                        eventByObjectivesGuid.Add(pair.Key, pair.Value.GetGuid());
 
             savedNodeEvent = new List<SavedNodeDungeonEvent>();
             if (nodeEvents != null)
