@@ -289,6 +289,7 @@ public class BattleTests
         ToTechpriestTurn();
         var mission = DungeonManager.mission;
         var warrior = Unit<NodeNecronWarrior>();
+        var grid = HUDManager.HUDWorld.GetHud<HUDGridRadiusNode>();
         // The pointer on the pistol in the skill bar shows its shot, by its name, in the skill tooltip.
         Game.Hover(UIManager.GetUI<UISkillsDungeon>().weaponRangeLeft.GetComponentInChildren<UIBtnEquipmentWeapon>());
         Assert.True(Game.StepUntil(() => UIManager.GetUI<UISkillInfoContainer>().GetComponentInChildren<UISkillInfoBase>() != null), "no skill tooltip");
@@ -308,6 +309,8 @@ public class BattleTests
         Assert.True(Game.StepUntil(() => BlackboxManager.GetCurrentTask() is TaskExploIdle && InputManager.GetAllContexts()[0] is InputContextExploIdle, 3000), "the battle was not won");
         Assert.Equal("Exploration", SceneManager.GetActiveScene().name);
         Assert.False(SceneManager.GetSceneByName(BattleScenes.RoomName).isLoaded);
+        // The grid's tiles of the room left are gone with it.
+        Assert.Equal(0, grid.transform.childCount);
         // Back in the objective's room, left be on the way: its Search wakes the necrons to the second level, whose
         // modifier the popup shows, and ends the mission.
         DungeonTests.WinMission(DungeonManager.map.GetRoomTiles().Single(r => r.GetEvent() == mission.primaryObjective.GetEvents().Single()));

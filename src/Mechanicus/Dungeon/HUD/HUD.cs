@@ -187,7 +187,7 @@ namespace Mechanicus.Dungeon.HUD {
       preview.LookAt(lookAt);
 
       // The fade always goes to 1 over 0.25s. No fade-out path is shown.
-      if (this.preview != null) {
+      if (this.preview != null && this.nodeRenderer != null) {
         FadePreviewTo(1, 0.25f);
       }
     }
@@ -205,6 +205,7 @@ namespace Mechanicus.Dungeon.HUD {
         for (int i = 0; i < r.materials.Length; i++) {
           // Each preview material is a fresh instance of the cursor material, so colouring it
           // never alters the shared asset.
+          Destroy(materials[i]);
           materials[i] = Instantiate(AssetLibrary.Get<HUDLibrary>().matHUDCursorPreview);
           materials[i].color = color;
           materials[i].SetColor("_Color2", color);
@@ -333,8 +334,8 @@ namespace Mechanicus.Dungeon.HUD {
 
     void IRoomItem.Deactivate() {
       foreach (T hudGridElement in grid.Values) {
-        // This destroys the component, not its GameObject.
-        Destroy(hudGridElement);
+        // This destroys the element's whole GameObject.
+        Destroy(hudGridElement.gameObject);
       }
       grid.Clear();
     }
