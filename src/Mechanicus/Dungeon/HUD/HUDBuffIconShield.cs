@@ -16,8 +16,8 @@ namespace Mechanicus.Dungeon.HUD
         {
             base.Refresh();
             
-            // Refresh deactivates the icon, so it is hidden after each refresh.
-            gameObject.SetActive(false);
+            // Refresh activates the icon, so it is shown after each refresh.
+            gameObject.SetActive(true);
             // The buff is expected to be a BuffShield; any other buff type gives null here.
             var buffShield = buff as BuffShield;
             txtShieldAmount.text = buffShield.shieldAmount.ToString();
