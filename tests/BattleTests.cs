@@ -147,6 +147,11 @@ public class BattleTests
         ToTechpriestTurn();
         var techpriest = Unit<NodeTechpriest>();
         Assert.Same(techpriest, Current());
+        // The pointer on a tile shows the warrior's distance from there, the warrior in view.
+        var fov = Unit<NodeNecronWarrior>().Get().Hud.GetHud<HUDFOVDistance>();
+        Host.SetMousePosition(BattleManager.engine3D.containerCamera.mainCamera.WorldToScreenPoint(new Vector3(3.5f, 0, 1.5f)));
+        Assert.True(Game.StepUntil(() => fov.gameObject.activeSelf), "no distance shown");
+        Assert.True(fov.fovIn.activeSelf && !fov.fovNot.activeSelf, "the warrior is not shown in view");
         // North of the wall, past its east end: the straight line from the deployment crosses the wall; the path goes
         // through the gap.
         var path = Move(techpriest, 3.5f, 1.5f);

@@ -29,11 +29,11 @@ namespace Mechanicus.Dungeon.HUD
         {
             gameObject.SetActive(true);
 
-            // When inFov is true, both markers are hidden; fovIn is never turned on here.
+            // When inFov is true, only the fovIn marker is shown.
             if (inFov)
             {
                 fovNot.SetActive(false);
-                fovIn.SetActive(false);
+                fovIn.SetActive(true);
             }
             else
             {
