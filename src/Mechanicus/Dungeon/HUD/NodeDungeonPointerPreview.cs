@@ -125,6 +125,7 @@ namespace Mechanicus.Dungeon.HUD
                 Material[] materials = renderer.materials;
                 for(int i = 0; i < renderer.materials.Length; i++)
                 {
+                    Object.Destroy(materials[i]);
                     materials[i] = Instantiate(AssetLibrary.Get<HUDLibrary>().matHUDCursorPreview);
                     materials[i].color = color;
                     // _Color2 is set along with the main color, so both tint channels match.
