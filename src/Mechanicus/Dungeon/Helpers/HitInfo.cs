@@ -102,7 +102,7 @@ namespace Mechanicus.Dungeon.Helpers
         /// </summary>
         DamageConstant.DAMAGE_TYPE IHitInfo.GetDamageType()
         {
-            if (damages.Count == 0) return DamageConstant.DAMAGE_TYPE.NONE;
+            if (damages == null || damages.Count == 0) return DamageConstant.DAMAGE_TYPE.NONE;
             return damages[0].GetDamageType();
         }
 
