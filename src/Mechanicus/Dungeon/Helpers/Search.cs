@@ -44,7 +44,8 @@ namespace Mechanicus.Dungeon.Helpers
                 if (!Check(obj))
                     continue;
 
-                results.Add(obj);
+                if (!results.Contains(obj))
+                    results.Add(obj);
             }
             results.Distinct();
         }
