@@ -73,7 +73,14 @@ namespace Mechanicus.Dungeon.Helpers
 
         public HashSet<T> GetAll(U group)
         {
-            return base.GetAll();
+            if (group == null)
+                return new HashSet<T>(nullableGroupedObjects);
+
+            HashSet<T> groupSet;
+            if (groupedObjects.TryGetValue(group, out groupSet))
+                return new HashSet<T>(groupSet);
+
+            return new HashSet<T>();
         }
 
         /// <summary>
