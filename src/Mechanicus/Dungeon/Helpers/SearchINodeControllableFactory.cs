@@ -141,7 +141,7 @@ namespace Mechanicus.Dungeon.Helpers
         /// </summary>
         public static IEnumerable<TargetDestroyableSearch> GetAllEnemyCanOpportunityCanTarget(INodeControllable nodeControllableTargeted)
         {
-            foreach (var nodeControllable in GetAllEnemyCanOpportunity(nodeControllableTargeted))
+            foreach (var nodeControllable in GetAllEnemyCanOpportunity(nodeControllableTargeted).Distinct())
             {
                 foreach (var skill in nodeControllable.GetSkills().GetEnabledSkillsBehaviours<SkillBehaviourOpportunityAttack>())
                 {
