@@ -133,17 +133,17 @@ namespace Mechanicus.Dungeon.Helpers
         {
             if (TargetInfos != null)
             {
-                return TargetDestroyableInfo.GetTarget();   
+                return TargetDestroyableInfo?.GetTarget();   
             }
             
             if (TargetCollectableInfos != null)
             {
-                return TargetCollectableInfo.GetTarget();   
+                return TargetCollectableInfo?.GetTarget();   
             }
 
             if (TargetScarabTrapInfos != null)
             {
-                return TargetNodeScarabsTrapInfo.GetTarget();
+                return TargetNodeScarabsTrapInfo?.GetTarget();
             }
                 
             return null;
