@@ -49,6 +49,7 @@ namespace Mechanicus.Dungeon.Input
 			OnBtnSkipBattle.Clean();
 			OnScan.Clean();
 			OnEventTriggered.Clean();
+			OnEventCloseTriggered.Clean();
 			OnDialogEventActionTriggered.Clean();
 			OnValidateStoryMessage.Clean();
 			OnTimelineTurnEntityPointerEnter.Clean();
