@@ -71,7 +71,7 @@ namespace Mechanicus.Dungeon.Input {
                 // object first.
                 context.Get<InputInterpreterMouse>().TriggerOnCursorMoving();
             } else {
-                cursorScreenPos = context.Get<InputInterpreterMouse>().GetCursorPosition();
+                cursorScreenPos = screenPosition.Value;
 
                 UpdateCursorPosition();
             }
