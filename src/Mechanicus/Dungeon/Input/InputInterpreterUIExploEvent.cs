@@ -18,6 +18,7 @@ namespace Mechanicus.Dungeon.Input {
         public override void CleanEvents() {
             OnDialogEventActionTriggered = null;
             OnDialogEventActionIndexTriggered = null;
+            OnDialogEventEndActionTriggered = null;
             OnEventCloseTriggered = null;
         }
 
