@@ -368,7 +368,7 @@ namespace Mechanicus.Dungeon.Input
 			TriggerInputRange(InputEnum.RAW.MOUSE_POSITION_X, UnityEngine.Input.mousePosition.x, overUI);
 			TriggerInputRange(InputEnum.RAW.MOUSE_POSITION_Y, UnityEngine.Input.mousePosition.y, overUI);
 			// scroll
-			TriggerInputRange(InputEnum.RAW.SCROLL, UnityEngine.Input.GetAxis("Mouse ScrollWheel"), false);
+			TriggerInputRange(InputEnum.RAW.SCROLL, UnityEngine.Input.GetAxis("Mouse ScrollWheel"), overUI);
 			TriggerInputAction(InputEnum.RAW.AFTER_UPDATE, overUI);
 		}
 
