@@ -47,7 +47,14 @@ namespace Mechanicus.Dungeon.Timelines
             // A non-positive speed applies the change at once instead of tweening.
             if (degreesPerSeconds <= 0)
             {
-                item.transform.LookAt(eulerAngles);
+                if (isLocal)
+                {
+                    item.transform.localEulerAngles = eulerAngles;
+                }
+                else
+                {
+                    item.transform.eulerAngles = eulerAngles;
+                }
                 isCompleted = true;
                 return;
             }
