@@ -37,8 +37,8 @@ namespace Mechanicus.Dungeon.Timelines
 
 			if (this.degreesPerSeconds <= 0)
 			{
-				// The snap path passes the angles to LookAt as a point to face, not as a rotation.
-				this.item.GetPivot().LookAt(eulerAngles);
+				// The snap path applies the angles directly as the pivot's rotation.
+				this.item.GetPivot().transform.eulerAngles = eulerAngles;
 				isCompleted = true;
 
 				return;
