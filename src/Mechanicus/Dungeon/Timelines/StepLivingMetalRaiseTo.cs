@@ -55,10 +55,10 @@ namespace Mechanicus.Dungeon.Timelines
 					gameObject.transform.localScale = Vector3.one;
 					pillarCollider = gameObject.AddComponent<BoxCollider>();
 					pillarCollider.center = Vector3.zero;
-					// An existing collider keeps its old size and layer, so they are not updated
-					// on later raises.
-					pillarCollider.size = new Vector3(1.0f, height, 1.0f);
 				}
+				// The size and layer follow the new height on every raise.
+				pillarCollider.gameObject.layer = Engine3DLayer.GetLayerIndex(livingMetal.GetObstacleType(height));
+				pillarCollider.size = new Vector3(1.0f, height, 1.0f);
 			}
 			else
 			{
@@ -72,6 +72,7 @@ namespace Mechanicus.Dungeon.Timelines
 			// A duration of zero or less applies the final state in the same frame.
 			if (duration <= 0)
 			{
+				livingMetal.transform.DOKill();
 				livingMetal.transform.localPosition = new Vector3(livingMetal.transform.localPosition.x, livingMetal.baseLocalPosition.y + height, livingMetal.transform.localPosition.z);
 				livingMetal.pillarInstance.SetActive(true);
 				livingMetal.pillarInstance.transform.localScale = new Vector3(livingMetal.Dimensions.x, 1.0f, livingMetal.Dimensions.z);
@@ -102,6 +103,7 @@ namespace Mechanicus.Dungeon.Timelines
 
 			// Stops any earlier raise on this transform first; that tween's kill handler calls its
 			// own onEnded.
+			bool ended = false;
 			livingMetal.transform.DOKill();
 			livingMetal.transform.DOLocalMoveY(livingMetal.baseLocalPosition.y + height, duration)
 				.SetEase(Ease.OutSine)
@@ -128,6 +130,7 @@ namespace Mechanicus.Dungeon.Timelines
 						livingMetal.pillarInstance.SetActive(false);
 					}
 
+					ended = true;
 					if (onEnded != null)
 					{
 						onEnded();
@@ -135,7 +138,7 @@ namespace Mechanicus.Dungeon.Timelines
 				})
 				.OnKill(() =>
 				{
-					if (onEnded != null)
+					if (onEnded != null && !ended)
 					{
 						onEnded();
 					}
