@@ -144,8 +144,8 @@ namespace Mechanicus.Dungeon.UI
 
 		void IBtnEquipment.Disable()
 		{
-			// Disable wins over UpdateButton until Enable is called, but Focus, Blur and hover
-			// still call UpdateButton and can re-enable the Button.
+			// Disable wins over UpdateButton until Enable is called, but Focus and Blur still call
+			// UpdateButton and can re-enable the Button.
 			isDisabled = true;
 			button.interactable = false;
 			StateButton.Disable();
@@ -209,9 +209,9 @@ namespace Mechanicus.Dungeon.UI
 
 			InputEvents.OnBtnSkillPointerExit.Dispatch(skill);
 
-			// Refreshes only while disabled, which re-evaluates the Button state despite the
+			// Refreshes only while enabled, so a disabled button keeps its state after the
 			// Disable call.
-			if (isDisabled) UpdateButton();
+			if (isDisabled == false) UpdateButton();
 		}
 
 		public virtual void OnPointerClick(PointerEventData eventData)
