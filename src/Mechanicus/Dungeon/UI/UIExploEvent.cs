@@ -99,6 +99,7 @@ namespace Mechanicus.Dungeon.UI
 				return;
 			}
 			isDisplayed = true;
+			StopAllCoroutines();
 
 			// Sounds and music changes play only on the first display, so reopening the same event
 			// stays silent. Fight events also switch from exploration music to fight preparation
