@@ -42,6 +42,7 @@ namespace Mechanicus.Dungeon.UI
             if (isDisplayed) return;
             isDisplayed = true;
 
+            StopAllCoroutines();
             gameObject.SetActive(true);
 
             imgBlockRaycast.color = new Color(imgBlockRaycast.color.r, imgBlockRaycast.color.g, imgBlockRaycast.color.b, 0);
