@@ -61,6 +61,7 @@ namespace Mechanicus.Dungeon.UI
 
 			line.label.text = text;
 			line.color = color;
+			line.label.color = color;
 
 			// Each line is sized before the container, because the container's size depends on its
 			// children's sizes.
