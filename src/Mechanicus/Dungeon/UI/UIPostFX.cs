@@ -14,10 +14,9 @@ namespace Mechanicus.Dungeon.UI
         {
             if (currentDuration > 0)
             {
-                // Counts down as a fraction of duration, so it falls by deltaTime/duration each
-                // frame. With duration 2 it reaches zero after about 2 × 2 = 4 seconds, and the
-                // time grows as duration squared.
-                currentDuration -= Time.deltaTime / duration;
+                // Counts down in seconds from duration, so it falls by deltaTime each frame and
+                // reaches zero after about duration seconds.
+                currentDuration -= Time.deltaTime;
             }
             else
             {
