@@ -26,9 +26,8 @@ namespace Mechanicus.Dungeon.UI
         {
             if (material != null)
             {
-                // Fade is duration minus the remaining time. Duration 1 gives 0 to 1, but larger
-                // durations give values outside that range, for example 0 to 2 for duration 2.
-                float f = (duration - currentDuration);
+                // Fade is the elapsed fraction of the transition, 0 to 1 for any duration.
+                float f = Mathf.Clamp01(1 - currentDuration);
                 f = !reverse ? f : (1 - f);
                 material.SetFloat("Fade", f);
 
@@ -50,7 +49,7 @@ namespace Mechanicus.Dungeon.UI
         {
             this.material = Instantiate(material);
             this.duration = duration;
-            this.currentDuration = duration;
+            this.currentDuration = 1;
             this.reverse = reverse;
         }
 
