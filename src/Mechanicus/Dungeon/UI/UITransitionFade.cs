@@ -31,6 +31,7 @@ namespace Mechanicus.Dungeon.UI
             this.gameObject.SetActive(true);
             if (duration <= 0)
             {
+                this.imgFade.DOKill();
                 this.imgFade.color = new Color(0, 0, 0, 1);
             }
             else
