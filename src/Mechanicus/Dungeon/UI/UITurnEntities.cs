@@ -66,7 +66,7 @@ namespace Mechanicus.Dungeon.UI
                 return true;
             });
 
-            if (tEntities.Count == 0)
+            if (!enl.Any())
             {
                 ResetTurnEntities();
                 return;
