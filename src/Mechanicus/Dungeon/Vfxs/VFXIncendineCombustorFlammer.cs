@@ -91,8 +91,7 @@ namespace Mechanicus.Dungeon.Vfxs
             DOTween.To(() => conePivot.transform.localScale, x => conePivot.transform.localScale = x, Vector3.one, 0.2f).SetEase(Ease.InSine);
             if (BattleManager.engine3D != null)
             {
-                // Adds 0.3 to the shake block. StopFlammer removes it, but that call is not
-                // null-guarded.
+                // Adds 0.3 to the shake block. StopFlammer removes it.
                 BattleManager.engine3D.containerCamera.ShakeBlock(0.3f);
             }
         }
@@ -130,7 +129,8 @@ namespace Mechanicus.Dungeon.Vfxs
             
             // The 1.5s delay covers the 0.9s shrink plus particle fade-out before End fires.
             TimeManager.Delay(1.5f, End);
-            BattleManager.engine3D.containerCamera.ShakeBlock(-0.3f);
+            if (BattleManager.engine3D != null)
+                BattleManager.engine3D.containerCamera.ShakeBlock(-0.3f);
         }
     }
 }
