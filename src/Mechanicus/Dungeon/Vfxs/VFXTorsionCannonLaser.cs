@@ -39,10 +39,10 @@ namespace Mechanicus.Dungeon.Vfxs
         {
             base.SetDestination(destination);
             Debug.Log("Set Destination");
-            // The distance is divided by the base length 23.69 times the pivot's world Z scale, so
+            // The distance is divided by the base length 23.69 times the parent's world Z scale, so
             // parent scaling is cancelled out. Example: distance 47.38 with lossy Z scale 1 gives
             // 2.
-            rescalePivot.transform.localScale = new Vector3(rescalePivot.transform.localScale.x, rescalePivot.transform.localScale.y, Vector3.Distance(destination, transform.position) / (23.69f * rescalePivot.transform.lossyScale.z));
+            rescalePivot.transform.localScale = new Vector3(rescalePivot.transform.localScale.x, rescalePivot.transform.localScale.y, Vector3.Distance(destination, transform.position) / (23.69f * rescalePivot.transform.parent.lossyScale.z));
             // Placed at the target after scaling.
             rescalePivot.transform.position = destination;
             startPivot.transform.position = transform.position;
