@@ -21,12 +21,13 @@ namespace Mechanicus.Saves
         }
 
         /// <summary>
-        /// Turns each Unity object into a reference holding its guid. The list is never cleared, so
-        /// serializing twice adds every entry again.
+        /// Turns each Unity object into a reference holding its guid. The list is rebuilt on each
+        /// serialization.
         /// </summary>
         [OnSerializing]
         internal void OnSerializingMethod(StreamingContext context)
         {
+            refObjects = new List<DataRefObject>();
             foreach (var unityObject in unityObjects)
             {
                 var refObject = SaveDataBaseObject.GetRef(unityObject);
