@@ -28,11 +28,11 @@ namespace ProGrids {
 		/// <summary>
 		/// Inverse Y axis.
 		/// </summary>
-		NegY = 22,
+		NegY = 1 << 4,
 		/// <summary>
 		/// Inverse Z Axis.
 		/// </summary>
-		NegZ = 50
+		NegZ = 1 << 5
 	}
 
 	/// <summary>
