@@ -24,7 +24,8 @@ public class PropsAnimateEkropis : MonoBehaviour
 
     void OnEnable()
     {
-        tween.Play();
+        if (tween != null)
+            tween.Play();
     }
 
     void OnDisable()
