@@ -53,6 +53,12 @@ public class ToolTests
         viewer.inputFieldZoom.text = "40";
         viewer.inputFieldZoom.onEndEdit.Invoke(viewer.inputFieldZoom.text);
         Assert.All(viewer.renderingCameras, c => Assert.Equal(new Vector3(0, 0, -40), c.transform.localPosition));
+        // An empty category: its next buttons show no variant.
+        foreach (var button in new[] { "PropsNext", "PropsNext", "VariantsNext", "VariantsNext10", "VariantsNext100" })
+            Game.Click(GameObject.Find("UI").transform.Find(button));
+        Assert.Equal("Agrolekh", viewer.labelProps.text);
+        Assert.Equal(string.Empty, viewer.labelVariants.text);
+        Game.NothingThrown();
 
         var approval = Path.GetFullPath(Path.Combine(Application.dataPath, "..", "PropsApproval"));
         if (Directory.Exists(approval)) Directory.Delete(approval, true);

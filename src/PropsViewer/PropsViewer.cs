@@ -196,9 +196,9 @@ public class PropsViewer : MonoBehaviour
 			{
 				foreach (var vertexPos in meshFilter.mesh.vertices)
 				{
-					// Vertices are moved to world space with this viewer's transform, not the
-					// mesh's own, so child offsets and rotations are not applied.
-					if (plane.GetDistanceToPoint(transform.TransformPoint(vertexPos)) < 0)
+					// Vertices are moved to world space with the mesh's own transform, so child
+					// offsets, rotations and scales are applied.
+					if (plane.GetDistanceToPoint(meshFilter.transform.TransformPoint(vertexPos)) < 0)
 						return false;
 				}
 			}
@@ -241,7 +241,7 @@ public class PropsViewer : MonoBehaviour
 		if (center != Vector3.zero)
 		{
 			go.transform.localPosition =
-				center - go.transform.position;
+				go.transform.position - center;
 			// Y is clamped to at most 0 so the model is only ever lowered, never lifted.
 			go.transform.localPosition = new Vector3(go.transform.localPosition.x,
 				Mathf.Min(0f, go.transform.localPosition.y), go.transform.localPosition.z);
@@ -337,9 +337,9 @@ public class PropsViewer : MonoBehaviour
 
 	public void OnClickBtnVariantsNext()
 	{
-		// On an empty category this gives -1; PopItem still returns early, since Count (0) <= -1
-		// is false but the instantiation index then fails.
-		variantsIndex = Mathf.Min(GetProps().Count-1, variantsIndex+1);
+		// On an empty category this is clamped to 0, so PopItem returns early, since Count (0) <= 0
+		// is true.
+		variantsIndex = Mathf.Max(0, Mathf.Min(GetProps().Count-1, variantsIndex+1));
 		Refresh();
 	}
 
@@ -351,7 +351,7 @@ public class PropsViewer : MonoBehaviour
 
 	public void OnClickBtnVariantsNext10()
 	{
-		variantsIndex = Mathf.Min(GetProps().Count-1, variantsIndex+10);
+		variantsIndex = Mathf.Max(0, Mathf.Min(GetProps().Count-1, variantsIndex+10));
 		Refresh();
 	}
 
@@ -363,7 +363,7 @@ public class PropsViewer : MonoBehaviour
 
 	public void OnClickBtnVariantsNext100()
 	{
-		variantsIndex = Mathf.Min(GetProps().Count-1, variantsIndex+100);
+		variantsIndex = Mathf.Max(0, Mathf.Min(GetProps().Count-1, variantsIndex+100));
 		Refresh();
 	}
 
