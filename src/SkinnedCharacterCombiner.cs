@@ -47,7 +47,7 @@ public class SkinnedCharacterCombiner : MonoBehaviour
 		List<Matrix4x4> bindposes = new List<Matrix4x4>();
 		for (int k = 0; k < allBones.Count; k++)
 		{
-			bindposes.Add(allBones[k].worldToLocalMatrix * base.transform.worldToLocalMatrix);
+			bindposes.Add(allBones[k].worldToLocalMatrix * base.transform.localToWorldMatrix);
 		}
 		SkinnedMeshRenderer combinedRenderer = base.gameObject.AddComponent<SkinnedMeshRenderer>();
 		combinedRenderer.sharedMesh = new Mesh();
