@@ -7,8 +7,7 @@ public class SpriteBank : ScriptableObject
 	[SerializeField] private List<Sprite> sprites;
 
 	/// <summary>
-	/// Returns null if the bank is empty. If except removes every sprite, Random.Range(0, 0)
-	/// returns 0 and indexing the empty list throws.
+	/// Returns null if the bank is empty or if except removes every sprite.
 	/// </summary>
 	public Sprite GetRandom(List<Sprite> except = null)
 	{
@@ -19,6 +18,9 @@ public class SpriteBank : ScriptableObject
 
 		if(except != null)
 			selectable.RemoveAll(except.Contains);
+
+		if (selectable.Count <= 0)
+			return null;
 
 		return selectable[Random.Range(0, selectable.Count)];
 	}
