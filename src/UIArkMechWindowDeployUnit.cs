@@ -31,8 +31,10 @@ public class UIArkMechWindowDeployUnit : MonoBehaviour, IUIElement, IPointerClic
 		portrait.gameObject.SetActive(true);
 		portrait.sprite = entityData.baseData.sprAvatar;
 		portrait.material = entityData.baseData.matAvatar;
-		// Subscribes with +=, so every Populate call adds another handler; without a matching
-		// unsubscribe, one click fires each callback passed so far.
+		// Replaces the callback passed by the previous Populate call, so one click fires only the
+		// latest one.
+		OnSelected -= populatedOnSelected;
+		populatedOnSelected = onSelected;
 		OnSelected += onSelected;
 		// Only one remove callback is kept at a time: the techpriest one is cleared, so Remove
 		// never reports through both.
@@ -59,6 +61,8 @@ public class UIArkMechWindowDeployUnit : MonoBehaviour, IUIElement, IPointerClic
 		portrait.gameObject.SetActive(true);
 		portrait.sprite = techpriestData.GetInfo().avatarEnabled;
         portrait.material = techpriestData.GetInfo().matAvatar;
+        OnSelected -= populatedOnSelected;
+        populatedOnSelected = onSelected;
         OnSelected += onSelected;
 		this.onRemove = null;
 		// The entity-typed remove callback is cleared so Remove calls only the techpriest handler.
@@ -182,6 +186,8 @@ public class UIArkMechWindowDeployUnit : MonoBehaviour, IUIElement, IPointerClic
     }
 
 	private EntityData entityData;
+
+	private Action<EntityData> populatedOnSelected;
 
 	public Action<EntityData> onRemove;
 
