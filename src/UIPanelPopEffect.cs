@@ -90,10 +90,10 @@ public class UIPanelPopEffect : UIPanelEffect
             return;
         }
         container.anchoredPosition = basePosition + Offset();
-        container.DOLocalMove(basePosition, duration).SetEase(Ease.OutSine);
+        container.DOAnchorPos(basePosition, duration).SetEase(Ease.OutSine);
         if (instant)
         {
-            container.localPosition = basePosition;
+            container.anchoredPosition = basePosition;
             container.localScale = Vector3.one;
             // Completing the tweens makes an instant open land straight on its end values.
             container.DOKill(true);
