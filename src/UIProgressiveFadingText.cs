@@ -87,9 +87,8 @@ public class UIProgressiveFadingText : MonoBehaviour
         float waitTime = (1f / characterPerSecond);
         textComponent.color = Color.clear;
         StartCoroutine(FadeEffect());
-        // Walks the text string's indices, which differ from characterInfo's when the text holds
-        // rich-text tags.
-        for (int i = 0; i < textComponent.text.Length; i++)
+        // Walks characterInfo's indices, which leave out any rich-text tags in the text string.
+        for (int i = 0; i < textComponent.textInfo.characterCount; i++)
         {
             if (textComponent.textInfo.characterInfo[i].isVisible)
             {
@@ -104,7 +103,7 @@ public class UIProgressiveFadingText : MonoBehaviour
             if (ended==false)
             {
                 yield return new WaitForSeconds(waitTime);
-                if (textComponent.text[i] == '.')
+                if (textComponent.textInfo.characterInfo[i].character == '.')
                 {
                     if (smartWait)
                     {
@@ -117,7 +116,7 @@ public class UIProgressiveFadingText : MonoBehaviour
                         yield return new WaitForSeconds(waitOnPoint);
                     }
                 }
-                if (textComponent.text[i] == '\n')
+                if (textComponent.textInfo.characterInfo[i].character == '\n')
                 {
                     if (smartWait)
                     {
