@@ -28,7 +28,7 @@ public class UIStateButtonGraphicColorInvert : UIStateButtonEffect
                 background.color = color;
                 inverted = true;
             }
-            else if (inverted)
+            else if (!map.Get(s) && inverted)
             {
                 var color = icon.color;
                 icon.color = background.color;
