@@ -27,6 +27,8 @@ namespace ZenveVik.DelaunayDungeon
 
         private bool straightLine;
 
+        private int generationCount;
+
         private HashSet<Edge> connectedEdges = new HashSet<Edge>();
 
         private List<Edge> allEdges = new List<Edge>(); // La triangulation n'est pas forcément ce que l'on souhaite visiter, on garde donc pour référence toutes les percées possibles
@@ -133,6 +135,7 @@ namespace ZenveVik.DelaunayDungeon
         public IEnumerator StartGeneration(int waitFrame = 0)
         {
             // 0) Clear all data
+            int generation = ++generationCount;
             Destroy();
             // Destroy walks connectedEdges, so it has to run before that set is cleared below, or
             // the old edges would never be destroyed.
@@ -229,6 +232,10 @@ namespace ZenveVik.DelaunayDungeon
 
             // 7) Vérifier si la génération est valide
             yield return GenerationValid(waitFrame);
+
+            // A restarted run has already finished the generation
+            if (generation != generationCount)
+                yield break;
 
             // 8) Add additional edges for Delaunay version
             if (!straightLine)
