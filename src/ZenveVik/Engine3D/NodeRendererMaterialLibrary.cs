@@ -62,17 +62,20 @@ namespace ZenveVik.Engine3D
 
                 foreach (Renderer renderer in renderers)
                 {
+                    Material[] slots = renderer.sharedMaterials;
                     int index = 0;
                     foreach (Material material in renderer.sharedMaterials)
                     {
                         if (material == sharedMaterial)
                         {
-                            // Reading materials creates per-renderer instances, so changes made to
-                            // them no longer touch the shared asset.
-                            materials.Add(renderer.materials[index]);
+                            // Only the matching slot gets a per-renderer instance, so changes made to
+                            // it no longer touch the shared asset.
+                            slots[index] = new Material(sharedMaterial);
+                            materials.Add(slots[index]);
                         }
                         index++;
                     }
+                    renderer.sharedMaterials = slots;
                 }
             }
 
