@@ -40,9 +40,9 @@ namespace ZenveVik.I2Localization
                 startindex += tag.Length;
             }
 
-            // The +1 skips a tag at index 0 in the fallback case, so the search finds the
-            // following tag.
-            var endindex = translation.IndexOf(PLURAL_TAG, startindex + 1, StringComparison.OrdinalIgnoreCase);
+            // In the fallback case the search starts at index 1 to skip a tag at index 0, so it
+            // finds the following tag.
+            var endindex = translation.IndexOf(PLURAL_TAG, startindex == 0 ? 1 : startindex, StringComparison.OrdinalIgnoreCase);
             if (endindex < 0) endindex = translation.Length;
             
             translation = translation.Substring(startindex, endindex - startindex);
