@@ -7,6 +7,7 @@ namespace ZenveVik.I2Localization
     /// Serializable term with named parameters and an optional plural value, translated by
     /// ILocalizableExtensions.Translate.
     /// </summary>
+    [System.Serializable]
     public class I2LocItem : ILocalizable
     {
         [SerializeField]
@@ -62,6 +63,7 @@ namespace ZenveVik.I2Localization
     /// <summary>
     /// Replaces a "{[Name]}" placeholder with Value.
     /// </summary>
+    [System.Serializable]
     public class I2LocParamValue
     {
         public string Name;
