@@ -128,25 +128,58 @@ namespace ZenveVik.OccludedObjects
             if (occluderTexture != null)
             {
                 occluderTexture.Release();
+                Destroy(occluderTexture);
                 occluderTexture = null;
             }
 
             if (occludedObjectTexture != null)
             {
                 occludedObjectTexture.Release();
+                Destroy(occludedObjectTexture);
                 occludedObjectTexture = null;
             }
 
             if (occluderBuffer != null)
             {
-                occluderCamera.RemoveCommandBuffer(bufferEvent, occluderBuffer);
+                if (occluderCamera != null) {
+                    occluderCamera.RemoveCommandBuffer(bufferEvent, occluderBuffer);
+                }
+                occluderBuffer.Release();
                 occluderBuffer = null;
             }
 
             if (occludedObjectBuffer != null)
             {
-                occludedObjectCamera.RemoveCommandBuffer(bufferEvent, occludedObjectBuffer);
+                if (occludedObjectCamera != null) {
+                    occludedObjectCamera.RemoveCommandBuffer(bufferEvent, occludedObjectBuffer);
+                }
+                occludedObjectBuffer.Release();
                 occludedObjectBuffer = null;
+            }
+        }
+
+        private void OnDestroy()
+        {
+            Clear();
+
+            if (occluderCamera != null) {
+                Destroy(occluderCamera.gameObject);
+            }
+
+            if (occludedObjectCamera != null) {
+                Destroy(occludedObjectCamera.gameObject);
+            }
+
+            if (occluderMaterial != null) {
+                Destroy(occluderMaterial);
+            }
+
+            if (occludedObjectMaterial != null) {
+                Destroy(occludedObjectMaterial);
+            }
+
+            if (bufferMaterial != null) {
+                Destroy(bufferMaterial);
             }
         }
 

@@ -20,6 +20,7 @@ namespace UnityEngine.Rendering
         public CommandBuffer() { }
         public void Clear() { }
         public void Dispose() { }
+        public void Release() { }
         public void SetRenderTarget(RenderTargetIdentifier rt) { }
         public void DrawRenderer(Renderer renderer, Material material, int submeshIndex) { }
     }
