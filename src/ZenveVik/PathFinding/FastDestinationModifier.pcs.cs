@@ -37,6 +37,7 @@ namespace ZenveVik.PathFinding
 					var count = j - i - 1;
 
 					p.vectorPath.RemoveRange(start, count);
+					p.path.RemoveRange(start, count);
 
 					break;
 
