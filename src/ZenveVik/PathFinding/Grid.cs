@@ -61,12 +61,13 @@ namespace ZenveVik.PathFinding
                 var gridGraphNode = (Pathfinding.GridNode)graphNode;
                 
                 if (gridGraphNode.XCoordinateInGrid%1 != 0 || gridGraphNode.ZCoordinateInGrid%1 != 0) { continue; }
+                if (gridGraphNode.XCoordinateInGrid%config.GetIndexResolution() != 0 || gridGraphNode.ZCoordinateInGrid%config.GetIndexResolution() != 0) { continue; }
 
-                int i = gridGraphNode.XCoordinateInGrid;
-                int k = gridGraphNode.ZCoordinateInGrid;
+                int i = gridGraphNode.XCoordinateInGrid / config.GetIndexResolution();
+                int k = gridGraphNode.ZCoordinateInGrid / config.GetIndexResolution();
 
-                // Indexed by raw graph coordinates, so with resolution above 1 a coordinate past
-                // sizeX or sizeZ throws.
+                // Only graph nodes on every r-th column and row are kept, as in the loop above,
+                // and their coordinates divided by r give the GridNode built for them.
                 allGridNodes[i, 0, k].SetGraphNode(gridGraphNode);
             }
 
