@@ -285,8 +285,14 @@ namespace ZenveVik.PathFinding
                     }
 
                     path.vectorPath.RemoveRange(i + 1, path.vectorPath.Count - i - 1);
-                    path.path.RemoveRange(i + 1, path.path.Count - i - 1);
-                    pathGridNode.RemoveRange(i + 1, pathGridNode.Count - i - 1);
+                    if (i + 1 < path.path.Count)
+                    {
+                        path.path.RemoveRange(i + 1, path.path.Count - i - 1);
+                    }
+                    if (i + 1 < pathGridNode.Count)
+                    {
+                        pathGridNode.RemoveRange(i + 1, pathGridNode.Count - i - 1);
+                    }
 
                     path.originalEndPoint = path.vectorPath[path.vectorPath.Count - 1];
                     path.endPoint = path.originalEndPoint;
