@@ -94,7 +94,8 @@ namespace ZenveVik.PathFinding
 
         public static int GetGraphIndex<T>(float radius) where T : NavGraph
         {
-            return (int)PathFinding.GetGraph<T>(radius).graphIndex;
+            T graph = PathFinding.GetGraph<T>(radius);
+            return graph != null ? (int)graph.graphIndex : 0;
         }
 
         public static int GetGraphMask<T>(float radius) where T : NavGraph
