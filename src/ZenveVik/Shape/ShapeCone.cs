@@ -137,7 +137,7 @@ namespace ZenveVik.Shape {
                     u = 0;
                 }
                 else if (i == Smoothness) { // Right border
-                    u = 0.9f;
+                    u = 1f;
                 }
                 else { // Internal 
                     // Inner columns map into 0.1..0.9, leaving the end columns for the side
@@ -206,7 +206,7 @@ namespace ZenveVik.Shape {
             // itself.
             Ray[] rays = new Ray[Smoothness];
 
-            Vector3 pos = tr.position + this.Offset;
+            Vector3 pos = tr.position + tr.rotation * this.Offset;
             float currAngle = rotationOffset - totalAngle / 2;
 
             Vector3 forward;
