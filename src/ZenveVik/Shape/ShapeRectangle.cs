@@ -115,7 +115,7 @@ namespace ZenveVik.Shape {
 			
             float distToCenter = -this.width / 2;
             for (int i = 0; i <= this.Smoothness; i++) {
-                Vector3 origin = tr.position + this.Offset + distToCenter * forward;
+                Vector3 origin = tr.position + tr.rotation * this.Offset + distToCenter * forward;
 
                 // Direction is scaled by RangeMax; Unity's Ray normalizes it, so only the
                 // direction is kept.
