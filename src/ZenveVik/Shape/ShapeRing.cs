@@ -42,7 +42,6 @@ namespace ZenveVik.Shape
             ShapeGeometry geometry = new ShapeGeometry(Smoothness * 2, Smoothness * 6);
 
             float angle = 0f;
-            this.Offset = Vector3.zero;
 
             //external
             float x, z;
@@ -63,8 +62,8 @@ namespace ZenveVik.Shape
 
             for (int i = 0; i < Smoothness; i++)
             {
-                x = (this.Offset.x + Range - Thickness) * (Mathf.Cos(angle * Mathf.Deg2Rad));
-                z = (this.Offset.z + Range - Thickness) * (Mathf.Sin(angle * Mathf.Deg2Rad));
+                x = this.Offset.x + (Range - Thickness) * (Mathf.Cos(angle * Mathf.Deg2Rad));
+                z = this.Offset.z + (Range - Thickness) * (Mathf.Sin(angle * Mathf.Deg2Rad));
 
                 // Inner vertices follow the outer ones, so inner vertex i sits at index Smoothness
                 // + i.
