@@ -20,12 +20,12 @@ namespace ZenveVik.TimeManager
 		{
 			instance = this;
 			// Pre-caches waits from 0 to 4.9 seconds in 0.1 steps, 50 entries; a second Awake
-			// would add duplicate keys and throw.
+			// replaces the same keys.
 			for (var i = 0; i < 5; i++)
 			for (var j = 0; j < 10; j++)
 			{
 				var key = i + j / 10f;
-				cachedWaitForSeconds.Add(key, new WaitForSeconds(key));
+				cachedWaitForSeconds[key] = new WaitForSeconds(key);
 			}
 		}
 
