@@ -159,6 +159,11 @@ namespace ZenveVik.Utils.Fmod
         /// </summary>
         public static void StartBattleMusic(FmodEventInstance music, float fadeDuration = 3f)
         {
+            if (instance == null)
+            {
+                return;
+            }
+            
             if (instance.battleMusic != null)
             {
                 instance.battleMusic.Stop(fadeDuration);
@@ -171,6 +176,11 @@ namespace ZenveVik.Utils.Fmod
 
         public static void StopBattleMusic(float fadeDuration = 3f)
         {
+            if (instance == null)
+            {
+                return;
+            }
+            
             if (instance.battleMusic != null)
             {
                 instance.battleMusic.Stop(fadeDuration);
@@ -181,7 +191,7 @@ namespace ZenveVik.Utils.Fmod
 
         public static bool HasBattleMusic()
         {
-            if (instance.battleMusic == null)
+            if (instance == null || instance.battleMusic == null)
             {
                 return false;
             }
