@@ -113,9 +113,14 @@ namespace ZenveVik.Utils.Fmod
                 return;
             }
             
-            // A zero or negative duration sets the value directly and skips the tween wrapper.
+            // A zero or negative duration sets the value directly; a wrapper left by an earlier
+            // timed change is set too, which stops its ramp.
             if (duration <= 0f)
             {
+                if (this.parameters.TryGetValue(name, out var running))
+                {
+                    running.SetValue(value, 0f);
+                }
                 this.eventInstance.setParameterValue(name, value);
                 return;
             }

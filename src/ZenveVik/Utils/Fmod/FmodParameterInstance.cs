@@ -33,17 +33,17 @@ namespace ZenveVik.Utils.Fmod
                 return;
             }
             
+            // Kills any earlier ramp so it never writes over the new value or races a new tween.
+            if (this.twnValue != null)
+            {
+                this.twnValue.Kill(false);
+            }
+
             if (duration <= 0f)
             {
                 this.parameterValue = value;
                 this.parameterInstance.setValue(value);
                 return;
-            }
-
-            // Kills any earlier ramp so two tweens never write to the same parameter.
-            if (this.twnValue != null)
-            {
-                this.twnValue.Kill(false);
             }
 
             // Ramps from the last value set through this wrapper, not from the parameter's current
