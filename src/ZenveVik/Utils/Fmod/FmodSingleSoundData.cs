@@ -7,6 +7,7 @@ namespace ZenveVik.Utils.Fmod
     /// <summary>
     /// Plain serializable form of a single event with a delay, for embedding in other data.
     /// </summary>
+    [System.Serializable]
     public class FmodSingleSoundData : IFmodSoundObject
     {
         [SerializeField, DrawWithUnity, EventRef()]
