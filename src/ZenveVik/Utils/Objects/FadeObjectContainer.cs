@@ -173,6 +173,7 @@ namespace ZenveVik.Utils.Objects
                 if(overlapFadeObjects == null) continue;
                 // Standalone containers are never linked through a raycast.
                 if (overlapFadeObjects.aloneObject) continue;
+                if (overlapFadeObjects == this || attachedObjects.Contains(overlapFadeObjects)) continue;
                     
                 float distance = Vector3.Distance(ray.origin, hitInfosFadeObjects[i].point);
         
@@ -183,9 +184,10 @@ namespace ZenveVik.Utils.Objects
                 }
             }
 
-            // The closest hit's container is returned; it may still be one already linked, as the
-            // raycast does not check attachedObjects.
+            // The closest hit's container is returned, unless it is this container or one already
+            // linked.
             overlapFadeObjects = closest.GetComponentInParent<FadeObjectContainer>();
+            if (overlapFadeObjects == this || attachedObjects.Contains(overlapFadeObjects)) return null;
             
             return overlapFadeObjects;
         }
