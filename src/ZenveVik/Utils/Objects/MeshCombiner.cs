@@ -35,8 +35,8 @@ namespace ZenveVik.Utils.Objects
 			for(int i = 0; i < meshFilters.Length; i++)
 			{
 				combine[i].mesh = meshFilters[i].sharedMesh;
-				// Uses world matrices, so combined vertices are in world space.
-				combine[i].transform = meshFilters[i].transform.localToWorldMatrix;
+				// Uses matrices relative to this object, so combined vertices are in its local space.
+				combine[i].transform = transform.worldToLocalMatrix * meshFilters[i].transform.localToWorldMatrix;
 				meshFilters[i].gameObject.SetActive(false);
 			}
 
