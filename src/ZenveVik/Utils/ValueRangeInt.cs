@@ -87,7 +87,7 @@ namespace ZenveVik.Utils
         {
             // The int overload of Random.Range excludes its upper bound, so +1 makes max
             // reachable. For example, (1,3) yields 1, 2 or 3.
-            return UnityEngine.Random.Range(min, max + 1);
+            return UnityEngine.Random.Range(Min, Max + 1);
         }
 
         public string GetText()
@@ -117,6 +117,6 @@ namespace ZenveVik.Utils
         // FUNCTIONS
         //----------------------------------------
 
-        public bool Contains(int value) => value >= min && value <= max;
+        public bool Contains(int value) => value >= Min && value <= Max;
     }
 }
