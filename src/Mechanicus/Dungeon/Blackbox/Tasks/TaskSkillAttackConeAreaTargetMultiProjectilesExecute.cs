@@ -63,9 +63,8 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
                 if (nodeTargeted == null)
                 {
-                    // A null target ends the whole attack here, skipping the empty-tile volley and
-                    // the EndAttack and EndCenterCamera calls below.
-                    yield break;
+                    // A null target is skipped; the remaining targets are still processed.
+                    continue;
                 }
 
                 if (!SearchINodeDestroyableConstraints.Targetable(nodeTargeted))
