@@ -74,12 +74,12 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             InputManager.Get<InputContextControlSkill, InputInterpreterINodeControllable>().OnHovered -= OnHovered;
             InputManager.Get<InputContextControlSkill, InputInterpreterINodeControllable>().OnSelected -= OnSelected;
 
-            // The last hovered node gets its text hidden and is re-selected, so it isn't left
+            // The last hovered node gets its text and highlight cleared, so it isn't left
             // showing the hover info.
             if (lastNodeHovered != null)
             {
                 AppendStep(new StepHUDINodeTextInfoForceHide(lastNodeHovered));
-                AppendStep(new StepHUDINodeSelect(lastNodeHovered));
+                AppendStep(new StepHUDINodeUnSelect(lastNodeHovered));
             }
 
             HideUi();
@@ -155,11 +155,11 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
         private void HideUi()
         {
-            // Each target is re-selected after its servoskull marker is removed.
+            // Each target's servoskull marker is removed and its selection highlight cleared.
             foreach (INodeBuffable n in targets)
             {
                 AppendStep(new StepHUDINodeUnSelectServoskull(n));
-                AppendStep(new StepHUDINodeSelect(n));
+                AppendStep(new StepHUDINodeUnSelect(n));
             }
         }
     }
