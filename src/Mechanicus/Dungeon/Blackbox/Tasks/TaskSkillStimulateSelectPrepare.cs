@@ -94,12 +94,12 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             base.Deactivate();
             InputManager.Get<InputContextControlSkill, InputInterpreterINodeControllable>().OnHovered -= OnHovered;
             InputManager.Get<InputContextControlSkill, InputInterpreterINodeControllable>().OnSelected -= OnSelected;
-            // Restores the normal selection highlight on the node still hovered so it does not
-            // stay unselected after the skill closes.
+            // Clears the text and highlight of the node still hovered so nothing is left on
+            // screen after the skill closes.
             if (this.lastNodeHovered != null)
             {
                 this.AppendStep(new StepHUDINodeTextInfoForceHide(lastNodeHovered));
-                this.AppendStep(new StepHUDINodeSelect(this.lastNodeHovered));
+                this.AppendStep(new StepHUDINodeUnSelect(this.lastNodeHovered));
             }
             this.HideUi();
             this.AppendStep(new StepHUDINodeSelect(this.item));
@@ -156,10 +156,9 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
         {
 			targets.ForEach(a =>
 			{
-				// Each target gets its plain selection marker back once the servoskull marker is
-				// removed.
+				// Each target's servoskull marker is removed and its selection highlight cleared.
 				this.AppendStep(new StepHUDINodeUnSelectServoskull(a));
-			    this.AppendStep(new StepHUDINodeSelect(a));
+			    this.AppendStep(new StepHUDINodeUnSelect(a));
 			});
         }
     }
