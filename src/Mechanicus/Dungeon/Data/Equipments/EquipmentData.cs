@@ -53,9 +53,9 @@ namespace Mechanicus.Dungeon.Data.Equipments
         {
             foreach (var behaviourData in behavioursData)
             {         
-                // Same assignability direction as Equipment.Get: only the exact stored type or a
-                // request for a subtype matches, and the first match wins.
-                if (behaviourData.GetType().IsAssignableFrom(typeof(T)))
+                // Same assignability direction as Equipment.Get: the exact stored type or a
+                // request for a base type matches, and the first match wins.
+                if (typeof(T).IsAssignableFrom(behaviourData.GetType()))
                     return behaviourData as T;
             }
             return null;
