@@ -50,7 +50,7 @@ namespace ZenveVik.Shape
 		{
 			Ray[] rays = new Ray[Smoothness];
 
-			Vector3 origin = tr.position + Offset;
+			Vector3 origin = tr.position + tr.rotation * Offset;
 			// Rays start at 180 degrees (local -x), unlike the mesh vertices, and carry only
 			// direction, not Range.
 			float dgree = 180;
