@@ -43,6 +43,7 @@ public class ArkMechEntityPreviewer : MonoBehaviour
     private void OnDestroy()
     {
         previewObjectNumber--;
+        Destroy(previewCamera.targetTexture);
     }
 
     #endregion
