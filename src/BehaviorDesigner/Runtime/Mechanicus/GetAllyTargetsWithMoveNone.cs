@@ -66,15 +66,13 @@ namespace BehaviorDesigner.Runtime.Mechanicus
                 // within movementRangeMax. If none is found, the walk stops at the start node.
                 while (destination.parentData != null)
                 {
-                    destination = destination.parentData;
                     if (SearchNodeConstraints.CanGoOnGridNode(nodeSkillable, destination.node) == false)
                     {
                         Debug($"Cant go on node: {destination.node}");
-                        continue;
                     }
-
-                    if (destination.totalDistance <= movementRangeMax)
+                    else if (destination.totalDistance <= movementRangeMax)
                         break;
+                    destination = destination.parentData;
                 }
                 
                 searchInfo.path = new GridPath(destination, nodeSkillable.GridNode);
