@@ -54,15 +54,13 @@ namespace BehaviorDesigner.Runtime.Mechanicus
             // it can fall back to the start node.
             while (destination.parentData != null)
             {
-                destination = destination.parentData;
                 if (SearchNodeConstraints.CanGoOnGridNode(nodeSkillable, destination.node) == false)
                 {
                     Debug($"Cant go on node: {destination.node}");
-                    continue;
                 }
-
-                if (destination.totalDistance <= movementRangeMax)
+                else if (destination.totalDistance <= movementRangeMax)
                     break;
+                destination = destination.parentData;
             }
                 
             searchInfo.path = new GridPath(destination, nodeSkillable.GridNode);
