@@ -16,7 +16,8 @@ public class LightYoyo : MonoBehaviour
 
     void OnEnable()
     {
-        tween.Play();
+        if (tween != null)
+            tween.Play();
     }
 
     void OnDisable()
