@@ -34,7 +34,8 @@ namespace BehaviorDesigner.Runtime.Mechanicus
                     continue;
                 }
 
-                if( _targetActionSelected.TargetDestroyableInfo.GetTarget() != _targetAction.TargetDestroyableInfo.GetTarget() )
+                if( _targetAction.TargetDestroyableInfo == null ||
+                    _targetActionSelected.TargetDestroyableInfo.GetTarget() != _targetAction.TargetDestroyableInfo.GetTarget() )
                 {
                     continue;
                 }
