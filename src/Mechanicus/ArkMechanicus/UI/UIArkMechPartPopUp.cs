@@ -42,6 +42,10 @@ namespace Mechanicus.ArkMechanicus.UI
         }
         public override void Hide()
         {
+            if (scaleIn != null)
+            {
+                StopCoroutine(scaleIn);
+            }
             imgBG.gameObject.SetActive(false);
             imgBorder.gameObject.SetActive(false);
             rtrContent.gameObject.SetActive(false);
