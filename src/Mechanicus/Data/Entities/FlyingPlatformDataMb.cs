@@ -35,7 +35,9 @@ namespace Mechanicus.Data.Entities {
 
 			// Move entities from here to new Node
 			foreach (var setupable in GetComponentsInChildren<ISetupable>()) {
-				setupable.gameObject.transform.SetParent(node.nodeContainer);
+				var setupableTransform = setupable.gameObject.transform;
+				if (setupableTransform == transform || setupableTransform.IsChildOf(node.transform)) continue;
+				setupableTransform.SetParent(node.nodeContainer);
 			}
 
 			// Setup data
