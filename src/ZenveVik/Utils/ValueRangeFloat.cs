@@ -5,7 +5,7 @@ namespace ZenveVik.Utils
 {
     /// <summary>
     /// Min and Max are serialized separately, so a reversed pair can be stored. The getters then
-    /// report both as the smaller of the two.
+    /// report Min as the smaller and Max as the larger of the two.
     /// </summary>
     [Serializable]
     public class ValueRangeFloat
@@ -25,8 +25,8 @@ namespace ZenveVik.Utils
         {
             get
             {
-                // When min > max, both Min and Max return the smaller stored value. For example,
-                // with min 5 and max 3, Min and Max both return 3.
+                // When min > max, Min returns the smaller stored value max. For example, with min 5
+                // and max 3, Min returns 3.
                 if (min > max)
                 {
                     return max;

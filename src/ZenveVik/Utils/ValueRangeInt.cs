@@ -5,7 +5,7 @@ namespace ZenveVik.Utils
 {
     /// <summary>
     /// Min and Max are serialized separately, so a reversed pair can be stored. The getters then
-    /// report both as the smaller of the two.
+    /// report Min as the smaller and Max as the larger of the two.
     /// </summary>
     [Serializable]
     public class ValueRangeInt

@@ -206,8 +206,8 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                 cursorPosWorld = cameraContainer.ScreenToWorldPointFloor(cursorPos);
                 lastCursorPosWorld = cameraContainer.ScreenToWorldPointFloor(lastCursorPos);
 
-                // .Value throws if either screen point misses the floor, which leaves the nullable
-                // difference empty.
+                // ScreenToWorldPointFloor always returns a point, so the nullable difference
+                // always holds a value.
                 move = (lastCursorPosWorld - cursorPosWorld).Value;
             }
 

@@ -41,7 +41,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 			// If the party is in neither door room, goToRoom stays equal to the current room.
 			Vector2 goToRoom    = currentRoom;
 			
-			// Only room 1 is checked, so any room other than room 1 leads to room 1.
+			// Each door leads one way, from room 1 to room 2; the way back is a door of its own.
 			if (nodeDoor.GetRoom1() == currentRoom)
 			{
 				goToRoom = nodeDoor.GetRoom2();

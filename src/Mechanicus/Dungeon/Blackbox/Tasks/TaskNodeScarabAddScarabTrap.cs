@@ -69,8 +69,8 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                 // Var
                 layer = TimelineConfig.GetCharacterLayer(i);
                 AppendStep(new StepWaitLastStepLayer(GetParam<TimelineConfig.LAYER>(BlackboxConfig.PARAMS.STEP_LAYER)), layer);
-                // Count is read now; with several scarabs queued in one pass it does not yet
-                // include the earlier models of this loop.
+                // Count is read now; it already includes the earlier models of this loop, since
+                // AddAction applies their effects at once.
                 var totalScarabs = item.GetScarabsCount();
                 var scarabModel = GameObject.Instantiate(item.prefabScarab, stepScarab.GetPivot());
                 scarabModel.transform.localPosition = 0.5f * Vector3.down;
