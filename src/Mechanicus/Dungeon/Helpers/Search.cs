@@ -47,7 +47,6 @@ namespace Mechanicus.Dungeon.Helpers
                 if (!results.Contains(obj))
                     results.Add(obj);
             }
-            results.Distinct();
         }
 
         public IList<T> GetResult()
