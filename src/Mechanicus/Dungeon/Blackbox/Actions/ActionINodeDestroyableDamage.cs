@@ -47,27 +47,27 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
         {
             // Sums every damage entry in the hit, e.g. values of 3 and 2 give 5; an empty set
             // gives 0, which takes the absorbed-damage sound path below.
-            int num = 0;
-            foreach (int num2 in hitInfo.GetValues().Values)
+            int damage = 0;
+            foreach (int value in hitInfo.GetValues().Values)
             {
-                num += num2;
+                damage += value;
             }
             // Subscribers get the summed total before any step is queued, so they see the same
             // number shown in the damage line.
             if (OnUnitDamaged != null)
             {
-                OnUnitDamaged(num, item, hitInfo);
+                OnUnitDamaged(damage, item, hitInfo);
             }
-            string text = item.GetDamages(hitInfo, num);
+            string damages = item.GetDamages(hitInfo, damage);
             // One shared text popup gathers the damage, critical, remark, armour-break and status
             // lines so they show together for 2.5 seconds.
             StepHUDINodeTextInfoShow stepHUDINodeTextInfoShow = new StepHUDINodeTextInfoShow(item, 2.5f);
             if (hitInfo.GetDamageType() != DamageConstant.DAMAGE_TYPE.NONE)
             {
-                stepHUDINodeTextInfoShow.SetLineDamage(text, hitInfo.GetDamageType());
+                stepHUDINodeTextInfoShow.SetLineDamage(damages, hitInfo.GetDamageType());
                 // A typed hit whose total is zero plays the absorbed sound instead of reading as a
                 // miss.
-                if (num == 0)
+                if (damage == 0)
                 {
                     AppendStep(new StepFmodEventPlayOneShot("event:/SFX/M_Sfx_DamageAbsorbed"));
                 }
@@ -77,33 +77,29 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
                 stepHUDINodeTextInfoShow.SetLine(I2.Loc.ScriptLocalization.HUD.ActionCritical, Color.red);
                 AppendStep(new StepFmodEventPlayOneShot("event:/SFX/M_Sfx_Critical_2d"));
             }
-            float num3 = BattleGameplayConfig.GetDistance(
-                            (INode)hitInfo.GetInfo().Source,
-                            (INode)item);
-            List<string> list;
-            List<string> list2;
+            float distance = BattleGameplayConfig.GetDistance(
+                            hitInfo.GetInfo().Source,
+                            item);
             // The hurt or killed remark shows only for a tech-priest hit from more than 3 units
             // away by someone other than itself, and only on a coin flip.
-            if (!disableDialog && num3 > 3f && item is NodeTechpriest && (object)hitInfo.GetInfo().Source != item)
+            if (!disableDialog && distance > 3f && item is NodeTechpriest && hitInfo.GetInfo().Source != item)
             {
                 if (SearchINodeDestroyableConstraints.Dead(item))
                 {
                     if (UnityEngine.Random.Range(0, 2) == 0)
                     {
-                        list2 = new List<string>();
-                        list2.Add(I2.Loc.ScriptLocalization.Battle_Dialog.TP_Killed_1);
-                        list = list2;
-                        string text2 = list[UnityEngine.Random.Range(0, list.Count)];
-                        stepHUDINodeTextInfoShow.SetLine(text2, ColorConstant.msgActionStandard);
+                        List<string> remarks = new List<string>();
+                        remarks.Add(I2.Loc.ScriptLocalization.Battle_Dialog.TP_Killed_1);
+                        string remark = remarks[UnityEngine.Random.Range(0, remarks.Count)];
+                        stepHUDINodeTextInfoShow.SetLine(remark, ColorConstant.msgActionStandard);
                     }
                 }
                 else if (UnityEngine.Random.Range(0, 2) == 0)
                 {
-                    list2 = new List<string>();
-                    list2.Add(I2.Loc.ScriptLocalization.Battle_Dialog.TP_Hurt_1);
-                    List<string> list3 = list2;
-                    string text3 = list3[UnityEngine.Random.Range(0, list3.Count)];
-                    stepHUDINodeTextInfoShow.SetLine(text3, ColorConstant.msgActionStandard);
+                    List<string> remarks = new List<string>();
+                    remarks.Add(I2.Loc.ScriptLocalization.Battle_Dialog.TP_Hurt_1);
+                    string remark = remarks[UnityEngine.Random.Range(0, remarks.Count)];
+                    stepHUDINodeTextInfoShow.SetLine(remark, ColorConstant.msgActionStandard);
                 }
             }
             // Armour-break text shows only for hits that landed and only when the attacker can
@@ -113,30 +109,30 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
                 INodeBuffable nodeBuffable = hitInfo.GetInfo().Source as INodeBuffable;
                 if (nodeBuffable != null)
                 {
-                    int num4 = 0;
-                    int num5 = 0;
+                    int physicalDecrease = 0;
+                    int energyDecrease = 0;
                     // Armour is read before and after the breaker buffs run, so the shown amounts
                     // are what was actually removed. For example, physical armour going from 4 to
                     // 1 shows 3 even if the buffs asked for more.
-                    int num6 = hitInfo.GetInfo().GetTarget().GetLife().Get(EntityLife.TYPE.ARMOR_ENERGETIC);
-                    int num7 = hitInfo.GetInfo().GetTarget().GetLife().Get(EntityLife.TYPE.ARMOR_PHYSICAL);
-                    foreach (BuffArmorBreaker item2 in nodeBuffable.GetBuffs().Gets<BuffArmorBreaker>())
+                    int energeticArmor = hitInfo.GetInfo().GetTarget().GetLife().Get(EntityLife.TYPE.ARMOR_ENERGETIC);
+                    int physicalArmor = hitInfo.GetInfo().GetTarget().GetLife().Get(EntityLife.TYPE.ARMOR_PHYSICAL);
+                    foreach (BuffArmorBreaker armorBreaker in nodeBuffable.GetBuffs().Gets<BuffArmorBreaker>())
                     {
-                        item2.Apply(item);
-                        num4 += item2.physicalDecrease;
-                        num5 += item2.energyDecrease;
+                        armorBreaker.Apply(item);
+                        physicalDecrease += armorBreaker.physicalDecrease;
+                        energyDecrease += armorBreaker.energyDecrease;
                     }
-                    num6 -= hitInfo.GetInfo().GetTarget().GetLife().Get(EntityLife.TYPE.ARMOR_ENERGETIC);
-                    num7 -= hitInfo.GetInfo().GetTarget().GetLife().Get(EntityLife.TYPE.ARMOR_PHYSICAL);
+                    energeticArmor -= hitInfo.GetInfo().GetTarget().GetLife().Get(EntityLife.TYPE.ARMOR_ENERGETIC);
+                    physicalArmor -= hitInfo.GetInfo().GetTarget().GetLife().Get(EntityLife.TYPE.ARMOR_PHYSICAL);
                     // The measured differences replace the summed buff decreases, so armour
                     // already at zero shows nothing.
-                    num4 = num7;
-                    num5 = num6;
-                    if (num5 != 0 || num4 != 0)
+                    physicalDecrease = physicalArmor;
+                    energyDecrease = energeticArmor;
+                    if (energyDecrease != 0 || physicalDecrease != 0)
                     {
                         // The format receives physical first, then energetic, as the localized
                         // string expects.
-                        stepHUDINodeTextInfoShow.SetLine(I2LocalizationManager.Format(I2.Loc.ScriptLocalization.Effects.HUD_Break_Armors, new object[] { num4, num5 }), Color.white);
+                        stepHUDINodeTextInfoShow.SetLine(I2LocalizationManager.Format(I2.Loc.ScriptLocalization.Effects.HUD_Break_Armors, new object[] { physicalDecrease, energyDecrease }), Color.white);
                         AppendStep(new StepFmodEventPlayOneShot("event:/UI/UI_FIGHT/M_UI_fight_MachineSpirit_MinimumDamage"));
                         AppendStep(new StepHUDINodeDestroyableHealthRefresh(item));
                     }
@@ -167,26 +163,24 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
             }
             // The attacker's own remark is skipped on self-hits. It shows above the attacker, not
             // the target, as a separate step.
-            if (!disableDialog && hitInfo.GetInfo().Source is NodeTechpriest && (object)hitInfo.GetInfo().Source != (object)hitInfo.GetInfo().GetTarget())
+            if (!disableDialog && hitInfo.GetInfo().Source is NodeTechpriest && hitInfo.GetInfo().Source != hitInfo.GetInfo().GetTarget())
             {
                 if (SearchINodeDestroyableConstraints.Dead(item))
                 {
                     if (UnityEngine.Random.Range(0, 2) == 0)
                     {
-                        list2 = new List<string>();
-                        list2.Add(I2.Loc.ScriptLocalization.Battle_Dialog.TP_KillTarget_1);
-                        List<string> list4 = list2;
-                        string text4 = list4[UnityEngine.Random.Range(0, list4.Count)];
-                        AppendStep(new StepHUDINodeTextInfoShow(hitInfo.GetInfo().Source, 2.5f).SetLine1(text4, ColorConstant.msgActionStandard));
+                        List<string> remarks = new List<string>();
+                        remarks.Add(I2.Loc.ScriptLocalization.Battle_Dialog.TP_KillTarget_1);
+                        string remark = remarks[UnityEngine.Random.Range(0, remarks.Count)];
+                        AppendStep(new StepHUDINodeTextInfoShow(hitInfo.GetInfo().Source, 2.5f).SetLine1(remark, ColorConstant.msgActionStandard));
                     }
                 }
                 else if (UnityEngine.Random.Range(0, 2) == 0)
                 {
-                    list2 = new List<string>();
-                    list2.Add(I2.Loc.ScriptLocalization.Battle_Dialog.TP_MeleeAttackPreHit_1);
-                    list2.Add(I2.Loc.ScriptLocalization.Battle_Dialog.TP_RangeAttackHit_1);
-                    List<string> list5 = list2;
-                    string text5 = list5[UnityEngine.Random.Range(0, list5.Count)];
+                    List<string> remarks = new List<string>();
+                    remarks.Add(I2.Loc.ScriptLocalization.Battle_Dialog.TP_MeleeAttackPreHit_1);
+                    remarks.Add(I2.Loc.ScriptLocalization.Battle_Dialog.TP_RangeAttackHit_1);
+                    string remark = remarks[UnityEngine.Random.Range(0, remarks.Count)];
                 }
             }
             // The health bar is set from the life values as they stand now, after earlier game
@@ -195,7 +189,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
             // The character panel is refreshed only for the player faction's units.
             if (item.GetPlayer().Faction.type == Faction.TYPE.MECHANICUS)
             {
-                AppendStep(new StepUICharactersRefresh((object)item as INodePlayable));
+                AppendStep(new StepUICharactersRefresh(item as INodePlayable));
             }
             AppendStep(new StepUITurnEntitiesRefresh());
         }
