@@ -103,7 +103,7 @@ namespace Mechanicus.ArkMechanicus.UI
       // The loop runs backwards because Destroy is deferred to the end of the frame and the index
       // stays valid either way.
       for (int index = this.rewardContainer.childCount - 1; index >= 0; --index)
-        Object.Destroy((Object) this.rewardContainer.GetChild(index).gameObject);
+        Object.Destroy(this.rewardContainer.GetChild(index).gameObject);
       this.techpriestContainer.Clear();
       this.troopContainer.Clear();
       this.necronContainer.Clear();
@@ -122,20 +122,20 @@ namespace Mechanicus.ArkMechanicus.UI
       FmodExtensions.SafePlayOneShotAttached(this.gameObject, "event:/UI/M_UI_panneau_MISSION_REWARD");
       this.gameObject.SetActive(true);
       this.Prepare();
-      yield return (object) new WaitForSeconds(this.wait);
-      yield return (object) this.SetupTechpriests();
-      yield return (object) new WaitForSeconds(this.wait);
-      yield return (object) this.SetupTroops();
-      yield return (object) new WaitForSeconds(this.wait);
-      yield return (object) this.SetupNecrons();
-      yield return (object) new WaitForSeconds(this.wait);
-      yield return (object) this.SetupObjectives();
-      yield return (object) new WaitForSeconds(this.wait);
-      yield return (object) this.SetupRewards();
-      yield return (object) new WaitForSeconds(this.wait);
-      yield return (object) this.SetupAwakening();
-      yield return (object) new WaitForSeconds(this.wait);
-      yield return (object) this.SetupStatistics();
+      yield return new WaitForSeconds(this.wait);
+      yield return this.SetupTechpriests();
+      yield return new WaitForSeconds(this.wait);
+      yield return this.SetupTroops();
+      yield return new WaitForSeconds(this.wait);
+      yield return this.SetupNecrons();
+      yield return new WaitForSeconds(this.wait);
+      yield return this.SetupObjectives();
+      yield return new WaitForSeconds(this.wait);
+      yield return this.SetupRewards();
+      yield return new WaitForSeconds(this.wait);
+      yield return this.SetupAwakening();
+      yield return new WaitForSeconds(this.wait);
+      yield return this.SetupStatistics();
     }
 
     private void Prepare()
@@ -166,28 +166,28 @@ namespace Mechanicus.ArkMechanicus.UI
       this.techpriests.SetActive(true);
       // Entries are revealed one by one only after all of them have been pushed, waiting waitShort
       // (0.25 s) between each.
-      foreach (UIArkMechEndMissionTechpriestItem componentsInChild in this.techpriestContainer.GetComponentsInChildren<UIArkMechEndMissionTechpriestItem>())
+      foreach (UIArkMechEndMissionTechpriestItem techpriestItem in this.techpriestContainer.GetComponentsInChildren<UIArkMechEndMissionTechpriestItem>())
       {
-        componentsInChild.Show();
-        yield return (object) new WaitForSeconds(this.waitShort);
+        techpriestItem.Show();
+        yield return new WaitForSeconds(this.waitShort);
       }
-      yield return (object) new WaitForSeconds(1f);
+      yield return new WaitForSeconds(1f);
     }
 
     private IEnumerator SetupTroops()
     {
-      using (Dictionary<EntityData, Deployment.TroopDataResult>.KeyCollection.Enumerator enumerator1 = this.deployment.troopResult.Keys.GetEnumerator())
+      using (Dictionary<EntityData, Deployment.TroopDataResult>.KeyCollection.Enumerator templateEnumerator = this.deployment.troopResult.Keys.GetEnumerator())
       {
-        while (enumerator1.MoveNext())
+        while (templateEnumerator.MoveNext())
         {
-          EntityData template = enumerator1.Current;
+          EntityData template = templateEnumerator.Current;
           // One troop entry is made per value in lifeCurrents, so a template listed with three
           // values shows three entries.
-          using (List<int>.Enumerator enumerator2 = this.deployment.troopResult[template].lifeCurrents.GetEnumerator())
+          using (List<int>.Enumerator lifeEnumerator = this.deployment.troopResult[template].lifeCurrents.GetEnumerator())
           {
-            while (enumerator2.MoveNext())
+            while (lifeEnumerator.MoveNext())
             {
-              int lifeCurrent = enumerator2.Current;
+              int lifeCurrent = lifeEnumerator.Current;
               UIArkMechEndMissionTroopItem instance = Object.Instantiate<UIArkMechEndMissionTroopItem>(this.troopPrefab);
               instance.Populate(template, lifeCurrent);
               this.troopContainer.Push(instance.transform);
@@ -196,23 +196,23 @@ namespace Mechanicus.ArkMechanicus.UI
         }
       }
       this.troops.SetActive(true);
-      foreach (UIArkMechEndMissionTroopItem componentsInChild in this.troopContainer.GetComponentsInChildren<UIArkMechEndMissionTroopItem>())
+      foreach (UIArkMechEndMissionTroopItem troopItem in this.troopContainer.GetComponentsInChildren<UIArkMechEndMissionTroopItem>())
       {
-        componentsInChild.Show();
-        yield return (object) new WaitForSeconds(this.waitShort);
+        troopItem.Show();
+        yield return new WaitForSeconds(this.waitShort);
       }
-      yield return (object) new WaitForSeconds(1f);
+      yield return new WaitForSeconds(1f);
     }
 
     private IEnumerator SetupNecrons()
     {
       this.necrons.SetActive(true);
-      using (List<EntityDataBase.TYPE>.Enumerator enumerator1 = this.deployment.stats.necronsKilled.GetEnumerator())
+      using (List<EntityDataBase.TYPE>.Enumerator enumerator = this.deployment.stats.necronsKilled.GetEnumerator())
       {
-        while (enumerator1.MoveNext())
+        while (enumerator.MoveNext())
         {
-          EntityDataBase.TYPE type = enumerator1.Current;
-          UIArkMechEndMissionNecronItem item = (UIArkMechEndMissionNecronItem) null;
+          EntityDataBase.TYPE type = enumerator.Current;
+          UIArkMechEndMissionNecronItem item = null;
           // Kills of the same type reuse one existing entry instead of adding a new row. Types
           // with no necron config are skipped and never shown.
           foreach (Transform current in this.necronContainer.transform)
@@ -233,11 +233,11 @@ namespace Mechanicus.ArkMechanicus.UI
             item.Populate(entityControllable, type);
             this.necronContainer.Push(item.transform);
             item.Show(entityControllable);
-            yield return (object) new WaitForSeconds(this.wait);
+            yield return new WaitForSeconds(this.wait);
           }
         }
       }
-      yield return (object) new WaitForSeconds(1f);
+      yield return new WaitForSeconds(1f);
     }
 
     private IEnumerator SetupObjectives()
@@ -252,7 +252,7 @@ namespace Mechanicus.ArkMechanicus.UI
         this.objective.Initialize(this.deployment.Mission.primaryObjective.GetObjective());
         this.objective.Refresh(this.deployment.missionState);
       }
-      yield return (object) new WaitForSeconds(1f);
+      yield return new WaitForSeconds(1f);
       this.labelMissionStatus.gameObject.SetActive(true);
       // Any state other than SUCCESS is shown as a failure, in red.
       string textToTransit = this.deployment.missionState != MissionData.MISSION_STATE.SUCCESS ? ScriptLocalization.HUB.Mission_End_Status_Failure : ScriptLocalization.HUB.Mission_End_Status_Success;
@@ -263,7 +263,7 @@ namespace Mechanicus.ArkMechanicus.UI
       else
         FmodExtensions.SafePlayOneShotAttached(this.gameObject, "event:/UI/UI_MissionRewards/M_UI_MissionR_Missions_Status_Fail");
       this.labelMissionStatus.Launch(textToTransit);
-      yield return (object) new WaitForSeconds(1.5f);
+      yield return new WaitForSeconds(1.5f);
     }
 
     private IEnumerator SetupRewards()
@@ -271,9 +271,9 @@ namespace Mechanicus.ArkMechanicus.UI
       // Only SUCCESS shows unlocks and objective rewards. Every other state shows only the earned
       // data.
       if (this.deployment.missionState == MissionData.MISSION_STATE.SUCCESS)
-        yield return (object) this.SetupRewardsSuccess();
+        yield return this.SetupRewardsSuccess();
       else
-        yield return (object) this.SetupRewardsFailed();
+        yield return this.SetupRewardsFailed();
     }
 
     private IEnumerator SetupRewardsFailed()
@@ -284,7 +284,7 @@ namespace Mechanicus.ArkMechanicus.UI
       {
         this.costHandlerMission.gameObject.SetActive(true);
         this.costHandlerMission.Initialize(this.deployment.dataEarned, false, true, false, false, null);
-        yield return (object) new WaitForSeconds(1f);
+        yield return new WaitForSeconds(1f);
       }
     }
 
@@ -294,7 +294,7 @@ namespace Mechanicus.ArkMechanicus.UI
       // This list is only used to show the remaining objective rewards. The true flag on Setup
       // below marks them apart from the pending unlocks.
       if (this.deployment.Mission.primaryObjective != null && this.deployment.Mission.primaryObjective.rewards != null)
-        currentRewards.AddRange((IEnumerable<MissionReward>) this.deployment.Mission.primaryObjective.rewards);
+        currentRewards.AddRange(this.deployment.Mission.primaryObjective.rewards);
       // The pending unlock lists are read here, before BeforeClose grants them. The screen shows
       // the same items that closing will grant.
       using (IEnumerator<Blueprint> enumerator = SaveManager.Get().dataArk.story.GetPendingMissionRewardBlueprints(this.deployment.Mission).GetEnumerator())
@@ -304,10 +304,10 @@ namespace Mechanicus.ArkMechanicus.UI
           Blueprint reward = enumerator.Current;
           MissionRewardBlueprint bpReward = new MissionRewardBlueprint(reward);
           UIReward component = Object.Instantiate<UIReward>(this.rewardPrefab);
-          RectTransform component1 = component.GetComponent<RectTransform>();
-          component1.SetParent((Transform) this.rewardContainer, false);
+          RectTransform rectTransform = component.GetComponent<RectTransform>();
+          rectTransform.SetParent(this.rewardContainer, false);
           component.transform.localScale = Vector3.one;
-          component.Setup((MissionReward) bpReward, false);
+          component.Setup(bpReward, false);
           component.Hide();
         }
       }
@@ -318,10 +318,10 @@ namespace Mechanicus.ArkMechanicus.UI
           ShipSkill reward = enumerator.Current;
           MissionRewardShipSkill shipSkill = new MissionRewardShipSkill(reward);
           UIReward component = Object.Instantiate<UIReward>(this.rewardPrefab);
-          RectTransform component1 = component.GetComponent<RectTransform>();
-          component1.SetParent((Transform) this.rewardContainer, false);
+          RectTransform rectTransform = component.GetComponent<RectTransform>();
+          rectTransform.SetParent(this.rewardContainer, false);
           component.transform.localScale = Vector3.one;
-          component.Setup((MissionReward) shipSkill, false);
+          component.Setup(shipSkill, false);
           component.Hide();
         }
       }
@@ -332,10 +332,10 @@ namespace Mechanicus.ArkMechanicus.UI
           TroopBlueprint reward = enumerator.Current;
           MissionRewardTroop missionRewardTroop = new MissionRewardTroop(reward);
           UIReward component = Object.Instantiate<UIReward>(this.rewardPrefab);
-          RectTransform component1 = component.GetComponent<RectTransform>();
-          component1.SetParent((Transform) this.rewardContainer, false);
+          RectTransform rectTransform = component.GetComponent<RectTransform>();
+          rectTransform.SetParent(this.rewardContainer, false);
           component.transform.localScale = Vector3.one;
-          component.Setup((MissionReward) missionRewardTroop, false);
+          component.Setup(missionRewardTroop, false);
           component.Hide();
         }
       }
@@ -349,8 +349,8 @@ namespace Mechanicus.ArkMechanicus.UI
           if (!(reward is MissionRewardBlueprint) && !(reward is MissionRewardShipSkill) && !(reward is MissionRewardTroop))
           {
             UIReward component = Object.Instantiate<UIReward>(this.rewardPrefab);
-            RectTransform component1 = component.GetComponent<RectTransform>();
-            component1.SetParent((Transform) this.rewardContainer, false);
+            RectTransform rectTransform = component.GetComponent<RectTransform>();
+            rectTransform.SetParent(this.rewardContainer, false);
             component.transform.localScale = Vector3.one;
             component.Setup(reward, true);
             component.Hide();
@@ -358,15 +358,15 @@ namespace Mechanicus.ArkMechanicus.UI
         }
       }
       this.rewards.SetActive(true);
-      foreach (UIReward componentsInChild in this.rewardContainer.GetComponentsInChildren<UIReward>())
+      foreach (UIReward uiReward in this.rewardContainer.GetComponentsInChildren<UIReward>())
       {
         FmodExtensions.SafePlayOneShotAttached(this.gameObject, "event:/UI/UI_MissionRewards/M_UI_MissionR_Apparition_Rewards");
-        componentsInChild.Show();
-        yield return (object) new WaitForSeconds(this.wait);
+        uiReward.Show();
+        yield return new WaitForSeconds(this.wait);
       }
       this.costHandlerMission.gameObject.SetActive(true);
       this.costHandlerMission.Initialize(this.deployment.dataEarned, false, true, false, true, "event:/UI/UI_MissionRewards/M_UI_MissionR_Blackstone_Increment");
-      yield return (object) new WaitForSeconds(1f);
+      yield return new WaitForSeconds(1f);
     }
 
     private IEnumerator SetupAwakening()
@@ -375,8 +375,8 @@ namespace Mechanicus.ArkMechanicus.UI
       // The overall gauge fill is started without waiting for it. The coroutine waits only for the
       // activity gauge to unfill, so both animate at the same time.
       this.StartCoroutine(this.awakeGauge.Fill((int) this.deployment.awakeGauge.GetCurrentAlarmLevel()));
-      yield return (object) this.StartCoroutine(this.activityGauge.Unfill(this.deployment.awakeGauge));
-      yield return (object) new WaitForSeconds(this.wait);
+      yield return this.StartCoroutine(this.activityGauge.Unfill(this.deployment.awakeGauge));
+      yield return new WaitForSeconds(this.wait);
       FmodExtensions.SafePlayOneShotAttached(this.gameObject, "event:/UI/UI_MissionRewards/M_UI_MissionR_Awakening_Phrase");
       this.labelAwakeningCloser.gameObject.SetActive(true);
       // A high reveal rate makes the closing line appear almost at once.
@@ -388,7 +388,7 @@ namespace Mechanicus.ArkMechanicus.UI
     {
       this.statistics.SetActive(true);
       this.statsDispatcher.gameObject.SetActive(true);
-      yield return (object) this.StartCoroutine(this.statsDispatcher.Populate(this.deployment.stats));
+      yield return this.StartCoroutine(this.statsDispatcher.Populate(this.deployment.stats));
     }
 
     /// <summary>
