@@ -30,7 +30,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
             AppendStep(new StepHUDINodeDestroyableHealthSet(item, item.GetLife().Get(EntityLife.TYPE.HEALTH), item.GetLife().GetMax(EntityLife.TYPE.HEALTH), item.GetLife().Get(EntityLife.TYPE.ARMOR_PHYSICAL), item.GetLife().GetMax(EntityLife.TYPE.ARMOR_PHYSICAL), item.GetLife().Get(EntityLife.TYPE.ARMOR_ENERGETIC), item.GetLife().GetMax(EntityLife.TYPE.ARMOR_ENERGETIC)));
             if (item.GetPlayer().Faction.type == Faction.TYPE.MECHANICUS)
             {
-                AppendStep(new StepUICharactersRefresh((object)item as INodePlayable));
+                AppendStep(new StepUICharactersRefresh(item as INodePlayable));
             }
         }
     }

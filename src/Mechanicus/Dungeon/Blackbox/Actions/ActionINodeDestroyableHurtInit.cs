@@ -36,7 +36,7 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
             if (item.GetPlayer().Faction.type == Faction.TYPE.MECHANICUS)
             {
                 AppendStep(new StepHUDINodeDestroyableHealthShow(item, -1f));
-                AppendStep(new StepUICharactersRefresh((object)item as INodePlayable));
+                AppendStep(new StepUICharactersRefresh(item as INodePlayable));
             }
         }
     }

@@ -32,7 +32,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
             }
             // Each cast yields null when the object lacks that facet, and the null item makes that
             // task do nothing.
-            yield return this.Execute(new TaskInjectDataINode((object)this.item as INode));
+            yield return this.Execute(new TaskInjectDataINode(this.item as INode));
             yield return this.Execute(new TaskInjectDataINodeDestroyable(this.item as INodeDestroyable));
             yield return this.Execute(new TaskInjectDataINodeControllable(this.item as INodeControllable));
             yield return this.Execute(new TaskInjectDataINodeSkillable(this.item as INodeSkillable));
