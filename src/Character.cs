@@ -78,15 +78,15 @@ public class Character : SerializedScriptableObject
 		}
 		// Falls back to a factor of 5 when there is no story config, so a 12-character sentence
 		// becomes 60.
-		float num = ((!(StoryManager.staticConfig == null)) ? StoryManager.staticConfig.GetSentenceFactor() : 5f);
-		int num2 = (int)((float)sentenceLength * num);
+		float sentenceFactor = ((!(StoryManager.staticConfig == null)) ? StoryManager.staticConfig.GetSentenceFactor() : 5f);
+		int targetLength = (int)(sentenceLength * sentenceFactor);
 		string result = baseDialogEvent;
 		// Stops at the first entry whose length reaches the target, so the list must be sorted by
 		// ascending length for the longest fitting event to win. With lengths 20, 50 and 90 and a
 		// target of 60, the 50 entry is chosen.
 		for (int i = 0; i < dialogEvents.Count; i++)
 		{
-			if (dialogEvents[i].length >= num2)
+			if (dialogEvents[i].length >= targetLength)
 			{
 				break;
 			}

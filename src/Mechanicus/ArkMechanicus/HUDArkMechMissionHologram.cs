@@ -101,12 +101,12 @@ namespace Mechanicus.ArkMechanicus
 			{
 				Object.Destroy(item.gameObject);
 			}
-			foreach (MissionData item2 in SaveManager.Get().dataArk.story.GetMissionsDone())
+			foreach (MissionData missionDone in SaveManager.Get().dataArk.story.GetMissionsDone())
 			{
 				GameObject gameObject = Object.Instantiate(markerPrefab, markersContainer.transform);
 				// Marker orientation is the mission's coordinates as local euler angles, so each
 				// marker sits at its spot by rotation around the container.
-				gameObject.transform.localEulerAngles = item2.mission.coordinates;
+				gameObject.transform.localEulerAngles = missionDone.mission.coordinates;
 			}
 			GameObject marker = Object.Instantiate(markerPrefab, markersContainer.transform);
 			marker.transform.localEulerAngles = missionData.mission.coordinates;

@@ -26,15 +26,15 @@ namespace ZenveVik.Engine3D {
 		private void Scale(Vector3 centerTarget) {
 			Vector3 a = this.transform.position;
 			a.y -= this.transform.localPosition.y;
-			Vector3 vector = this.refCamera.WorldToScreenPoint(centerTarget);
-			Vector3 vector2 = this.refCamera.WorldToScreenPoint(a);
-			if (vector2.y - vector.y < 0f) {
+			Vector3 centerScreen = this.refCamera.WorldToScreenPoint(centerTarget);
+			Vector3 baseScreen = this.refCamera.WorldToScreenPoint(a);
+			if (baseScreen.y - centerScreen.y < 0f) {
 				this.transform.localScale = this.baseScale;
 			} else {
-				vector.x = 0f;
-				vector2.x = 0f;
-				float num = Vector3.Distance(vector, vector2);
-				this.transform.localScale = this.baseScale + this.baseScale * (num / 800f);
+				centerScreen.x = 0f;
+				baseScreen.x = 0f;
+				float distance = Vector3.Distance(centerScreen, baseScreen);
+				this.transform.localScale = this.baseScale + this.baseScale * (distance / 800f);
 			}
 		}
 	}

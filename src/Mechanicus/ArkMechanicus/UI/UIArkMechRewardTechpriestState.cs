@@ -76,13 +76,13 @@ namespace Mechanicus.ArkMechanicus.UI
 			// The experience values are random, not read from the crew member: start in 0..499,
 			// gain in 150..249, on a bar where 1000 fills it. Example: start 300, gain 200 counts
 			// from 0.3 to 0.5 fill.
-			int num = UnityEngine.Random.Range(0, 500);
-			int num2 = UnityEngine.Random.Range(150, 250);
-			xp.fillAmount = (float)num / 1000f;
-			xpText.text = num.ToString();
+			int xpStart = UnityEngine.Random.Range(0, 500);
+			int xpGain = UnityEngine.Random.Range(150, 250);
+			xp.fillAmount = (float)xpStart / 1000f;
+			xpText.text = xpStart.ToString();
 			lvlText.text = linkedData.level.ToString();
 			// The coroutine handle is kept so OnDestroy can stop it.
-			xpEffect = StartCoroutine(XPEffect(num, num + num2));
+			xpEffect = StartCoroutine(XPEffect(xpStart, xpStart + xpGain));
 		}
 
 		private IEnumerator XPEffect(int start, int end)

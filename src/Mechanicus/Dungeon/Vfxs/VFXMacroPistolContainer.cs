@@ -77,12 +77,12 @@ namespace Mechanicus.Dungeon.Vfxs
                 
                 // The scatter is a 3D sphere, so impacts can also land above or below the
                 // destination.
-                var vector3 = destination + Random.insideUnitSphere * impactAreaRange;
-                bullet.SetDestination(vector3);
+                var impactPoint = destination + Random.insideUnitSphere * impactAreaRange;
+                bullet.SetDestination(impactPoint);
                     
                 // Each hit explosion uses the same randomized point as its bullet so the two
                 // coincide.
-                hitExplosion.SetPosition(vector3, vector3 - transform.position);
+                hitExplosion.SetPosition(impactPoint, impactPoint - transform.position);
             }
 
             // All four muzzle flashes face the unscattered destination.

@@ -62,11 +62,11 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 			// and off, then the saved step's lift is shown. Health is not read here.
 			if (loading)
 			{
-				NodeNecronCtanLift lift = GetLift(0);
-				NodeNecronCtanLift lift2 = GetLift(nodeCtan.data.liftStep);
-				lift.Activate(loading);
-				lift.Deactivate(loading);
-				lift2.Activate(loading);
+				NodeNecronCtanLift introLift = GetLift(0);
+				NodeNecronCtanLift savedLift = GetLift(nodeCtan.data.liftStep);
+				introLift.Activate(loading);
+				introLift.Deactivate(loading);
+				savedLift.Activate(loading);
 				if (nodeCtan.data.liftStep > 0)
 				{
 					base.AppendStep(new StepSoundStartCtanLiftFalling(), null, null);
@@ -74,47 +74,47 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 			}
 			else if (nodeCtan.data.isActivated)
 			{
-				int num = nodeCtan.data.life.GetRawMax(EntityLife.TYPE.HEALTH);
-				int num2 = nodeCtan.data.life.Get(EntityLife.TYPE.HEALTH);
+				int healthMax = nodeCtan.data.life.GetRawMax(EntityLife.TYPE.HEALTH);
+				int health = nodeCtan.data.life.Get(EntityLife.TYPE.HEALTH);
 				// A raw max of zero skips the update, which also avoids dividing by zero.
-				if (num != 0)
+				if (healthMax != 0)
 				{
 					// Health ratio mapped to a step: above 0.66 gives 1, above 0.33 gives 2,
 					// otherwise 3. For example 30 of 100 gives 0.3, which is step 3.
-					float num3 = (float)num2 / (float)num;
-					int num4 = 1;
-					if (num3 <= 1f)
+					float healthRatio = (float)health / healthMax;
+					int step = 1;
+					if (healthRatio <= 1f)
 					{
-						num4 = 1;
+						step = 1;
 					}
-					if (num3 <= 0.66f)
+					if (healthRatio <= 0.66f)
 					{
-						num4 = 2;
+						step = 2;
 					}
-					if (num3 <= 0.33f)
+					if (healthRatio <= 0.33f)
 					{
-						num4 = 3;
+						step = 3;
 					}
 					// The step only ever increases, so healing never raises the lift back up, and
 					// steps can be skipped, for example going straight from 1 to 3.
-					if (num4 > nodeCtan.data.liftStep)
+					if (step > nodeCtan.data.liftStep)
 					{
-						NodeNecronCtanLift lift3 = GetLift(nodeCtan.data.liftStep);
-						NodeNecronCtanLift lift4 = GetLift(num4);
-						if (!(lift3 == null) && !(lift4 == null))
+						NodeNecronCtanLift currentLift = GetLift(nodeCtan.data.liftStep);
+						NodeNecronCtanLift nextLift = GetLift(step);
+						if (!(currentLift == null) && !(nextLift == null))
 						{
 							if (nodeCtan.data.liftStep == 0)
 							{
-								lift3.Activate(loading);
+								currentLift.Activate(loading);
 							}
-							lift3.Deactivate(loading);
-							lift4.Activate(loading);
-							if (nodeCtan.data.liftStep == 0 && num4 > 0)
+							currentLift.Deactivate(loading);
+							nextLift.Activate(loading);
+							if (nodeCtan.data.liftStep == 0 && step > 0)
 							{
 								base.AppendStep(new StepSoundStartCtanLiftFalling(), null, null);
 								base.AppendStep(new StepFmodEventPlayOneShot("event:/Ambiance/M_Amb_CTHAN_Ascenceur_Decroche", 0f), null, null);
 							}
-							nodeCtan.data.liftStep = num4;
+							nodeCtan.data.liftStep = step;
 						}
 					}
 				}
