@@ -1,3 +1,4 @@
+using Mechanicus.Config;
 using Mechanicus.Dungeon.Timelines;
 using ZenveVik.Engine3D;
 using UnityEngine;
@@ -12,7 +13,7 @@ namespace Mechanicus.Dungeon.Timelines{
         /// The default strength is 27. The explosion uses the given ray and strength on the
         /// ragdoll.
         /// </summary>
-        public StepNodeRenderer3DModelRagdollRayExplosion(NodeRenderer3DModel nodeModel, Ray ray, float strength = 27f) : base(nodeModel){
+        public StepNodeRenderer3DModelRagdollRayExplosion(NodeRenderer3DModel nodeModel, Ray ray, float strength = GameConfig.RAGDOLL_BASE_PUSH_STRENGTH) : base(nodeModel){
             this.ray = ray;
             this.strength = strength;
         }

@@ -1,3 +1,4 @@
+using Mechanicus.Config;
 using Mechanicus.Dungeon.Timelines;
 using ZenveVik.Engine3D;
 using UnityEngine;
@@ -11,7 +12,7 @@ namespace Mechanicus.Dungeon.Timelines{
         /// <summary>
         /// The default strength is 27. The push is applied once along the ray.
         /// </summary>
-        public StepNodeRenderer3DModelRagdollRayPush(NodeRenderer3DModel nodeModel, Ray ray, float strength = 27f) : base(nodeModel){
+        public StepNodeRenderer3DModelRagdollRayPush(NodeRenderer3DModel nodeModel, Ray ray, float strength = GameConfig.RAGDOLL_BASE_PUSH_STRENGTH) : base(nodeModel){
             this.ray = ray;
             this.strength = strength;
         }

@@ -1,3 +1,4 @@
+using Mechanicus.Config;
 using Mechanicus.Dungeon.Config;
 using Mechanicus.Dungeon.Entities;
 using UnityEngine;
@@ -38,7 +39,7 @@ namespace Mechanicus.Dungeon.Timelines
             totalTime += deltaTime;
             // After 10 seconds the step gives up, so a missing event cannot block the timeline
             // forever.
-            if (totalTime >= 10.0f)
+            if (totalTime >= GameConfig.STEP_WAIT_NODE_AUTO_SKIP_SECURITY_DURATION)
                 return true;
 
             // A disabled animator ends the step at once, since no animation event would come from
