@@ -29,7 +29,7 @@ namespace Mechanicus.Game
     private static void InitResources()
     {
       ArkMechanicusConfig.ResourceDataOwned     = 0;
-      ArkMechanicusConfig.OverallNecronCountdown = 0;
+      ArkMechanicusConfig.OverallNecronCountdown = GameplayConfig.NEW_GAME_OVERALL_AWAKENING_NECRON;
     }
 
     /// <summary>

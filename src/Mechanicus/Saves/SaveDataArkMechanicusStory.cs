@@ -80,7 +80,7 @@ namespace Mechanicus.Saves
 				overallNecronCountdown = value;
 				// Any value outside 0..100 is pinned to the range, so 130 is stored as 100 and -5
 				// as 0.
-				overallNecronCountdown = Mathf.Clamp(overallNecronCountdown, 0, 100);
+				overallNecronCountdown = Mathf.Clamp(overallNecronCountdown, GameplayConfig.MIN_OVERALL_AWAKENING_NECRON, GameplayConfig.MAX_OVERALL_AWAKENING_NECRON);
 			}
 		}
 
@@ -120,7 +120,7 @@ namespace Mechanicus.Saves
 			tutorialBackEnded = false;
 			// Every popup starts as not ended. The per-field objects are all replaced, not reused.
 			SetTutorialPopupValue(false);
-			overallNecronCountdown = 0;
+			overallNecronCountdown = GameplayConfig.NEW_GAME_OVERALL_AWAKENING_NECRON;
 			missionsDone = new List<MissionData>();
 			unlockedSectors = new List<SectorConfig>();
 			pendingMissions = new List<MissionData>();
@@ -285,7 +285,7 @@ namespace Mechanicus.Saves
 
 			// At 100 or more, only the Szaregon mission can still become available. Every other
 			// mission is refused before its own requirements are checked.
-			if (ArkMechanicusConfig.OverallNecronCountdown >= 100 && mission != AssetLibrary.Get<StoryLibrary>().lordSzaregonMission)
+			if (ArkMechanicusConfig.OverallNecronCountdown >= GameplayConfig.MAX_OVERALL_AWAKENING_NECRON && mission != AssetLibrary.Get<StoryLibrary>().lordSzaregonMission)
 			{
 				return false;
 			}

@@ -68,7 +68,7 @@ public class TaskINodeDestroyableDisintegrate : TaskItem<INodeDestroyable>
 			AppendStep(new StepUnlockAchievement(AchievementConfig.ACH_BASE_21));
 			// The second Szaregon achievement also needs the story's overall Necron countdown to
 			// be under 100 at the time of the kill.
-			if (SaveManager.Get().dataArk.story.OverallNecronCountdown < 100)
+			if (SaveManager.Get().dataArk.story.OverallNecronCountdown < GameplayConfig.MAX_OVERALL_AWAKENING_NECRON)
 			{
 				AppendStep(new StepUnlockAchievement(AchievementConfig.ACH_BASE_22));
 			}
