@@ -173,7 +173,7 @@ public class UIBattleDeployNodeButton : MonoBehaviour, IUIElement, IPointerClick
 
   public void RefreshLife()
   {
-    if ((UnityEngine.Object) hudEntityLife == (UnityEngine.Object) null)
+    if (hudEntityLife == null)
       return;
     // Only destroyable nodes have life to show. For others the life HUD is left as it is.
     INodeDestroyable nodeDestroyable = this.nodePlayable as INodeDestroyable;

@@ -143,7 +143,7 @@ namespace Mechanicus.ArkMechanicus.UI
 					equipmentInfos.Init(base.transform);
 				}
 				// A missing blueprint still leaves the info panel created but never shown.
-				if ((UnityEngine.Object)missionRewardBlueprint.GetBlueprint() == null)
+				if (missionRewardBlueprint.GetBlueprint() == null)
 				{
 					return;
 				}
