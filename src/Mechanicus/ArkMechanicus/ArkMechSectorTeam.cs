@@ -69,19 +69,19 @@ namespace Mechanicus.ArkMechanicus
 		{
 			UITutoStoryManager.Instance.TryOpen(UITutoStoryManager.POSITION.MIDDLE, AssetLibrary.Get<StoryLibrary>().tutoHubTeam.messages, SaveManager.Get().dataArk.story.tutoHubTeam);
 			ambiance.Start(1f);
-			int num = 0;
+			int index = 0;
 			foreach (ArkMechTeamSlot teamSlot in teamSlots)
 			{
 				// Slots beyond the saved team size stay untouched; extra techpriests beyond the
 				// slot count are not shown.
-				if (num >= SaveManager.Get().dataArk.team.techpriestsData.Count)
+				if (index >= SaveManager.Get().dataArk.team.techpriestsData.Count)
 				{
 					break;
 				}
-				teamSlot.Init(num);
-				TechpriestData techpriestData = SaveManager.Get().dataArk.team.techpriestsData[num];
+				teamSlot.Init(index);
+				TechpriestData techpriestData = SaveManager.Get().dataArk.team.techpriestsData[index];
 				StartCoroutine(Spawn(techpriestData, teamSlot));
-				num++;
+				index++;
 			}
 			foreach (ArkMechTroopSlot troopSlot in troopSlots)
 			{

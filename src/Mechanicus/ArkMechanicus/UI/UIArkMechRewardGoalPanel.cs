@@ -35,9 +35,9 @@ namespace Mechanicus.ArkMechanicus.UI
 		{
 			// Children are destroyed back to front so removing one never shifts the index of those
 			// still to be visited; Destroy is deferred to the end of the frame.
-			for (int num = objectivesContainer.childCount - 1; num >= 0; num--)
+			for (int index = objectivesContainer.childCount - 1; index >= 0; index--)
 			{
-				UnityEngine.Object.Destroy(objectivesContainer.GetChild(num).gameObject);
+				UnityEngine.Object.Destroy(objectivesContainer.GetChild(index).gameObject);
 			}
 			// Only the primary objective gets a row; any other objectives of the mission are not
 			// shown here.

@@ -21,17 +21,17 @@ namespace Mechanicus.Dungeon.Data.Buffs
 			{
 				return data;
 			}
-			float num = 0f;
+			float modifierValue = 0f;
 			foreach (Attribute modifier in buff.GetModifiers())
 			{
 				if (modifier is T)
 				{
 					// Later matches overwrite earlier ones rather than summing, so with modifiers
 					// 2 then 3 it shows "3".
-					num = modifier.GetRawValue();
+					modifierValue = modifier.GetRawValue();
 				}
 			}
-			SetData(buff, num, ref data, ref valueUsedForPlural);
+			SetData(buff, modifierValue, ref data, ref valueUsedForPlural);
 			return data;
 		}
 

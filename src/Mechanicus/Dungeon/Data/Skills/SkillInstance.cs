@@ -262,7 +262,7 @@ namespace Mechanicus.Dungeon.Data.Skills
                 return int.MaxValue;
             }
 
-            int num = (int)attribute.GetValue();
+            int limitUseInTurn = (int)attribute.GetValue();
 
             INodeBuffable nodeBuffable = nodeSkillable as INodeBuffable;
             // Per-turn limit buffs only apply to equipment skills whose owner is a buffable node.
@@ -270,11 +270,11 @@ namespace Mechanicus.Dungeon.Data.Skills
             {
                 foreach (var buffEquipmentLimitUsePerTurn in nodeBuffable.GetBuffs().Gets<BuffEquipmentLimitUsePerTurn>())
                 {
-                    num += buffEquipmentLimitUsePerTurn.toAdd;
+                    limitUseInTurn += buffEquipmentLimitUsePerTurn.toAdd;
                 }
             }
 
-            return num;
+            return limitUseInTurn;
         }
 
         int ISkill.GetCooldown()
