@@ -22,8 +22,8 @@ public class UIBattleDeployDropdownButton : MonoBehaviour
         foreach(Transform child in container.transform)
         {
             // Every child of container must carry UIBattleDeployNodeButton, or this throws.
-            UIBattleDeployNodeButton uIBattleDeployNodeButton = child.GetComponent<UIBattleDeployNodeButton>();
-            if(uIBattleDeployNodeButton.Select(nodePlayable, false))
+            UIBattleDeployNodeButton nodeButton = child.GetComponent<UIBattleDeployNodeButton>();
+            if(nodeButton.Select(nodePlayable, false))
             {
                 btnRef.Select(nodePlayable, true);
                 return;

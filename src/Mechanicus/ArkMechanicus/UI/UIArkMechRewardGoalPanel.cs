@@ -41,9 +41,9 @@ namespace Mechanicus.ArkMechanicus.UI
 			}
 			// Only the primary objective gets a row; any other objectives of the mission are not
 			// shown here.
-			UIArkMechRewardObjective uIArkMechRewardObjective = UnityEngine.Object.Instantiate(prefabObjective);
-			uIArkMechRewardObjective.Setup(mission, mission.primaryObjective);
-			uIArkMechRewardObjective.GetComponent<RectTransform>().SetParent(objectivesContainer, false);
+			UIArkMechRewardObjective rewardObjective = UnityEngine.Object.Instantiate(prefabObjective);
+			rewardObjective.Setup(mission, mission.primaryObjective);
+			rewardObjective.GetComponent<RectTransform>().SetParent(objectivesContainer, false);
 			missionTitle.text = I2.Loc.LocalizationManager.GetTranslation(mission.missionName);
 		}
 	}

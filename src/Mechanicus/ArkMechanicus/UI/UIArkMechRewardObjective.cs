@@ -34,9 +34,9 @@ namespace Mechanicus.ArkMechanicus.UI
 			foreach (Blueprint pendingMissionRewardBlueprint in SaveManager.Get().dataArk.story.GetPendingMissionRewardBlueprints(mission))
 			{
 				MissionRewardBlueprint reward = new MissionRewardBlueprint(pendingMissionRewardBlueprint);
-				UIArkMechRewardItem uIArkMechRewardItem = UnityEngine.Object.Instantiate(prefabReward);
-				uIArkMechRewardItem.Setup(reward);
-				uIArkMechRewardItem.GetComponent<RectTransform>().SetParent(rewardContainer, false);
+				UIArkMechRewardItem rewardItem = UnityEngine.Object.Instantiate(prefabReward);
+				rewardItem.Setup(reward);
+				rewardItem.GetComponent<RectTransform>().SetParent(rewardContainer, false);
 			}
 			foreach (ShipSkill pendingMissionRewardShipSkill in SaveManager.Get().dataArk.story.GetPendingMissionRewardShipSkills(mission))
 			{

@@ -35,11 +35,11 @@ namespace Mechanicus.Dungeon.UI
             // prefab size.
             instance.transform.localScale = Vector3.one;
 
-            var hUDContainer = instance.GetComponent<HUDContainer>();
+            var hudContainer = instance.GetComponent<HUDContainer>();
 
-            if (hUDContainer!=null)
+            if (hudContainer!=null)
             {
-                hUDContainer.Init();
+                hudContainer.Init();
             }
 
             var uiHud = instance.AddComponent<UIHud>();
