@@ -53,7 +53,7 @@ namespace ZenveVik.PathFinding
                         continue;
                     }
 
-                    graphSearch = (object)graph as T;
+                    graphSearch = graph as T;
                     min = graph.nodeSize;
                 }
             }
@@ -79,7 +79,7 @@ namespace ZenveVik.PathFinding
                         continue;
                     }
 
-                    graphSearch = (object)graph as T;
+                    graphSearch = graph as T;
                     min = graph.characterRadius;
                 }
             }

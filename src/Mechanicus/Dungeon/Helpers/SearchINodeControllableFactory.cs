@@ -151,7 +151,7 @@ namespace Mechanicus.Dungeon.Helpers
                     foreach (var targetInfo in opportunityAttackTarget.GetTargets())
                     {
                         // If someone can target nodeControllableTargeted.
-                        if ((object)targetInfo.GetTarget() != (object)nodeControllableTargeted) { continue; }
+                        if (targetInfo.GetTarget() != nodeControllableTargeted) { continue; }
 
                         yield return opportunityAttackTarget;
                         break;

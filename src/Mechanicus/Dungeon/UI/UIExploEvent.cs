@@ -277,9 +277,9 @@ namespace Mechanicus.Dungeon.UI
 			btnEvent.gameObject.SetActive(false);
 
 			int i = 1;
-			List<DungeonEventDialogActionInfo> list2 = new List<DungeonEventDialogActionInfo>(dungeonEventDialogInfo.actions);
-			list2.Shuffle();
-			foreach (DungeonEventDialogActionInfo action in list2)
+			List<DungeonEventDialogActionInfo> shuffledActions = new List<DungeonEventDialogActionInfo>(dungeonEventDialogInfo.actions);
+			shuffledActions.Shuffle();
+			foreach (DungeonEventDialogActionInfo action in shuffledActions)
 			{
 				UIExploEventAction prefab = Instantiate(prefabEventActionText, containerAction);
 				prefab.Initialize(action, i);
