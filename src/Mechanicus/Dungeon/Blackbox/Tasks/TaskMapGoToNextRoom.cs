@@ -86,15 +86,15 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
 				var listPath = new System.Collections.Generic.List<Vector3>();
 
-				foreach (var vector2 in path)
+				foreach (var tile in path)
 				{
 					// Skips the tile the marker already stands on so it does not move in place
 					// first.
-					if (vector2 == nodeDungeonPointer.data.position)
+					if (tile == nodeDungeonPointer.data.position)
 					{
 						continue;	
 					}
-					listPath.Add(item.GridToWorld(vector2));
+					listPath.Add(item.GridToWorld(tile));
 				}
 
 				{
