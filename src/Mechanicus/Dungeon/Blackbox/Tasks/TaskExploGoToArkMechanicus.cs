@@ -56,8 +56,6 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
                 currentDeployment.awakeGauge = new DungeonAwakeGauge();
             }
 
-            // The awake value never drops below 15. A value of 9 becomes 15, while 20 stays 20.
-            currentDeployment.awakeGauge.SetAwakeValue(Mathf.Max(currentDeployment.awakeGauge.GetAwakeValue(), 15));
             currentDeployment.missionState = state;
             currentDeployment.stats = DungeonManager.GetMechanicus().data.statistics;
             // The discovered-room count is overwritten with the number of visited rooms.
@@ -152,6 +150,7 @@ namespace Mechanicus.Dungeon.Blackbox.Tasks
 
             // Other
             currentDeployment.awakeGauge = DungeonManager.dungeonAwakeGauge;
+            // The awake value never drops below 15. A value of 9 becomes 15, while 20 stays 20.
             currentDeployment.awakeGauge?.SetAwakeValue(Mathf.Max(currentDeployment.awakeGauge.GetAwakeValue(), 15));
 
             // Dungeon and battle save data are cleared only after the deployment results are
