@@ -190,12 +190,19 @@ namespace Mechanicus.Dungeon.Entities
 
             if (this.activeBehavior != null)
             {
-                // A copy of the tree asset is made so that each unit's behaviour state is separate
-                // from the shared asset.
-                this.node.GetComponent<BehaviorTree>().ExternalBehavior = UnityEngine.Object.Instantiate(activeBehavior.behaviorTree);
-                this.node.GetComponent<BehaviorTree>().ExternalBehavior.Init();
+                SetBehaviorTreeCopy();
                 this.node.GetComponent<BehaviorTree>().CheckForSerialization();
             }
+        }
+
+        /// <summary>
+        /// A copy of the tree asset is made so that each unit's behaviour state is separate from
+        /// the shared asset.
+        /// </summary>
+        private void SetBehaviorTreeCopy()
+        {
+            this.node.GetComponent<BehaviorTree>().ExternalBehavior = UnityEngine.Object.Instantiate(activeBehavior.behaviorTree);
+            this.node.GetComponent<BehaviorTree>().ExternalBehavior.Init();
         }
 
         void ISavedInjectable.Inject(ISavedInjectable oldObj, ISavedInjectable newObj)
@@ -224,8 +231,7 @@ namespace Mechanicus.Dungeon.Entities
             // that path a copy of the tree asset is assigned and initialized.
             if (this.activeBehavior != null)
             {
-                newData.node.GetComponent<BehaviorTree>().ExternalBehavior = UnityEngine.Object.Instantiate(newData.activeBehavior.behaviorTree);
-                newData.node.GetComponent<BehaviorTree>().ExternalBehavior.Init();
+                newData.SetBehaviorTreeCopy();
             }
 
             Inject(oldData, newData);
