@@ -366,13 +366,22 @@ public static class BattleScenes
         move.AddChild(new ActionEndTurn());
         attack.AddChild(move);
         attack.AddChild(new ActionSkillAttack { skillTag = gauss, sharedTargetAction = Shared(new SharedTargetAction(), "target") });
+        return Tree("NecronWarrior", attack);
+    }
+
+    /// <summary>
+    /// A behaviour tree asset that runs the given behaviour, its turn ending without acting where that fails; the
+    /// unit's turn then ends.
+    /// </summary>
+    public static ExternalBehaviorTree Tree(string name, BehaviorDesigner.Runtime.Tasks.Task behaviour)
+    {
         var act = new Selector();
-        act.AddChild(attack);
+        act.AddChild(behaviour);
         act.AddChild(new ActionEndTurn());
         var root = new Sequence();
         root.AddChild(act);
         root.AddChild(new ActionINodeControllableEndTurn());
-        return Host.Asset<ExternalBehaviorTree>("NecronWarrior", b => b.BehaviorSource.RootTask = root);
+        return Host.Asset<ExternalBehaviorTree>(name, b => b.BehaviorSource.RootTask = root);
     }
 
     public static T Shared<T>(T variable, string name) where T : SharedVariable

@@ -224,13 +224,7 @@ public class BattleTests
         close.AddChild(new GetTargetsWithMoveNone { sharedTargetActions = BattleScenes.Shared(new SharedListTargetAction { Value = new List<TargetAction>() }, "actions") });
         close.AddChild(new SelectClosestTarget { sharedTargetActions = BattleScenes.Shared(new SharedListTargetAction { Value = new List<TargetAction>() }, "actions"), sharedTargetActionSelected = BattleScenes.Shared(new SharedTargetAction(), "target") });
         close.AddChild(new ActionSkillMove { skillTag = Mechanicus.Dungeon.Data.Skills.SkillBehaviourTag.TAG.MOVE, sharedTargetAction = BattleScenes.Shared(new SharedTargetAction(), "target") });
-        var act = new Selector();
-        act.AddChild(close);
-        act.AddChild(new ActionEndTurn());
-        var root = new Sequence();
-        root.AddChild(act);
-        root.AddChild(new ActionINodeControllableEndTurn());
-        warrior.Get().GetComponent<BehaviorTree>().ExternalBehavior = Host.Asset<ExternalBehaviorTree>("CloseIn", b => b.BehaviorSource.RootTask = root);
+        warrior.Get().GetComponent<BehaviorTree>().ExternalBehavior = BattleScenes.Tree("CloseIn", close);
         Press<UIBtnEndTurn>();
         ContinueAwakening();
         Assert.True(Game.StepUntil(() => BattleManager.TurnManager.GetTurnNumber() == 2 && TechpriestPlays(), 2400), "the second round did not begin");
