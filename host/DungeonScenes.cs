@@ -57,8 +57,8 @@ public static class DungeonScenes
     }
 
     /// <summary>An Engine3D whose camera container holds the main and line cameras and the pivot. The camera looks down
-    /// on the room tilted 60 degrees from 25 units away, and zooms from 15 to 40 units away. Its field of view is the 30
-    /// degrees the game's camera returns to on leaving the battle's deployment, which it keeps as its default.</summary>
+    /// on the room tilted 60 degrees from 25 units away, and zooms from 15 to 40 units away. Its field of view, 35 degrees,
+    /// is its default, which it returns to on leaving the battle's deployment.</summary>
     static Engine3D Engine(GameObject parent)
     {
         var engine = Blank.Child(parent, "Engine3D").AddComponent<Engine3D>();
@@ -71,7 +71,7 @@ public static class DungeonScenes
         Blank.Set(cameras, "zoomMax", -15f);
         cameras.mainCamera = Blank.Child(pivot, "MainCamera").AddComponent<Camera>();
         cameras.mainCamera.transform.localPosition = new Vector3(0, 0, -25);
-        cameras.mainCamera.fieldOfView = 30;
+        cameras.mainCamera.fieldOfView = 35;
         cameras.mainCamera.gameObject.tag = "MainCamera";
         cameras.lineCamera = Blank.Child(pivot, "LineCamera").AddComponent<Camera>();
         engine.containerCamera = cameras;

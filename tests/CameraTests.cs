@@ -58,9 +58,10 @@ public class CameraTests
             Assert.Equal((angle + 270) % 360, camera.GetRotationY(), 3);
         }
 
-        // Its field of view, that leaving the deployment set, stays as the zoom steps.
+        // Its field of view, back on leaving the deployment to the default it had (as the exploration camera's), stays as the zoom steps.
         var zoom = Zoom(camera);
         var fov = camera.mainCamera.fieldOfView;
+        Assert.Equal(DungeonManager.engine3D.containerCamera.mainCamera.fieldOfView, fov);
         Press(KeyCode.KeypadPlus);
         Assert.Equal(zoom + 2, Zoom(camera), 3);
         Wheel(-1);

@@ -406,7 +406,7 @@ namespace ZenveVik.Engine3D
             mainCamera.DOKill();
             // The mode stays REINFORCEMENT until this 0.5 s FOV tween completes, so SetState calls
             // made in that window route back here instead of changing the mode.
-            mainCamera.DOFieldOfView(30, 0.5f).OnComplete(() =>
+            mainCamera.DOFieldOfView(oldFovReinforcement, 0.5f).OnComplete(() =>
             {
                 mod = newMod;
                 SetState();
