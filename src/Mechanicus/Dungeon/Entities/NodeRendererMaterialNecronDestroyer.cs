@@ -40,14 +40,13 @@ namespace Mechanicus.Dungeon.Entities
         
         public void LoadWeapon()
         {
+            // Kills tweens by this id, so a load/unload in progress is cut off rather than
+            // fighting the new one. Done once before the loop, so the fades started for each
+            // material all keep running.
+            DOTween.Kill(this);
             foreach (Material material in GetMaterials(gunMaterial))
             {
                 Material m = material;
-                // Kills tweens by this id, so a load/unload in progress is cut off rather than
-                // fighting the new one. This runs inside the loop, so with several materials each
-                // pass also kills the tween started for the one before, and only the last keeps
-                // fading.
-                DOTween.Kill(this);
 
                 // Fades from the current value back to the authored intensity over 0.5 s, tagged
                 // with this id so the next call can kill it.
@@ -62,10 +61,10 @@ namespace Mechanicus.Dungeon.Entities
         
         public void UnloadWeapon()
         {
+            DOTween.Kill(this);
             foreach (Material material in GetMaterials(gunMaterial))
             {
                 Material m = material;
-                DOTween.Kill(this);
 
                 DOTween.To(() => { return m.GetFloat("_EmissionIntensity"); }, x => { m.SetFloat("_EmissionIntensity", x); }, 0, .5f).SetId(this);
             }

@@ -43,14 +43,13 @@ namespace Mechanicus.Dungeon.Entities
 
         public void LoadWeapon()
         {
+            // Kills earlier tweens tagged with this id so a reload or unload does not fight a
+            // running fade. It sits before the loop, so the fades each pass starts all keep running.
+            DOTween.Kill(this);
             foreach (Material mat in GetMaterials(gunMaterial))
             {
                 // A local copy is made so each lambda captures its own material.
                 Material tempMat = mat;
-                // Kills earlier tweens tagged with this id so a reload or unload does not fight a
-                // running fade. It sits inside the loop, so each pass also kills the tweens that
-                // earlier passes just started.
-                DOTween.Kill(this);
                 DOTween.To(() => tempMat.GetFloat("_EmissionIntensity"), x => tempMat.SetFloat("_EmissionIntensity", x), baseIntensity, 0.5f).SetId(this);
             }
 
@@ -62,10 +61,10 @@ namespace Mechanicus.Dungeon.Entities
 
         public void UnloadWeapon()
         {
+            DOTween.Kill(this);
             foreach (Material mat in GetMaterials(gunMaterial))
             {
                 Material tempMat = mat;
-                DOTween.Kill(this);
                 DOTween.To(() => tempMat.GetFloat("_EmissionIntensity"), x => tempMat.SetFloat("_EmissionIntensity", x), 0, 0.5f).SetId(this);
             }
 
