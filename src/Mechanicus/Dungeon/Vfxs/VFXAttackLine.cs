@@ -51,10 +51,8 @@ namespace Mechanicus.Dungeon.Vfxs{
 
 		protected override void End(){
 			if (autoDestroy){
+				// Hide schedules base.End, duration seconds later, when autoDestroy is set.
 				Hide();
-				// Hide also schedules base.End when autoDestroy is set, so base.End can be called
-				// twice.
-				TimeManager.Delay(duration, base.End);
 			}
 			else
 				base.End();
