@@ -10,9 +10,10 @@ namespace Mechanicus.Utils.StateMachine
 	public class StateMachineNecronPraetorianJetpack : StateMachineBehaviour
 	{
 		/// <summary>
-		/// Static: the last instance to enter owns the effect, so only it hides the point on exit.
+		/// Static, by animator: the last instance to enter on an animator owns its effect, so only it
+		/// hides that animator's point on exit.
 		/// </summary>
-		static StateMachineNecronPraetorianJetpack currentHandler;
+		static Dictionary<Animator, StateMachineNecronPraetorianJetpack> currentHandlers = new Dictionary<Animator, StateMachineNecronPraetorianJetpack>();
 		Node		node;
 		GameObject	point;
 
@@ -23,7 +24,7 @@ namespace Mechanicus.Utils.StateMachine
 
     	public override void OnStateEnter(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
     	{
-    		currentHandler = this;
+    		currentHandlers[animator] = this;
 			
     		node = animator.GetComponentInParent<Node>();
     		point = node.nodeRenderer.GetPoint("POINT_VFX_PRAETORIAN_JETPACK").gameObject;
@@ -54,10 +55,13 @@ namespace Mechanicus.Utils.StateMachine
 
     	public override void OnStateExit(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
     	{
-    		// Skips hiding when another instance has entered since, leaving that instance's effect
-    		// visible.
-    		if (currentHandler == this)
+    		// Skips hiding when another instance has entered on this animator since, leaving that
+    		// instance's effect visible; the owner drops its entry as it hides the point.
+    		if (currentHandlers.TryGetValue(animator, out var handler) && handler == this)
+    		{
+    			currentHandlers.Remove(animator);
 				SetInactive();
+    		}
 		}
 	}
 }
