@@ -72,6 +72,10 @@ public class UIExploTeamIndicator : MonoBehaviour, IUIElement
                 {
                     ev.indicator.Close();
                 }
+                else
+                {
+                    Indicate(ev.indicator, ev.node.GetGameObject().transform.position);
+                }
             }
 
 

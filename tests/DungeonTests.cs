@@ -180,12 +180,20 @@ public class DungeonTests
         var indicator = UIManager.GetUI<UIExploTeamIndicator>();
         var arrow = indicator.indicator;
         Assert.Equal(UIPanel.STATE.CLOSE, arrow.state);
+        // The objective's event lies in another room: its arrow shows, placed from the screen's centre toward it.
+        var camera = DungeonManager.engine3D.MainCamera;
+        var size = indicator.GetComponent<RectTransform>().rect.size;
+        var objective = indicator.GetComponentsInChildren<UIPanel>(true).Single(p => p != arrow && p != indicator.arrowPrefab);
+        var node = DungeonManager.map.GetAllEvents().Single(e => e.GetDungeonEvent() == DungeonManager.mission.primaryObjective.GetEvents().Single());
+        var toEvent = (Vector2)camera.WorldToViewportPoint(node.GetGameObject().transform.position) - new Vector2(0.5f, 0.5f);
+        var placedEvent = new Vector2(objective.RectTransform.anchoredPosition.x / size.x, objective.RectTransform.anchoredPosition.y / size.y) - new Vector2(0.5f, 0.5f);
+        Assert.Equal(UIPanel.STATE.OPEN, objective.state);
+        Assert.InRange(Vector3.Angle(toEvent, placedEvent), 0, 1);
+        Assert.InRange(placedEvent.magnitude, 0.01f, toEvent.magnitude);
         var room = EnterNextRoomAndChoose();
         Assert.Contains(room.GetPosition(), DungeonManager.GetMechanicus().data.visitedRooms);
         // The camera stayed: the arrow shows, placed from the screen's centre toward the team.
-        var camera = DungeonManager.engine3D.MainCamera;
         var team = (Vector2)camera.WorldToViewportPoint(DungeonManager.map.GetMechanicusPointers().Single().transform.position) - new Vector2(0.5f, 0.5f);
-        var size = indicator.GetComponent<RectTransform>().rect.size;
         var placed = new Vector2(arrow.RectTransform.anchoredPosition.x / size.x, arrow.RectTransform.anchoredPosition.y / size.y) - new Vector2(0.5f, 0.5f);
         Assert.Equal(UIPanel.STATE.OPEN, arrow.state);
         Assert.InRange(Vector3.Angle(team, placed), 0, 1);
