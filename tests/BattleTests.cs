@@ -225,7 +225,16 @@ public class BattleTests
         close.AddChild(new SelectClosestTarget { sharedTargetActions = BattleScenes.Shared(new SharedListTargetAction { Value = new List<TargetAction>() }, "actions"), sharedTargetActionSelected = BattleScenes.Shared(new SharedTargetAction(), "target") });
         close.AddChild(new ActionSkillMove { skillTag = Mechanicus.Dungeon.Data.Skills.SkillBehaviourTag.TAG.MOVE, sharedTargetAction = BattleScenes.Shared(new SharedTargetAction(), "target") });
         warrior.Get().GetComponent<BehaviorTree>().ExternalBehavior = BattleScenes.Tree("CloseIn", close);
-        Press<UIBtnEndTurn>();
+        // Backspace raises the finish-turn event, which ends the turn, the move spent.
+        var finished = 0;
+        var interpreter = InputManager.Get<InputContextControlUnit, InputInterpreterUINodeControllableAction>();
+        System.Action finish = () => finished++;
+        interpreter.OnBtnFinishTurnClicked += finish;
+        Host.SetKey(KeyCode.Backspace, true);
+        Game.Steps(1);
+        Host.SetKey(KeyCode.Backspace, false);
+        interpreter.OnBtnFinishTurnClicked -= finish;
+        Assert.Equal(1, finished);
         ContinueAwakening();
         Assert.True(Game.StepUntil(() => BattleManager.TurnManager.GetTurnNumber() == 2 && TechpriestPlays(), 2400), "the second round did not begin");
         // On the tile nearest to it, east of it, not one short.

@@ -82,7 +82,7 @@ namespace Mechanicus.Dungeon.Input
             AddActionCallback(ZenveVik.Inputs.InputEnum.RAW.KEYPAD9_DOWN, ActionSkill8);
 
             // Backspace goes through BtnFinishTurnClicked, and that handler raises
-            // OnBtnDelayTurnClicked.
+            // OnBtnFinishTurnClicked.
             AddActionCallback(ZenveVik.Inputs.InputEnum.RAW.KEY_BACKSPACE_DOWN, BtnFinishTurnClicked);
         }
 
@@ -175,14 +175,13 @@ namespace Mechanicus.Dungeon.Input
         }
 
         /// <summary>
-        /// This raises the delay-turn event, so Backspace acts like the delay button for
-        /// subscribers.
+        /// This raises the finish-turn event, which Backspace is bound to.
         /// </summary>
         private void BtnFinishTurnClicked()
         {
-            if (OnBtnDelayTurnClicked != null)
+            if (OnBtnFinishTurnClicked != null)
             {
-                OnBtnDelayTurnClicked();
+                OnBtnFinishTurnClicked();
             }
         }
 
