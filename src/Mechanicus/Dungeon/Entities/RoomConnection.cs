@@ -281,7 +281,7 @@ namespace Mechanicus.Dungeon.Entities
             else if ((point.x - 1 == previousPosition.x && point.y == previousPosition.y && point.x == nextPosition.x && point.y + 1 == nextPosition.y) ||
                      (point.x - 1 == nextPosition.x && point.y == nextPosition.y && point.x == previousPosition.x && point.y + 1 == previousPosition.y))
             {
-                type = RoadTile.TYPE.LINE;
+                type = RoadTile.TYPE.CORNER;
                 prefab = AssetLibrary.Get<MapLibrary>().roadCorner;
                 rotation = 90;
             }
