@@ -9,6 +9,7 @@ using Mechanicus.Dungeon.Blackbox;
 using Mechanicus.Dungeon.Blackbox.Tasks;
 using Mechanicus.Dungeon.Data.Grid;
 using Mechanicus.Dungeon.Data.Level;
+using Mechanicus.Dungeon.Data.RandomSpawns;
 using Mechanicus.Dungeon.Entities;
 using Mechanicus.Dungeon.HUD;
 using Mechanicus.Dungeon.Helpers;
@@ -163,6 +164,17 @@ public class BattleTests
         Assert.True(Game.StepUntil(() => Current() != techpriest), "the turn stayed with the techpriest");
         Assert.Same(Unit<NodeNecronWarrior>(), Current());
         Game.NothingThrown();
+    }
+
+    [Fact]
+    public void A_spawn_pick_draws_each_entry_as_often_as_its_weight_and_never_one_of_no_weight()
+    {
+        var deployment = Host.Asset<RandomSpawnDeployment>("Picks");
+        foreach (var weight in new[] { 0, 1, 1 }) deployment.entitiesData.Add(new RandomSpawnEntityData { point = 1, weight = weight });
+        Random.InitState(1);
+        var picks = Enumerable.Range(0, 200).Select(_ => deployment.GetEntity(10, new List<RandomSpawnEntityData>(), true)).ToList();
+        Assert.DoesNotContain(deployment.entitiesData[0], picks);
+        Assert.InRange(picks.Count(p => p == deployment.entitiesData[1]), 80, 120);
     }
 
     internal static int Health(INodeControllable unit) => ((INodeDestroyable)unit).GetLife().Get(EntityLife.TYPE.HEALTH);

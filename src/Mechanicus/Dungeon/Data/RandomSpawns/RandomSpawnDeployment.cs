@@ -86,10 +86,10 @@ namespace Mechanicus.Dungeon.Data.RandomSpawns
 
             RandomSpawnEntityData entityData = null;
 
-            // The draw runs from 0 to weightMax inclusive. Example: weights 2 and 3 give 0..5;
-            // values 0-2 pick the first and 3-5 the second, so the first gets one more value than
-            // its weight.
-            var randomWeight = Random.Range(0, weightMax + 1);
+            // The draw runs from 0 to weightMax - 1. Example: weights 2 and 3 give 0..4; values
+            // 0-1 pick the first and 2-4 the second, so each entry gets as many values as its
+            // weight.
+            var randomWeight = Random.Range(0, weightMax);
             {
                 var randomIndex = 0;
                 Debug.Log("weightMax: " + weightMax);
@@ -97,11 +97,11 @@ namespace Mechanicus.Dungeon.Data.RandomSpawns
                 foreach (RandomSpawnEntityData availableEntity in availableEntities)
                 {
                     randomIndex += availableEntity.weight;
-                    if (randomWeight > randomIndex)
+                    if (randomWeight >= randomIndex && weightMax > 0)
                         continue;
 
-                    // When weightMax is 0, a draw of 0 picks the first entry. Zero-weight entries
-                    // are only chosen when the cumulative sum equals the draw.
+                    // When weightMax is 0, a draw of 0 picks the first entry. Otherwise zero-weight
+                    // entries are never chosen.
                     entityData = availableEntity;
                     break;
                 }
