@@ -210,6 +210,19 @@ public class BattleEngineTests
         }
     }
 
+    // How the kill task kills a unit: the unit's own kill action, its game effects then its steps on the timeline.
+    class TaskKill : Task
+    {
+        readonly INodeDestroyable target;
+        public TaskKill(INodeDestroyable target) { this.target = target; }
+
+        public override IEnumerator Execute()
+        {
+            AddAction(new ActionINodeDestroyableKilledFactory(target));
+            yield break;
+        }
+    }
+
     static IHitInfo Hit(INodeSkillable source, INodeDestroyable target, params (int damage, DamageConstant.DAMAGE_TYPE type)[] damages)
     {
         var info = new TargetDestroyableInfo(source, target);
@@ -235,5 +248,25 @@ public class BattleEngineTests
         Assert.Equal(1, Get(unit, EntityLife.TYPE.ARMOR_PHYSICAL));
         Assert.Equal(0, Get(unit, EntityLife.TYPE.HEALTH));
         Assert.True(unit.Dead());
+    }
+
+    [Fact]
+    public void A_killed_unit_plays_its_death_at_once_and_does_not_wait_for_the_deaths_end_first()
+    {
+        var (us, _) = Sides();
+        var unit = Vanguard(us, 5);
+        // Its model, whose animator plays (as once any of its animations ran) and has the death trigger.
+        BattleScenes.Model(unit.gameObject);
+        var animator = unit.GetComponentInChildren<NodeRenderer3DModel>().Animator;
+        var controller = new RuntimeAnimatorController();
+        ((List<AnimatorControllerParameter>)Blank.Get(controller, "m_Parameters")).Add(new AnimatorControllerParameter { name = NodeConfig.TRIGGER.Death.ToString(), type = AnimatorControllerParameterType.Trigger });
+        animator.runtimeAnimatorController = controller;
+        animator.enabled = true;
+        ((IPreparable)unit.GetComponent<Node>()).Prepare();
+        unit.GetComponent<NodeRenderer3D>().RefreshData();
+
+        Run(new TaskKill(unit));
+        Frames(4);
+        Assert.True(animator.GetBool(NodeConfig.TRIGGER.Death.ToString()), "the death was not played");
     }
 }

@@ -45,10 +45,9 @@ namespace Mechanicus.Dungeon.Blackbox.Actions
         public override void ManageSteps()
         {
             base.ManageSteps();
-            // Waits for the death-end event before the death trigger is queued, so the wait step
-            // must see that event.
-            AppendStep(new StepWaitForNodeEvent(item.Get(), NodeConfig.EVENT.Death_End));
+            // Triggers the death, then waits for the death-end event that its animation sends.
             AppendStep(new StepINodeAnimateStateFactory(item, NodeConfig.TRIGGER.Death, false));
+            AppendStep(new StepWaitForNodeEvent(item.Get(), NodeConfig.EVENT.Death_End));
             AppendStep(new StepHUDINodeUnSelect(item));
         }
     }
