@@ -255,6 +255,35 @@ public class BattleTests
     }
 
     [Fact]
+    public void A_warrior_told_to_go_to_a_ctans_move_tile_walks_there_within_its_move()
+    {
+        ToTechpriestTurn();
+        var warrior = Unit<NodeNecronWarrior>();
+        // A C'tan, asleep and spent (no health), listed among the destroyables, whose one move tile lies three tiles west
+        // of the warrior.
+        var ctan = new GameObject("Ctan");
+        ctan.SetActive(false);
+        var tile = Blank.Child(ctan, "MoveTile").AddComponent<NodeNecronCtanMoveNodePosition>();
+        tile.transform.position = new Vector3(-0.5f, 0, 3.5f);
+        var node = ctan.AddComponent<NodeNecronCtan>();
+        node.movePositionTiles = new List<NodeNecronCtanMoveNodePosition> { tile };
+        Blank.Set(node, "player", ((INodeDestroyable)warrior).GetPlayer());
+        node.data.life = new EntityLife();
+        Mechanicus.Dungeon.Config.Search.INodeDestroyables.Add(node);
+        // Its behaviour: the move to one of the C'tan's tiles, then its turn ends.
+        var go = new Sequence();
+        go.AddChild(new GetTargetsCtanWithMoveNone { sharedTargetActions = BattleScenes.Shared(new SharedListTargetAction { Value = new List<TargetAction>() }, "actions") });
+        go.AddChild(new SelectRandomTarget { sharedTargetActions = BattleScenes.Shared(new SharedListTargetAction { Value = new List<TargetAction>() }, "actions"), sharedTargetActionSelected = BattleScenes.Shared(new SharedTargetAction(), "target") });
+        go.AddChild(new ActionSkillMove { skillTag = Mechanicus.Dungeon.Data.Skills.SkillBehaviourTag.TAG.MOVE, sharedTargetAction = BattleScenes.Shared(new SharedTargetAction(), "target") });
+        warrior.Get().GetComponent<BehaviorTree>().ExternalBehavior = BattleScenes.Tree("GoToCtanTile", go);
+        Press<UIBtnEndTurn>();
+        ContinueAwakening();
+        Assert.True(Game.StepUntil(() => BattleManager.TurnManager.GetTurnNumber() == 2 && TechpriestPlays(), 2400), "the second round did not begin");
+        Assert.True(warrior.GridNode.Position == new Vector3(-0.5f, -0.5f, 3.5f), "the warrior did not walk to the tile");
+        Game.NothingThrown();
+    }
+
+    [Fact]
     public void Rounds_advance_and_losing_the_team_loses_the_battle_back_in_exploration()
     {
         ToTechpriestTurn();

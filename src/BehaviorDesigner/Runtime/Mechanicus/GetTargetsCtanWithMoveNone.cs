@@ -40,9 +40,8 @@ namespace BehaviorDesigner.Runtime.Mechanicus
 			}
 
 			var data = new BFSGridNode(nodeSkillable.GridNode, nodeSkillable.GetSize(), true);
-			// The search radius equals the number of allowed tiles. For example, 6 listed tiles
-			// give a radius of 6.
-			data.distance = availableGridNodes.Count * 1f;
+			// The search radius is the unit's movement range.
+			data.distance = movementRangeMax * 1f;
 			data.AddConstraint(BFSGridNodeUtils.ConstraintWalkable);
 			data.Calculate();
 
