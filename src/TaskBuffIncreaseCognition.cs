@@ -37,8 +37,7 @@ public class TaskBuffIncreaseCognition<T> : Mechanicus.Dungeon.Blackbox.Tasks.Ta
 
     public override IEnumerator Execute()
     {
-        // Proceeds only while the cognition gauge is empty.
-        if (!SearchNodePlayerConstraints.IsCognitionGaugeEmpty()) yield break;
+        // Proceeds only while the cognition gauge is not full.
         if (SearchNodePlayerConstraints.IsCognitionGaugeFull()) yield break;
         AppendStep(new StepCameraCenter(BattleManager.engine3D.containerCamera, nodeBuffable.GetCenterPosition(), 2));
         AppendStep(new StepINodeAnimateStateFactory(nodeBuffable, NodeConfig.TRIGGER.Praying, true));

@@ -284,6 +284,23 @@ public class BattleTests
     }
 
     [Fact]
+    public void Two_cognition_per_turn_buffs_each_add_their_point_at_the_turns_begin_while_the_gauge_is_not_full()
+    {
+        ToTechpriestTurn();
+        var mechanicus = DungeonManager.GetMechanicus();
+        Assert.Equal(0, mechanicus.data.tacticalPoint);
+        // The techpriest carries two buffs that each add a cognition point when its turn begins, with no end.
+        foreach (var _ in new[] { 1, 2 })
+            ((INodeBuffable)Unit<NodeTechpriest>()).GetBuffs().Add(new Mechanicus.Dungeon.Data.Buffs.BuffCognitionPerTurn { nbTurn = -1 });
+        Press<UIBtnEndTurn>();
+        ContinueAwakening();
+        Assert.True(Game.StepUntil(() => BattleManager.TurnManager.GetTurnNumber() == 2 && TechpriestPlays(), 2400), "the second round did not begin");
+        // The second adds its point to the one the first added: the gauge of 4 holds 2.
+        Assert.Equal(2, mechanicus.data.tacticalPoint);
+        Game.NothingThrown();
+    }
+
+    [Fact]
     public void Rounds_advance_and_losing_the_team_loses_the_battle_back_in_exploration()
     {
         ToTechpriestTurn();
