@@ -86,9 +86,12 @@ namespace Mechanicus.ArkMechanicus.UI
 
             rectTransform.anchoredPosition3D = newPosUI;
 
-            // Example: 10 units away at start and 5 now gives scale 2. This line reads target even
-            // when the null check above was false.
-            transform.localScale = Vector3.one * (distanceFromCamera / Vector3.Distance(target.transform.position, cameraAttached.transform.position));
+            // Example: 10 units away at start and 5 now gives scale 2. With no target the scale is
+            // left as it was.
+            if (target != null)
+            {
+                transform.localScale = Vector3.one * (distanceFromCamera / Vector3.Distance(target.transform.position, cameraAttached.transform.position));
+            }
 
         }
 
