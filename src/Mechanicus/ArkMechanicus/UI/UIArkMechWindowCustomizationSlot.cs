@@ -143,14 +143,15 @@ namespace Mechanicus.ArkMechanicus.UI
         private void SetColorBasedOnState()
         {
             var colors = GetComponent<Selectable>().colors;
-            var blueprint = new Blueprint(equipment);
-            var fakeUiBlueprint = new FakeUIBlueprint(blueprint);
-            var uiEquipment = fakeUiBlueprint.GetEquipment();
-            var skillType = uiEquipment.iEquipment.Get<EquipmentBehaviourModelCustomizeTechpriest>().GetSkillType();
-            var colorPair = (AssetLibrary.Get<UILibrary>() as UILibrary).GetColorPair(skillType);
             switch (state)
             {
                 case CustomizationSlotState.Using:
+                    // Only a slot in use has equipment to take the skill type from.
+                    var blueprint = new Blueprint(equipment);
+                    var fakeUiBlueprint = new FakeUIBlueprint(blueprint);
+                    var uiEquipment = fakeUiBlueprint.GetEquipment();
+                    var skillType = uiEquipment.iEquipment.Get<EquipmentBehaviourModelCustomizeTechpriest>().GetSkillType();
+                    var colorPair = (AssetLibrary.Get<UILibrary>() as UILibrary).GetColorPair(skillType);
                     colors.normalColor = colorPair.mainColor;
                     colors.highlightedColor = colorPair.highlightColor;
                     break;
