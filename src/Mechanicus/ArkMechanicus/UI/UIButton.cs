@@ -69,8 +69,8 @@ namespace Mechanicus.ArkMechanicus.UI
 
         public void Select()
         {
-            IsSelected = true;
             SetState(STATE.SELECTED);
+            IsSelected = true;
         }
 
         /// <summary>
@@ -96,8 +96,8 @@ namespace Mechanicus.ArkMechanicus.UI
         #region privates
         /// <summary>
         /// Changes are dropped while the button cannot be used or is selected, so pointer events
-        /// cannot override SELECTED or DISABLED. This is also why Select and UnSelect set
-        /// IsSelected before calling here.
+        /// cannot override SELECTED or DISABLED. This is also why UnSelect clears IsSelected
+        /// before calling here, and Select sets it only after.
         /// </summary>
         private void SetState(STATE state)
         {
