@@ -16,7 +16,6 @@ namespace Mechanicus.Data.Customizations
 	{
 		private SkillTreeData data;
 		public List<SkillTreeBranch> branches = new List<SkillTreeBranch>();
-		private int slotPoints = 0;
 
 		private event Action OnUpdated;
 		public enum TYPE
@@ -78,12 +77,11 @@ namespace Mechanicus.Data.Customizations
 
 		public bool AddSlotPoint()
 		{
-			// slotPoints is not read from or written to SkillTreeData, so it resets with the
-			// asset.
-			if (slotPoints >= AssetLibrary.Get<MechanicusLibrary>().gameplayConfig.maxAugmentCapacity)
+			// Slot points are kept in SkillTreeData, so they are saved with the tree's progress.
+			if (GetData().slotPoints >= AssetLibrary.Get<MechanicusLibrary>().gameplayConfig.maxAugmentCapacity)
 				return false;
 
-			slotPoints++;
+			GetData().slotPoints++;
 			return true;
 		}
 
@@ -123,7 +121,7 @@ namespace Mechanicus.Data.Customizations
 				{
 					i += branch.TotalPointSpent;
 				}
-				i += slotPoints;
+				i += GetData().slotPoints;
 				return i;
 			}
 		}

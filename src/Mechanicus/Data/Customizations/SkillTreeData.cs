@@ -64,7 +64,7 @@ namespace Mechanicus.Data.Customizations
 		[SerializeField]
 		private List<SkillTreeBranchData> data;
 		[SerializeField]
-		private int slotPoints = 0;
+		public int slotPoints = 0;
 
 		public SkillTreeBranchData GetBranchData(int index)
 		{
