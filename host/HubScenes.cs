@@ -186,7 +186,12 @@ public static class HubScenes
         foreach (var slot in typeof(UISkills).GetFields().Where(f => f.FieldType == typeof(UIWeapon)))
         {
             var weapon = Add<UIWeapon>(customization.skills.gameObject, slot.Name);
-            Add<UISkillButton>(weapon.gameObject, "Button").gameObject.AddComponent<UIBtnSkillWeapon>();
+            var button = Add<UISkillButton>(weapon.gameObject, "Button");
+            button.gameObject.AddComponent<UIBtnSkillWeapon>();
+            // Its cost pips, hidden until a skill's cognition cost lights them.
+            var pips = Add<RectTransform>(button.gameObject, "Cognition");
+            for (int i = 0; i < 3; i++) Add<RectTransform>(pips.gameObject, "Pip" + i).gameObject.SetActive(false);
+            Blank.Set(button, "cognitionContainer", pips);
             slot.SetValue(customization.skills, weapon);
         }
         // A node's button: a UI prefab whose look swaps with its state.
@@ -391,7 +396,8 @@ public static class HubScenes
     /// The first mission's rewards, on its objective (whose events are the dungeon's): blackstone (half of the config's
     /// range by its quality, half by the necron countdown), the research item's blueprint, a second techpriest (the
     /// ship skill that adds it to the team) and a troop. Made once the other data is whole: the techpriest is a copy of
-    /// the new game's, with its battle settings and weapons (DungeonScenes.Data, BattleScenes.Data).
+    /// the new game's, with its battle settings and weapons (DungeonScenes.Data, BattleScenes.Data), its pistol's shot costing
+    /// a cognition point.
     /// </summary>
     public static void Rewards(GameObject config)
     {
@@ -405,6 +411,12 @@ public static class HubScenes
         techpriest.name = "Techpriest2";
         techpriest.firstname = "Ilse";
         techpriest.lastname = "Kappa";
+        // Its pistol a copy of the new game's, whose shot costs a cognition point.
+        var equipments = (Dictionary<SLOT, Equipment>)Blank.Get(techpriest, "slotEquipments");
+        var pistol = equipments[SLOT.WEAPON_LEFT] = UnityEngine.Object.Instantiate(equipments[SLOT.WEAPON_LEFT]);
+        var shots = (List<Skill>)Blank.Get(Blank.Get(pistol, "skills"), "skills");
+        shots[0] = UnityEngine.Object.Instantiate(shots[0]);
+        Blank.Set(Blank.Get(shots[0], "tacticalPointCost"), "tacticalPointCostMax", 1);
         mechanicus.techpriestShipSkills.Add(Host.Asset<ShipSkillAddTechpriest>("AddTechpriest2", s => s.techpriest = techpriest));
         rewards.Add(new MissionRewardTechpriest { techpriestDataBase = techpriest });
         // The new game's troop kind, its second tier (the shop's, HubScenes.Troops), whose troop is its own: a copy of the

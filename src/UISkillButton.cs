@@ -68,16 +68,16 @@ public class UISkillButton : UIIconButton
         }
 
         SkillBehaviourTacticalPointCost skillCog = skill.Get<SkillBehaviourTacticalPointCost>();
-        // A free skill or one with no cost behaviour returns before the pips are reset, so it
-        // keeps whatever pips are already active.
-        if (skillCog == null || skillCog.GetCost() == 0)
-        {
-            return;
-        }
 
         foreach (Transform child in cognitionContainer.transform)
         {
             child.gameObject.SetActive(false);
+        }
+
+        // A free skill or one with no cost behaviour shows no pips.
+        if (skillCog == null || skillCog.GetCost() == 0)
+        {
+            return;
         }
         
         // One pip per cost point, capped by the number of child pips. For example, a cost of 5

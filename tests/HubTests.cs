@@ -533,14 +533,20 @@ public class HubTests
         Assert.Equal(1, techpriest.SkillTreeData.GetBranchData(0).GetNodeData(0).pointSpent);
         Assert.Equal(level + 1, techpriest.level);
 
-        // The next techpriest, then the previous, wrapping round the team.
+        // The next techpriest, then the previous, wrapping round the team. The skills panel's pistol slot shows the
+        // second one's shot, which costs a cognition point, by one pip, and the first one's, free, by none.
+        var pips = (Transform)Blank.Get(window.skills.weaponRangeLeft.GetComponentInChildren<UISkillButton>(), "cognitionContainer");
+        int Pips() => pips.Cast<Transform>().Count(p => p.gameObject.activeSelf);
+        Assert.Equal(0, Pips());
         Click(Button(window, "OnClickBtnNextTechpriest"));
         Game.Steps(60);
         Assert.Same(team[1], window.techpriestData);
         Assert.Equal("Ilse Kappa", rename.textName.text);
+        Assert.Equal(1, Pips());
         Click(Button(window, "OnClickBtnNextTechpriest"));
         Game.Steps(60);
         Assert.Same(techpriest, window.techpriestData);
+        Assert.Equal(0, Pips());
         Click(Button(window, "OnClickBtnPrevTechpriest"));
         Game.Steps(60);
         Assert.Same(team[1], window.techpriestData);
