@@ -147,6 +147,8 @@ public class UISkillButton : UIIconButton
         {
             cooldownPanel.Close();
             cooldownFillImage.gameObject.SetActive(false);
+            // The icon dimmed for an earlier skill's cooldown is made opaque again.
+            icon.color = Color.white;
         }
         else
         {
