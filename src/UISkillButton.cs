@@ -114,7 +114,6 @@ public class UISkillButton : UIIconButton
         int cooldown = skill.GetCooldown();
         if (cooldown == 0)
         {
-            icon.color = Color.white;
             return;
         }
 
@@ -125,8 +124,8 @@ public class UISkillButton : UIIconButton
         // gives a fill of 0.5.
         float fillAmount = cooldown / (float)skillCD.GetCooldown();
         cooldownFillImage.fillAmount = fillAmount;
-        // Dims the icon to 10% alpha while the skill is cooling down; a zero cooldown restores it
-        // to opaque white.
+        // Dims the icon to 10% alpha while the skill is cooling down; SetCooldown(false), at the
+        // start of each setup, restores it to opaque white.
         icon.color = new Color(1, 1, 1, .1f);
         cooldownPanel.Open();
     }
